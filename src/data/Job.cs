@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace data{
+	public class Job{
+		
+		public Job(){
+		}
+	}
+}
