@@ -1,6 +1,5 @@
 using system;
 using kairo.unity.util;
-using kairo.unity.game;
 using UnityEngine;
 using java.io;
 

@@ -8,7 +8,7 @@ namespace data
 /// tables keyed by material id. The tables use switch statements, so an id missing from a table
 /// silently gets that method's default value.
 /// </summary>
-public class Material
+public partial class Material
 {
 
 

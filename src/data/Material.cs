@@ -1,6 +1,6 @@
 using java.io ;
-using bririlin.unity.ui ;
-using bririlin.unity.util ;
+using kairo.unity.ui ;
+using kairo.unity.util ;
 using main ;
 
 namespace data

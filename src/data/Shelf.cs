@@ -1,6 +1,6 @@
 using form;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity.ui;
+using kairo.unity.util;
 using java.io;
 using java.util;
 using main;
@@ -356,7 +356,7 @@ namespace data
 			// odd periods.
 			AppData.resCom_.DrawSeb(g, (float)(x_ + SWEETS_SHELF_NOER - 10), (float)(y_ - SWEETS_SHELF_GRANITE + SWEETS_SHELF_BIG_PDING + frame_ / SWEETS_SHELF_WAIRO % 2), 153, 0);
 		}
-		if(bririlin.common.cfg.Config.DEBUG && GameForm.debugFPS_)
+		if(kairo.common.cfg.Config.DEBUG && GameForm.debugFPS_)
 		{
 			AppData.GetInstance().DrawNumImage(g, 120, trendBoost_, x + SWEETS_SHELF_MILLEFILLE, y + -18 + 3, 4);
 		}
@@ -378,7 +378,7 @@ namespace data
 	{
 		if(GameForm.enableShelfUpdate_)
 		{
-			if(bririlin.common.cfg.Config.DEBUG)
+			if(kairo.common.cfg.Config.DEBUG)
 				return;
 		}
 		

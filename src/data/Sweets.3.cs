@@ -1,9 +1,7 @@
 namespace data
 {
 	using System;
-	using Stores;
 	using form;
-	using KairoLibrary;
 	using java.lang;
 	using java.util;
 	

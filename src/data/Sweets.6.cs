@@ -3,8 +3,8 @@
 using System;
 using java.lang;
 using java.io;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity.ui;
+using kairo.unity.util;
 
 using system;
 using main;
@@ -599,11 +599,11 @@ namespace data
                             // 奇数 : 3 先頭をセット
                             if (AppData.Random(2) == 1)
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                             }
                             else
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                             }
                             break;
                         }
@@ -621,11 +621,11 @@ namespace data
                             // 奇数 : 3 先頭をセット
                             if (AppData.Random(2) == 1)
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                             }
                             else
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                             }
                             break;
                         }
@@ -645,7 +645,7 @@ namespace data
                         {
                             if (((Material)haveMaterial_.ElementAt(i)).genre_ == 1)
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                                 useNo = i;
                                 lastFlag = false;
                                 break;
@@ -660,7 +660,7 @@ namespace data
                         {
                             if (((Material)haveMaterial_.ElementAt(i)).genre_ == 1)
                             {
-                                newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                                 useNo = i;
                                 lastFlag = true;
                                 break;
@@ -677,7 +677,7 @@ namespace data
                             {
                                 if (i != useNo)
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                                 }
                                 break;
                             }
@@ -691,7 +691,7 @@ namespace data
                             {
                                 if (i != useNo)
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                                 }
                                 break;
                             }
@@ -713,11 +713,11 @@ namespace data
                                 // 奇数 : 3 末尾をセット
                                 if (AppData.Random(2) == 1)
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                                 }
                                 else
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                                 }
                                 break;
                             }
@@ -735,11 +735,11 @@ namespace data
                                 // 奇数 : 3 末尾をセット
                                 if (AppData.Random(2) == 1)
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
                                 }
                                 else
                                 {
-                                    newName += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                                    newName += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                                 }
                                 break;
                             }
@@ -761,8 +761,8 @@ namespace data
                 {
                     if (((Material)haveMaterial_.ElementAt(i)).genre_ == 3)
                     {
-                        mainJoinPrefix += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
-                        mainJoinSuffix += BririlinText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
+                        mainJoinPrefix += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).namePrefix_);
+                        mainJoinSuffix += KairoText.LT(((Material)haveMaterial_.ElementAt(i)).nameSuffix_);
                         useNo2 = i;
                         useCount++;
                         break;

@@ -30,12 +30,12 @@ namespace data
 		}
 		public void CulcSampling()
 		{
-			this.GetInstance().popChild_man_ = this.popChild_man_;
-			this.GetInstance().popChild_woman_ = this.popChild_woman_;
-			this.GetInstance().popYoung_man_ = this.popYoung_man_;
-			this.GetInstance().popYoung_woman_ = this.popYoung_woman_;
-			this.GetInstance().popElder_man_ = this.popElder_man_;
-			this.GetInstance().popElder_woman_ = this.popElder_woman_;
+			GetInstance().popChild_man_ = this.popChild_man_;
+			GetInstance().popChild_woman_ = this.popChild_woman_;
+			GetInstance().popYoung_man_ = this.popYoung_man_;
+			GetInstance().popYoung_woman_ = this.popYoung_woman_;
+			GetInstance().popElder_man_ = this.popElder_man_;
+			GetInstance().popElder_woman_ = this.popElder_woman_;
 		}
 		public int GetTrendBoost()
 		{
@@ -132,8 +132,8 @@ namespace data
 				num += 2;
 			}
 			// Side effect: okashiKind_ is overwritten from the main material on every call.
-			this.okashiKind_ = this.GetShelfMaterialDrawID(this.GetMainMaterialID());
-			if (this.CheckTrendOkashiKind(this.okashiKind_, nowTrendSweets))
+			this.okashiKind_ = GetShelfMaterialDrawID(this.GetMainMaterialID());
+			if (CheckTrendOkashiKind(this.okashiKind_, nowTrendSweets))
 			{
 				num += 3;
 			}

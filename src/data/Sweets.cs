@@ -1,6 +1,5 @@
-using bririlin.unity.ui;
+using kairo.unity.ui;
 using java.util;
-using bririlinNumber;
 
 using form;
 namespace data
@@ -225,7 +224,7 @@ namespace data
 		internal int comboCount;
 		public bool beforeChanceMode_;
 		public bool beforeChanceMode2_;
-		private bririlin.unity.ui.Canvas canvas_;
+		private kairo.unity.ui.Canvas canvas_;
 		public const int EVOLVED_ORG = 0;
 
 		public const int EVOLVED_NEED_1 = 1;
@@ -335,7 +334,7 @@ namespace data
 			kyoukaAmountFlavor_ = 0;
 			// The shared canvas is fetched when the object is built, so constructing a Sweets
 			// needs the UI canvas to exist.
-			canvas_ = bririlin.unity.ui.Canvas.GetInstance();
+			canvas_ = kairo.unity.ui.Canvas.GetInstance();
 			kyoukaAmount_ = 0;
 			friendSweets_ = false;
 			friendName_ = string.Empty;

@@ -468,7 +468,7 @@ namespace data
         /// included. The result then stays fixed for the rest of the run, so a language change made
         /// afterwards does not reach this field or any other conditional field below.
         /// </summary>
-        public static readonly string NAMING_A_MATERIAL_DECO_GOMA = bririlin.unity.util.Language.Japanese() ? ("ごま") : ("ごま ");
+        public static readonly string NAMING_A_MATERIAL_DECO_GOMA = kairo.unity.util.Language.Japanese() ? ("ごま") : ("ごま ");
         public static readonly string NAMING_B_MATERIAL_DECO_GOMA = "ｺﾞﾏ";
         public static readonly string NAMING_A_MATERIAL_DECO_CHOCOLATE_STICK = "棒";
         public static readonly string NAMING_B_MATERIAL_DECO_CHOCOLATE_STICK = "ﾁｮｺ";
@@ -478,7 +478,7 @@ namespace data
         public static readonly string NAMING_B_MATERIAL_DECO_ARMOND = "ﾓﾝﾄﾞ";
         public static readonly string NAMING_A_MATERIAL_DECO_CHERRY = "ｻｸﾗ";
         public static readonly string NAMING_B_MATERIAL_DECO_CHERRY = "ﾁｪﾘｰ";
-        public static readonly string NAMING_A_MATERIAL_DECO_KINAKO = bririlin.unity.util.Language.Japanese() ? ("きな粉") : ("きな粉 ");
+        public static readonly string NAMING_A_MATERIAL_DECO_KINAKO = kairo.unity.util.Language.Japanese() ? ("きな粉") : ("きな粉 ");
         public static readonly string NAMING_B_MATERIAL_DECO_KINAKO = "和風";
         public static readonly string NAMING_A_MATERIAL_DECO_GREEN_TEA_POWDER = "抹茶";
         public static readonly string NAMING_B_MATERIAL_DECO_GREEN_TEA_POWDER = "ｸﾞﾘｰﾝ";
@@ -497,7 +497,7 @@ namespace data
         /// For melon the switch is on the B side, not the A side. Here "緑" stays fixed and "ﾒﾛﾝ"
         /// may gain the trailing space.
         /// </summary>
-        public static readonly string NAMING_B_MATERIAL_DECO_MELON = bririlin.unity.util.Language.Japanese() ? ("ﾒﾛﾝ") : ("ﾒﾛﾝ ");
+        public static readonly string NAMING_B_MATERIAL_DECO_MELON = kairo.unity.util.Language.Japanese() ? ("ﾒﾛﾝ") : ("ﾒﾛﾝ ");
         public static readonly string NAMING_A_MATERIAL_DECO_NATADECOCO = "ﾅﾀ";
         public static readonly string NAMING_B_MATERIAL_DECO_NATADECOCO = "ﾃﾞｺｺ";
         public static readonly string NAMING_A_MATERIAL_DECO_PETIT_ICE = "ﾌﾟﾁ";
@@ -510,7 +510,7 @@ namespace data
         public static readonly string NAMING_B_MATERIAL_DECO_CHOCO_PLATE = "板";
         public static readonly string NAMING_A_MATERIAL_DECO_BLUE_BERRY = "ﾌﾞﾙｰ";
         public static readonly string NAMING_B_MATERIAL_DECO_BLUE_BERRY = "ﾍﾞﾘｰ";
-        public static readonly string NAMING_A_MATERIAL_DECO_BANANA = bririlin.unity.util.Language.Japanese() ? ("ﾊﾞﾅﾅ") : ("ﾊﾞﾅﾅ ");
+        public static readonly string NAMING_A_MATERIAL_DECO_BANANA = kairo.unity.util.Language.Japanese() ? ("ﾊﾞﾅﾅ") : ("ﾊﾞﾅﾅ ");
         public static readonly string NAMING_B_MATERIAL_DECO_BANANA = "ﾊﾞﾅ";
         /// <summary>
         /// The B fragment mixes fullwidth "芋" with halfwidth katakana. Character counts mix widths
@@ -518,9 +518,9 @@ namespace data
         /// </summary>
         public static readonly string NAMING_A_MATERIAL_DECO_PURPLE_POTETO_WHIP = "紫芋";
         public static readonly string NAMING_B_MATERIAL_DECO_PURPLE_POTETO_WHIP = "芋ｸﾘｰﾑ";
-        public static readonly string NAMING_A_MATERIAL_DECO_KIWI = bririlin.unity.util.Language.Japanese() ? ("ｷｳｲ") : ("ｷｳｲ ");
+        public static readonly string NAMING_A_MATERIAL_DECO_KIWI = kairo.unity.util.Language.Japanese() ? ("ｷｳｲ") : ("ｷｳｲ ");
         public static readonly string NAMING_B_MATERIAL_DECO_KIWI = "ｷｭｰﾄ";
-        public static readonly string NAMING_A_MATERIAL_DECO_GRAPE = bririlin.unity.util.Language.Japanese() ? ("ﾌﾞﾄﾞｳ") : ("ﾌﾞﾄﾞｳ ");
+        public static readonly string NAMING_A_MATERIAL_DECO_GRAPE = kairo.unity.util.Language.Japanese() ? ("ﾌﾞﾄﾞｳ") : ("ﾌﾞﾄﾞｳ ");
         public static readonly string NAMING_B_MATERIAL_DECO_GRAPE = "ｸﾞﾚｰﾌﾟ";
         public static readonly string NAMING_A_MATERIAL_DECO_CREAM_BIG = "ﾃﾞｺ";
         public static readonly string NAMING_B_MATERIAL_DECO_CREAM_BIG = "ｸﾘﾝ";
@@ -572,7 +572,7 @@ namespace data
         /// NAMING_A_MATERIAL_DECO_KINAKO. The two constants yield identical strings in both
         /// languages, even though one is an A slot and the other a B slot.
         /// </summary>
-        public static readonly string NAMING_B_MATERIAL_DECO_UGUISU_KINAKO = bririlin.unity.util.Language.Japanese() ? ("きな粉") : ("きな粉 ");
+        public static readonly string NAMING_B_MATERIAL_DECO_UGUISU_KINAKO = kairo.unity.util.Language.Japanese() ? ("きな粉") : ("きな粉 ");
         public static readonly string NAMING_A_MATERIAL_DECO_GREEN_TEA_CHOCO = "抹茶";
         public static readonly string NAMING_B_MATERIAL_DECO_GREEN_TEA_CHOCO = "ﾁｮｺ";
         public static readonly string NAMING_A_MATERIAL_DECO_GRAPEFRUIT = "ｸﾞﾚｰﾌﾟ";
@@ -603,7 +603,7 @@ namespace data
         /// version puts it on the A side. The same text therefore turns up in different slots
         /// depending on the material group.
         /// </summary>
-        public static readonly string NAMING_B_MATERIAL_SAUCE_KIWI = bririlin.unity.util.Language.Japanese() ? ("ｷｳｲ") : ("ｷｳｲ ");
+        public static readonly string NAMING_B_MATERIAL_SAUCE_KIWI = kairo.unity.util.Language.Japanese() ? ("ｷｳｲ") : ("ｷｳｲ ");
         public static readonly string NAMING_A_MATERIAL_SAUCE_TROPICAL = "南国";
         public static readonly string NAMING_B_MATERIAL_SAUCE_TROPICAL = "ﾏｲﾙﾄﾞ";
         /// <summary>
@@ -611,7 +611,7 @@ namespace data
         /// halfwidth semi-voiced mark ﾟ is a separate character. The non-Japanese value "ﾌﾟﾘﾝ " is
         /// therefore five.
         /// </summary>
-        public static readonly string NAMING_A_MATERIAL_SWEETS_PDING = bririlin.unity.util.Language.Japanese() ? ("ﾌﾟﾘﾝ") : ("ﾌﾟﾘﾝ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_PDING = kairo.unity.util.Language.Japanese() ? ("ﾌﾟﾘﾝ") : ("ﾌﾟﾘﾝ ");
         public static readonly string NAMING_B_MATERIAL_SWEETS_PDING = "ﾌﾟﾙﾝ";
         public static readonly string NAMING_A_MATERIAL_SWEETS_PANNAKOTTA = "ﾊﾟﾝﾅ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_PANNAKOTTA = "ｺｯﾀ";
@@ -619,18 +619,18 @@ namespace data
         /// A and B hold the same text here and are switched separately. Outside Japanese each one
         /// carries its own trailing space, so both fragments end in a space, not just one.
         /// </summary>
-        public static readonly string NAMING_A_MATERIAL_SWEETS_BABAROA = bririlin.unity.util.Language.Japanese() ? ("ﾊﾞﾊﾞﾛｱ") : ("ﾊﾞﾊﾞﾛｱ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_BABAROA = bririlin.unity.util.Language.Japanese() ? ("ﾊﾞﾊﾞﾛｱ") : ("ﾊﾞﾊﾞﾛｱ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_BABAROA = kairo.unity.util.Language.Japanese() ? ("ﾊﾞﾊﾞﾛｱ") : ("ﾊﾞﾊﾞﾛｱ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_BABAROA = kairo.unity.util.Language.Japanese() ? ("ﾊﾞﾊﾞﾛｱ") : ("ﾊﾞﾊﾞﾛｱ ");
         public static readonly string NAMING_A_MATERIAL_SWEETS_HUGE_PDING = "ﾄﾞﾃﾞｶﾝ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_HUGE_PDING = "ﾌﾟﾘﾝ";
         /// <summary>
         /// Both halves of this pair are switched, unlike the fixed pairs around it, so A and B both
         /// end in a space outside Japanese.
         /// </summary>
-        public static readonly string NAMING_A_MATERIAL_SWEETS_CHOCOLAT = bririlin.unity.util.Language.Japanese() ? ("ﾁｮｺ") : ("ﾁｮｺ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_CHOCOLAT = bririlin.unity.util.Language.Japanese() ? ("ｼｮｺﾗ") : ("ｼｮｺﾗ ");
-        public static readonly string NAMING_A_MATERIAL_SWEETS_TIRAMISU = bririlin.unity.util.Language.Japanese() ? ("ﾃｨﾗﾐｽ") : ("ﾃｨﾗﾐｽ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_TIRAMISU = bririlin.unity.util.Language.Japanese() ? ("ﾃｨﾗﾐｽ") : ("ﾃｨﾗﾐｽ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_CHOCOLAT = kairo.unity.util.Language.Japanese() ? ("ﾁｮｺ") : ("ﾁｮｺ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_CHOCOLAT = kairo.unity.util.Language.Japanese() ? ("ｼｮｺﾗ") : ("ｼｮｺﾗ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_TIRAMISU = kairo.unity.util.Language.Japanese() ? ("ﾃｨﾗﾐｽ") : ("ﾃｨﾗﾐｽ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_TIRAMISU = kairo.unity.util.Language.Japanese() ? ("ﾃｨﾗﾐｽ") : ("ﾃｨﾗﾐｽ ");
         public static readonly string NAMING_A_MATERIAL_SWEETS_ZAHHA = "ｷﾝｸﾞ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_ZAHHA = "ﾄﾙﾃ";
         public static readonly string NAMING_A_MATERIAL_SWEETS_WAIRO_CAKE = "ﾜｲﾛ";
@@ -657,26 +657,26 @@ namespace data
         /// Like the other switched same-text pairs, both halves here become "ﾛｰﾙ " outside
         /// Japanese. Each half gets its own trailing space.
         /// </summary>
-        public static readonly string NAMING_A_MATERIAL_SWEETS_ROLE_CAKE = bririlin.unity.util.Language.Japanese() ? ("ﾛｰﾙ") : ("ﾛｰﾙ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_ROLE_CAKE = bririlin.unity.util.Language.Japanese() ? ("ﾛｰﾙ") : ("ﾛｰﾙ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_ROLE_CAKE = kairo.unity.util.Language.Japanese() ? ("ﾛｰﾙ") : ("ﾛｰﾙ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_ROLE_CAKE = kairo.unity.util.Language.Japanese() ? ("ﾛｰﾙ") : ("ﾛｰﾙ ");
         public static readonly string NAMING_A_MATERIAL_SWEETS_BAUMU = "ﾊﾞｰﾑ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_BAUMU = "ｸｰﾍﾝ";
         public static readonly string NAMING_A_MATERIAL_SWEETS_NOER = "ﾌﾞｯｼｭ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_NOER = "ﾉｴﾙ";
         public static readonly string NAMING_A_MATERIAL_SWEETS_CREEM_PUFF = "ｸﾘｰﾐｰ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_CREEM_PUFF = "ｼｭｰ";
-        public static readonly string NAMING_A_MATERIAL_SWEETS_WAFFLE = bririlin.unity.util.Language.Japanese() ? ("ﾜｯﾌﾙ") : ("ﾜｯﾌﾙ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_WAFFLE = bririlin.unity.util.Language.Japanese() ? ("ﾜｯﾌﾙ") : ("ﾜｯﾌﾙ ");
-        public static readonly string NAMING_A_MATERIAL_SWEETS_TARTE = bririlin.unity.util.Language.Japanese() ? ("ﾀﾙﾄ") : ("ﾀﾙﾄ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_TARTE = bririlin.unity.util.Language.Japanese() ? ("ﾀﾙﾄ") : ("ﾀﾙﾄ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_WAFFLE = kairo.unity.util.Language.Japanese() ? ("ﾜｯﾌﾙ") : ("ﾜｯﾌﾙ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_WAFFLE = kairo.unity.util.Language.Japanese() ? ("ﾜｯﾌﾙ") : ("ﾜｯﾌﾙ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_TARTE = kairo.unity.util.Language.Japanese() ? ("ﾀﾙﾄ") : ("ﾀﾙﾄ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_TARTE = kairo.unity.util.Language.Japanese() ? ("ﾀﾙﾄ") : ("ﾀﾙﾄ ");
         public static readonly string NAMING_A_MATERIAL_SWEETS_M_TOWER = "ﾏｶﾛﾝ";
         public static readonly string NAMING_B_MATERIAL_SWEETS_M_TOWER = "ﾀﾜｰ";
-        public static readonly string NAMING_A_MATERIAL_SWEETS_ICE_VANILLA = bririlin.unity.util.Language.Japanese() ? ("ﾊﾞﾆﾗ") : ("ﾊﾞﾆﾗ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_ICE_VANILLA = bririlin.unity.util.Language.Japanese() ? ("ｱｲｽ") : ("ｱｲｽ ");
-        public static readonly string NAMING_A_MATERIAL_SWEETS_JELLY = bririlin.unity.util.Language.Japanese() ? ("ｾﾞﾘｰ") : ("ｾﾞﾘｰ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_JELLY = bririlin.unity.util.Language.Japanese() ? ("ｾﾞﾘｰ") : ("ｾﾞﾘｰ ");
-        public static readonly string NAMING_A_MATERIAL_SWEETS_GRANITE = bririlin.unity.util.Language.Japanese() ? ("ｸﾞﾗﾆﾃ") : ("ｸﾞﾗﾆﾃ ");
-        public static readonly string NAMING_B_MATERIAL_SWEETS_GRANITE = bririlin.unity.util.Language.Japanese() ? ("ｸﾞﾗﾆﾃ") : ("ｸﾞﾗﾆﾃ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_ICE_VANILLA = kairo.unity.util.Language.Japanese() ? ("ﾊﾞﾆﾗ") : ("ﾊﾞﾆﾗ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_ICE_VANILLA = kairo.unity.util.Language.Japanese() ? ("ｱｲｽ") : ("ｱｲｽ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_JELLY = kairo.unity.util.Language.Japanese() ? ("ｾﾞﾘｰ") : ("ｾﾞﾘｰ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_JELLY = kairo.unity.util.Language.Japanese() ? ("ｾﾞﾘｰ") : ("ｾﾞﾘｰ ");
+        public static readonly string NAMING_A_MATERIAL_SWEETS_GRANITE = kairo.unity.util.Language.Japanese() ? ("ｸﾞﾗﾆﾃ") : ("ｸﾞﾗﾆﾃ ");
+        public static readonly string NAMING_B_MATERIAL_SWEETS_GRANITE = kairo.unity.util.Language.Japanese() ? ("ｸﾞﾗﾆﾃ") : ("ｸﾞﾗﾆﾃ ");
         /// <summary>
         /// Both halves are the same "ﾊﾟﾌｪ" with no language switch. Unlike the switched same-text
         /// pairs nearby (TIRAMISU, WAFFLE, TARTE, JELLY), neither half gets a trailing space in any
@@ -699,7 +699,7 @@ namespace data
         /// This is the only equipment name with the language switch. Outside Japanese it reads
         /// "ｸｯｷｰ ", five characters, while its neighbors keep their exact text.
         /// </summary>
-        public static readonly string EQUIP_NAME_HP_UP_2 = bririlin.unity.util.Language.Japanese() ? ("ｸｯｷｰ") : ("ｸｯｷｰ ");
+        public static readonly string EQUIP_NAME_HP_UP_2 = kairo.unity.util.Language.Japanese() ? ("ｸｯｷｰ") : ("ｸｯｷｰ ");
         public static readonly string EQUIP_NAME_HP_UP_3 = "ﾁｮｺﾚｰﾄ";
         public static readonly string EQUIP_NAME_HP_UP_4 = "栄養ﾄﾞﾘﾝｸ";
         public static readonly string EQUIP_NAME_HP_UP_5 = "極上ｽｲｰﾂ";

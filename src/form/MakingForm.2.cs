@@ -1,8 +1,5 @@
-using kairo.common.math;
-using kairo.unity.media;
 using kairo.unity.surface;
 using kairo.unity.ui;
-using kairo.unity.value;
 using data;
 using game;
 using main;

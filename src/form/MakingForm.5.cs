@@ -10,75 +10,41 @@ using kairo.unity.ui;
 
 namespace form
 {
-	public class MakingForm : MyFormBase
+	public partial class MakingForm : MyFormBase
 	{
-		public const int DENDOU_GAUGE_MAX = 396;
 
-		public const int NEXT_SURVIVAL_LIMIT_TIME = 120;
 
-		public int state_;
 
-		public int addBurstMedal_1;
 
-		public int addBurstMedal_2;
 
-		public bool daimanzokuFlag_;
 
-		public const int SKILL_USE_Y = 180;
 
-		public const int NEHUDA_FRAME = 65;
 
-		public static int listDishNow_;
 
-		public static int listDecoNow_;
 
-		public static int listMainNow_;
 
-		public static int listSauceNow_;
 
-		public static bool resultNow_;
 
-		public static bool resultDendou_;
 
-		private SubForm dialog_;
 
-		private int frame_;
 
-		public int slide_x;
 
-		public int bottom_slide_x;
 
-		public int mode_;
 
-		public const int DONT_SHOW_TIYOKO_COUNT = 35;
 
-		public const int NUNO_OPEN_MAX = 130;
 
-		private long realTime_;
 
-		public int[] dendou_10_m_like;
 
-		public int[] dendou_10_f_like;
 
-		public int[] dendou_20_m_like;
 
-		public int[] dendou_20_f_like;
 
-		public int[] dendou_30_m_like;
 
-		public int[] dendou_30_f_like;
 
-		public int[] dendou_40_m_like;
 
-		public int[] dendou_40_f_like;
 
-		public int[] dendou_50_m_like;
 
-		public int[] dendou_50_f_like;
 
-		public int[] dendou_60_m_like;
 
-		public int[] dendou_60_f_like;
 
 		public static bool eraseDendouSweets_;
 

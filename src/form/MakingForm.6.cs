@@ -1,8 +1,6 @@
 using UnityEngine;
 using System;
 using java.util;
-using kairo.common.data;
-using kairo.unity.net;
 using kairo.unity.util;
 using kairo.unity.ui;
 using kairo.unity.surface;

@@ -1,20 +1,8 @@
 using kairo;
-using kairo.coroutine;
 using kairo.unity;
 using UnityEngine;
 using kairo.unity.ui;
-using kairo.unity.graphics;
-using kairo.unity.sound;
-using kairo.unity.collab;
-using kairo.unity.runtime;
-using kairo.unity.json;
-using WonderRabbitProject;
-using kairo.unity.ui.sns;
-using kairo.unity.products;
 using UnityEngine.Purchasing;
-using kairo.unity.store;
-using Stores;
-using kairo.unity.service;
 
 namespace form
 {

@@ -3,29 +3,14 @@ namespace form
 	using data;
 	using game;
 	using main;
-	using sound;
 	using system;
-	using system.game;
-	using system.haikei;
-	using talk;
 	using UnityEngine;
 	using kairo.unity;
-	using kairo.exception;
-	using kairo.array;
-	using kairo.lang;
-	using kairo.math;
-	using kairo.util;
 	using kairo.unity.form;
     using java.util;
     using java.lang;
-	using kairo.unity.script;
-	using kairo.unity.timer;
-	using kairo.unity.audio;
-	using kairo.unity.resource;
-	using kairo.unity.render;
     using java.io;
     using java;
-    using kairo.unity.strings;
 
     public partial class SubForm : MyFormBase, java.lang.JRunnable
     {

@@ -1,14 +1,10 @@
 using System;
-using bririlin;
-using bririlin.unity;
-using bririlin.unity.form;
-using bririlin.unity.util;
-using bririlin.android.content;
-using bririlin.android.graphics;
-using bririlin.android.media;
+using kairo;
+using kairo.unity;
+using kairo.unity.form;
+using kairo.unity.util;
 using UnityEngine;
 using UnityEngine.Purchasing;
-using Stores;
 
 #if UNITY_IOS
 	using UnityEngine.Purchasing.Default;

@@ -1,12 +1,9 @@
 using UnityEngine;
-using bririlin.unity.form;
-using bririlin.unity.draw;
-using bririlin.unity.util;
+using kairo.unity.form;
+using kairo.unity.util;
 using java.util;
 using form;
 using data;
-using sound;
-using myshop;
 using main;
 
 // サブフォームクラス

@@ -1,23 +1,11 @@
 using form;
-using WELVARIO.framework;
-using WELVARIO.framework.prog;
-using WELVARIO.main;
-using WELVARIO.main.data;
-using WELVARIO.main.form;
-using WELVARIO.main.values;
-using WELVARIO.unity.cs;
 using kairo;
-using kairo.enumName;
 using kairo.unity;
-using kairo.unity.apps;
 using kairo.unity.form;
 using main;
-using Purchase;
 using UnityEngine;
 
 namespace form;
-using WELVARIO.main;
-using kairo.unity.apps;
 using data;
 using UnityEngine;
 
@@ -75,11 +63,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					this.page_--;
 				}
 			}
-			if (this.canvas_.CheckKeyRepeat(65536))
+			if (canvas_.CheckKeyRepeat(65536))
 			{
 				this.page_--;
 			}
-			if (this.canvas_.CheckKeyRepeat(262144))
+			if (canvas_.CheckKeyRepeat(262144))
 			{
 				this.page_++;
 			}
@@ -110,7 +98,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			{
 				num3 = 6;
 			}
-			if (this.canvas_.CheckKeyRepeat(131072))
+			if (canvas_.CheckKeyRepeat(131072))
 			{
 				this.select_--;
 				if (this.select_ < 0)
@@ -118,7 +106,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					this.select_ = 5;
 				}
 			}
-			if (this.canvas_.CheckKeyRepeat(524288))
+			if (canvas_.CheckKeyRepeat(524288))
 			{
 				this.select_++;
 				if (this.select_ > 5)
@@ -129,16 +117,16 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			// The confirm key only accepts a slot that maps to an owned recipe: index = select_ +
 			// page_ * 6. For example, page 2, slot 3 gives 15. The index is stored in selected_
 			// after the info form is pushed.
-			if (this.canvas_.CheckKeyPulse(1048576) && this.select_ + this.page_ * 6 < GameForm.GetHaveRecipeAmount())
+			if (canvas_.CheckKeyPulse(1048576) && this.select_ + this.page_ * 6 < GameForm.GetHaveRecipeAmount())
 			{
-				base.Push(this.MakeConcourOkashiInfo(string.Empty, GameForm.concour_sweets, this.select_ + this.page_ * 6));
+				base.Push(MakeConcourOkashiInfo(string.Empty, GameForm.concour_sweets, this.select_ + this.page_ * 6));
 				SubForm.selected_ = this.select_ + this.page_ * 6;
 			}
 
 					// Back resets the contest sweets before leaving.
 					if (MyFormBase.apdat_.IsPushSoftLabel(SoftLabelStatus.B_ACTION_BACK))
 					{
-						this.InitConcourSweets();
+						InitConcourSweets();
 						return base.Pop();
 					}
 			return true;
@@ -160,12 +148,12 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			// resets select_ to 0, and select_ itself is left unclamped here.
 			if (SubForm.humanId_ == -1)
 			{
-				if (this.canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(65536))
 				{
 					this.page_--;
 					this.select_ = 0;
 				}
-				if (this.canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyRepeat(262144))
 				{
 					this.page_++;
 					this.select_ = 0;
@@ -180,11 +168,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				{
 					this.page_ = num4;
 				}
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (canvas_.CheckKeyRepeat(131072))
 				{
 					this.select_--;
 				}
-				if (this.canvas_.CheckKeyRepeat(524288))
+				if (canvas_.CheckKeyRepeat(524288))
 				{
 					this.select_++;
 				}
@@ -209,10 +197,10 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		}
 		else if (this.type_ == 19)
 		{
-			if (this.canvas_.CheckKeyPulse(1048576))
+			if (canvas_.CheckKeyPulse(1048576))
 			{
 				// The talk form is pushed before Pop on the same frame.
-				base.Push(this.MakeTalkForm("賞金ゲット！"));
+				base.Push(MakeTalkForm("賞金ゲット！"));
 				return base.Pop();
 			}
 			return true;
@@ -220,11 +208,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		else if (this.type_ == 72)
 		{
 			this.frame_ = (this.frame_ + 1) % 2147483647;
-			if (this.canvas_.CheckKeyRepeat(131072))
+			if (canvas_.CheckKeyRepeat(131072))
 			{
 				this.select_--;
 			}
-			if (this.canvas_.CheckKeyRepeat(524288))
+			if (canvas_.CheckKeyRepeat(524288))
 			{
 				this.select_++;
 			}
@@ -238,21 +226,21 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			{
 				this.select_ = 4;
 			}
-			if (this.canvas_.CheckKeyRepeat(1048576))
+			if (canvas_.CheckKeyRepeat(1048576))
 			{
 				switch (this.select_)
 				{
 				case 0:
-					base.Push(this.MakeMoveSalesLogForm(GameForm.movePastLog1_));
+					base.Push(MakeMoveSalesLogForm(GameForm.movePastLog1_));
 					break;
 				case 1:
-					base.Push(this.MakeMoveSalesLogForm(GameForm.movePastLog2_));
+					base.Push(MakeMoveSalesLogForm(GameForm.movePastLog2_));
 					break;
 				case 2:
-					base.Push(this.MakeMoveSalesLogForm(GameForm.movePastLog3_));
+					base.Push(MakeMoveSalesLogForm(GameForm.movePastLog3_));
 					break;
 				case 3:
-					base.Push(this.MakeMoveSalesLogForm(GameForm.movePastLog4_));
+					base.Push(MakeMoveSalesLogForm(GameForm.movePastLog4_));
 					break;
 				}
 			}
@@ -294,8 +282,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						base.SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
 					}
 				}
-				this.VIEW_W = this.view_.GetGameWidth() - this.VIEW_X;
-				this.VIEW_H = this.view_.GetGameHeight() - this.VIEW_Y;
+				this.VIEW_W = view_.GetGameWidth() - this.VIEW_X;
+				this.VIEW_H = view_.GetGameHeight() - this.VIEW_Y;
 				// select_ records which menu action raised the dialog: 0 gives up, 1 returns early
 				// with a ticket, 2 heals. Every outcome sets select_ back to -1, except the case
 				// of too few tickets, which keeps select_ so the menu stays on that action.
@@ -309,17 +297,17 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
 								this.select_ = -1;
-								return base.Push(this.MakeTalkForm("現在見ている行商は終了しています"));
+								return base.Push(MakeTalkForm("現在見ている行商は終了しています"));
 							}
 							if (GameForm.moveSalesFailed_ || GameForm.moveSalesSuccessed_)
 							{
-								base.Push(this.MakeTalkForm("帰路に着いていますので待ちましょう。"));
+								base.Push(MakeTalkForm("帰路に着いていますので待ちましょう。"));
 								this.select_ = -1;
 							}
 							else
 							{
 								SubForm.moveMenuNow_ = false;
-								base.Push(this.MakeTalkForm("では今回の行商をあきらめてすぐに帰宅させますね。"));
+								base.Push(MakeTalkForm("では今回の行商をあきらめてすぐに帰宅させますね。"));
 								// Giving up drops every occurrence from the released-event index
 								// onward, so only events already shown survive. The give-up record
 								// is appended, and it is also mirrored into nowLogVector_ when
@@ -358,16 +346,16 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
 								this.select_ = -1;
-								return base.Push(this.MakeTalkForm("現在見ている行商は終了しています"));
+								return base.Push(MakeTalkForm("現在見ている行商は終了しています"));
 							}
 							if (GameForm.moveSalesFailed_ || GameForm.moveSalesSuccessed_)
 							{
-								base.Push(this.MakeTalkForm("帰路に着いていますので待ちましょう。"));
+								base.Push(MakeTalkForm("帰路に着いていますので待ちましょう。"));
 								this.select_ = -1;
 							}
 							else if (MyFormBase.apdat_.GetPlatinumMedal() < AppData.TicketRate(1))
 							{
-								base.Push(this.MakeTalkForm("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません。"));
+								base.Push(MakeTalkForm("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません。"));
 							}
 							else
 							{
@@ -376,7 +364,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								if (MyFormBase.apdat_.SubPlatinumMedal(value))
 								{
 									SubForm.moveMenuNow_ = false;
-									base.Push(this.MakeTalkForm("では今すぐ帰還させます。どんなお宝をもらったか楽しみですね。"));
+									base.Push(MakeTalkForm("では今すぐ帰還させます。どんなお宝をもらったか楽しみですね。"));
 									GameForm.InitMoveSalesTime();
 									GameForm.moveSalesSuccessed_ = true;
 									// The sale is ended at the released-event index. The last
@@ -404,7 +392,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
 								this.select_ = -1;
-								return base.Push(this.MakeTalkForm("現在見ている行商は終了しています"));
+								return base.Push(MakeTalkForm("現在見ている行商は終了しています"));
 							}
 							this.HealMoveSaleUseTicket(500);
 							this.select_ = -1;
@@ -422,21 +410,21 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				}
 				// Menu confirm: option 0 gives up, 1 returns early, 2 heals, and 3 closes the
 				// menu. A log that has already ended blocks all of them.
-				if (SubForm.moveMenuNow_ && this.canvas_.CheckKeyPulse(1048576))
+				if (SubForm.moveMenuNow_ && canvas_.CheckKeyPulse(1048576))
 				{
 					if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 					{
-						return base.Push(this.MakeTalkForm("現在見ている行商は終了しています"));
+						return base.Push(MakeTalkForm("現在見ている行商は終了しています"));
 					}
 					if (this.select_ == 0)
 					{
-						base.Push(this.MakeTalkForm("行商を途中であきらめると、今まで手に入れた売上、お宝など持って帰ることはできません…"));
-						this.dialog_ = this.MakeDialog("行商を途中であきらめて<br>すぐに帰還させます", "はい\tいいえ");
+						base.Push(MakeTalkForm("行商を途中であきらめると、今まで手に入れた売上、お宝など持って帰ることはできません…"));
+						this.dialog_ = MakeDialog("行商を途中であきらめて<br>すぐに帰還させます", "はい\tいいえ");
 						return base.Push(this.dialog_);
 					}
 					if (this.select_ == 1)
 					{
-						base.Push(this.MakeTalkForm("行商をすぐ終了して今まで獲得している売上、お宝、経験値を持って帰ります。"));
+						base.Push(MakeTalkForm("行商をすぐ終了して今まで獲得している売上、お宝、経験値を持って帰ります。"));
 						string text = SubForm.LT("ﾌﾟﾚﾐｱﾁｹｯﾄを 1枚使って<br>すぐに帰還させますか？");
 						if (!SubForm.Jp())
 						{
@@ -444,7 +432,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							// matches the charge of TicketRate(1) above.
 							text = AppData.ReplaceRate(text, 1);
 						}
-						this.dialog_ = this.MakeDialog(text, "はい\tいいえ");
+						this.dialog_ = MakeDialog(text, "はい\tいいえ");
 						return base.Push(this.dialog_);
 					}
 					if (this.select_ == 2)
@@ -454,7 +442,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						{
 							text2 = AppData.ReplaceRate(text2, 1);
 						}
-						this.dialog_ = this.MakeDialog(text2, "はい\tいいえ");
+						this.dialog_ = MakeDialog(text2, "はい\tいいえ");
 						// Dialog id 100 marks the heal dialog. The result is still routed by
 						// select_ == 2 above.
 						this.dialog_.dialogId_ = 100;
@@ -519,7 +507,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				this.CulcShowLogMax();
 				if (MyFormBase.apdat_.IsPushSoftLabel(SoftLabelStatus.I_ACTION_Y))
 				{
-					base.Push(this.MakeTestWairoShopForm());
+					base.Push(MakeTestWairoShopForm());
 				}
 
 						if (MyFormBase.apdat_.IsPushSoftLabel(SoftLabelStatus.B_ACTION_BACK))
@@ -572,7 +560,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							// The end time is app time plus the planned duration in minutes. For
 							// example, 2 h 30 min gives +150. The first occurrence is stamped with
 							// the plan time after the sale has been calculated.
-							int num7 = this.GetAllPlanTimeHour() * 60 + this.GetAllPlanTimeMinute();
+							int num7 = GetAllPlanTimeHour() * 60 + GetAllPlanTimeMinute();
 							GameForm.SetMoveSalesEndTime(MyFormBase.apdat_.GetAppliTime() + num7);
 							GameForm.InitAllMovaSalesParam();
 							GameForm.CulcMoveSaleAll();
@@ -590,7 +578,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							return base.Pop();
 						}
 
-						if (this.canvas_.CheckKeyRepeat(131072))
+						if (canvas_.CheckKeyRepeat(131072))
 						{
 							this.select_--;
 							if (this.select_ < 0)
@@ -598,7 +586,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								this.select_ = 5;
 							}
 						}
-						if (this.canvas_.CheckKeyRepeat(524288))
+						if (canvas_.CheckKeyRepeat(524288))
 						{
 							this.select_++;
 							if (this.select_ > 5)
@@ -608,7 +596,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						}
 						if (this.select_ == 3)
 						{
-							if (this.canvas_.CheckKeyRepeat(65536))
+							if (canvas_.CheckKeyRepeat(65536))
 							{
 								SubForm.equipItemSelect_--;
 								if (SubForm.equipItemSelect_ < 0)
@@ -677,7 +665,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 									break;
 								}
 							}
-							if (this.canvas_.CheckKeyRepeat(262144))
+							if (canvas_.CheckKeyRepeat(262144))
 							{
 								SubForm.equipItemSelect_++;
 								if (SubForm.equipItemSelect_ > GameForm.GetNowItemSlotAmount() - 1)
@@ -752,7 +740,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							{
 								if (GameForm.GetNowItemSlotAmount() == 5)
 								{
-									if (this.canvas_.CheckKeyRepeat(65536))
+									if (canvas_.CheckKeyRepeat(65536))
 									{
 										SubForm.moveSellSweetsSelect_--;
 										if (SubForm.moveSellSweetsSelect_ < 0)
@@ -772,7 +760,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 											SubForm.equipItemSelect_ = 3;
 										}
 									}
-									if (this.canvas_.CheckKeyRepeat(262144))
+									if (canvas_.CheckKeyRepeat(262144))
 									{
 										SubForm.moveSellSweetsSelect_++;
 										if (SubForm.moveSellSweetsSelect_ > 2)
@@ -796,7 +784,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							}
 							else
 							{
-								if (this.canvas_.CheckKeyRepeat(65536))
+								if (canvas_.CheckKeyRepeat(65536))
 								{
 									SubForm.moveSellSweetsSelect_--;
 									if (SubForm.moveSellSweetsSelect_ < 0)
@@ -816,7 +804,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 										SubForm.equipItemSelect_ = 2;
 									}
 								}
-								if (this.canvas_.CheckKeyRepeat(262144))
+								if (canvas_.CheckKeyRepeat(262144))
 								{
 									SubForm.moveSellSweetsSelect_++;
 									if (SubForm.moveSellSweetsSelect_ > 2)
@@ -851,19 +839,19 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							{
 								if (SubForm.moveSellSweetsSelect_ == 0)
 								{
-									this.InitMoveSellOkashi(GameForm.moveSaleSweets_1);
+									InitMoveSellOkashi(GameForm.moveSaleSweets_1);
 									SubForm.nowMoveOkashi_1 = -1;
 									GameForm.moveOkashi1_recipeId = -1;
 								}
 								else if (SubForm.moveSellSweetsSelect_ == 1)
 								{
-									this.InitMoveSellOkashi(GameForm.moveSaleSweets_2);
+									InitMoveSellOkashi(GameForm.moveSaleSweets_2);
 									SubForm.nowMoveOkashi_2 = -1;
 									GameForm.moveOkashi2_recipeId = -1;
 								}
 								else if (SubForm.moveSellSweetsSelect_ == 2)
 								{
-									this.InitMoveSellOkashi(GameForm.moveSaleSweets_3);
+									InitMoveSellOkashi(GameForm.moveSaleSweets_3);
 									SubForm.nowMoveOkashi_3 = -1;
 									GameForm.moveOkashi3_recipeId = -1;
 								}
@@ -872,7 +860,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 
 						// The remaining logic runs only on a confirm pulse. Each row shows its
 						// help talk once, guarded by its own flag (106-110).
-						if (!this.canvas_.CheckKeyPulse(1048576))
+						if (!canvas_.CheckKeyPulse(1048576))
 						{
 							return true;
 						}
@@ -880,7 +868,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						{
 							if (!GameForm.flag_list[107])
 							{
-								base.Push(this.MakeTalkForm("ここでは営業する場所を選びます。場所によって発生するイベントや来店するお客が変わります。"));
+								base.Push(MakeTalkForm("ここでは営業する場所を選びます。場所によって発生するイベントや来店するお客が変わります。"));
 								GameForm.flag_list[107] = true;
 							}
 							GameForm.CheckMoveSalesBackBlack();
@@ -890,27 +878,27 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						{
 							if (!GameForm.flag_list[106])
 							{
-								base.Push(this.MakeTalkForm("ここでは営業する時間を選びます。長いほど成功した時の経験値が多くなります。"));
+								base.Push(MakeTalkForm("ここでは営業する時間を選びます。長いほど成功した時の経験値が多くなります。"));
 								GameForm.flag_list[106] = true;
 							}
 							GameForm.CheckMoveSalesBackBlack();
-							return base.Push(this.MakeSelectTimeForm());
+							return base.Push(MakeSelectTimeForm());
 						}
 						if (this.select_ == 2)
 						{
 							if (!GameForm.flag_list[108])
 							{
-								base.Push(this.MakeTalkForm("ここでは戦略ﾌﾟﾗﾝを選びます。ﾌﾟﾗﾝによって行商を有利に進められますよ。"));
+								base.Push(MakeTalkForm("ここでは戦略ﾌﾟﾗﾝを選びます。ﾌﾟﾗﾝによって行商を有利に進められますよ。"));
 								GameForm.flag_list[108] = true;
 							}
 							GameForm.CheckMoveSalesBackBlack();
-							return base.Push(this.MakeSelectPlanForm());
+							return base.Push(MakeSelectPlanForm());
 						}
 						if (this.select_ == 3)
 						{
 							if (!GameForm.flag_list[109])
 							{
-								base.Push(this.MakeTalkForm("ここでは装備ｱｲﾃﾑを選びます。便利な機能を選べますが、合計重量が一定を超えると出発できません。\tｱｲﾃﾑは数が多いほど効果も高くなります。行商に出かけても減りはしないのでご安心下さい。"));
+								base.Push(MakeTalkForm("ここでは装備ｱｲﾃﾑを選びます。便利な機能を選べますが、合計重量が一定を超えると出発できません。\tｱｲﾃﾑは数が多いほど効果も高くなります。行商に出かけても減りはしないのでご安心下さい。"));
 								GameForm.flag_list[109] = true;
 							}
 							GameForm.CheckMoveSalesBackBlack();
@@ -945,7 +933,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							if (num10 == 0)
 							{
 								SubForm.drawMoveSaleWindow_noitem_ = true;
-								this.dialog_ = this.MakeDialog("装備できるアイテムを<br>持っていません");
+								this.dialog_ = MakeDialog("装備できるアイテムを<br>持っていません");
 								base.Push(this.dialog_);
 							}
 							else
@@ -960,7 +948,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							{
 								if (!GameForm.flag_list[110])
 								{
-									base.Push(this.MakeTalkForm("持っていくお菓子を選びましょう。商品によって客層が変化しやすくなるとの噂です。"));
+									base.Push(MakeTalkForm("持っていくお菓子を選びましょう。商品によって客層が変化しやすくなるとの噂です。"));
 									GameForm.flag_list[110] = true;
 								}
 								GameForm.CheckMoveSalesBackBlack();
@@ -978,7 +966,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								{
 									return base.Push(this.MakeMoveOkashiInfoWindow(string.Empty, GameForm.moveSaleSweets_3));
 								}
-								return base.Push(this.MakeSelectMoveSaleRecipeForm());
+								return base.Push(MakeSelectMoveSaleRecipeForm());
 							}
 							if (this.select_ == 5)
 							{
@@ -989,28 +977,28 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								if (SubForm.thisPlaceId_ == -1)
 								{
 									SubForm.drawMoveSaleWindow_ = true;
-									return base.Push(this.MakeDialog("販売場所を<br>設定してください"));
+									return base.Push(MakeDialog("販売場所を<br>設定してください"));
 								}
 								if (SubForm.thisPlanTime_ == -1)
 								{
 									SubForm.drawMoveSaleWindow_ = true;
-									return base.Push(this.MakeDialog("営業時間を<br>設定してください"));
+									return base.Push(MakeDialog("営業時間を<br>設定してください"));
 								}
 								if (SubForm.planNow_[0] == -1)
 								{
 									SubForm.drawMoveSaleWindow_ = true;
-									return base.Push(this.MakeDialog("戦略ﾌﾟﾗﾝを設定してください"));
+									return base.Push(MakeDialog("戦略ﾌﾟﾗﾝを設定してください"));
 								}
 								if (GameForm.moveSaleSweets_1.haveMaterial_.Size() == 0 || GameForm.moveSaleSweets_2.haveMaterial_.Size() == 0 || GameForm.moveSaleSweets_3.haveMaterial_.Size() == 0)
 								{
 									SubForm.drawMoveSaleWindow_ = true;
-									return base.Push(this.MakeDialog("商品は３つセットしてください"));
+									return base.Push(MakeDialog("商品は３つセットしてください"));
 								}
 								SubForm.drawMoveSaleWindow_ = true;
 								string msg = string.Empty;
 								msg = this.GetMoveSellAdvice();
-								base.Push(this.MakeTalkForm(msg));
-								this.dialog_ = this.MakeDialog("移動販売を開始しますか？", "はい\tいいえ");
+								base.Push(MakeTalkForm(msg));
+								this.dialog_ = MakeDialog("移動販売を開始しますか？", "はい\tいいえ");
 								return base.Push(this.dialog_);
 							}
 						}

@@ -3,9 +3,6 @@ using java.lang;
 using java.util;
 using java.io;
 using system.friend.ui;
-using system.net;
-using system.sound;
-using system.util;
 using system.form;
 
 using main;

@@ -1,15 +1,12 @@
 namespace form
 {
-	using gl;
-	using bririlin.unity.ui;
-	using bririlin.util;
+	using kairo.unity.ui;
 	using main;
-	using menu;
 	using UnityEngine;
 	using java.lang;
 	public	partial	class	SubForm	:	MyFormBase, java.lang.JRunnable {
 
-		public	void	DrawConcours(	bririlin.unity.ui.Graphics	g	) {
+		public	void	DrawConcours(	kairo.unity.ui.Graphics	g	) {
 			// fullAr makes the window taller. Items in the top half move up by half of it and
 			// items in the bottom half move down by half, so the layout stays centred.
 			int	fullAr	=	24;
@@ -379,7 +376,7 @@ namespace form
 				//
 				string	expense	=	AppData.CommaSeparate(	conExpense	);
 				expense	=	LT(	"<0>で応募する",	expense	+	apdat_.GetCurrncy(	)	);
-				bririlin.unity.ui.Font	font	=	g.GetFont(	null	);
+				kairo.unity.ui.Font	font	=	g.GetFont(	null	);
 				int	width	=	font.StringWidth(	expense	);
 				//週間ボーナス中は半額
 				if	(	AppData.WeeklyBonusNow(	0	)	)	{
@@ -429,7 +426,7 @@ namespace form
 		/// </summary>
 		/// <param name="g"></param>
 		/// <param name="lv"></param>
-		public	void	DrawConcourTrofee(	bririlin.unity.ui.Graphics	g	,	int	lv	) {
+		public	void	DrawConcourTrofee(	kairo.unity.ui.Graphics	g	,	int	lv	) {
 			int	ax	=	16;
 			int	ay	=	27;
 			int	bx	=	41;

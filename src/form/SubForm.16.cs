@@ -1,27 +1,11 @@
 using data;
 using game;
-using common;
 using main;
-using sound;
 using surface;
-using system.net;
-using kairo.gps;
 using kairo.unity.ui;
-using Data;
-using jp.sourceforge.kagura2;
-using kairo.comparator;
 using kairo.common.cfg;
-using kairo.common.file;
-using kairo.common.log;
-using kairo.common.util;
-using kairo.graphic;
-using kairo.sound;
 using kairo.unity.surface;
-using kairo.util;
 using kairo;
-using game.machines;
-using kairo.unity.gesture;
-using UnityEngine.SocialPlatforms;
 
 namespace form
 {
@@ -732,9 +716,9 @@ namespace form
 				// The arrows bob horizontally by 0..3 pixels over a 20-frame cycle, moving in
 				// opposite directions.
 				surface.GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5, 47 + MOVEY + MOVEX,
-							  main.AppData.resCom_.seb[16], 3, (int)key.KEY_LEFT);
+							  main.AppData.resCom_.seb[16], 3, (int)GameView.KEY_LEFT);
 				surface.GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5, 47 + MOVEY + MOVEX,
-							  main.AppData.resCom_.seb[16], 2, (int)key.KEY_RIGHT);
+							  main.AppData.resCom_.seb[16], 2, (int)GameView.KEY_RIGHT);
 			}
 
 	    

@@ -3,7 +3,6 @@ namespace form
 	using data;
 	using game;
 	using kairo.unity.form;
-	using kairo.unity.math;
 	using kairo.unity.surface;
 	using kairo.unity.ui;
 	using main;

@@ -1,23 +1,20 @@
 using UnityEngine;
 using java.io;
 using surface;
-using bririlin.unity.surface;
-using bririlin.unity.media;
-using bririlin.unity.form;
-using bririlin.unity.ui;
-using bririlin.unity.media.upl;
-using bririlin.unity.util;
+using kairo.unity.surface;
+using kairo.unity.form;
+using kairo.unity.ui;
+using kairo.unity.util;
 using form;
 using data;
 using main;
-using dg;
 
 
 namespace form
 {
     public partial class SubForm : MyFormBase, java.lang.JRunnable
     {
-        public void DrawMoveOrderSelect(bririlin.unity.ui.Graphics g, bool setTouch)
+        public void DrawMoveOrderSelect(kairo.unity.ui.Graphics g, bool setTouch)
         {
             if (setTouch)
             {

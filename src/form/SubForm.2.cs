@@ -1,12 +1,12 @@
-using bririlin.unity.util;
-using bririlin.unity.ui;
+using kairo.unity.util;
+using kairo.unity.ui;
 using System;
 using java.lang;
 using java;
 using data;
 using main;
 using Object = System.Object;
-using bririlin.unity; 
+using kairo.unity; 
 
 namespace form
 {

@@ -1,7 +1,7 @@
 namespace form {
-	using bririlin.unity.surface;
-	using bririlin.unity.ui;
-	using bririlin.unity.util;
+	using kairo.unity.surface;
+	using kairo.unity.ui;
+	using kairo.unity.util;
 	using main;
 	using surface;
 
@@ -272,8 +272,8 @@ namespace form {
 				g.SetClip(0, num23 + 30, 240, 25);
 				AppData.resCom_.DrawSeb(g, 103, num23 + 50 - num24, 287);
 				g.ClearClip();
-				GameView.AddTouch(g, 26, 120 - ARROR_WIDTH - 6 - newWindowFrame_ % 20 / 5 + 25 - 14, 163, 60, 36, 131072, bririlin.unity.surface.TouchOption.Create(4).ExtendValues(65552).Margin(50, -10, 0, 0));
-				GameView.AddTouch(g, 25, 120 + ARROR_WIDTH + 3 + newWindowFrame_ % 20 / 5 - 25 - 14, 163, 60, 36, 131072, bririlin.unity.surface.TouchOption.Create(4).ExtendValues(65554).Margin(10, 50, 0, 0));
+				GameView.AddTouch(g, 26, 120 - ARROR_WIDTH - 6 - newWindowFrame_ % 20 / 5 + 25 - 14, 163, 60, 36, 131072, kairo.unity.surface.TouchOption.Create(4).ExtendValues(65552).Margin(50, -10, 0, 0));
+				GameView.AddTouch(g, 25, 120 + ARROR_WIDTH + 3 + newWindowFrame_ % 20 / 5 - 25 - 14, 163, 60, 36, 131072, kairo.unity.surface.TouchOption.Create(4).ExtendValues(65554).Margin(10, 50, 0, 0));
 
 				// Re-fetched with the same index, because the selection can differ from the
 				// reference taken for the preview only if equipSelect_ changed in between.
@@ -338,7 +338,7 @@ namespace form {
 
 			AppData.resCom_.DrawSeb(g, 28, 67, 173);
 			data.Shelf shelf = (data.Shelf) GameForm.shelf_.ElementAt(page_);
-			shelf.Draw(g, 50, TYPE_LABO_EVENT_OK);
+			shelf.Draw(g, 50, TYPE_LABO_EVENT_OK, 0);
 			string name_ = string.Empty;
 			name_ = data.Shelf.GetName(shelf.kind_);
 

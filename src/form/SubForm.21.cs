@@ -1,14 +1,9 @@
 using UnityEngine;
-using bririlin.unity.ui;
+using kairo.unity.ui;
 using java.util;
-using utility;
 using data;
-using org.bririlin.sound;
 using surface;
-using wait;
 using main;
-using org.bririlin.drawtool;
-using org.bririlin.kemu.ui;
 
 namespace form{
 	public partial class SubForm : MyFormBase, java.lang.JRunnable
@@ -19,7 +14,7 @@ namespace form{
 		/// detail, 2 and above = trend bonuses), then the action button for the current menu type_,
 		/// the page index and the close button.
 		/// </summary>
-		public void  DrawOkashiInfo(bririlin.unity.ui.Graphics g)
+		public void  DrawOkashiInfo(kairo.unity.ui.Graphics g)
 		{
 			if(type_ == TYPE_OKASHI_MOVESALE_INFO_SET)
 			{
@@ -71,7 +66,7 @@ namespace form{
 
 				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
 
-				bririlin.unity.ui.Font font = g.GetFont(null);
+				kairo.unity.ui.Font font = g.GetFont(null);
 				// The font size is saved because non-Japanese text is shrunk to 10 below and must
 				// be restored at the end of the page.
 				int oldFontSize = font.GetSize();
@@ -250,7 +245,7 @@ namespace form{
 
 				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
 
-				bririlin.unity.ui.Font font = g.GetFont(null);
+				kairo.unity.ui.Font font = g.GetFont(null);
 				int oldFontSize = font.GetSize();
 				
 				if(!MyFormBase.Jp()){
@@ -301,7 +296,7 @@ namespace form{
 					AppData.resBox_.DrawSeb(g, (inputX+5-7), (float)(inputY+3), 0, Sweets.GetShelfMaterialDrawID(tempDetSweets.GetMainMaterialID()));	//原材料
 				}
 				
-				bririlin.unity.ui.Font detailFont = g.GetFont(null);
+				kairo.unity.ui.Font detailFont = g.GetFont(null);
 				int detailFontSize = detailFont.GetSize();
 				// Detail text drops to size 8 outside Japanese, then is put back to its saved size
 				// before the heading is drawn.
@@ -365,7 +360,7 @@ namespace form{
 
 				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
 
-				bririlin.unity.ui.Font font = g.GetFont(null);
+				kairo.unity.ui.Font font = g.GetFont(null);
 				int oldFontSize = font.GetSize();
 				
 				if(!MyFormBase.Jp()){
@@ -400,7 +395,7 @@ namespace form{
 			}
 			
 			// This font change covers the bottom action area, which is shared by all pages.
-			bririlin.unity.ui.Font fontN = g.GetFont(null);
+			kairo.unity.ui.Font fontN = g.GetFont(null);
 			int oldFontSizeN = fontN.GetSize();
 			
 			if(!MyFormBase.Jp()){
@@ -598,7 +593,7 @@ namespace form{
 			g.SetFont(fontN);
 			
 			surface.GameView on = surface.GameView.GetInstance();
-			bririlin.unity.ui.Image closeImg = AppData.resCom_.img[(397)];
+			kairo.unity.ui.Image closeImg = AppData.resCom_.img[(397)];
 			int iw = closeImg.GetWidth() / 2;
 			int ih = closeImg.GetHeight() / 2;
 			// The close button is drawn at half the image size and centred across the game width;
@@ -613,7 +608,7 @@ namespace form{
 		/// Draws the supplier region window for nowProExpId_: level, quality, contract price, exp
 		/// needed and level-up effects.
 		/// </summary>
-		public void  DrawProductionGetExpWindow(bririlin.unity.ui.Graphics g)
+		public void  DrawProductionGetExpWindow(kairo.unity.ui.Graphics g)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, (10), "産地のﾊﾟﾜｰｱｯﾌﾟ");
 			MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);

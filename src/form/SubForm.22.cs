@@ -2,16 +2,9 @@ namespace form {
 using kairo;
 using java.lang;
 using data;
-using util;
-using save;
 using main;
-using @event;
 using surface;
 using java.util;
-using sound;
-using KairoLibrary.UnityUI;
-using KairoLibrary.Purchase;
-using KairoLibrary;
 public partial class SubForm : MyFormBase, JRunnable {
 	/// <summary>
 	/// Draws the region selection window for the region at index proSelect_ in the available list.

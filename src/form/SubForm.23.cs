@@ -1,7 +1,4 @@
 using kairo.unity.ui;
-using kairo.unity.device;
-using kairo.unity.input;
-using kairo.unity.kernel;
 using UnityEngine;
 
 using java.lang;
@@ -11,7 +8,6 @@ using game;
 using main;
 using data;
 using surface;
-using GAME_CONST;
 
 namespace form
 {

@@ -1,13 +1,12 @@
 using System;
-using bririlin.unity.ui;
-using bririlin.unity;
+using kairo.unity.ui;
+using kairo.unity;
 using java.lang;
 using java.util;
 using java;
 using data;
-using data.item;
 using main;
-using bririlin.unity.io;
+using kairo.unity.io;
 
 namespace form
 {

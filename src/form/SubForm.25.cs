@@ -4,9 +4,9 @@ using main;
 
 using surface;
 
-using bririlin.unity;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity;
+using kairo.unity.ui;
+using kairo.unity.util;
 using java.util;
 
 using game;
@@ -246,7 +246,7 @@ namespace form
 
 			g.SetColor( AppData.COLOR_TEXT_BLUE );
 
-			bririlin.unity.ui.Font font = g.GetFont(null);
+			kairo.unity.ui.Font font = g.GetFont(null);
 
 			int backUpFontSize = font.GetSize();
 			if( MyFormBase.Jp() == false ){

@@ -2,10 +2,9 @@ namespace form
 {
 	using System;
 	using java.lang;
-	using java.security;
 	using java.util;
-	using bririlin;
-	using bririlin.unity.ui;
+	using kairo;
+	using kairo.unity.ui;
 	using main;
 
 	public partial class SubForm : MyFormBase, JRunnable
@@ -208,7 +207,7 @@ namespace form
 		{
 			apdat_.DrawWindow(g, 220, 180, 10, "店舗情報");
 			apdat_.DrawBox(g, 0x12, 0x4e, 220, 0xc7);
-			bririlin.unity.ui.Font ft = g.GetFont(null);
+			kairo.unity.ui.Font ft = g.GetFont(null);
 			int size = ft.GetSize();
 			if (!Jp())
 			{

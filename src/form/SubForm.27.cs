@@ -1,16 +1,13 @@
 using main;
 using Dt = data.DataText;
-using bririlin.unity.database;
-using bririlin.unity.sound;
-using bririlin.unity.surface;
-using bririlin.unity.types;
-using bririlin.unity.ui;
+using kairo.unity.surface;
+using kairo.unity.ui;
 
 namespace form
 {
 public partial class SubForm : MyFormBase, java.lang.JRunnable
 {
-	public void DrawSelectCompositionWindow(bririlin.unity.ui.Graphics g)
+	public void DrawSelectCompositionWindow(kairo.unity.ui.Graphics g)
 	{
 		if (!GameForm.flag_list[129])
 		{
@@ -234,17 +231,17 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		g.SetOrigin(cox, coy);
 	}
 
-	public void DrawSelectEquipWindow(bririlin.unity.ui.Graphics g)
+	public void DrawSelectEquipWindow(kairo.unity.ui.Graphics g)
 	{
 		DrawSelectEquipWindow(g, 0);
 	}
 
-	public void DrawSelectEquipWindow(bririlin.unity.ui.Graphics g, int off_y)
+	public void DrawSelectEquipWindow(kairo.unity.ui.Graphics g, int off_y)
 	{
 		DrawSelectEquipWindow(g, off_y, false);
 	}
 
-	public void DrawSelectEquipWindow(bririlin.unity.ui.Graphics g, int off_y, bool notDrawWindow)
+	public void DrawSelectEquipWindow(kairo.unity.ui.Graphics g, int off_y, bool notDrawWindow)
 	{
 		if (useItemEffectFrame_ != 0 || itemAmountSelect_)
 		{
@@ -478,7 +475,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		g.SetOrigin(cox, coy);
 	}
 
-	public void DrawSelectPlaceWindow(bririlin.unity.ui.Graphics g)
+	public void DrawSelectPlaceWindow(kairo.unity.ui.Graphics g)
 	{
 		int pos = GameForm.GetMoveAvailPlaceAmount(GameForm.GetMoveSaleLv() + 1);
 		pos++;

@@ -1,8 +1,6 @@
-using bririlin.unity.app;
-using bririlin.unity.graph;
-using bririlin.unity.lib;
-using bririlin.unity.ui;
-using bririlin.unity.surface;
+using kairo.unity.graph;
+using kairo.unity.ui;
+using kairo.unity.surface;
 using main;
 using data;
 using surface;

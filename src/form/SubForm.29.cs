@@ -1,26 +1,18 @@
 using kairo;
 using main;
-using GameData;
-using TableData;
-using maptip;
 using surface;
 
 
 namespace form {
-    public class SubForm:MyFormBase,java.lang.JRunnable{
+    public partial class SubForm:MyFormBase,java.lang.JRunnable{
         
 		
-		public const int TYPE_SHOP_RANKING_INVITATION = 62;
 		
-		public const int TYPE_RECIPE_MOVESALE_SET = 66;
 		
 		public const int TYPE_GET_CONCOUR_TRESURE_RESULT = 97;
 		
-		public const int TYPE_SELECT_KYOUKA_COURSE = 101;
 		
-		public const int TYPE_TAP_JOY = 120;
 		
-		public const int TIME_CHECK_MY_ORG = 190;
 		
 		internal string[] skillNameRet;
 		

@@ -1,23 +1,13 @@
-using common;
-using common.scene;
 using data;
 using kairo;
 using kairo.unity.ui;
 using main;
 using surface;
 using UnityEngine;
-using drama;
 using UnityEngine.Purchasing;
-using Tapjoy;
-using Stores;
 using java.lang;
 using java.io;
 using java.util;
-using input;
-using sound;
-using execute;
-using save;
-using field;
 
 namespace form
 {

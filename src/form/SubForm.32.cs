@@ -1,10 +1,8 @@
 using System;
-using kairo.unity.resources;
 using kairo.unity.ui;
 using main;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using Random = UnityEngine.Random;
 using surface;
 using data;
 

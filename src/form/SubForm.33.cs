@@ -1,13 +1,12 @@
 using System;
 using UnityEngine;
-using Tapjoy;
 using System.Linq;
 using cfg;
 using data;
 using main;
-using bririlin.unity.surface;
-using bririlin.unity.form;
-using bririlin.unity.ui;
+using kairo.unity.surface;
+using kairo.unity.form;
+using kairo.unity.ui;
 
 namespace form
 {
@@ -195,7 +194,7 @@ namespace form
 					catch (Exception)
 					{
 					}
-					bririlin.unity.ui.Canvas.OpenBrowser(cfg.MyConfig.URL_FAQ_LATE_MARKET_ITEM);
+					kairo.unity.ui.Canvas.OpenBrowser(cfg.MyConfig.URL_FAQ_LATE_MARKET_ITEM);
 					break;
 				}
 				default:
@@ -206,7 +205,7 @@ namespace form
 			}
 		}
 
-		public override bool OnTouchEvent(bririlin.unity.surface.TouchEvent e)
+		public override bool OnTouchEvent(kairo.unity.surface.TouchEvent e)
 		{
 			// Component 17 is consumed here (returns false); every other component returns true,
 			// including 37 after the screenshot handler runs.
@@ -405,7 +404,7 @@ namespace form
 			}
 		}
 
-		public void DrawConcourSpotLight(bririlin.unity.ui.Graphics g, Sweets sw, bool last_concour, int lightDepth)
+		public void DrawConcourSpotLight(kairo.unity.ui.Graphics g, Sweets sw, bool last_concour, int lightDepth)
 		{
 			if ((frame_ >= 880) && (frame_ < 980))
 				{
@@ -572,12 +571,12 @@ namespace form
 			    this.SetLogScrollLatest();
 			    apdat_.SaveMoveSaleMedal();
 			    // The message text states a fixed amount of 500 regardless of healVal.
-			    this.Push(this.MakeEventForm("行商中の体力が<br>500アップしました!!"));
+			    this.Push(MakeEventForm("行商中の体力が<br>500アップしました!!"));
 			    this.select_ = 0;
 			}
 			else
 			{
-			    this.Push(this.MakeTalkForm("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません。"));
+			    this.Push(MakeTalkForm("ﾌﾟﾚﾐｱﾁｹｯﾄを持っていません。"));
 			    return;
 			}
 		}
@@ -880,7 +879,7 @@ namespace form
 			}
 		}
 
-		public void AdjustLogMin(bririlin.unity.ui.Graphics g)
+		public void AdjustLogMin(kairo.unity.ui.Graphics g)
 		{
 			int nowLogReleasedEvent_1 = GameForm.GetNowLogReleasedEvent();
 			// Only applies when the log is shorter than one screen; it pushes the origin down so
@@ -896,7 +895,7 @@ namespace form
 			g.SetOrigin(0,  (screenAllOffSet + actionRow) - 101 + (int) zure - line * 35);
 		}
 
-		public void DrawScreenBlack(bririlin.unity.ui.Graphics g)
+		public void DrawScreenBlack(kairo.unity.ui.Graphics g)
 		{
 			int thisOriginX4 = g.GetOriginX();
 			int thisOriginY4 = g.GetOriginY();
@@ -912,7 +911,7 @@ namespace form
 			g.SetOrigin(thisOriginX4, thisOriginY4);
 		}
 
-		public void DrawFillBlackAlpha(bririlin.unity.ui.Graphics g)
+		public void DrawFillBlackAlpha(kairo.unity.ui.Graphics g)
 		{
 			int thisColor = g.GetColor();
 			int thisOriginX4 = g.GetOriginX();
@@ -926,7 +925,7 @@ namespace form
 			g.SetOrigin(thisOriginX4, thisOriginY4);
 		}
 
-		public void DrawSelectInterior(bririlin.unity.ui.Graphics g, int type)
+		public void DrawSelectInterior(kairo.unity.ui.Graphics g, int type)
 		{
 			int[] select_2;
 			select_2 = AppData.GetListAvailInterior(type);
@@ -1286,7 +1285,7 @@ namespace form
 			                  hbtnSizeY);
 		}
 
-		public void DrawReformLoop(bririlin.unity.ui.Graphics g)
+		public void DrawReformLoop(kairo.unity.ui.Graphics g)
 		{
 			// Moves the background 0-19 pixels, one step every 5 frames, repeating every 100
 			// frames.
@@ -1317,7 +1316,7 @@ namespace form
 			return r;
 		}
 
-		public static void DrawRareGauge(bririlin.unity.ui.Graphics g, int val, int x, int y)
+		public static void DrawRareGauge(kairo.unity.ui.Graphics g, int val, int x, int y)
 		{
 			int loop = val;
 			for (int i = 0; i < loop; i++)
@@ -1326,7 +1325,7 @@ namespace form
 			}
 		}
 
-		public static void DrawBonusObi(bririlin.unity.ui.Graphics g, int x, int y, int width, int height, int color1, int color2, int color3)
+		public static void DrawBonusObi(kairo.unity.ui.Graphics g, int x, int y, int width, int height, int color1, int color2, int color3)
 		{
 			// Bands are drawn only when the height leaves room for them; the middle fill needs
 			// more than 12 pixels, e.g. height 20 gives an 8-pixel middle.

@@ -1,9 +1,6 @@
 using kairo.unity.ui;
 using kairo.unity.form;
-using kairo.unity.data;
-using kairo.unity.sound;
 using UnityEngine;
-using Tapjoy;
 using main;
 
 using Graphics = kairo.unity.ui.Graphics;

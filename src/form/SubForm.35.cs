@@ -12,7 +12,7 @@ namespace form
             int originY = g.GetOriginY();
             // This centres the 0x111 (273 px) tall panel vertically. A game height of 320 gives
             // (320-273)/2 = 23.
-            int num3 = (this.view_.GetGameHeight() - 0x111) / 2;
+            int num3 = (view_.GetGameHeight() - 0x111) / 2;
             g.SetOrigin(0f, (float)num3);
             int num4 = 6;
             // The clip reaches num4 = 6 px above and below the panel, so the background strip also
@@ -24,9 +24,9 @@ namespace form
             int num5 = -this.frame_ / 3 % 0x40;
             main.AppData.resEffect_.DrawSeb(g, (float)num5, (float)(num5 - num4), 0x5e, 0);
             g.ClearClip();
-            this.view_.BeginWindow(g);
-            int x = (this.view_.GetGameWidth() - 240) / 2;
-            int y = (this.view_.GetGameHeight() - 0x111) / 2;
+            view_.BeginWindow(g);
+            int x = (view_.GetGameWidth() - 240) / 2;
+            int y = (view_.GetGameHeight() - 0x111) / 2;
             g.SetOrigin((float)x, (float)y);
             int num9 = 0x2d;
             MyFormBase.apdat_.DrawWindow(g, 0xde, 190, 10 + num9, MyFormBase.LT("<0>の強化", tempKyoukaSweets.name_));
@@ -427,8 +427,8 @@ namespace form
             g.DrawRect(10f, 2f, 107f, 71f);
             // This centring uses a 240 px height, not 0x111, so the point display is offset
             // differently from the window origin set above.
-            int num79 = (this.view_.GetGameWidth() - 240) / 2;
-            int num80 = (this.view_.GetGameHeight() - 240) / 2;
+            int num79 = (view_.GetGameWidth() - 240) / 2;
+            int num80 = (view_.GetGameHeight() - 240) / 2;
             tempKyoukaSweets.DrawOkashiKyoukaPoint(g, num79, 0x15 + num80);
             // The effect plays while the counter is between 5 and 14. num81 runs from 9 down to 0,
             // and /2 picks sprite frames 4 down to 0, so the animation plays backward as the
@@ -441,7 +441,7 @@ namespace form
             // The caller's origin is restored before EndWindow, so drawing that follows is not
             // shifted.
             g.SetOrigin((float)originX, (float)originY);
-            this.view_.EndWindow();
+            view_.EndWindow();
         }
 
         public void DrawRecipeLabo(kairo.unity.ui.Graphics g)

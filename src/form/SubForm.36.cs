@@ -8,8 +8,6 @@ namespace form
 {
 	public partial class SubForm : MyFormBase, JRunnable
 	{
-		public int type_;
-		private int frame_;
 		public int slotScroll_;
 		public double slotSpeed_;
 		public double slotStopTimeSpeed_;
@@ -19,19 +17,9 @@ namespace form
 		public int[] slotEffectFrame_;
 		internal int slotStep;
 		internal int[] tempSlotItem;
-		public const int TYPE_EDUCATE = 52;
 		public const int TYPE_EDUCATE_RESULT = 53;
-		public const int TYPE_COMMAND_MENU = 54;
-		public const int TYPE_MAKING_CLERK = 57;
-		public const int TYPE_HOME_MENU = 59;
-		public const int TYPE_INTERIOR_SELECT_KADAN = 81;
-		public const int TYPE_INTERIOR_SELECT_TABLE = 86;
-		public const int TYPE_SPECIAL_MINI_MAKE_LIMIT_UP = 88;
 		public const int TYPE_SPECIAL_MINI_MAKE_HEAL = 89;
 		public const int TYPE_MATERIAL_USE_ITEM_LIST = 93;
-		public const int TYPE_SELECT_KYOUKA_COURSE = 101;
-		public const int TYPE_GATYA = 106;
-		public const int TYPE_TAP_JOY = 120;
 		public static int gatyaMode_;
 		public static int[] effExplode_;
 		public static int[] effExplodeFrame_;
@@ -477,7 +465,7 @@ namespace form
 				// is pushed.
 				if (!GameForm.flag_list[147])
 				{
-					base.Push(this.MakeTalkForm("ここでは<co=0066cc>プレミアムチケット</co>を使って大変レアなアイテムが当たります。\t最初の一回はタダでできるみたいなので、さっそく引いてみましょう!!"));
+					base.Push(MakeTalkForm("ここでは<co=0066cc>プレミアムチケット</co>を使って大変レアなアイテムが当たります。\t最初の一回はタダでできるみたいなので、さっそく引いてみましょう!!"));
 					GameForm.flag_list[147] = true;
 				}
 			}
@@ -486,7 +474,7 @@ namespace form
 				text = "SPパティくじ";
 				if (!GameForm.flag_list[148])
 				{
-					base.Push(this.MakeTalkForm("こちらは<co=0066cc>SP</co>(シュガーポイント)を使って引くことができるくじになっています。\t<co=0066cc>SP</co>(シュガーポイント)はレシピを売却して得ることができますよ。"));
+					base.Push(MakeTalkForm("こちらは<co=0066cc>SP</co>(シュガーポイント)を使って引くことができるくじになっています。\t<co=0066cc>SP</co>(シュガーポイント)はレシピを売却して得ることができますよ。"));
 					GameForm.flag_list[148] = true;
 				}
 			}
@@ -510,7 +498,7 @@ namespace form
 					font.SetSize(10, true);
 					g.SetFont(font);
 					g.SetColor(main.AppData.COLOR_TEXT_BLACK);
-					g.DrawString(this.LF("9,,,"), "所持SP", (float)(192 + num), (float)(264 + num2), 2);
+					g.DrawString(LF("9,,,"), "所持SP", (float)(192 + num), (float)(264 + num2), 2);
 					// Size 0 restores the default font for the number images drawn next.
 					font.SetSize(0, true);
 					g.SetFont(font);
@@ -566,8 +554,8 @@ namespace form
 							{
 								text2 = main.AppData.ReplaceRate(text2, 3);
 							}
-							g.DrawString(this.LF(",+5"), text2, 123f, 247f, 2);
-							g.DrawString(this.LF(",+3"), "スロットを回す", 124f, 260f, 2);
+							g.DrawString(LF(",+5"), text2, 123f, 247f, 2);
+							g.DrawString(LF(",+3"), "スロットを回す", 124f, 260f, 2);
 							main.AppData.resCom_.DrawSeb(g, 78f, 243f, 215);
 						}
 						font2.SetSize(0, true);
@@ -807,11 +795,11 @@ namespace form
 				string name = data.GatyaItem.GetName(this.tempSlotItem[3]);
 				if (!MyFormBase.Jp())
 				{
-					kairo.unity.ui.TextLayout.Draw(this.LF("8"), g, name, (float)(32 + num3 + 53 + 2 + 1 + 10), (float)(num6 + 9 + num4 - 8), 75f, 25f, main.AppData.COLOR_TEXT_BLACK, 0, 34);
+					kairo.unity.ui.TextLayout.Draw(LF("8"), g, name, (float)(32 + num3 + 53 + 2 + 1 + 10), (float)(num6 + 9 + num4 - 8), 75f, 25f, main.AppData.COLOR_TEXT_BLACK, 0, 34);
 				}
 				else
 				{
-					g.DrawString2(this.LF("8"), name, (float)(81 + num3 + 53 + 2 + 1), (float)(num6 + 9 + num4), 2);
+					g.DrawString2(LF("8"), name, (float)(81 + num3 + 53 + 2 + 1), (float)(num6 + 9 + num4), 2);
 				}
 				font4.SetSize(0, true);
 				g.SetFont(font4);

@@ -1,9 +1,9 @@
 using System;
 
-using bririlin.unity.ui;
-using bririlin.unity.util;
-using bririlin.unity.form;
-using bririlin.unity.surface;
+using kairo.unity.ui;
+using kairo.unity.util;
+using kairo.unity.form;
+using kairo.unity.surface;
 
 using system;
 using java.util;
@@ -781,7 +781,7 @@ namespace form
 						// replaced by nextForm_.
 						if (value1_ == 0)
 						{
-							dialog_ = MakeDialog(BririlinText.LT("最新版があります<br>アプリを再起動して下さい"), MyFormBase.LT("アプリ終了\tあとで"), 1);
+							dialog_ = MakeDialog(KairoText.LT("最新版があります<br>アプリを再起動して下さい"), MyFormBase.LT("アプリ終了\tあとで"), 1);
 							return Push(dialog_);
 						}
 						Pop();

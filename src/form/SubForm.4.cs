@@ -1,14 +1,13 @@
-using bririlin.unity.form;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity.form;
+using kairo.unity.ui;
+using kairo.unity.util;
 using main;
 using surface;
 using system;
 using system.form;
-using system.task;
 using java.lang;
 using java.util;
-using bririlin;
+using kairo;
 using data;
 namespace form
 {
@@ -29,10 +28,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -58,10 +57,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -89,10 +88,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -108,10 +107,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -127,10 +126,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -146,10 +145,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -165,10 +164,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -188,10 +187,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -208,10 +207,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -231,10 +230,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -252,10 +251,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -270,10 +269,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -312,10 +311,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -333,10 +332,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -360,10 +359,10 @@ namespace form
             subForm.select_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
-            subForm.textLay_ = new bririlin.unity.ui.TextLayout();
+            subForm.textLay_ = new kairo.unity.ui.TextLayout();
             subForm.textLay_.SetSize(172f, 60f);
             subForm.textLay_.SetSpeed(3000);
-            subForm.textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+            subForm.textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
             subForm.textLay_.SetLineSpace(4);
             subForm.textLay_.SetText("ああああ");
             subForm.eventAnim_ = new int[4];
@@ -443,7 +442,7 @@ namespace form
             {
                 // Type 6 replaces the factory's layout with a wider manual page. The Japanese text
                 // uses a narrower width of 146 against 186.
-                textLay_ = new bririlin.unity.ui.TextLayout();
+                textLay_ = new kairo.unity.ui.TextLayout();
                 if (Jp())
                 {
                     textLay_.SetSize(146f, 124f);
@@ -453,7 +452,7 @@ namespace form
                     textLay_.SetSize(186f, 124f);
                 }
                 textLay_.SetLineSpace(6);
-                textLay_.SetColor(bririlin.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
+                textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(30, 30, 30));
                 textLay_.SetText(MyFormBase.apdat_.manualTexts_[page_]);
                 textLay_.Flush();
             }
@@ -891,7 +890,7 @@ namespace form
             return true;
         }
 
-        public override void Draw(bririlin.unity.ui.Graphics g)
+        public override void Draw(kairo.unity.ui.Graphics g)
         {
             base.Draw(g);
             // The layout is recomputed on every draw for the top menu and for submenus, before the

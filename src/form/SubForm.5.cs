@@ -4,19 +4,12 @@ using surface;
 using kairo.unity.form;
 using kairo.common.cfg;
 using java.util;
-using kairo.common.sound;
-using garbage;
 using kairo.unity.surface;
 using game;
 using data;
-using kairo.common.data;
 using kairo.common;
 using kairo.unity.util;
-using kairo.basedata;
-using err;
 using java;
-using familyapp;
-using res;
 
 namespace form
 {
@@ -24,7 +17,7 @@ namespace form
 	/// Pop-up form whose drawing is chosen by type_. The values are ids, some named by TYPE_
 	/// constants and some written as bare numbers.
 	/// </summary>
-	public class SubForm : MyFormBase, java.lang.JRunnable
+	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
 		public const int HUMAN_ID_MYSELF=131;
 	
@@ -99,39 +92,39 @@ namespace form
 				// the TYPE_SCREEN_SHOT_BONUS_GET and TYPE_CHECK_VERSION constants. The flag is set
 				// once the talk form is pushed, so each hint shows only once.
 				if (this.type_ == SubForm.TYPE_ITEM_USE_CLERK && SubForm.itemAmountSelect_ && !GameForm.flag_list[SubForm.TYPE_SCREEN_SHOT_BONUS_GET]) {
-					this.Push(this.MakeTalkForm("店員をｱｲﾃﾑ強化ですね。どんどん強化して成長させていきましょう!!\t立派な店員になれば、年末の店員アワードで優勝も狙えちゃうかもしれません。"));
+					this.Push(MakeTalkForm("店員をｱｲﾃﾑ強化ですね。どんどん強化して成長させていきましょう!!\t立派な店員になれば、年末の店員アワードで優勝も狙えちゃうかもしれません。"));
 					GameForm.flag_list[SubForm.TYPE_SCREEN_SHOT_BONUS_GET] = true;
 					return;
 				}
 				if (this.type_ == 29 && SubForm.itemAmountSelect_ && !GameForm.flag_list[SubForm.TYPE_CHECK_VERSION]) {
-					this.Push(this.MakeTalkForm("食材をｱｲﾃﾑ強化ですね。<br>一気にたくさん使うほど、経験値にボーナスがつくとの噂です。\t中には甘さや食感まで変えてしまうｱｲﾃﾑもあるとか…\t食材のレベルが上がるとｱｲﾃﾑで変更できる甘さや食感の上限も変わりますよ。"));
+					this.Push(MakeTalkForm("食材をｱｲﾃﾑ強化ですね。<br>一気にたくさん使うほど、経験値にボーナスがつくとの噂です。\t中には甘さや食感まで変えてしまうｱｲﾃﾑもあるとか…\t食材のレベルが上がるとｱｲﾃﾑで変更できる甘さや食感の上限も変わりますよ。"));
 					GameForm.flag_list[SubForm.TYPE_CHECK_VERSION] = true;
 					return;
 				}
 				int oldOrgX = g.GetOriginX();
 				int oldOrgY = g.GetOriginY();
-				int gw = this.view_.GetGameWidth();
+				int gw = view_.GetGameWidth();
 				// Both dimension values are recomputed below; the effective size is whatever
 				// VIEW_W and VIEW_H hold after this block.
-				int uh = this.view_.GetGameHeight() - 24;
-				this.VIEW_W = this.view_.GetGameWidth() - this.VIEW_X;
-				this.VIEW_H = this.view_.GetGameHeight() - this.VIEW_Y;
+				int uh = view_.GetGameHeight() - 24;
+				this.VIEW_W = view_.GetGameWidth() - this.VIEW_X;
+				this.VIEW_H = view_.GetGameHeight() - this.VIEW_Y;
 				
 				UnityEngine.RenderTextureFormat rtf = UnityEngine.RenderTextureFormat.RGB565;
-				int old_width = this.view_.GetGameWidth() * 100 / 60 + 1;
-				int old_height = this.view_.GetGameHeight() * 100 / 60 + 1;
+				int old_width = view_.GetGameWidth() * 100 / 60 + 1;
+				int old_height = view_.GetGameHeight() * 100 / 60 + 1;
 				Graphics back_g = g;
 				int back_VIEW_W = VIEW_W;
 				int back_VIEW_H = VIEW_H;
-				this.VIEW_W = this.view_.GetGameWidth() - this.VIEW_X;
-				this.VIEW_H = this.view_.GetGameHeight() - this.VIEW_Y;
+				this.VIEW_W = view_.GetGameWidth() - this.VIEW_X;
+				this.VIEW_H = view_.GetGameHeight() - this.VIEW_Y;
 				if (this.type_==29){
 					int oo_x = g.GetOriginX ();
 					int oo_y = g.GetOriginY ();
 					// Centres the 273-pixel item-use panel vertically. On a 320-high screen yp =
 					// (320-273)/2 = 23. On screens shorter than 273 it is clamped to 0, so the top
 					// edge stays visible.
-					int yp = (this.view_.GetGameHeight() - ITEM_USE_WINDOW_H) / 2;
+					int yp = (view_.GetGameHeight() - ITEM_USE_WINDOW_H) / 2;
 					if (yp < 0) {
 						yp = 0;
 					}
@@ -155,7 +148,7 @@ namespace form
 				if (this.type_==SubForm.TYPE_ITEM_USE_CLERK){
 					int oo_x = g.GetOriginX ();
 					int oo_y = g.GetOriginY ();
-					int yp = (this.view_.GetGameHeight() - ITEM_USE_WINDOW_H) / 2;
+					int yp = (view_.GetGameHeight() - ITEM_USE_WINDOW_H) / 2;
 					if (yp < 0) {
 						yp = 0;
 					}
@@ -186,7 +179,7 @@ namespace form
 				if (this.type_ == 65) {
 					int oo_x = g.GetOriginX ();
 					int oo_y = g.GetOriginY ();
-					int tly = (this.view_.GetGameHeight() - 240) / 2;
+					int tly = (view_.GetGameHeight() - 240) / 2;
 					// Here the origin is set negative (-tly), unlike the other panels, which shift
 					// it positive by the same kind of centring offset.
 					g.SetOrigin (0f, -tly);
@@ -225,7 +218,7 @@ namespace form
 				if (SubForm.moveMenuNow_) {
 					// The message window is laid out for a 240-high area. In move-sales mode it is
 					// centred vertically, and the origin is restored at the end of this branch.
-					int yp = (this.view_.GetGameHeight() - 240) / 2;
+					int yp = (view_.GetGameHeight() - 240) / 2;
 					g.SetOrigin (0f, yp);
 				}
 				MyFormBase.apdat_.DrawWindow (g, 210, 110, 0, "メッセージ");
@@ -322,7 +315,7 @@ namespace form
 						DrawMoveSaleTopBar (g);
 					}
 					DrawScreenBlack (g);
-					int yp = (this.view_.GetGameHeight() - 240) / 2;
+					int yp = (view_.GetGameHeight() - 240) / 2;
 					g.SetOrigin (0f, yp);
 				}
 				if (SubForm.drawMoveSaleWindow_) {
@@ -424,7 +417,7 @@ namespace form
 					GameForm.DrawMakePoint (g, 4, 3, false);
 				}
 			} else if (this.type_ == 22) {
-				int val = (int)this.view_.GetGameHeight ();
+				int val = (int)view_.GetGameHeight ();
 				if (val < 280) {
 					// When the screen is shorter than 280, the point bar is raised by half the
 					// deficit, with yp clamped between -23 and 3. For example, at a height of 240,
@@ -465,7 +458,7 @@ namespace form
 				GameForm.DrawMakePoint (g, 4, 3, false);
 				DrawMedalInfo (g, 0, 0);
 			}
-			if (Config.DEBUG && GameForm.debugFPS_ && !this.formMan_.IsCapturing ()) {
+			if (Config.DEBUG && GameForm.debugFPS_ && !formMan_.IsCapturing ()) {
 				MyFormBase.apdat_.DebugDraw (g);
 				MyFormBase.apdat_.DrawMemory (g, 220, 10);
 			}

@@ -4,7 +4,6 @@ using main;
 using java.util;
 using game;
 using surface;
-using file;
 
 
 
@@ -23,17 +22,13 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 	public const int TYPE_RECIPE_MOVESALE_SET         = 66;
 	public const int TYPE_OKASHI_MOVESALE_INFO_SET    = 67;
 
-	public const int TYPE_ITEM_USE_CLERK              = 77;
 	public const int TYPE_INTERIOR_SELECT_HISASHI     = 79;
 	public const int TYPE_INTERIOR_SELECT_GENKAN      = 80;
-	public const int TYPE_INTERIOR_SELECT_KADAN       = 81;
-	public const int TYPE_INTERIOR_SELECT_HASHIRA     = 84;
 	public const int TYPE_INTERIOR_SELECT_SHUTTER     = 85;
 	public const int TYPE_SPECIAL_MINI_MAKE_LIMIT_UP  = 88;
 	public const int TYPE_TEST_WAIRO_SHOP             = 91;
 	public const int TYPE_CLERK_USE_ITEM_LIST         = 94;
 	public const int TYPE_PRODUCTION_GET_EXP          = 95;
-	public const int TYPE_KYOUKA_RECIPE               = 98;
 	public const int TYPE_SELECT_KYOUKA_COURSE        = 101;
 
 	public const int TYPE_LABO_EVENT_NG        = 102;
@@ -44,19 +39,12 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 	public const int TYPE_GATYA_MENU           = 108;
 
 	public const int TYPE_SELECT_OSUSUME_MENU  = 109;
-	public const int TYPE_CHARA_MAKE_UPPER        = 112;
 	public const int TYPE_SPECIAL_MINI_WINDOW_GET_TICKET = 118;
 
 	public const int TYPE_TALK_INSTALL_BONUS     = 119;
-	public const int TYPE_TAP_JOY                = 120;
-	public const int TYPE_SCREEN_SHOT_BONUS_GET  = 122;
 
 
-    public int type_;
-    private int select_;
-    private int frame_;
     private int frame2_;
-    private TextLayout textLay_;
     public int page_;
     public int pagesNum_;
 public	const int TIME_CHECK_MY_ORG		= 190;

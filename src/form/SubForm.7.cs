@@ -5,52 +5,38 @@ using system;
 namespace form
 {
 
-	public class SubForm : MyFormBase, java.lang.JRunnable
+	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
 
 		public static bool dontShowSoftCheer_;
 
 		public static bool reduceEffectBoost_;
 
-		public int type_;
 
-		private int select_;
 
 		private static int selected_;
 
-		private int frame_;
 
-		public int humanCharaIndex_;
 
-		public int page_;
 
 		public static int humanId_;
 
 		public static int reduceMakePointFrame_;
 
-		public const int TYPE_COMMAND_MENU = 54;
 
-		public const int TYPE_GET_NEW_MATERIAL = 55;
 
-		public const int TYPE_MAKING_CLERK = 57;
 
-		public const int TYPE_CLEARPOINT = 58;
 
 		public const int TYPE_HOME_MENU = 59;
 
 		public const int TYPE_SHOP_RANKING_INVITATION = 62;
 
-		public const int TYPE_SELECT_PLAN = 64;
 
-		public static bool thisLogIsNowMove_;
 
-		public const int TYPE_OKASHI_MOVESALE_INFO_SET = 67;
 
 		public const int TYPE_SELECT_PLACE = 68;
 
-		public static bool drawMoveSaleWindow_;
 
-		public static bool drawMoveSaleWindow_noitem_;
 
 		public const int TYPE_MOVE_SALES_RESULT = 71;
 
@@ -58,31 +44,20 @@ namespace form
 
 		public const int TYPE_INTERIOR_SELECT_YANE = 78;
 
-		public const int TYPE_INTERIOR_SELECT_HISASHI = 79;
 
-		public const int TYPE_INTERIOR_SELECT_GENKAN = 80;
 
-		public const int TYPE_INTERIOR_SELECT_KADAN = 81;
 
-		public const int TYPE_INTERIOR_SELECT_HASHIRA = 84;
 
-		public const int TYPE_INTERIOR_SELECT_SHUTTER = 85;
 
 		public const int TYPE_INTERIOR_SELECT_TABLE = 86;
 
 		public const int TYPE_INTERIOR_SELECT_INNER_SHOP = 87;
 
-		public const int TYPE_CLERK_USE_ITEM_LIST = 94;
 
-		public const int TYPE_KYOUKA_RECIPE = 98;
 
-		public const int TYPE_SELECT_KYOUKA_COURSE = 101;
 
-		public const int TYPE_LABO_EVENT_NG = 102;
 
-		public const int TYPE_CHARA_MAKE_UPPER = 112;
 
-		public const int TYPE_CHARA_MAKE_LOWER = 113;
 
 		private const int WNDFLAG_BOX = 4;
 
@@ -96,13 +71,9 @@ namespace form
 
 		public const int TYPE_OKASHI_OSUSUME_INFO = 117;
 
-		public const int TYPE_SPECIAL_MINI_WINDOW_GET_TICKET = 118;
 
-		public const int TYPE_TAP_JOY = 120;
 
-		public const int TYPE_CHECK_VERSION = 121;
 
-		public const int TYPE_SCREEN_SHOT_BONUS_GET = 122;
 
 		public static int tempGetTicket;
 
@@ -110,13 +81,11 @@ namespace form
 
 		public static bool nowPlaySoundYet;
 
-		public const int TIME_CHECK_MY_ORG = 190;
 
 		public static int frameSkipSubForm_;
 
 		public static int back_black;
 
-		public static int back_black_special;
 
 		public static bool concourTurbo_;
 
@@ -124,7 +93,6 @@ namespace form
 
 		public static bool fps30Now_;
 
-		internal static readonly int ARROR_WIDTH;
 
 		private void _draw6(kairo.unity.ui.Graphics g)
 		{

@@ -3,17 +3,11 @@ using java.util;
 using main;
 using kairo;
 using game;
-using gui;
-using unity;
-using kairo.helper;
-using kairo.school;
 using System.Linq;
-using kairo.draw;
 using data;
 using java.lang;
 
 using UnityEngine;
-using Tapjoy;
 
 namespace form
 {

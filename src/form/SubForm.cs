@@ -1,6 +1,6 @@
 using System;
-using bririlin.unity.ui;
-using bririlin.unity.util;
+using kairo.unity.ui;
+using kairo.unity.util;
 using main;
 
 namespace form

@@ -2,22 +2,22 @@ using UnityEngine;
 
 using java.lang;
 using java.util;
-using bririlin.unity.ui;
-using bririlin.unity.surface;
+using kairo.unity.ui;
+using kairo.unity.surface;
 
-using Graphics = bririlin.unity.ui.Graphics;
+using Graphics = kairo.unity.ui.Graphics;
 
 namespace form
 {
 	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
-		public void DrawUseItemBack(bririlin.unity.ui.Graphics g)
+		public void DrawUseItemBack(kairo.unity.ui.Graphics g)
 		{
 			g.SetColor(255, 255, 255);
 			g.FillRect(0, 0, view_.GetGameWidth(), view_.GetGameHeight());
 		}
 
-		private void DrawUseItem (bririlin.unity.ui.Graphics g)
+		private void DrawUseItem (kairo.unity.ui.Graphics g)
 		{
 			int screenOriginX = g.GetOriginX ();
 			int screenOriginY = g.GetOriginY ();
@@ -505,13 +505,13 @@ namespace form
 				// The arrows bounce 0 to 3 px outward, from newWindowFrame_%20/5. Their touch
 				// margins extend outward to make them easier to hit.
 				surface.GameView.AddTouch(g,26,120 - ARROR_WIDTH - 6 - newWindowFrame_%20/5 + 25 - 14,163,60,36,131072,
-				                          bririlin.unity.surface.TouchOption.Create(4).ExtendValues(65552).Margin(50, -10, 0, 0));
+				                          kairo.unity.surface.TouchOption.Create(4).ExtendValues(65552).Margin(50, -10, 0, 0));
 				surface.GameView.AddTouch(g,25,120 + ARROR_WIDTH + 3 + newWindowFrame_%20/5 - 25 - 14,163,60,36,131072,
-				                          bririlin.unity.surface.TouchOption.Create(4).ExtendValues(65554).Margin(10, 50, 0, 0));
+				                          kairo.unity.surface.TouchOption.Create(4).ExtendValues(65554).Margin(10, 50, 0, 0));
 
 				data.MoveItem sa = ((data.MoveItem) (GameForm.haveEquipItemTemp_).ElementAt(equipSelect_));
 
-				bririlin.unity.ui.Font b = g.GetFont(null);
+				kairo.unity.ui.Font b = g.GetFont(null);
 
 				
 

@@ -2,51 +2,51 @@ namespace form
 {
 	using System;
 	using java.util;
-	using Key = bririlin.unity.ui.key.Key;
-	using KeyListener = bririlin.unity.ui.key.KeyListener;
-	using Accel = bririlin.unity.ui.key.Accel;
-	using Graphics = bririlin.unity.ui.Graphics;
-	using Command = bririlin.unity.ui.Command;
-	using Display = bririlin.unity.ui.Display;
-	using Scene = bririlin.unity.ui.Scene;
-	using Font = bririlin.unity.ui.Font;
+	using Key = kairo.unity.ui.key.Key;
+	using KeyListener = kairo.unity.ui.key.KeyListener;
+	using Accel = kairo.unity.ui.key.Accel;
+	using Graphics = kairo.unity.ui.Graphics;
+	using Command = kairo.unity.ui.Command;
+	using Display = kairo.unity.ui.Display;
+	using Scene = kairo.unity.ui.Scene;
+	using Font = kairo.unity.ui.Font;
 
 	public partial class SubForm : MyFormBase, java.lang.JRunnable
 	{
 		public void  UpdateGatya()
 		{
             {
-                if (!this.slotPrepare_ || (this.slotResultFrame_ < 111 && this.slotResultFrame_ > 0))
+                if (!this.slotPrepare_ || (slotResultFrame_ < 111 && slotResultFrame_ > 0))
                 {
                     SetSoftLabel(main.AppData.softLabels_[0], main.AppData.softLabels_[0], null, null);
                 }
-                else if (this.gatyaMode_ == 1)
+                else if (gatyaMode_ == 1)
                 {
                     SetSoftLabel(main.AppData.softLabels_[42], main.AppData.softLabels_[2], null, null);
                 }
-                else if (this.gatyaMode_ == 0)
+                else if (gatyaMode_ == 0)
                 {
                     SetSoftLabel(main.AppData.softLabels_[16], main.AppData.softLabels_[2], null, null);
                 }
-                if (this.slotSpeed_ >= 10 && !this.slotStop_)
+                if (this.slotSpeed_ >= 10 && !slotStop_)
                 {
-                    this.slotStopAvailbale_ = true;
+                    slotStopAvailbale_ = true;
                 }
-                if (!this.slotStop_)
+                if (!slotStop_)
                 {
                     int randomNum = main.AppData.Random(5);
                     randomNum = 0;//ラストのスロットが遅くなる問題を修正
-                    this.slotSpeed_ = this.slotStartFrame_ / 6.0;
+                    this.slotSpeed_ = slotStartFrame_ / 6.0;
                     if (this.slotSpeed_ > (10 + randomNum))
                     {
                         this.slotSpeed_ = (10 + randomNum);
                     }
                     this.slotScroll_ = this.slotScroll_ + ((int)this.slotSpeed_);
-                    this.slotStartFrame_ = (this.slotStartFrame_ + 1) % System.Int32.MaxValue;
+                    slotStartFrame_ = (slotStartFrame_ + 1) % System.Int32.MaxValue;
                 }
                 else
                 {
-                    switch (this.slotStopType_)
+                    switch (slotStopType_)
                     {
                         case 0:
                             this.slotStopTimeSpeed_ = this.slotStopTimeSpeed_ - (0.1);
@@ -133,7 +133,7 @@ namespace form
                         this.slotStopTimeSpeed_ = 0;
                     }
                     this.slotScroll_ += (int)this.slotStopTimeSpeed_;
-                    this.slotStopFrame_ = (this.slotStopFrame_ + 1) % System.Int32.MaxValue;
+                    slotStopFrame_ = (slotStopFrame_ + 1) % System.Int32.MaxValue;
                 }
                 for (int i = 0; i < 5; i++)
                 {
@@ -148,12 +148,12 @@ namespace form
                 }
 
                 this.slotScroll_ = this.slotScroll_ % REEL_LENGTH;
-                if (this.slotStop_ && this.slotStopTimeSpeed_ == 0 && !this.slotResultNow_)
+                if (slotStop_ && this.slotStopTimeSpeed_ == 0 && !this.slotResultNow_)
                 {
-                    if (!this.adjustEstimateScroll_)
+                    if (!adjustEstimateScroll_)
                     {
                         this.slotScroll_ = this.estimateSlotStopScroll_;
-                        this.adjustEstimateScroll_ = true;
+                        adjustEstimateScroll_ = true;
                     }
                     if (this.slotScroll_ % slotStep != 21)
                     {
@@ -171,9 +171,9 @@ namespace form
                         slotResultFrame_++;
                     }
 
-                    if (this.slotResultFrame_ == 1 && this.slotRankUp_[this.GetGatyaSlotFocusId()])
+                    if (slotResultFrame_ == 1 && this.slotRankUp_[this.GetGatyaSlotFocusId()])
                     {
-                        if (this.slotRank_ < 9) this.slotRank_++;
+                        if (slotRank_ < 9) slotRank_++;
                         this.slotRankUp_[this.GetGatyaSlotFocusId()] = false;
                         if (!GameForm.flag_list[124])
                         {
@@ -187,18 +187,18 @@ namespace form
                         this.showRankUpTutMessage_--;
                         if (this.showRankUpTutMessage_ == 0)
                         {
-                            this.Push(this.MakeTalkForm("みごと｢<co=0066cc>ランクUP</co>｣のマス目に止まりました!!景品ランクが上がり豪華賞品が出現しやすくなりました。\tくじを終了するとランクは元に戻りますので、今のうちに連続で回せるといいですね。"));
+                            this.Push(MakeTalkForm("みごと｢<co=0066cc>ランクUP</co>｣のマス目に止まりました!!景品ランクが上がり豪華賞品が出現しやすくなりました。\tくじを終了するとランクは元に戻りますので、今のうちに連続で回せるといいですね。"));
                         }
                     }
                     String eventTextForm = "";
 
-                    if (this.slotResultFrame_ == 74)
+                    if (slotResultFrame_ == 74)
                     {
                         data.GatyaItem gatyaItem = new data.GatyaItem(0);
                         switch (this.GetGatyaSlotFocusId())
                         {
                             case 0:
-                                gatyaItem = new data.GatyaItem(this.slotItem1_[3]);
+                                gatyaItem = new data.GatyaItem(slotItem1_[3]);
                                 if (gatyaItem.CheckGetMedalItem())
                                 {
                                     MyFormBase.apdat_.AddMedal(MyFormBase.apdat_.GetGetMedalEstimate());
@@ -206,19 +206,19 @@ namespace form
                                 }
                                 else if (gatyaItem.CheckGetInteriorItem())
                                 {
-                                    eventTextForm = this.thisSlotGetInteriorName_;
-                                    this.Push(this.MakeEventForm(LT("", eventTextForm)));
+                                    eventTextForm = thisSlotGetInteriorName_;
+                                    this.Push(MakeEventForm(LT("", eventTextForm)));
                                 }
                                 else if (gatyaItem.CheckGetSousakuPointUp() && MyFormBase.apdat_.GetFlagGatyaGetSousakuPointUp())
                                 {
                                     GameForm.ExtendMakePointLimit(1);
-                                    this.Push(this.MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
+                                    this.Push(MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
                                     MyFormBase.apdat_.SetFlagGatyaGetSousakuPointUp(false);
                                 }
 
                                 break;
                             case 1:
-                                gatyaItem = new data.GatyaItem(this.slotItem2_[3]);
+                                gatyaItem = new data.GatyaItem(slotItem2_[3]);
                                 if (gatyaItem.CheckGetMedalItem())
                                 {
                                     MyFormBase.apdat_.AddMedal(MyFormBase.apdat_.GetGetMedalEstimate());
@@ -226,18 +226,18 @@ namespace form
                                 }
                                 else if (gatyaItem.CheckGetInteriorItem())
                                 {
-                                    eventTextForm = this.thisSlotGetInteriorName_;
-                                    this.Push(this.MakeEventForm(LT("", eventTextForm)));
+                                    eventTextForm = thisSlotGetInteriorName_;
+                                    this.Push(MakeEventForm(LT("", eventTextForm)));
                                 }
                                 else if (gatyaItem.CheckGetSousakuPointUp() && MyFormBase.apdat_.GetFlagGatyaGetSousakuPointUp())
                                 {
                                     GameForm.ExtendMakePointLimit(1);
-                                    this.Push(this.MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
+                                    this.Push(MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
                                     MyFormBase.apdat_.SetFlagGatyaGetSousakuPointUp(false);
                                 }
                                 break;
                             case 2:
-                                gatyaItem = new data.GatyaItem(this.slotItem3_[3]);
+                                gatyaItem = new data.GatyaItem(slotItem3_[3]);
                                 if (gatyaItem.CheckGetMedalItem())
                                 {
                                     MyFormBase.apdat_.AddMedal(MyFormBase.apdat_.GetGetMedalEstimate());
@@ -245,18 +245,18 @@ namespace form
                                 }
                                 else if (gatyaItem.CheckGetInteriorItem())
                                 {
-                                    eventTextForm = this.thisSlotGetInteriorName_;
-                                    this.Push(this.MakeEventForm(LT("", eventTextForm)));
+                                    eventTextForm = thisSlotGetInteriorName_;
+                                    this.Push(MakeEventForm(LT("", eventTextForm)));
                                 }
                                 else if (gatyaItem.CheckGetSousakuPointUp() && MyFormBase.apdat_.GetFlagGatyaGetSousakuPointUp())
                                 {
                                     GameForm.ExtendMakePointLimit(1);
-                                    this.Push(this.MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
+                                    this.Push(MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
                                     MyFormBase.apdat_.SetFlagGatyaGetSousakuPointUp(false);
                                 }
                                 break;
                             case 3:
-                                gatyaItem = new data.GatyaItem(this.slotItem4_[3]);
+                                gatyaItem = new data.GatyaItem(slotItem4_[3]);
                                 if (gatyaItem.CheckGetMedalItem())
                                 {
                                     MyFormBase.apdat_.AddMedal(MyFormBase.apdat_.GetGetMedalEstimate());
@@ -264,18 +264,18 @@ namespace form
                                 }
                                 else if (gatyaItem.CheckGetInteriorItem())
                                 {
-                                    eventTextForm = this.thisSlotGetInteriorName_;
-                                    this.Push(this.MakeEventForm(LT("", eventTextForm)));
+                                    eventTextForm = thisSlotGetInteriorName_;
+                                    this.Push(MakeEventForm(LT("", eventTextForm)));
                                 }
                                 else if (gatyaItem.CheckGetSousakuPointUp() && MyFormBase.apdat_.GetFlagGatyaGetSousakuPointUp())
                                 {
                                     GameForm.ExtendMakePointLimit(1);
-                                    this.Push(this.MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
+                                    this.Push(MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
                                     MyFormBase.apdat_.SetFlagGatyaGetSousakuPointUp(false);
                                 }
                                 break;
                             case 4:
-                                gatyaItem = new data.GatyaItem(this.slotItem5_[3]);
+                                gatyaItem = new data.GatyaItem(slotItem5_[3]);
                                 if (gatyaItem.CheckGetMedalItem())
                                 {
                                     MyFormBase.apdat_.AddMedal(MyFormBase.apdat_.GetGetMedalEstimate());
@@ -283,28 +283,28 @@ namespace form
                                 }
                                 else if (gatyaItem.CheckGetInteriorItem())
                                 {
-                                    eventTextForm = this.thisSlotGetInteriorName_;
-                                    this.Push(this.MakeEventForm(LT("", eventTextForm)));
+                                    eventTextForm = thisSlotGetInteriorName_;
+                                    this.Push(MakeEventForm(LT("", eventTextForm)));
                                 }
                                 else if (gatyaItem.CheckGetSousakuPointUp() && MyFormBase.apdat_.GetFlagGatyaGetSousakuPointUp())
                                 {
                                     GameForm.ExtendMakePointLimit(1);
-                                    this.Push(this.MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
+                                    this.Push(MakeEventForm("創作ﾎﾟｲﾝﾄの限界が<br>１増えました"));
                                     MyFormBase.apdat_.SetFlagGatyaGetSousakuPointUp(false);
                                 }
                                 break;
                         }
                     }
 
-                    if (this.slotResultFrame_ == 44)
+                    if (slotResultFrame_ == 44)
                     {
                         main.AppData.GetInstance().PlaySe(21);
                     }
-                    if (this.slotResultFrame_ == 1)
+                    if (slotResultFrame_ == 1)
                     {
                         main.AppData.GetInstance().PlaySe(14);
                     }
-                    if (this.slotResultFrame_ == TYPE_INTERIOR_SELECT_SHUTTER)
+                    if (slotResultFrame_ == TYPE_INTERIOR_SELECT_SHUTTER)
                     {
                         if (this.slotRankUp_[this.GetGatyaSlotFocusId()])
                         {
@@ -313,26 +313,26 @@ namespace form
                         switch (this.GetGatyaSlotFocusId())
                         {
                             case 0:
-                                this.slotItem1_ = this.GetNewSlotItem(0);
+                                slotItem1_ = this.GetNewSlotItem(0);
                                 break;
                             case 1:
-                                this.slotItem2_ = this.GetNewSlotItem(1);
+                                slotItem2_ = this.GetNewSlotItem(1);
                                 break;
                             case 2:
-                                this.slotItem3_ = this.GetNewSlotItem(2);
+                                slotItem3_ = this.GetNewSlotItem(2);
                                 break;
                             case 3:
-                                this.slotItem4_ = this.GetNewSlotItem(3);
+                                slotItem4_ = this.GetNewSlotItem(3);
                                 break;
                             case 4:
-                                this.slotItem5_ = this.GetNewSlotItem(4);
+                                slotItem5_ = this.GetNewSlotItem(4);
                                 break;
                         }
                     }
-                    if (this.slotResultFrame_ >= 111)
+                    if (slotResultFrame_ >= 111)
                     {
                         this.slotPrepare_ = true;
-                        this.slotStartAvailbale_ = true;
+                        slotStartAvailbale_ = true;
                     }
                 }
             }
@@ -348,8 +348,8 @@ namespace form
 		
 		public void  DrawSlotRank(Graphics g)
 		{
-			apdat_.DrawNumImage(g, TYPE_CLEARPOINT, this.slotRank_ + 1, 50, 258, 2);
-			if (this.slotRank_ == 9 && this.frame_ / 15 % 2 == 0)
+			apdat_.DrawNumImage(g, TYPE_CLEARPOINT, slotRank_ + 1, 50, 258, 2);
+			if (slotRank_ == 9 && this.frame_ / 15 % 2 == 0)
 			{
 				main.AppData.resCom_.DrawSeb(g, 37, 245, 368);
 			}
@@ -358,15 +358,15 @@ namespace form
 		
 		public void  StopGatyaSlot()
 		{
-			if (!this.slotStop_ && this.slotStopAvailbale_)
+			if (!slotStop_ && slotStopAvailbale_)
 			{
 				this.tempStopSpeed_ = this.slotSpeed_;
 				this.tempScroll_ = this.slotScroll_;
 				this.DecideSlotAndAddHaveList();
-				this.slotStop_ = true;
-				this.slotStopFrame_ = 0;
+				slotStop_ = true;
+				slotStopFrame_ = 0;
 				this.slotStopTimeSpeed_ = this.slotSpeed_;
-				this.slotStopAvailbale_ = false;
+				slotStopAvailbale_ = false;
 				this.slotSpeed_ = 0;
 				MyFormBase.apdat_.SaveGame(true);
 			}
@@ -377,7 +377,7 @@ namespace form
 		{
 			while (this.tempStopSpeed_ > 0)
 			{
-				switch (this.slotStopType_)
+				switch (slotStopType_)
 				{
 					
 					case 0: 
@@ -485,52 +485,52 @@ namespace form
 			{
 				
 				case 0: 
-					gatyaItem = new data.GatyaItem(this.slotItem1_[3]);
+					gatyaItem = new data.GatyaItem(slotItem1_[3]);
 					interiorSlot = gatyaItem.GetAction(0);
 					if (interiorSlot[0] != - 1)
 					{
 						getInteriorName = this.DecideGetInteriorName(interiorSlot[0], interiorSlot[1]);
-						this.thisSlotGetInteriorName_ = getInteriorName;
+						thisSlotGetInteriorName_ = getInteriorName;
 					}
 					break;
 				
 				case 1: 
-					gatyaItem = new data.GatyaItem(this.slotItem2_[3]);
+					gatyaItem = new data.GatyaItem(slotItem2_[3]);
 					interiorSlot = gatyaItem.GetAction(1);
 					if (interiorSlot[0] != - 1)
 					{
 						getInteriorName = this.DecideGetInteriorName(interiorSlot[0], interiorSlot[1]);
-						this.thisSlotGetInteriorName_ = getInteriorName;
+						thisSlotGetInteriorName_ = getInteriorName;
 					}
 					break;
 				
 				case 2: 
-					gatyaItem = new data.GatyaItem(this.slotItem3_[3]);
+					gatyaItem = new data.GatyaItem(slotItem3_[3]);
 					interiorSlot = gatyaItem.GetAction(2);
 					if (interiorSlot[0] != - 1)
 					{
 						getInteriorName = this.DecideGetInteriorName(interiorSlot[0], interiorSlot[1]);
-						this.thisSlotGetInteriorName_ = getInteriorName;
+						thisSlotGetInteriorName_ = getInteriorName;
 					}
 					break;
 				
 				case 3: 
-					gatyaItem = new data.GatyaItem(this.slotItem4_[3]);
+					gatyaItem = new data.GatyaItem(slotItem4_[3]);
 					interiorSlot = gatyaItem.GetAction(3);
 					if (interiorSlot[0] != - 1)
 					{
 						getInteriorName = this.DecideGetInteriorName(interiorSlot[0], interiorSlot[1]);
-						this.thisSlotGetInteriorName_ = getInteriorName;
+						thisSlotGetInteriorName_ = getInteriorName;
 					}
 					break;
 				
 				case 4: 
-					gatyaItem = new data.GatyaItem(this.slotItem5_[3]);
+					gatyaItem = new data.GatyaItem(slotItem5_[3]);
 					interiorSlot = gatyaItem.GetAction(4);
 					if (interiorSlot[0] != - 1)
 					{
 						getInteriorName = this.DecideGetInteriorName(interiorSlot[0], interiorSlot[1]);
-						this.thisSlotGetInteriorName_ = getInteriorName;
+						thisSlotGetInteriorName_ = getInteriorName;
 					}
 					break;
 				
@@ -552,7 +552,7 @@ namespace form
 		public void  StartGatyaSlot()
 		{
 			//スロットの初期化
-			if (this.gatyaMode_ == 1)
+			if (gatyaMode_ == 1)
 			{
 				if (!GameForm.flag_list[142])
 				{
@@ -569,7 +569,7 @@ namespace form
 					return;
 				}
 			}
-			if (this.gatyaMode_ == 0)
+			if (gatyaMode_ == 0)
 			{
 				if (apdat_.GetRecyclePoint() < 200)
 				{
@@ -578,26 +578,26 @@ namespace form
 				apdat_.SubRecyclePoint(200);
 				this.slotUseCost_ = true;
 			}
-			if (this.slotStop_ && this.slotStartAvailbale_)
+			if (slotStop_ && slotStartAvailbale_)
 			{
-				this.slotStop_ = false;
-				this.slotStartFrame_ = 0;
-				this.slotStopPlus_ = false;
-				this.slotStopMinus_ = false;
+				slotStop_ = false;
+				slotStartFrame_ = 0;
+				slotStopPlus_ = false;
+				slotStopMinus_ = false;
 				this.slotPrepare_ = false;
 				this.slotResultNow_ = false;
 				this.InitSlotEffect();
 				this.SlotInitRankUp();
-				this.slotStopAvailbale_ = false;
-				this.slotStartAvailbale_ = false;
+				slotStopAvailbale_ = false;
+				slotStartAvailbale_ = false;
 
-				this.slotStopType_ = main.AppData.Random(20);
+				slotStopType_ = main.AppData.Random(20);
 
 				//演出結果
-				this.slotResultFrame_ = 0;
+				slotResultFrame_ = 0;
 				main.AppData.GetInstance().PlaySe(27);
-				this.thisSlotGetInteriorName_ = System.String.Empty;
-				this.adjustEstimateScroll_ = false;
+				thisSlotGetInteriorName_ = System.String.Empty;
+				adjustEstimateScroll_ = false;
 			}
 		}
 		
@@ -621,11 +621,11 @@ namespace form
 			int masuRank = 0;
 			if (gatyaMode_ == 0)
 			{
-				masuRank = data.GatyaItem.GetNowAppearItemNormal(this.slotRank_, randomSlot);
+				masuRank = data.GatyaItem.GetNowAppearItemNormal(slotRank_, randomSlot);
 			}
 			else if (gatyaMode_ == 1)
 			{
-				masuRank = data.GatyaItem.GetNowAppearItemRare(this.slotRank_, randomSlot, masuID);
+				masuRank = data.GatyaItem.GetNowAppearItemRare(slotRank_, randomSlot, masuID);
 			}
 			data.GatyaItem gatyaItem = new data.GatyaItem(masuRank);
 			ret[0] = gatyaItem.type_;
@@ -638,7 +638,7 @@ namespace form
 		
 		public void  SlotInitRankUp()
 		{
-			if (this.slotRank_ >= 9)
+			if (slotRank_ >= 9)
 				return;
 			int i, j;
 			double random = main.AppData.Random(5);
@@ -676,7 +676,7 @@ namespace form
 			{
 				rankUpPercentage = 10;
 			}
-			rankUpPercentage += this.slotRank_;
+			rankUpPercentage += slotRank_;
 			if (rankUpPercentage > 10)
 			{
 				rankUpPercentage = 10;
@@ -686,7 +686,7 @@ namespace form
 				rankUpPercentage = 0;
 			}
 			bool rankUpSuccess = false;
-			if (this.dontRankUpCount >= 3 + main.AppData.Random(2))
+			if (dontRankUpCount >= 3 + main.AppData.Random(2))
 			{
 				for (i = 0; i < 5; i++)
 				{
@@ -745,11 +745,11 @@ namespace form
 			if (!GameForm.flag_list[137])
 			{
 				GameForm.flag_list[137] = true;
-				this.Push(this.MakeTalkForm("惜しくも体力が無くなり行商に失敗してしまいましたね…。\t販売ﾛｸﾞを眺めてみて、気になるお宝があったら<co=0066cc>ﾌﾟﾚﾐｱﾑﾁｹｯﾄ</co>で回収してみるのもいいかもしれませんね。"));
+				this.Push(MakeTalkForm("惜しくも体力が無くなり行商に失敗してしまいましたね…。\t販売ﾛｸﾞを眺めてみて、気になるお宝があったら<co=0066cc>ﾌﾟﾚﾐｱﾑﾁｹｯﾄ</co>で回収してみるのもいいかもしれませんね。"));
 				return;
 			}
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
-			if (this.resultOpenTresure_)
+			if (resultOpenTresure_)
 			{
 				main.AppData.resCom_.DrawSeb(g, 0, 69, 371, 1);
 				g.DrawString("さっそく回収しています…!!", 109, 113, 2);
@@ -963,7 +963,7 @@ namespace form
                             }
                             MyFormBase.apdat_.SetTodayWeek();
                             GameForm.CheckHealMakePointTimeOffLineTime(main.AppData.offlineAppliTime);
-                            if (bririlin.common.cfg.Config.DEBUG)
+                            if (kairo.common.cfg.Config.DEBUG)
                             {
                                 if (!formMan_.IsCapturing())
                                 {
@@ -986,7 +986,7 @@ namespace form
                 }
                 else if (type_ == TYPE_CHECK_VERSION)
                 {
-                    system.BririlinService bririlinService = system.BririlinService.GetInstance();
+                    system.KairoService bririlinService = system.KairoService.GetInstance();
                     if (!bririlinService.IsLogin())
                     {
                         bririlinService.ConnectLogin(true, false);
@@ -996,7 +996,7 @@ namespace form
                 }
                 else
                 {
-                    system.BririlinService bririlinService = system.BririlinService.GetInstance();
+                    system.KairoService bririlinService = system.KairoService.GetInstance();
                     if (!bririlinService.IsLogin())
                     {
                         bririlinService.ConnectLogin(true, false);
@@ -1019,7 +1019,7 @@ namespace form
             catch (System.Exception)
             {
                 threadState_ = 3;
-                this.Push(this.MakeTalkForm("通信に失敗しました。電波状況のいい所でやり直して下さい。"));
+                this.Push(MakeTalkForm("通信に失敗しました。電波状況のいい所でやり直して下さい。"));
             }
             finally
             {

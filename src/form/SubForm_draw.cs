@@ -4,11 +4,9 @@ using kairo.unity.util;
 using kairo.unity.ui;
 using kairo.unity.form;
 using kairo.unity;
-using kairo.unity.task;
-using kairo.unity.audio;
-using kairo.defines;
 using data;
 using main;
+using surface;
 
 
 /// <summary>

@@ -47,7 +47,7 @@ namespace form {
 
             // Debug slow motion. While key 128 is held, the base update runs every frame, but the
             // rest of this method runs only on frames where slowFrame_ is a multiple of slowStep_.
-            if (this.canvas_.CheckKeyState(128) && Config.DEBUG){
+            if (canvas_.CheckKeyState(128) && Config.DEBUG){
                 base.Update();
 
 
@@ -70,7 +70,7 @@ namespace form {
             // The final staff-skill selection opens only after the result is reached, the advance
             // wait is over and every sweets effect has finished.
             if (mode_ == 0 && resultNow_ == true && okashiSetWaitAdvance_ == false && Sweets.GetInstance().CheckAllEffectEnd() == true){
-                base.Push(MyFormBase.SubForm.MakeTalkAndClerkForm("最後に仕上げをする店員さんを選びます、どの創作スキルを使いましょう。"));
+                base.Push(SubForm.MakeTalkAndClerkForm("最後に仕上げをする店員さんを選びます、どの創作スキルを使いましょう。"));
 
                 show_detail = false;
                 notUseBigMaterial = false;
@@ -275,15 +275,15 @@ namespace form {
             // they appear only once per save.
             if (GetNowMode() == 0 && MyFormBase.apdat_.save_.ints[17] == 0){
                 MyFormBase.apdat_.save_.ints[17] = 1;
-                base.Push(MyFormBase.SubForm.MakeTalkForm("ここでは新しいお菓子の開発を行います。"));
-                base.Push(MyFormBase.SubForm.MakeTalkForm("まずは<co=0066cc>お皿</co>を選びますが…<br>あ、このお皿が良さそうです。"));
+                base.Push(SubForm.MakeTalkForm("ここでは新しいお菓子の開発を行います。"));
+                base.Push(SubForm.MakeTalkForm("まずは<co=0066cc>お皿</co>を選びますが…<br>あ、このお皿が良さそうです。"));
             }
 
             // In normal mode the plate chooser opens once, on the first frame, after the available
             // plates are sorted.
             if (mode_ == 0 && first_init == true){
                 GameForm.SortAvailDish();
-                base.Push(MyFormBase.SubForm.MakeSetDishWindow("ダミー"));
+                base.Push(SubForm.MakeSetDishWindow("ダミー"));
                 first_init = false;
             }
 
@@ -302,9 +302,9 @@ namespace form {
                     selectCategory_ = 1;
 
 
-                    this.nowTurn_ = 0;
+                    nowTurn_ = 0;
                     SetMakeOrder(dish_id);
-                    this.nowTurn_ = 1;
+                    nowTurn_ = 1;
 
                     costMax_ = 9999;
 
@@ -376,7 +376,7 @@ namespace form {
                         }
                         chara_id = GetCharacterFromDendouId(chara_id);
                         Character tmpChara = new Character(chara_id);
-                        this.D_Chara_1.SetCharacter(tmpChara);
+                        D_Chara_1.SetCharacter(tmpChara);
 
                         D_Chara_1.x_ = 172f;
                         D_Chara_1.y_ = 210 + Y_ADJUST[16];
@@ -429,7 +429,7 @@ namespace form {
             // opens only once.
             if (mode_ == 1 && gotoWairoShop == true){
                 gotoWairoShop = false;
-                return base.Push(MyFormBase.SubForm.MakeTestWairoShopForm());
+                return base.Push(SubForm.MakeTestWairoShopForm());
             }
             // The dialog result is consumed exactly once. dialog_ is cleared before it is acted
             // on, so a dialog pushed below starts a new round trip.
@@ -458,15 +458,15 @@ namespace form {
                             okashiSetWait_ = false;
                             chanceMode_ = false;
                             redFlash_ = false;
-                            this.selectCategory_ = 0;
+                            selectCategory_ = 0;
                             okashiSetWaitAdvance_ = false;
 
                             nehudaTerminal_ = 0;
                             nehudaChanging_ = 0;
 
-                            this.nowTurn_ = 0;
+                            nowTurn_ = 0;
 
-                            this.select_ = 0;
+                            select_ = 0;
 
                             this.endPrepare_ = false;
 
@@ -537,7 +537,7 @@ namespace form {
                                 MyFormBase.apdat_.SaveGame(true);
                                 return formMan_.ChangeCurrentForm(MyFormBase.apdat_.frmGame_, false);
                             }
-                            dialog_ = MyFormBase.SubForm.MakeDialog("ﾌﾟﾚﾐｱﾁｹｯﾄを使って<br><co=FF0000>獲得ﾒﾀﾞﾙ・宝箱を回収しますか？</co>", "はい\tいいえ");
+                            dialog_ = SubForm.MakeDialog("ﾌﾟﾚﾐｱﾁｹｯﾄを使って<br><co=FF0000>獲得ﾒﾀﾞﾙ・宝箱を回収しますか？</co>", "はい\tいいえ");
                             return base.Push(dialog_);
                         }
 
@@ -590,7 +590,7 @@ namespace form {
             // While the sweets is over its height limit, input is frozen apart from key 1048576.
             // That key discards the sweets, and every frame until then returns here.
             if (Sweets.GetInstance().OverHeight_ > 0){
-                if (this.canvas_.CheckKeyPulse(1048576)){
+                if (canvas_.CheckKeyPulse(1048576)){
                     Sweets.GetInstance().OverHeight_ = 0;
                     Sweets.GetInstance().ResetSweets();
                 }
@@ -614,7 +614,7 @@ namespace form {
             {
                 if (mode_ == 1 || mode_ == 2){
                     yameruNow_ = true;
-                    dialog_ = MyFormBase.SubForm.MakeDialog("ここでﾁｬﾚﾝｼﾞを終了しますか？<br><co=FF0000>獲得ﾒﾀﾞﾙ・宝箱は無くなります</co>", "はい\tいいえ");
+                    dialog_ = SubForm.MakeDialog("ここでﾁｬﾚﾝｼﾞを終了しますか？<br><co=FF0000>獲得ﾒﾀﾞﾙ・宝箱は無くなります</co>", "はい\tいいえ");
                     return base.Push(dialog_);
                 }
             }
@@ -625,14 +625,14 @@ namespace form {
                 if (waitHelpFirstSet_ > 0){
                     waitHelpFirstSet_--;
                     if (waitHelpFirstSet_ == 1){
-                        base.Push(MyFormBase.SubForm.MakeTalkForm("さて次はベースとなる材料を選びますが、まずはスポンジケーキを使ってみましょうか。"));
+                        base.Push(SubForm.MakeTalkForm("さて次はベースとなる材料を選びますが、まずはスポンジケーキを使ってみましょうか。"));
                     }
                 }
                 if (waitHelpFirstSetOther_ > 0){
                     waitHelpFirstSetOther_--;
                     if (waitHelpFirstSetOther_ == 1){
-                        base.Push(MyFormBase.SubForm.MakeTalkForm("次にトッピング素材を乗せていきます。"));
-                        base.Push(MyFormBase.SubForm.MakeTalkForm("相性が良いとコンボが発生しておいしく仕上がりますよ。"));
+                        base.Push(SubForm.MakeTalkForm("次にトッピング素材を乗せていきます。"));
+                        base.Push(SubForm.MakeTalkForm("相性が良いとコンボが発生しておいしく仕上がりますよ。"));
                     }
                 }
 
@@ -658,12 +658,12 @@ namespace form {
                             MyFormBase.apdat_.save_.ints[24] = 1;
                             //ヘルプの表示
 
-                            base.Push(MyFormBase.SubForm.MakeTalkForm("いい感じですね。<br>置いた材料により、右下のカロリーが上昇していきます。"));
-                            base.Push(MyFormBase.SubForm.MakeTalkForm("これで出来上がり、という時は右ソフトキーの｢<co=0066cc>完成</co>｣を押しましょう。"));
+                            base.Push(SubForm.MakeTalkForm("いい感じですね。<br>置いた材料により、右下のカロリーが上昇していきます。"));
+                            base.Push(SubForm.MakeTalkForm("これで出来上がり、という時は右ソフトキーの｢<co=0066cc>完成</co>｣を押しましょう。"));
                         }
                     }
 
-                    if (selectCategory_ != 4 && (this.canvas_.CheckKeyPulse(1048576) || this.canvas_.CheckKeyState(2048)))
+                    if (selectCategory_ != 4 && (canvas_.CheckKeyPulse(1048576) || canvas_.CheckKeyState(2048)))
                     {
                         bool debug_set = true;
 
@@ -768,7 +768,7 @@ namespace form {
                 int sizeCheck = 0;
                 int sizeCheck2 = 0;
 
-                if (this.canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(524288))
                 {
                     if (selectCategory_ == 0) {
 
@@ -861,7 +861,7 @@ namespace form {
                         texSweetFrame_ = 0;
                     }
                 }
-                if (this.canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(131072))
                 {
                     if (selectCategory_ == 0){
 
@@ -1025,7 +1025,7 @@ namespace form {
                     if (selectCategory_ != 4){
                         if (MAIN_ONLY_FLAG == true){
                             if (mainOkashiUse == true){
-                                if (this.canvas_.CheckKeyRepeat(262144) || this.canvas_.CheckKeyRepeat(65536)){
+                                if (canvas_.CheckKeyRepeat(262144) || canvas_.CheckKeyRepeat(65536)){
                                     if (selectCategory_ == 3){
                                         selectCategory_ = 2;
                                     }else{
@@ -1039,7 +1039,7 @@ namespace form {
                             }else if (GameForm.CheckHaveItem(39) == true && dishSauce_ == false && Sweets.GetInstance().haveMaterial_.Size() <= 1){
                                 //追加素材ではなく、最初の材料から存在している（追加素材がひとつもない）ときしか反映しない
 
-						        if (this.canvas_.CheckKeyRepeat(262144) || this.canvas_.CheckKeyRepeat(65536)){
+						        if (canvas_.CheckKeyRepeat(262144) || canvas_.CheckKeyRepeat(65536)){
                                     if (selectCategory_ == 1){
                                         selectCategory_ = 3;
                                     }else{
@@ -1056,15 +1056,15 @@ namespace form {
 
                 if (MyFormBase.apdat_.IsPushSoftLabel(8) == true)
                 {
-                    return base.Push(MyFormBase.SubForm.MakeOkashiInfoWindow("ダミー"));
+                    return base.Push(SubForm.MakeOkashiInfoWindow("ダミー"));
                 }
                 if (MyFormBase.apdat_.IsPushSoftLabel(12) == true)
                 {
                     if (mode_ == 0)
                     {
-                        return base.Push(MyFormBase.SubForm.MakeOkashiInfoWindow("ダミー"));
+                        return base.Push(SubForm.MakeOkashiInfoWindow("ダミー"));
                     }else if (mode_ == 1 || mode_ == 2){
-                        dialog_ = MyFormBase.SubForm.MakeDialog("このお菓子を提供しますか？", "はい\tいいえ");
+                        dialog_ = SubForm.MakeDialog("このお菓子を提供しますか？", "はい\tいいえ");
                         return base.Push(dialog_);
                     }
                 }
@@ -1075,7 +1075,7 @@ namespace form {
                 // tests for it.
                 if (  (selectCategory_ == 0 || selectCategory_ == 1) && MyFormBase.apdat_.IsPushSoftLabel(3) == true)
                 {
-                    dialog_ = MyFormBase.SubForm.MakeDialog("お店に戻りますか？<br><co=FF0000>創作ﾎﾟｲﾝﾄは戻りません</co>", "はい\tいいえ");
+                    dialog_ = SubForm.MakeDialog("お店に戻りますか？<br><co=FF0000>創作ﾎﾟｲﾝﾄは戻りません</co>", "はい\tいいえ");
                     dialog_.dialogId_ = 100;
                     return base.Push(dialog_);
                 }
@@ -1086,7 +1086,7 @@ namespace form {
                 }
 
                 if (MyFormBase.apdat_.IsPushSoftLabel(15) == true){
-                    return base.Push(MyFormBase.SubForm.MakeSortForm());
+                    return base.Push(SubForm.MakeSortForm());
                 }
 
                     if ((selectCategory_ == 0 || selectCategory_ == 1) && MyFormBase.apdat_.IsPushSoftLabel(19) == true){
@@ -1116,7 +1116,7 @@ namespace form {
             {
                 // Clerk selection wraps in both directions. Right after, it is overwritten by
                 // SubForm.clerkSelectNow_, so the sub form's choice wins.
-                if (this.canvas_.CheckKeyRepeat(131072) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
+                if (canvas_.CheckKeyRepeat(131072) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
                 {
                     selectClerk_--;
                     if (selectClerk_ < 0)
@@ -1124,7 +1124,7 @@ namespace form {
                         selectClerk_ = GameForm.GetNowEmployeeAmount() - 1;
                     }
                 }
-                if (this.canvas_.CheckKeyRepeat(524288) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
+                if (canvas_.CheckKeyRepeat(524288) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
                 {
                     selectClerk_++;
                     if (selectClerk_ > GameForm.GetNowEmployeeAmount() - 1)
@@ -1141,7 +1141,7 @@ namespace form {
                     if (useSkillBeforeWait_ == 22){
 
                         Human cleak = (Human)(GameForm.clerk_.ElementAt(GameForm.clerkManage_[selectClerk_]-1));
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(cleak.id_, true, cleak.UseSkillString()));
+                        base.Push(SubForm.MakeTalkForm(cleak.id_, true, cleak.UseSkillString()));
                     }
                     if (useSkillBeforeWait_ == 8){
                         clerkAttackNow2_ = true;
@@ -1210,41 +1210,41 @@ namespace form {
 
                         if (nameAddRandomNum == 0 || nameAddRandomNum == 1){
                             nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                            base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                            base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                         }
                         if (nameAddRandomNum == 2 || nameAddRandomNum == 3){
                             nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                            base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                            base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                         }
                         if (nameAddRandomNum == 4){
                             nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                            base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                            base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                         }
 
-                        return base.Push(MyFormBase.SubForm.MakeTalkAndSamplingForm("では、試食会を開いてお客さんの<co=0066cc>人気</co>を見てみましょう。<br>緊張のひと時です…"));
+                        return base.Push(SubForm.MakeTalkAndSamplingForm("では、試食会を開いてお客さんの<co=0066cc>人気</co>を見てみましょう。<br>緊張のひと時です…"));
                     }
                     if (nameAddRandomNum == 0){
                         nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                        base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                     }
                     if (nameAddRandomNum == 1){
                         nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                        base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                     }
                     if (nameAddRandomNum == 2){
                         nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                        base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                     }
                     if (nameAddRandomNum == 3){
                         nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                        base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                     }
                     if (nameAddRandomNum == 4){
                         nameAdd2 = MyFormBase.LT( "｢<co=0066cc><0></co>｣と名づけましょう!!", Sweets.GetInstance().name_);
-                        base.Push(MyFormBase.SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
+                        base.Push(SubForm.MakeTalkForm(nameAdd + "<br>" + nameAdd2));
                     }
 
-                    return base.Push(MyFormBase.SubForm.MakeTalkAndSamplingForm("では、試食会を開いてお客さんの<co=0066cc>人気</co>を見てみましょう。<br>緊張のひと時です…"));
+                    return base.Push(SubForm.MakeTalkAndSamplingForm("では、試食会を開いてお客さんの<co=0066cc>人気</co>を見てみましょう。<br>緊張のひと時です…"));
 
                 }
             }
@@ -1331,7 +1331,7 @@ namespace form {
                 first_trend_draw--;
                 if (first_trend_draw == 1){
                     if (GameForm.flag_list[15] == false){
-                        base.Push(MyFormBase.SubForm.MakeTalkForm("あ、流行の食材がありますね。今の時期に人気が高まる食材ですよ。"));
+                        base.Push(SubForm.MakeTalkForm("あ、流行の食材がありますね。今の時期に人気が高まる食材ですよ。"));
                         GameForm.flag_list[15] = true;
                     }
                 }

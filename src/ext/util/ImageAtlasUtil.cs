@@ -1,7 +1,5 @@
 namespace ext.util
 {
-using kairo.unity.core;
-using kairo.unity.file;
 using kairo.unity.util;
 using kairo.unity.ui;
 using kairo.common.cfg;

@@ -121,16 +121,16 @@ namespace system.form
 			int originY = this.y_;
 			// When the game screen is the bottom form, the panel is pushed down by the third
 			// configData_ entry for this type, which is 13 pixels for both types.
-			if (this.formMan_.GetForm(0) == MyFormBase.apdat_.frmGame_)
+			if (formMan_.GetForm(0) == MyFormBase.apdat_.frmGame_)
 			{
 				originY += MatchForm.configData_[this.type_][2];
 			}
 			// The layout is drawn for a 240x240 area and centred on larger screens. For example, a
 			// 320x400 screen shifts the origin by (40, 80).
-			if (this.view_.GetGameWidth() > 240 || this.view_.GetGameHeight() > 240)
+			if (view_.GetGameWidth() > 240 || view_.GetGameHeight() > 240)
 			{
-				originX += (this.view_.GetGameWidth() - 240) / 2;
-				originY += (this.view_.GetGameHeight() - 240) / 2;
+				originX += (view_.GetGameWidth() - 240) / 2;
+				originY += (view_.GetGameHeight() - 240) / 2;
 			}
 			g.SetOrigin((float) originX, (float) originY);
 			try
@@ -164,7 +164,7 @@ namespace system.form
 			}
 			if (!apdat_.IsTopForm(this))
 			{
-				kairo.unity.form.FormBase current = this.formMan_.GetTopForm();
+				kairo.unity.form.FormBase current = formMan_.GetTopForm();
 				if (current.GetId() != 4)
 				{
 					return;
@@ -174,9 +174,9 @@ namespace system.form
 				{
 					return;
 				}
-				for (int index = this.formMan_.GetFormsNum() - 2; index >= 0; index--)
+				for (int index = formMan_.GetFormsNum() - 2; index >= 0; index--)
 				{
-					current = this.formMan_.GetForm(index);
+					current = formMan_.GetForm(index);
 					if (current == this)
 					{
 						break;
@@ -321,7 +321,7 @@ namespace system.form
 					}
 					if (this.scrollPageNow_ == 0)
 					{
-						this.DrawFriendSweets(g, this.page_, this.view_.GetGameHeight());
+						this.DrawFriendSweets(g, this.page_, view_.GetGameHeight());
 					}
 					this.DrawFriendSweetsName(g, this.page_);
 					g.SetOrigin((float) (shopOriginX + 4), (float) (shopOriginY + 1));
@@ -381,7 +381,7 @@ namespace system.form
 					g.ClearClip();
 					// In shop-only view a full-screen touch with value 1 toggles friendSelect_
 					// back to 1, which returns to the detail view.
-					GameView.AddTouch(g, 2, 0, 0, this.view_.GetGameWidth(), this.view_.GetGameHeight(), 1507329);
+					GameView.AddTouch(g, 2, 0, 0, view_.GetGameWidth(), view_.GetGameHeight(), 1507329);
 					g.SetColor(AppData.COLOR_TEXT_BLACK);
 					g.DrawString("画面タッチで戻る", 120f, 215f, 2);
 				}
@@ -500,22 +500,22 @@ namespace system.form
 				// The list cursor cycles over USER_MAX + 1 positions (0..10). Adding listSize
 				// before the modulo keeps -1 from becoming a negative index.
 				int listSize = this.USER_MAX + 1;
-				if (this.canvas_.CheckKeyRepeat(131072))
+				if (canvas_.CheckKeyRepeat(131072))
 				{
 					this.select_ = (this.select_ - 1 + listSize) % listSize;
 				}
-				else if (this.canvas_.CheckKeyRepeat(524288))
+				else if (canvas_.CheckKeyRepeat(524288))
 				{
 					this.select_ = (this.select_ + 1 + listSize) % listSize;
 				}
-				if (this.canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(65536))
 				{
 					// Paging clears the button selection so that a confirm press on a new page
 					// does nothing until a button is chosen again.
 					this.page_--;
 					this.friendSelect_ = -1;
 				}
-				else if (this.canvas_.CheckKeyRepeat(262144))
+				else if (canvas_.CheckKeyRepeat(262144))
 				{
 					this.page_++;
 					this.friendSelect_ = -1;
@@ -529,7 +529,7 @@ namespace system.form
 				{
 					this.page_ = 0;
 				}
-				if (this.canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(1048576))
 				{
 					// Buying is blocked up front when medals are short, so the confirmation dialog
 					// only opens when the purchase can be afforded at that moment.
@@ -1157,7 +1157,7 @@ namespace system.form
 		public void DrawFriendSweetsParam(Graphics g, int id, int page)
 		{
 			int offsetX = 0;
-			int offsetY = (this.view_.GetGameHeight() - 240) / 2;
+			int offsetY = (view_.GetGameHeight() - 240) / 2;
 			switch (this.GetDrawFriendArrayId(id))
 			{
 				case 0:
@@ -1443,52 +1443,52 @@ namespace system.form
 			{
 				case 0:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend1_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_1);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend1_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_1);
 					break;
 				}
 				case 1:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend2_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_2);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend2_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_2);
 					break;
 				}
 				case 2:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend3_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_3);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend3_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_3);
 					break;
 				}
 				case 3:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend4_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_4);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend4_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_4);
 					break;
 				}
 				case 4:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend5_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_5);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend5_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_5);
 					break;
 				}
 				case 5:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend6_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_6);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend6_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_6);
 					break;
 				}
 				case 6:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend7_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_7);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend7_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_7);
 					break;
 				}
 				case 7:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend8_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_8);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend8_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_8);
 					break;
 				}
 				case 8:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend9_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_9);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend9_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_9);
 					break;
 				}
 				case 9:
 				{
-					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend10_interior, this.view_.GetGameHeight(), GameForm.friendDendouPoint_10);
+					GameForm.DrawFriendShopInterior(g, this.GetFriendSweets(id), GameForm.friend10_interior, view_.GetGameHeight(), GameForm.friendDendouPoint_10);
 					break;
 				}
 			}

@@ -2,8 +2,6 @@ namespace ext.billing.ui
 {
 using UnityEngine;
 using UnityEngine.Purchasing;
-using kairo.unity.core;
-using kairo.unity.file;
 using kairo.unity.util;
 using kairo.common.cfg;
 using system.billing;

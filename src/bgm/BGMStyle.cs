@@ -1,0 +1,4 @@
+namespace bgm
+{
+	public enum BGMStyle { BGM_TITLE }
+}

@@ -1,0 +1,5 @@
+namespace data
+{
+	public class DataText {
+	}
+}

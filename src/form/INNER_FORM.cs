@@ -1,0 +1,4 @@
+namespace form
+{
+	public enum INNER_FORM { FORM_MATERIAL_DETAIL }
+}

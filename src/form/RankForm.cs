@@ -1,0 +1,6 @@
+namespace form
+{
+	public class RankForm : kairo.unity.form.FormBase {
+		public RankForm() { }
+	}
+}

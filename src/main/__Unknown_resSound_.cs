@@ -1,0 +1,6 @@
+namespace main
+{
+	public class __Unknown_resSound_ {
+		public object[] sound;
+	}
+}

@@ -1,0 +1,6 @@
+namespace system.billing
+{
+	public class BillingManagerBase {
+		public static string TICKET_PRODUCT;
+	}
+}

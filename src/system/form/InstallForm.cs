@@ -1,0 +1,6 @@
+namespace system.form
+{
+	public class InstallForm : kairo.unity.form.FormBase {
+		public InstallForm(int p0) { }
+	}
+}

@@ -1,0 +1,6 @@
+namespace system.tapjoy.ui
+{
+	public class Tapjoy {
+		public enum OfferState { Failed, None }
+	}
+}

@@ -1,0 +1,7 @@
+namespace UnityEngine.Purchasing
+{
+	public class ProductDefinition {
+		public string storeSpecificId;
+		public UnityEngine.Purchasing.ProductType type;
+	}
+}

@@ -1,0 +1,4 @@
+namespace UnityEngine.Purchasing
+{
+	public enum ProductType { Consumable, Subscription }
+}

@@ -1,0 +1,5 @@
+namespace java.io
+{
+	public class OutputStream {
+	}
+}

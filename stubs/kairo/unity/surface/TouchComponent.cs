@@ -1,0 +1,7 @@
+namespace kairo.unity.surface
+{
+	public class TouchComponent {
+		public int id;
+		public int value;
+	}
+}

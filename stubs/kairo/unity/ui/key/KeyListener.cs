@@ -1,0 +1,5 @@
+namespace kairo.unity.ui.key
+{
+	public interface KeyListener {
+	}
+}

@@ -1,0 +1,6 @@
+namespace kairo.unity.util
+{
+	public class ClockTime {
+		public static long GetTime() { throw new System.NotImplementedException(); }
+	}
+}
