@@ -1,6 +1,6 @@
 namespace form
 {
 	public class RankForm : kairo.unity.form.FormBase {
-		public RankForm() { }
+		public RankForm() : base(0) { }
 	}
 }

@@ -1,9 +1,32 @@
+// Replacement for the framework's kairo.unity.form.FormBase: a screen on the form stack. FormManager
+// calls Init when it is pushed, Update and Draw every frame, Suspend/Resume when a form is pushed
+// over it or taken off it, Finish when it is removed.
+using kairo.unity.surface;
+using kairo.unity.ui;
+
 namespace kairo.unity.form
 {
-	public class FormBase {
-		public int GetId() { throw new System.NotImplementedException(); }
-		public bool IsAlive() { throw new System.NotImplementedException(); }
-		public void Pop() { throw new System.NotImplementedException(); }
-		public void SetTouchValue(int p0, int p1) { throw new System.NotImplementedException(); }
+	public class FormBase
+	{
+		private int id_;
+		internal bool alive_;
+
+		public FormBase(int id) { id_ = id; }
+
+		public int GetId() { return id_; }
+		public bool IsAlive() { return alive_; }
+
+		public virtual bool Init() { return true; }
+		public virtual bool Update() { return true; }
+		public virtual void Draw(Graphics g) { }
+		public virtual void Suspend() { }
+		public virtual bool Resume() { return true; }
+		public virtual bool Finish() { return true; }
+		public virtual int GetTouchValue(int type, int index) { return -1; }
+		public virtual void SetTouchValue(int type, int value) { }
+		public virtual bool OnTouchEvent(TouchEvent e) { return false; }
+
+		// takes this form off the form stack
+		public void Pop() { FormManager.GetInstance().Remove(this); }
 	}
 }

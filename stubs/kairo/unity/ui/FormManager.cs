@@ -10,6 +10,7 @@ namespace kairo.unity.ui
 		public kairo.unity.form.FormBase GetTopForm() { throw new System.NotImplementedException(); }
 		public bool IsCapturing() { throw new System.NotImplementedException(); }
 		public bool Pop() { throw new System.NotImplementedException(); }
+		public void Remove(kairo.unity.form.FormBase form) { throw new System.NotImplementedException(); }
 		public bool RemoveAllForms() { throw new System.NotImplementedException(); }
 	}
 }
