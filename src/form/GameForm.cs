@@ -1,7 +1,6 @@
 namespace form
 {
-	public class GameForm : MyFormBase {
-		public GameForm() : base(2) { }
+	public partial class GameForm : MyFormBase {
 		public static void AddAvailConcour(int p0) { throw new System.NotImplementedException(); }
 		public static void AddAvailMaterial(int p0) { throw new System.NotImplementedException(); }
 		public static void AddAvailShelfKind(int p0) { throw new System.NotImplementedException(); }
@@ -328,7 +327,6 @@ namespace form
 		public static int[] productionNeedExpTaste_;
 		public static int[] productionNeedExpVolume_;
 		public static bool PurchaseItem(int p0) { throw new System.NotImplementedException(); }
-		public void ResetTopBar() { throw new System.NotImplementedException(); }
 		public static int sale_concour_;
 		public static int sale_halfPrice_;
 		public static void SaveLogToPastLog() { throw new System.NotImplementedException(); }
