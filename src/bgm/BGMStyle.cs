@@ -1,4 +1,5 @@
 namespace bgm
 {
-	public enum BGMStyle { BGM_TITLE }
+	// BGM numbers for AppData.PlayBgm.
+	public enum BGMStyle { BGM_TITLE = 0 }
 }

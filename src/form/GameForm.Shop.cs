@@ -1,8 +1,211 @@
+using kairo.common.cfg;
+using kairo.unity.ui;
+using main;
+
 namespace form
 {
-	// The shop screen: AppData.frmGame_.
+	// The shop screen: AppData.frmGame_. It runs the shop (shelves, oven, clerks, customers) and the
+	// game clock, draws them under the top bar (money, medals, date), opens the main command menu
+	// (SubForm type 3) on its menu soft label and pushes the screens that a pending state calls for.
 	public partial class GameForm {
+		// the shop's soft label that opens the main command menu: AppData.softLabels_[6] "ﾒﾆｭｰ"
+		public const int MENU_LABEL = 6;
+		private static data.Oven oven_;
+		private SubForm menu_;
+		private int frame_;
+		private bool serverTimeAsked_;
+		// the month and day the shop last saw (the clock is AppData's), and the month a contest entry waits on
+		private int month_ = -1, day_ = -1, contestMonth_ = -1;
+		// the top bar's shown values, counting towards the real ones
+		private long barMoney_;
+		private int barMedal_, barTicket_;
+
 		public GameForm() : base(2) { }
-		public void ResetTopBar() { throw new System.NotImplementedException(); }
+
+		public override bool Init()
+		{
+			base.Init();
+			apdat_ = AppData.GetInstance();
+			canvas_ = Canvas.GetInstance();
+			formMan_ = FormManager.GetInstance();
+			view_ = surface.GameView.GetInstance();
+			titleNow_ = false;
+			frame_ = 0;
+			if (oven_ == null)
+			{
+				oven_ = new data.Oven(196, 118);
+			}
+			// the same menu form is pushed each time; its Init rebuilds the list (as HomeForm's menu_)
+			menu_ = new SubForm(3, 5, 25);
+			canvas_.DecideKeyState();
+			canvas_.ClearKeyBuffer();
+			ResetTopBar();
+			apdat_.PlayBgm(0);
+			return true;
+		}
+
+		// Shows the real money/medal/ticket figures again and restores the shop's soft labels
+		// (after a form that sat over the shop, e.g. DebugForm, changed them).
+		public void ResetTopBar()
+		{
+			barMoney_ = apdat_.GetNowMoney();
+			barMedal_ = apdat_.GetMedal();
+			barTicket_ = apdat_.GetPlatinumMedal();
+			SetSoftLabel(AppData.softLabels_[MENU_LABEL], AppData.softLabels_[0], null, null);
+		}
+
+		public override bool Resume()
+		{
+			base.Resume();
+			ResetTopBar();
+			canvas_.ClearKeyBuffer();
+			return true;
+		}
+
+		public override bool Update()
+		{
+			frame_ = (frame_ + 1) % int.MaxValue;
+			// the server time is fetched once, when the shop first runs
+			if (!serverTimeAsked_)
+			{
+				serverTimeAsked_ = true;
+				return Push(new SubForm(SubForm.TYPE_GET_SERVER_TIME));
+			}
+			if (Config.DEBUG && canvas_.CheckKeyPulse(1 << 11))
+			{
+				return Push(new DebugForm());
+			}
+			if (apdat_.IsPushSoftLabel(MENU_LABEL))
+			{
+				return Push(menu_);
+			}
+			UpdateShop();
+			return UpdateClock() && PushPending();
+		}
+
+		// one frame of the people, shelves and oven
+		private void UpdateShop()
+		{
+			if (Config.DEBUG && !enableAllUpdate_)
+			{
+				return;
+			}
+			for (int i = 0; shelf_ != null && i < shelf_.Size(); i++)
+			{
+				((data.Shelf)shelf_.ElementAt(i)).Update();
+			}
+			oven_.Update();
+			for (int i = 0; clerk_ != null && i < clerk_.Size(); i++)
+			{
+				game.Human h = (game.Human)clerk_.ElementAt(i);
+				if (h.exist_) h.Update();
+			}
+			for (int i = 0; humans_ != null && i < humans_.Size(); i++)
+			{
+				game.Human h = (game.Human)humans_.ElementAt(i);
+				if (h.exist_) h.Update();
+			}
+			UpdateShowMakePointTime();
+		}
+
+		// A new day sets the weekday; a new month closes the last one's accounts (month 12 the year's)
+		// and saves; December opens the award entry once a year.
+		private bool UpdateClock()
+		{
+			int month = AppData.appliTimeMonth_, day = AppData.appliTimeDay_;
+			if (day != day_)
+			{
+				apdat_.SetTodayWeek();
+			}
+			bool newMonth = month_ >= 0 && month != month_;
+			if (newMonth)
+			{
+				apdat_.EndMonth(month_);
+				SetAutoSave();
+			}
+			month_ = month;
+			day_ = day;
+			if (newMonth && month == 12)
+			{
+				return Push(SubForm.MakeShopRankingInvitationForm());
+			}
+			return true;
+		}
+
+		// Pushes the screen that a pending state is waiting for: a travelling sale that has ended,
+		// an entered contest that has reached 14:00 (of the entry day, or of the next month when
+		// entered after 14:00).
+		private bool PushPending()
+		{
+			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
+			{
+				data.MoveSellOccurence last = (data.MoveSellOccurence)allMoveSellOccurenece_.ElementAt(allMoveSellOccurenece_.Size() - 1);
+				if (last.releaseTime_ <= apdat_.GetAppliTime())
+				{
+					return Push(SubForm.MakeMoveSalesResultForm());
+				}
+			}
+			if (flag_list[51])
+			{
+				int hour = apdat_.GetTime() / 3600;
+				if (contestMonth_ < 0)
+				{
+					contestMonth_ = hour < 14 ? 0 : AppData.appliTimeMonth_;
+				}
+				if (hour >= 14 && (contestMonth_ == 0 || contestMonth_ != AppData.appliTimeMonth_))
+				{
+					flag_list[51] = false;
+					contestMonth_ = -1;
+					return Push(SubForm.MakeConcourSamplingForm(LT("コンクールの審査が始まります！")));
+				}
+			}
+			return true;
+		}
+
+		public override void Draw(Graphics g)
+		{
+			base.Draw(g);
+			int h = view_.GetGameHeight();
+			// wall and floor
+			g.SetColor(Graphics.GetColorOfRGB(250, 236, 214));
+			g.FillRect(0, 0, 240, h);
+			g.SetColor(Graphics.GetColorOfRGB(206, 168, 120));
+			g.FillRect(0, 90, 240, h - 90);
+			for (int i = 0; shelf_ != null && i < shelf_.Size(); i++)
+			{
+				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
+				s.Draw(g, s.x_, s.y_, frame_);
+			}
+			oven_.Draw(g);
+			DrawPeople(g, clerk_);
+			DrawPeople(g, humans_);
+			DrawTopBar(g);
+		}
+
+		private static void DrawPeople(Graphics g, java.util.Vector people)
+		{
+			for (int i = 0; people != null && i < people.Size(); i++)
+			{
+				game.Human p = (game.Human)people.ElementAt(i);
+				if (p.exist_) p.Draw(g, (int)p.x_, (int)p.y_, p.frame_);
+			}
+		}
+
+		// money, medals, tickets and the date; the shown figures count towards the real ones
+		private void DrawTopBar(Graphics g)
+		{
+			long money = apdat_.GetNowMoney();
+			barMoney_ = System.Math.Abs(money - barMoney_) < 4 ? money : barMoney_ + (money - barMoney_) / 4;
+			barMedal_ = apdat_.GetMedal();
+			barTicket_ = apdat_.GetPlatinumMedal();
+			g.SetColor(Graphics.GetColorOfRGB(27, 131, 154));
+			g.FillRect(0, 0, 240, 35);
+			g.SetColor(AppData.COLOR_TEXT_WHITE);
+			string min = AppData.appliTimeMinute_ < 10 ? "0" + AppData.appliTimeMinute_ : string.Empty + AppData.appliTimeMinute_;
+			g.DrawString(LT("<0>年目 <1>月<2>日 <3>:<4>", apdat_.GetYearCount() + "\t" + AppData.appliTimeMonth_ + "\t" + AppData.appliTimeDay_ + "\t" + AppData.appliTimeHour_ + "\t" + min), 4, 4);
+			g.DrawString(AppData.CommaSeparate(barMoney_) + "G", 4, 19);
+			g.DrawString(LT("メダル <0>", barMedal_), 120, 19);
+			g.DrawString(LT("チケット <0>", barTicket_), 180, 19);
+		}
 	}
 }

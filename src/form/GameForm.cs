@@ -1,397 +1,937 @@
+using data;
+using game;
+using java.io;
+using java.util;
+using kairo.unity.ui;
+using kairo.unity.util;
+using main;
+
 namespace form
 {
+	// The game's state (recipes, materials, items, shelves, clerks, make points, production,
+	// travelling sales, contests, hall of fame, friends) and the operations the screens call.
 	public partial class GameForm : MyFormBase {
-		public static void AddAvailConcour(int p0) { throw new System.NotImplementedException(); }
-		public static void AddAvailMaterial(int p0) { throw new System.NotImplementedException(); }
-		public static void AddAvailShelfKind(int p0) { throw new System.NotImplementedException(); }
-		public static void AddCountNotTresureRare(int p0) { throw new System.NotImplementedException(); }
-		public static void AddCountNotTresureUncommon(int p0) { throw new System.NotImplementedException(); }
-		public static void AddHaveItem(int p0) { throw new System.NotImplementedException(); }
-		public static void AddHaveItem(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static void AddHaveMakeMaxUp() { throw new System.NotImplementedException(); }
-		public static void AddItemStock(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static void AddItemStock(int p0) { throw new System.NotImplementedException(); }
-		public static void AddMakePoint(int p0) { throw new System.NotImplementedException(); }
-		public static void AddMoveSaleExp(int p0) { throw new System.NotImplementedException(); }
-		public static void AddNewMoveItem(int p0) { throw new System.NotImplementedException(); }
-		public static void AddNewMoveItem(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static void AddNewRecipe(data.Sweets p0, bool p1) { throw new System.NotImplementedException(); }
-		public static void AddNewRecipe(data.Sweets p0, bool p1, bool p2, string p3, string p4) { throw new System.NotImplementedException(); }
-		public static void AddOkashiConveyor(int p0, int p1, int p2, bool p3) { throw new System.NotImplementedException(); }
-		public static bool admobOff_;
-		public static void AllMaterialNewToFalse() { throw new System.NotImplementedException(); }
-		public static bool allMenuOpen_;
-		public static java.util.Vector allMoveSellOccurenece_;
-		public static java.util.Vector allRecipe_;
-		public static bool allWeekly_;
-		public static int[] availableClerkList_;
-		public static int[] availConcours_;
-		public static java.util.Vector availDeco_;
-		public static java.util.Vector availDendouAll_;
-		public static java.util.Vector availDish_;
-		public static bool[] availList_;
-		public static java.util.Vector availMain_;
-		public static java.util.Vector availSauce_;
-		public static bool[] availShelfKind_;
-		public static bool changeConcourLv;
-		public static java.util.Vector<object> charas_;
-		public static void CheckAvailableDendouOkashi(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static void CheckAvailableOkashi() { throw new System.NotImplementedException(); }
-		public static void CheckAvailableOkashi_Dish(int p0) { throw new System.NotImplementedException(); }
-		public static void CheckAvailableOkashiList() { throw new System.NotImplementedException(); }
-		public static void CheckAvailableOkashiListWithoutDish() { throw new System.NotImplementedException(); }
-		public static bool CheckDendouWeeklyExist() { throw new System.NotImplementedException(); }
-		public static bool CheckEquipItemHave(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckEquipItemId(int p0) { throw new System.NotImplementedException(); }
-		public static int[] checkFirstComeInCustomer_;
-		public static bool CheckHaveItem(int p0) { throw new System.NotImplementedException(); }
-		public static void CheckHealMakePointTimeOffLineTime(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckInvestDoing() { throw new System.NotImplementedException(); }
-		public static bool checkLogin_;
-		public static bool CheckMaterialHave(int p0) { throw new System.NotImplementedException(); }
-		public static void CheckMoveSalesBackBlack() { throw new System.NotImplementedException(); }
-		public static bool CheckNewClerkExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewClerkId(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckNewConcourExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewConcourId(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckNewInteriorExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewInvestExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewKyakuExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewKyakuId(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckNewMaterialExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewProductionExist() { throw new System.NotImplementedException(); }
-		public static bool CheckNewProductionId(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckNewShopExist() { throw new System.NotImplementedException(); }
-		public static bool CheckProductionLevelUp(int p0) { throw new System.NotImplementedException(); }
-		public static bool CheckReformReservedNow() { throw new System.NotImplementedException(); }
-		public static int CheckSellKind() { throw new System.NotImplementedException(); }
-		public static bool CheckSetFriendSetable() { throw new System.NotImplementedException(); }
-		public static java.util.Vector clerk_;
-		public static int[] clerkManage_;
-		public static int clerkSelectNow2_;
-		public static data.Sweets concour_sweets;
-		public static bool contestNow_;
-		public static int continueMakePoint;
-		public static void CopyVector(java.util.Vector p0, java.util.Vector p1) { throw new System.NotImplementedException(); }
-		public static void CulcMoveSaleAll() { throw new System.NotImplementedException(); }
-		public static void CulcMoveSaleAllCustomerId() { throw new System.NotImplementedException(); }
-		public static bool debugDraw_;
-		public static bool debugDrawLikeIcon_;
-		public static bool debugFPS_;
-		public static bool debugKey_;
-		public static int[] delay_time_list;
-		public static void DeleteNewClerk(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewConcour(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewInvest(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewKyaku(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewMaterial(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewProduction(int p0) { throw new System.NotImplementedException(); }
-		public static void DeleteNewShop(int p0) { throw new System.NotImplementedException(); }
-		public static bool dendouEasy_;
-		public static bool dendouFailed_;
-		public static int denSimpleNeed_;
-		public static void DiscoverAllMoveSellCustomer() { throw new System.NotImplementedException(); }
-		public static bool[] discoverComboList_;
-		public static void DoTresureMedal() { throw new System.NotImplementedException(); }
-		public static void DrawBurstMedal(kairo.unity.ui.Graphics p0, int p1) { throw new System.NotImplementedException(); }
-		public static bool drawDebugInfo_;
-		public static bool drawDebugMemory_;
-		public static void DrawFriendShopInterior(kairo.unity.ui.Graphics p0, data.Sweets p1, object p2, int p3, int p4) { throw new System.NotImplementedException(); }
-		public static void DrawLargePopGauge(kairo.unity.ui.Graphics p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
-		public static void DrawMakePoint(kairo.unity.ui.Graphics p0, int p1, int p2, bool p3) { throw new System.NotImplementedException(); }
-		public static void DrawMakePoint(kairo.unity.ui.Graphics p0, int p1, int p2) { throw new System.NotImplementedException(); }
-		public static bool drawMenuBlack;
-		public static void DrawMoveSalesParam(kairo.unity.ui.Graphics p0, int p1) { throw new System.NotImplementedException(); }
-		public static void DrawPopGauge(kairo.unity.ui.Graphics p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
-		public static bool drawRealTimeData_;
-		public static void DrawTrendGauge2(kairo.unity.ui.Graphics p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
-		public static void DrawTresureEventBottom(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
-		public static void DrawYoubiInfo2(kairo.unity.ui.Graphics p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
-		public static void EmployeeClerk(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static bool enableAllUpdate_;
-		public static bool enableDoughUpdate_;
-		public static bool enableDrawAll;
-		public static bool enableDrawTable;
-		public static bool enableDrawZSort;
-		public static bool enableHumanUpdate_;
-		public static bool enableShelfUpdate_;
-		public static bool enableSweetsUpdate_;
-		public static void EndAllMoveSaleLog() { throw new System.NotImplementedException(); }
-		public static void EndMoveSales(int p0) { throw new System.NotImplementedException(); }
-		public static void EraseAllCustomerRootToShelf(int p0) { throw new System.NotImplementedException(); }
-		public static void EraseAllTargetStock(int p0) { throw new System.NotImplementedException(); }
-		public static void EraseItem(int p0) { throw new System.NotImplementedException(); }
-		public static void EraseMoveItem(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static void EraseSelectRecipe(int p0) { throw new System.NotImplementedException(); }
-		public static bool event_minute_to_second;
-		public static bool ExamNow_;
+		public const int MATERIAL_AMOUNT = 162;
+		public const int ITEM_AMOUNT = 95;
+		public const int MOVE_ITEM_AMOUNT = 168;
+		public const int HUMAN_AMOUNT = 85;
+		public const int CLERK_AMOUNT = 20;
+		public const int CLERK_SLOT = 10;
+		public const int SHELF_AMOUNT = 7;
+		public const int CONCOUR_AMOUNT = 24;
+		public const int PRODUCTION_AMOUNT = 20;
+		public const int INVEST_AMOUNT = 20;
+		public const int MOVE_CUSTOMER_AMOUNT = 100;
+		public const int MAKE_POINT_HEAL_SEC = 300;	// one make point comes back every 5 minutes
+		public const int RECIPE_LIMIT_BASE = 20;
+		public const int FPS = 30;
+
+		// ---------------- debug / display switches ----------------
+		public static bool admobOff_, allMenuOpen_, allWeekly_, changeConcourLv, checkLogin_, debugDraw_, debugDrawLikeIcon_, debugFPS_, debugKey_;
+		public static bool drawDebugInfo_, drawDebugMemory_, drawMenuBlack, drawRealTimeData_, padDebugShow_, invalidFriendLoad_, event_minute_to_second;
+		public static bool enableAllUpdate_ = true, enableDoughUpdate_ = true, enableDrawAll = true, enableDrawTable = true, enableDrawZSort = true;
+		public static bool enableHumanUpdate_ = true, enableShelfUpdate_ = true, enableSweetsUpdate_ = true, frameSkipEnable_;
+		public static bool winConcourForce_, titleNow_, infoViewNow_, showLikeIcon_ = true, showMoveSellInfo_, showTresureEventNow_;
+		public static int timeChangeValue_, slowFrame_, slowStep_;
+
+		// ---------------- recipes, materials, dishes ----------------
+		public static Vector allRecipe_ = new Vector();
+		public static Vector materialAll_ = new Vector();
+		public static Vector availMain_ = new Vector(), availSauce_ = new Vector(), availDeco_ = new Vector(), availDish_ = new Vector();
+		public static Vector materialList_ = new Vector();
+		public static bool[] availList_ = new bool[MATERIAL_AMOUNT];
+		public static bool[] newList_ = new bool[MATERIAL_AMOUNT];
+		public static int[] materialInterest_ = new int[MATERIAL_AMOUNT];
+		public static int[] newRecipeDiscover = new int[MATERIAL_AMOUNT];
 		public static int expandRecipeMaxAmount_;
-		public static void ExtendMakePointLimit(int p0) { throw new System.NotImplementedException(); }
-		public static bool[] flag_list;
-		public static bool frameSkipEnable_;
-		public static int friend10_head;
-		public static object friend10_interior;
-		public static string friend10_name;
-		public static string friend10_shopName;
-		public static int friend1_head;
-		public static object friend1_interior;
-		public static string friend1_name;
-		public static string friend1_shopName;
-		public static int friend2_head;
-		public static object friend2_interior;
-		public static string friend2_name;
-		public static string friend2_shopName;
-		public static int friend3_head;
-		public static object friend3_interior;
-		public static string friend3_name;
-		public static string friend3_shopName;
-		public static int friend4_head;
-		public static object friend4_interior;
-		public static string friend4_name;
-		public static string friend4_shopName;
-		public static int friend5_head;
-		public static object friend5_interior;
-		public static string friend5_name;
-		public static string friend5_shopName;
-		public static int friend6_head;
-		public static object friend6_interior;
-		public static string friend6_name;
-		public static string friend6_shopName;
-		public static int friend7_head;
-		public static object friend7_interior;
-		public static string friend7_name;
-		public static string friend7_shopName;
-		public static int friend8_head;
-		public static object friend8_interior;
-		public static string friend8_name;
-		public static string friend8_shopName;
-		public static int friend9_head;
-		public static object friend9_interior;
-		public static string friend9_name;
-		public static string friend9_shopName;
-		public static int friendDendouPoint_1;
-		public static int friendDendouPoint_10;
-		public static int friendDendouPoint_2;
-		public static int friendDendouPoint_3;
-		public static int friendDendouPoint_4;
-		public static int friendDendouPoint_5;
-		public static int friendDendouPoint_6;
-		public static int friendDendouPoint_7;
-		public static int friendDendouPoint_8;
-		public static int friendDendouPoint_9;
-		public static data.Sweets friendSweets_1;
-		public static data.Sweets friendSweets_10;
-		public static data.Sweets friendSweets_2;
-		public static data.Sweets friendSweets_3;
-		public static data.Sweets friendSweets_4;
-		public static data.Sweets friendSweets_5;
-		public static data.Sweets friendSweets_6;
-		public static data.Sweets friendSweets_7;
-		public static data.Sweets friendSweets_8;
-		public static data.Sweets friendSweets_9;
-		public static void FullHealMakePoint() { throw new System.NotImplementedException(); }
-		public static int GetAvailableClerkNum() { throw new System.NotImplementedException(); }
-		public static int GetAvailableConcoursAmount() { throw new System.NotImplementedException(); }
-		public static int GetAvailableCustomerAmount() { throw new System.NotImplementedException(); }
-		public static int[] GetAvailableCustomerList() { throw new System.NotImplementedException(); }
-		public static int GetAvailableInvestAmount() { throw new System.NotImplementedException(); }
-		public static int GetAvailableShelfAmount() { throw new System.NotImplementedException(); }
-		public static int GetAvailProductAmount() { throw new System.NotImplementedException(); }
-		public static int[] GetAvailProductAmountList() { throw new System.NotImplementedException(); }
-		public static int[] GetAvailShopAmountList() { throw new System.NotImplementedException(); }
-		public static int GetCountNotTresureRare() { throw new System.NotImplementedException(); }
-		public static int GetCountNotTresureUncommon() { throw new System.NotImplementedException(); }
-		public static int getDendouMedal_;
-		public static void GetDendouSurvivalAddMaterialId() { throw new System.NotImplementedException(); }
-		public static int GetEducateDifficault(int p0) { throw new System.NotImplementedException(); }
-		public static int[] GetEducateParam(int p0) { throw new System.NotImplementedException(); }
-		public static int GetEmployeeClerkAmount() { throw new System.NotImplementedException(); }
-		public static int GetHaveItemKind() { throw new System.NotImplementedException(); }
-		public static int GetHaveMaterialAmount() { throw new System.NotImplementedException(); }
-		public static int GetHaveMaterialWithoutDishAmount() { throw new System.NotImplementedException(); }
-		public static int GetHaveRecipeAmount() { throw new System.NotImplementedException(); }
-		public static int GetKindItem(int p0) { throw new System.NotImplementedException(); }
-		public static int GetMakePointLimit() { throw new System.NotImplementedException(); }
-		public static int GetMakePointNow() { throw new System.NotImplementedException(); }
-		public static int GetMoveAvailPlaceAmount(int p0) { throw new System.NotImplementedException(); }
-		public static int GetMoveAvailPlanAmount(int p0) { throw new System.NotImplementedException(); }
-		public static int GetMoveAvailTimeAmount(int p0) { throw new System.NotImplementedException(); }
-		public static int GetMoveSaleExp() { throw new System.NotImplementedException(); }
-		public static int GetMoveSaleLv() { throw new System.NotImplementedException(); }
-		public static void GetMoveSalesMoney() { throw new System.NotImplementedException(); }
-		public static int GetMoveSellOkashi1Amount() { throw new System.NotImplementedException(); }
-		public static int GetMoveSellOkashi2Amount() { throw new System.NotImplementedException(); }
-		public static int GetMoveSellOkashi3Amount() { throw new System.NotImplementedException(); }
-		public static int GetNextSaleLevelPercent(int p0) { throw new System.NotImplementedException(); }
-		public static int GetNowAvailDendouAmount() { throw new System.NotImplementedException(); }
-		public static int GetNowDefaultHp() { throw new System.NotImplementedException(); }
-		public static int GetNowDiscoverClerk() { throw new System.NotImplementedException(); }
-		public static int GetNowEmployeeAmount() { throw new System.NotImplementedException(); }
-		public static int GetNowItemSlotAmount() { throw new System.NotImplementedException(); }
-		public static int GetNowLogReleasedEvent() { throw new System.NotImplementedException(); }
-		public static int GetNowMaxCargo() { throw new System.NotImplementedException(); }
-		public static double GetNowProductionAppearance() { throw new System.NotImplementedException(); }
-		public static double GetNowProductionFlavor() { throw new System.NotImplementedException(); }
-		public static double GetNowProductionTaste() { throw new System.NotImplementedException(); }
-		public static int GetNowStockRecipeLimit() { throw new System.NotImplementedException(); }
-		public static long GetNowTresureAmount() { throw new System.NotImplementedException(); }
-		public static double GetProductionBoostParam(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionCaption(int p0) { throw new System.NotImplementedException(); }
-		public static int GetProductionContract(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionName(int p0) { throw new System.NotImplementedException(); }
-		public static int GetProductionNeedExp(int p0) { throw new System.NotImplementedException(); }
-		public static int GetProductionQuality(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_A(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_A_String(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_B(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_B_String(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_C(int p0) { throw new System.NotImplementedException(); }
-		public static string GetProductionSkill_C_String(int p0) { throw new System.NotImplementedException(); }
-		public static int GetProductMag() { throw new System.NotImplementedException(); }
-		public static int GetRare1Amount() { throw new System.NotImplementedException(); }
-		public static int GetRare2Amount() { throw new System.NotImplementedException(); }
-		public static int GetRare3Amount() { throw new System.NotImplementedException(); }
-		public static int GetReleasedEvent() { throw new System.NotImplementedException(); }
-		public static data.Sweets GetSelectRecipe(int p0) { throw new System.NotImplementedException(); }
-		public static int GetThisYearProfit() { throw new System.NotImplementedException(); }
-		public static int[] haveEquipItemAll_;
-		public static java.util.Vector haveEquipItemTemp_;
-		public static java.util.Vector haveItem_;
-		public static int[] haveStockItemAll_;
-		public static java.util.Vector humans_;
-		public static bool infoViewNow_;
-		public static void InitAllMovaSalesParam() { throw new System.NotImplementedException(); }
-		public static void InitAndroidMenuSelect() { throw new System.NotImplementedException(); }
-		public static void InitCountNotTresureRare() { throw new System.NotImplementedException(); }
-		public static void InitCountNotTresureUncommon() { throw new System.NotImplementedException(); }
-		public static void InitDiscoverTempItem() { throw new System.NotImplementedException(); }
-		public static void InitMoveSalesTime() { throw new System.NotImplementedException(); }
-		public static void InitTresureEvent() { throw new System.NotImplementedException(); }
-		public static void InitTresureGetBuf() { throw new System.NotImplementedException(); }
-		public static bool invalidFriendLoad_;
-		public static bool LastKindStock(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static java.util.Vector materialAll_;
-		public static int[] materialInterest_;
-		public static java.util.Vector materialList_;
-		public static int moveEquipItemCharmSum_;
-		public static int moveEquipItemKutikomiSum_;
-		public static int moveEquipItemStaminaSum_;
-		public static int moveOkashi1_recipeId;
-		public static int moveOkashi2_recipeId;
-		public static int moveOkashi3_recipeId;
-		public static java.util.Vector movePastLog1_;
-		public static java.util.Vector movePastLog2_;
-		public static java.util.Vector movePastLog3_;
-		public static java.util.Vector movePastLog4_;
-		public static bool moveSalesFailed_;
-		public static int moveSalesFailedBefore_;
-		public static bool moveSalesSuccessed_;
-		public static data.Sweets moveSaleSweets_1;
-		public static data.Sweets moveSaleSweets_2;
-		public static data.Sweets moveSaleSweets_3;
-		public static void MoveSellCheckNewEvent() { throw new System.NotImplementedException(); }
-		public static bool[] moveSellDiscoverCustomer_;
-		public static bool[][] moveSellDiscoverItem_;
-		public static int myself_head;
-		public static int myself_lower;
-		public static int myself_upper;
-		public static int myselfDendouPoint;
-		public static data.Sweets myselfSweets;
-		public static bool[] newFlagConcour_;
-		public static bool[] newFlagInteriorGenkan_;
-		public static bool[] newFlagInteriorHashira_;
-		public static bool[] newFlagInteriorHisashi_;
-		public static bool[] newFlagInteriorInnerShop_;
-		public static bool[] newFlagInteriorKadan_;
-		public static bool[] newFlagInteriorShutter_;
-		public static bool[] newFlagInteriorTable_;
-		public static bool[] newFlagInteriorYane_;
-		public static bool[] newList_;
-		public static int newProductionMessage_;
-		public static int[] newRecipeDiscover;
-		public static bool NotDraw() { throw new System.NotImplementedException(); }
-		public static bool nowAddMaterialToReserv_;
-		public static int nowAndroidMenuSelect_;
-		public static int nowConcourId_;
-		public static int nowConcourLv_;
-		public static int nowInvestAmount_;
-		public static int[] nowInvestIdOrder_;
-		public static int nowMoveStartFrame_;
-		public static bool nowReformMode_;
-		public static int nowSugorokuLoop_;
-		public static bool padDebugShow_;
-		public static void PrepareClerkSort() { throw new System.NotImplementedException(); }
-		public static int prepareMakeTresureResult_;
-		public static int[] productionLv_;
-		public static int[] productionNeedExpFlavor_;
-		public static int[] productionNeedExpTaste_;
-		public static int[] productionNeedExpVolume_;
-		public static bool PurchaseItem(int p0) { throw new System.NotImplementedException(); }
-		public static int sale_concour_;
-		public static int sale_halfPrice_;
-		public static void SaveLogToPastLog() { throw new System.NotImplementedException(); }
-		public static game.Human SeekClerkFromId(int p0) { throw new System.NotImplementedException(); }
-		public static form.__Unknown_SeekRewardAt_result SeekRewardAt(int p0) { throw new System.NotImplementedException(); }
-		public static void SeeMoveSaleLog() { throw new System.NotImplementedException(); }
-		public static bool selectChelfFlag_;
+		public static Sweets tempSetSweet_ = new Sweets(), concour_sweets = new Sweets(), myselfSweets = new Sweets(), trendSweets_ = new Sweets();
+		public static bool setSweetsNow_, nowAddMaterialToReserv_;
+		static int sortMode_;
+		static Sweets[] trendOkashi_ = new Sweets[4];
+
+		// ---------------- items ----------------
+		public static Vector haveItem_ = new Vector();
+		public static Vector showHaveItem = new Vector();
+		public static int[] shop_item_stock = new int[ITEM_AMOUNT];
+		public static int[] haveEquipItemAll_ = new int[MOVE_ITEM_AMOUNT];
+		public static int[] haveStockItemAll_ = new int[MOVE_ITEM_AMOUNT];
+		public static Vector haveEquipItemTemp_ = new Vector();
+		public static int moveEquipItemCharmSum_, moveEquipItemKutikomiSum_, moveEquipItemStaminaSum_;
+
+		// ---------------- shelves, clerks, customers ----------------
+		public static Vector<object> shelf_ = new Vector<object>();
+		public static int[] shelfReserve_ = new int[SHELF_AMOUNT];
+		public static bool[] availShelfKind_ = new bool[10];
 		public static int selectShelf_;
-		public static void SetAllNeedMaterial() { throw new System.NotImplementedException(); }
-		public static void SetAutoSave() { throw new System.NotImplementedException(); }
-		public static void SetClerkAvailable(int p0) { throw new System.NotImplementedException(); }
-		public static void SetDendouSuspend(bool p0) { throw new System.NotImplementedException(); }
-		public static void SetDrawSleepTime(int p0) { throw new System.NotImplementedException(); }
-		public static void SetFinal() { throw new System.NotImplementedException(); }
-		public static void SetInvestAvailable_(int p0) { throw new System.NotImplementedException(); }
-		public static void SetMakePointLimit(int p0) { throw new System.NotImplementedException(); }
-		public static void SetMakePointNow(int p0) { throw new System.NotImplementedException(); }
-		public static void SetMakingSuspend(bool p0) { throw new System.NotImplementedException(); }
-		public static void SetMoveSalesEndTime(int p0) { throw new System.NotImplementedException(); }
-		public static void SetMoveSalesStamina(int p0) { throw new System.NotImplementedException(); }
-		public static void SetMoveTrackReturn() { throw new System.NotImplementedException(); }
-		public static void SetMyShopOsusumeSweets(data.Sweets p0) { throw new System.NotImplementedException(); }
-		public static void SetNewCustomer(int p0) { throw new System.NotImplementedException(); }
-		public static void SetProductionAvail(int p0) { throw new System.NotImplementedException(); }
-		public static void SetSelectChelfFlag(bool p0) { throw new System.NotImplementedException(); }
-		public static void SetShowMakePointTime(int p0) { throw new System.NotImplementedException(); }
-		public static bool setSweetsNow_;
-		public static void SetTrendOkashi(int p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public static void SetUpdateNewFlag() { throw new System.NotImplementedException(); }
-		public static java.util.Vector<object> shelf_;
-		public static int[] shelfReserve_;
-		public static int[] shop_item_stock;
-		public static java.util.Vector showHaveItem;
-		public static bool showLikeIcon_;
-		public static bool showMoveSellInfo_;
-		public static bool showTresureEventNow_;
-		public static int slowFrame_;
-		public static int slowStep_;
-		public static void SortAvailDish() { throw new System.NotImplementedException(); }
-		public static void SortMaterial(int p0) { throw new System.NotImplementedException(); }
-		public static void SortOkashiAll() { throw new System.NotImplementedException(); }
-		public static void SubHaveItem(int p0) { throw new System.NotImplementedException(); }
-		public static void SubMakePoint(int p0) { throw new System.NotImplementedException(); }
-		public static void SubNewMoveItem(int p0, int p1) { throw new System.NotImplementedException(); }
-		public static int sugorokuLoopExtendEffect_;
-		public static int sugorokuNeedMakePoint_;
-		public static bool sugorokuNow_;
-		public static int sugorokuRewardPoint_;
-		public static bool sugorokuStartRealtime_;
-		public static int sugorokuTimeEla_;
-		public static void SwapDiscoverTempItemToDiscoverItem() { throw new System.NotImplementedException(); }
-		public static void SwapStockItemToEventItem() { throw new System.NotImplementedException(); }
-		public static data.Sweets tempSetSweet_;
-		public static int timeChangeValue_;
-		public static bool titleNow_;
-		public static int tiyokoPointNorma_;
-		public static game.Human touchHuman_;
-		public static int trackX;
-		public static data.Sweets trendSweets_;
-		public static int[] tresureEventRare_;
-		public static void UpdateBurstMedalSubform() { throw new System.NotImplementedException(); }
-		public static void UpdateEventItem() { throw new System.NotImplementedException(); }
-		public static void UpdateShowMakePointTime() { throw new System.NotImplementedException(); }
-		public static void UseItem(int p0) { throw new System.NotImplementedException(); }
+		public static bool selectChelfFlag_;
+		public static Vector humans_ = new Vector();
+		public static Vector clerk_ = new Vector();
+		public static Vector<object> charas_ = new Vector<object>();
+		public static int[] clerkManage_ = NewFilled(CLERK_SLOT, -1);
+		public static int[] availableClerkList_ = new int[0];
+		public static int clerkSelectNow2_;
+		public static int[] checkFirstComeInCustomer_ = new int[HUMAN_AMOUNT];
+		public static Human touchHuman_;
+		static bool[] newClerk_ = new bool[CLERK_AMOUNT + 1], newKyaku_ = new bool[HUMAN_AMOUNT], newMaterialFlag_ = new bool[MATERIAL_AMOUNT];
+		static bool[] newShop_ = new bool[ITEM_AMOUNT], newInvest_ = new bool[INVEST_AMOUNT], customerAvail_ = new bool[HUMAN_AMOUNT];
+
+		// ---------------- flags, timers, make points ----------------
+		public static bool[] flag_list = new bool[200];
+		public static int[] delay_time_list = new int[20];
+		public static int continueMakePoint;
 		public static bool useTicketToHealMakePoint_;
-		public static bool winConcourForce_;
+		static int makePointNow_ = 5, makePointLimit_ = 5, healFrame_, showMakePointTime_, drawSleepTime_;
+		static bool dendouSuspend_, makingSuspend_, final_, moveSalesBackBlack_, autoSave_;
+
+		// ---------------- production regions ----------------
+		public static int[] productionLv_ = new int[PRODUCTION_AMOUNT];
+		public static int[] productionNeedExpVolume_ = new int[PRODUCTION_AMOUNT];
+		public static int[] productionNeedExpTaste_ = new int[PRODUCTION_AMOUNT];
+		public static int[] productionNeedExpFlavor_ = new int[PRODUCTION_AMOUNT];
+		public static int newProductionMessage_;
+		static bool[] productionAvail_ = new bool[PRODUCTION_AMOUNT], newProduction_ = new bool[PRODUCTION_AMOUNT];
+
+		// ---------------- contests, hall of fame, investment ----------------
+		public static int[] availConcours_ = new int[CONCOUR_AMOUNT];
+		public static bool[] newFlagConcour_ = new bool[CONCOUR_AMOUNT];
+		public static int nowConcourId_, nowConcourLv_, sale_concour_, sale_halfPrice_;
+		public static bool contestNow_, ExamNow_;
+		public static Vector availDendouAll_ = new Vector();
+		public static bool dendouEasy_, dendouFailed_;
+		public static int denSimpleNeed_, getDendouMedal_;
+		public static int nowInvestAmount_;
+		public static int[] nowInvestIdOrder_ = new int[INVEST_AMOUNT];
+		static bool[] investAvail_ = new bool[INVEST_AMOUNT];
+		static int investDoing_ = -1;
+		public static bool nowReformMode_;
+		public static bool[] newFlagInteriorGenkan_ = new bool[20], newFlagInteriorHashira_ = new bool[20], newFlagInteriorHisashi_ = new bool[20], newFlagInteriorInnerShop_ = new bool[20];
+		public static bool[] newFlagInteriorKadan_ = new bool[20], newFlagInteriorShutter_ = new bool[20], newFlagInteriorTable_ = new bool[20], newFlagInteriorYane_ = new bool[20];
+		public static bool[] discoverComboList_ = new bool[Sweets.COMBO_ALL];
+
+		// ---------------- travelling sales ----------------
+		public static Vector allMoveSellOccurenece_ = new Vector();
+		public static Vector movePastLog1_ = new Vector(), movePastLog2_ = new Vector(), movePastLog3_ = new Vector(), movePastLog4_ = new Vector();
+		public static Sweets moveSaleSweets_1 = new Sweets(), moveSaleSweets_2 = new Sweets(), moveSaleSweets_3 = new Sweets();
+		public static int moveOkashi1_recipeId = -1, moveOkashi2_recipeId = -1, moveOkashi3_recipeId = -1;
+		public static bool moveSalesFailed_, moveSalesSuccessed_;
+		public static int moveSalesFailedBefore_, nowMoveStartFrame_, trackX, prepareMakeTresureResult_;
+		public static bool[] moveSellDiscoverCustomer_ = new bool[MOVE_CUSTOMER_AMOUNT];
+		public static bool[][] moveSellDiscoverItem_ = NewBool2(MOVE_CUSTOMER_AMOUNT, 3);
+		public static int[] tresureEventRare_ = new int[3];
+		static bool[][] discoverTempItem_ = NewBool2(MOVE_CUSTOMER_AMOUNT, 3);
+		static int moveSaleExp_, moveSalesEndTime_, moveSalesStamina_, countNotTresureRare_, countNotTresureUncommon_, burstMedalFrame_;
+
+		// ---------------- sugoroku, menus, friends ----------------
+		public static int nowSugorokuLoop_, sugorokuLoopExtendEffect_, sugorokuNeedMakePoint_, sugorokuRewardPoint_, sugorokuTimeEla_, tiyokoPointNorma_;
+		public static bool sugorokuNow_, sugorokuStartRealtime_;
+		public static int nowAndroidMenuSelect_;
+		public static int myself_head = -1, myself_upper, myself_lower, myselfDendouPoint;
+		public static int friend1_head, friend2_head, friend3_head, friend4_head, friend5_head, friend6_head, friend7_head, friend8_head, friend9_head, friend10_head;
+		public static object friend1_interior, friend2_interior, friend3_interior, friend4_interior, friend5_interior, friend6_interior, friend7_interior, friend8_interior, friend9_interior, friend10_interior;
+		public static string friend1_name = "", friend2_name = "", friend3_name = "", friend4_name = "", friend5_name = "", friend6_name = "", friend7_name = "", friend8_name = "", friend9_name = "", friend10_name = "";
+		public static string friend1_shopName = "", friend2_shopName = "", friend3_shopName = "", friend4_shopName = "", friend5_shopName = "", friend6_shopName = "", friend7_shopName = "", friend8_shopName = "", friend9_shopName = "", friend10_shopName = "";
+		public static int friendDendouPoint_1, friendDendouPoint_2, friendDendouPoint_3, friendDendouPoint_4, friendDendouPoint_5, friendDendouPoint_6, friendDendouPoint_7, friendDendouPoint_8, friendDendouPoint_9, friendDendouPoint_10;
+		public static Sweets friendSweets_1, friendSweets_2, friendSweets_3, friendSweets_4, friendSweets_5, friendSweets_6, friendSweets_7, friendSweets_8, friendSweets_9, friendSweets_10;
+
+		static int[] NewFilled(int n, int v) { int[] a = new int[n]; for (int i = 0; i < n; i++) a[i] = v; return a; }
+		static bool[][] NewBool2(int n, int m) { bool[][] a = new bool[n][]; for (int i = 0; i < n; i++) a[i] = new bool[m]; return a; }
+		static AppData Ap() { return AppData.GetInstance(); }
+
+		// ================================================================
+		// New game
+		// ================================================================
+		/// <summary>Builds the state of a fresh game: the start class calls this when no save exists.</summary>
+		public static void InitNewGame() {
+			materialAll_.RemoveAllElements();
+			for (int i = 0; i < MATERIAL_AMOUNT; i++) {
+				Material m = new Material(i);
+				m.id_ = i;
+				materialAll_.AddElement(m);
+				availList_[i] = false;
+				newList_[i] = false;
+				materialInterest_[i] = 50;
+				newRecipeDiscover[i] = 0;
+			}
+			// the first dough, sauce and topping the first recipe is made of
+			foreach (int id in new int[] { 3, 4, 5, 9 }) availList_[id] = true;
+			allRecipe_.RemoveAllElements();
+			Sweets first = new Sweets();
+			first.name_ = "さくら餅";
+			first.AddMaterial(3);
+			AddNewRecipe(first, true);
+			shelf_.RemoveAllElements();
+			for (int i = 0; i < SHELF_AMOUNT; i++) {
+				Shelf s = new Shelf(i, 16 + (i % 4) * 52, 120 + (i / 4) * 60, 1);
+				s.available_ = i == 0;
+				if (i == 0) { first.CopySweets(s.goods_); s.goods_.recipeId_ = 0; }
+				shelf_.AddElement(s);
+				shelfReserve_[i] = 0;
+			}
+			for (int i = 0; i < availShelfKind_.Length; i++) availShelfKind_[i] = i == 1;
+			humans_.RemoveAllElements(); charas_.RemoveAllElements(); clerk_.RemoveAllElements();
+			for (int i = 0; i < HUMAN_AMOUNT; i++) {
+				Character c = new Character(i);
+				charas_.AddElement(c);
+				Human h = new Human();
+				h.id_ = i;
+				h.SetCharacter(c);
+				humans_.AddElement(h);
+				customerAvail_[i] = i < 21;
+			}
+			for (int i = 1; i <= CLERK_AMOUNT; i++) {
+				Human h = new Human();
+				h.id_ = i;
+				h.flagClerk_ = true;
+				clerk_.AddElement(h);
+			}
+			availableClerkList_ = new int[0];
+			clerkManage_ = NewFilled(CLERK_SLOT, -1);
+			SetClerkAvailable(1);
+			EmployeeClerk(0, 1);
+			haveItem_.RemoveAllElements(); showHaveItem.RemoveAllElements(); haveEquipItemTemp_.RemoveAllElements();
+			System.Array.Clear(shop_item_stock, 0, ITEM_AMOUNT);
+			System.Array.Clear(haveEquipItemAll_, 0, MOVE_ITEM_AMOUNT);
+			System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT);
+			for (int i = ItemData.ITEM_STOCK_TOREI; i <= ItemData.ITEM_KANBAN; i++) shop_item_stock[i] = 1;
+			flag_list = new bool[200]; delay_time_list = new int[20];
+			makePointLimit_ = 5; makePointNow_ = 5; healFrame_ = 0;
+			productionLv_ = new int[PRODUCTION_AMOUNT];
+			productionNeedExpVolume_ = new int[PRODUCTION_AMOUNT]; productionNeedExpTaste_ = new int[PRODUCTION_AMOUNT]; productionNeedExpFlavor_ = new int[PRODUCTION_AMOUNT];
+			productionAvail_ = new bool[PRODUCTION_AMOUNT]; newProduction_ = new bool[PRODUCTION_AMOUNT];
+			productionAvail_[0] = true;
+			availConcours_ = new int[CONCOUR_AMOUNT]; newFlagConcour_ = new bool[CONCOUR_AMOUNT];
+			AddAvailConcour(0);
+			availDendouAll_.RemoveAllElements();
+			allMoveSellOccurenece_.RemoveAllElements();
+			movePastLog1_.RemoveAllElements(); movePastLog2_.RemoveAllElements(); movePastLog3_.RemoveAllElements(); movePastLog4_.RemoveAllElements();
+			moveOkashi1_recipeId = moveOkashi2_recipeId = moveOkashi3_recipeId = -1;
+			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
+			first.CopySweets(concour_sweets);
+			first.CopySweets(myselfSweets);
+			CheckAvailableOkashi();
+			SortAvailDish();
+		}
+
+		// ================================================================
+		// Recipes
+		// ================================================================
+		public static int GetHaveRecipeAmount() { return allRecipe_.Size(); }
+		public static Sweets GetSelectRecipe(int no) { return (Sweets)allRecipe_.ElementAt(no); }
+		public static int GetNowStockRecipeLimit() { return RECIPE_LIMIT_BASE + expandRecipeMaxAmount_ * 5; }
+		public static void AddNewRecipe(Sweets s, bool copy) { AddNewRecipe(s, copy, false, null, null); }
+		/// <summary>Adds a recipe at the end of the box; its recipeId_ is its place in allRecipe_.</summary>
+		public static void AddNewRecipe(Sweets s, bool copy, bool friend, string friendName, string friendShopName) {
+			Sweets r = s;
+			if (copy) { r = new Sweets(); s.CopySweets(r); }
+			r.recipeId_ = allRecipe_.Size();
+			r.recipeAvailable_ = true;
+			r.sellingNow_ = false;
+			if (friend) { r.friendSweets_ = true; r.friendName_ = friendName; r.friendShopName_ = friendShopName; }
+			allRecipe_.AddElement(r);
+		}
+		/// <summary>Removes recipe no and renumbers the later ones (and what points at them).</summary>
+		public static void EraseSelectRecipe(int no) {
+			if (no < 0 || no >= allRecipe_.Size()) return;
+			allRecipe_.RemoveElementAt(no);
+			for (int i = 0; i < allRecipe_.Size(); i++) GetSelectRecipe(i).recipeId_ = i;
+			for (int i = 0; i < shelf_.Size(); i++) {
+				Sweets g = ((Shelf)shelf_.ElementAt(i)).goods_;
+				if (g.recipeId_ == no) g.recipeId_ = -1;
+				else if (g.recipeId_ > no) g.recipeId_--;
+			}
+			moveOkashi1_recipeId = Renumber(moveOkashi1_recipeId, no);
+			moveOkashi2_recipeId = Renumber(moveOkashi2_recipeId, no);
+			moveOkashi3_recipeId = Renumber(moveOkashi3_recipeId, no);
+		}
+		static int Renumber(int id, int erased) { return id == erased ? -1 : (id > erased ? id - 1 : id); }
+		public static void SetMyShopOsusumeSweets(Sweets s) { s.CopySweets(myselfSweets); }
+		public static void SetTrendOkashi(int no, Sweets s) {
+			if (no < 0 || no >= trendOkashi_.Length) return;
+			if (trendOkashi_[no] == null) trendOkashi_[no] = new Sweets();
+			s.CopySweets(trendOkashi_[no]);
+			s.CopySweets(trendSweets_);
+		}
+		/// <summary>True when the shelves hold at most max shelves selling okashiKind.</summary>
+		public static bool LastKindStock(int okashiKind, int max) {
+			int n = 0;
+			for (int i = 0; i < shelf_.Size(); i++) {
+				Shelf s = (Shelf)shelf_.ElementAt(i);
+				if (s.available_ && s.goods_.okashiKind_ == okashiKind) n++;
+			}
+			return n <= 1 && max > 0;
+		}
+		/// <summary>Takes the goods of every shelf selling okashiKind off sale.</summary>
+		public static void EraseAllTargetStock(int okashiKind) {
+			for (int i = 0; i < shelf_.Size(); i++) {
+				Shelf s = (Shelf)shelf_.ElementAt(i);
+				if (s.goods_.okashiKind_ == okashiKind) { s.amountsOfGoods_ = 0; shelfReserve_[i] = 0; }
+			}
+		}
+		public static void EraseAllCustomerRootToShelf(int shelf) {
+			for (int i = 0; i < humans_.Size(); i++) {
+				Human h = (Human)humans_.ElementAt(i);
+				if (h.exist_ && h.state_ == shelf + 100) h.InitGoHome();
+			}
+		}
+
+		// ================================================================
+		// Materials and dishes
+		// ================================================================
+		static Material Mat(int id) { return (Material)materialAll_.ElementAt(id); }
+		static bool IsDish(int id) { return Material.GetDishMakePoint(id) > 0; }
+		static bool Usable(int id) { return id < materialAll_.Size() && !Material.CheckDammyData(id) && Material.GetGenre(id) >= 0; }
+		static Material CopyOf(int id) { Material m = new Material(); Mat(id).CopyMaterial(m); m.used_ = false; return m; }
+		public static bool CheckMaterialHave(int id) { return id >= 0 && id < MATERIAL_AMOUNT && availList_[id]; }
+		public static void AddAvailMaterial(int id) {
+			if (id < 0 || id >= MATERIAL_AMOUNT || availList_[id]) return;
+			availList_[id] = true; newList_[id] = true; newMaterialFlag_[id] = true;
+			if (id < materialAll_.Size()) Mat(id).available_ = true;
+		}
+		public static void AllMaterialNewToFalse() { for (int i = 0; i < MATERIAL_AMOUNT; i++) newList_[i] = false; }
+		/// <summary>Rebuilds the four making lists (main, sauce, topping, dish) from the owned materials.</summary>
+		public static void CheckAvailableOkashi() { BuildAvail(false); }
+		static void BuildAvail(bool dendouOnly) {
+			availMain_.RemoveAllElements(); availSauce_.RemoveAllElements(); availDeco_.RemoveAllElements(); availDish_.RemoveAllElements();
+			foreach (int id in SortedIds()) {
+				if (!Usable(id)) continue;
+				if (dendouOnly ? !Material.GetOkashiDendouAvailable(id) : !availList_[id]) continue;
+				if (IsDish(id)) { if (!dendouOnly) availDish_.AddElement(CopyOf(id)); continue; }
+				int g = Material.GetGenre(id);
+				if (g == 1) availDeco_.AddElement(CopyOf(id));
+				else if (g == 2) availSauce_.AddElement(CopyOf(id));
+				else availMain_.AddElement(CopyOf(id));
+			}
+		}
+		/// <summary>After a dish is chosen: big (size 3) pieces only go on a big dish.</summary>
+		public static void CheckAvailableOkashi_Dish(int dishSize) {
+			BuildAvail(false);
+			if (dishSize == 3) return;
+			for (int i = availMain_.Size() - 1; i >= 0; i--) if (((Material)availMain_.ElementAt(i)).size_ == 3) availMain_.RemoveElementAt(i);
+		}
+		/// <summary>Hall-of-fame making: the lists hold the materials that challenge allows.</summary>
+		public static void CheckAvailableDendouOkashi(int judgeMax, int limit) {
+			BuildAvail(true);
+			foreach (Vector v in new Vector[] { availMain_, availSauce_, availDeco_ }) while (v.Size() > limit + judgeMax) v.RemoveElementAt(v.Size() - 1);
+		}
+		public static void CheckAvailableOkashiList() { BuildList(true); }
+		public static void CheckAvailableOkashiListWithoutDish() { BuildList(false); }
+		static void BuildList(bool withDish) {
+			materialList_.RemoveAllElements();
+			foreach (int id in SortedIds()) if (Usable(id) && availList_[id] && (withDish || !IsDish(id))) materialList_.AddElement(Mat(id));
+		}
+		public static int GetHaveMaterialAmount() { int n = 0; for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i)) n++; return n; }
+		public static int GetHaveMaterialWithoutDishAmount() { int n = 0; for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i) && !IsDish(i)) n++; return n; }
+		/// <summary>Sort order of the material lists: 0 id, 1 level, 2 price, 3 sweetness.</summary>
+		public static void SortMaterial(int mode) { sortMode_ = mode; SortOkashiAll(); }
+		public static void SortOkashiAll() {
+			CheckAvailableOkashi();
+			SortAvailDish();
+		}
+		static System.Collections.Generic.List<int> SortedIds() {
+			var ids = new System.Collections.Generic.List<int>();
+			for (int i = 0; i < System.Math.Min(MATERIAL_AMOUNT, materialAll_.Size()); i++) ids.Add(i);
+			System.Comparison<int> key = (a, b) => a - b;
+			if (sortMode_ == 1) key = (a, b) => Mat(b).lv_ != Mat(a).lv_ ? Mat(b).lv_ - Mat(a).lv_ : a - b;
+			else if (sortMode_ == 2) key = (a, b) => Mat(a).price_ != Mat(b).price_ ? Mat(a).price_ - Mat(b).price_ : a - b;
+			else if (sortMode_ == 3) key = (a, b) => Mat(b).sweet_ != Mat(a).sweet_ ? Mat(b).sweet_ - Mat(a).sweet_ : a - b;
+			ids.Sort(key);
+			return ids;
+		}
+		/// <summary>Dishes by make points needed, then by id.</summary>
+		public static void SortAvailDish() {
+			var l = new System.Collections.Generic.List<Material>();
+			for (int i = 0; i < availDish_.Size(); i++) l.Add((Material)availDish_.ElementAt(i));
+			l.Sort((a, b) => Material.GetDishMakePoint(a.id_) != Material.GetDishMakePoint(b.id_) ? Material.GetDishMakePoint(a.id_) - Material.GetDishMakePoint(b.id_) : a.id_ - b.id_);
+			availDish_.RemoveAllElements();
+			foreach (Material m in l) availDish_.AddElement(m);
+		}
+		/// <summary>Puts every material the current sweet needs back into the making lists.</summary>
+		public static void SetAllNeedMaterial() {
+			for (int i = 0; i < availMain_.Size(); i++) ((Material)availMain_.ElementAt(i)).used_ = false;
+			for (int i = 0; i < availSauce_.Size(); i++) ((Material)availSauce_.ElementAt(i)).used_ = false;
+			for (int i = 0; i < availDeco_.Size(); i++) ((Material)availDeco_.ElementAt(i)).used_ = false;
+		}
+		/// <summary>Hall-of-fame survival: the next material to drop onto the lists.</summary>
+		public static void GetDendouSurvivalAddMaterialId() {
+			var ids = new System.Collections.Generic.List<int>();
+			for (int i = 0; i < MATERIAL_AMOUNT; i++) if (Usable(i) && Material.GetOkashiDendouAvailable(i) && !IsDish(i)) ids.Add(i);
+			if (ids.Count == 0) return;
+			int id = ids[AppData.Random(ids.Count)];
+			Material m = CopyOf(id);
+			if (m.genre_ == 1) availDeco_.AddElement(m); else if (m.genre_ == 2) availSauce_.AddElement(m); else availMain_.AddElement(m);
+		}
+		static Vector conveyor_ = new Vector();
+		/// <summary>The oven puts a baked piece on the conveyor (kept as {x, y, kind, rare}).</summary>
+		public static void AddOkashiConveyor(int x, int y, int okashiKind, bool rare) { conveyor_.AddElement(new int[] { x, y, okashiKind, rare ? 1 : 0 }); }
+		public static bool NotDraw() { return !enableDrawAll || drawSleepTime_ > 0; }
+
+		// ================================================================
+		// Items
+		// ================================================================
+		public static int GetKindItem(int id) {
+			int n = 0;
+			for (int i = 0; i < haveItem_.Size(); i++) if (((ItemData)haveItem_.ElementAt(i)).id_ == id) n++;
+			return n;
+		}
+		public static bool CheckHaveItem(int id) { return GetKindItem(id) > 0; }
+		public static void AddHaveItem(int id) { haveItem_.AddElement(new ItemData(id)); }
+		public static void AddHaveItem(int id, int amount) { for (int i = 0; i < amount; i++) AddHaveItem(id); }
+		public static void SubHaveItem(int id) { EraseItem(id); }
+		public static void EraseItem(int id) {
+			for (int i = 0; i < haveItem_.Size(); i++) if (((ItemData)haveItem_.ElementAt(i)).id_ == id) { haveItem_.RemoveElementAt(i); return; }
+		}
+		public static int GetHaveItemKind() {
+			bool[] seen = new bool[256]; int n = 0;
+			for (int i = 0; i < haveItem_.Size(); i++) { int id = ((ItemData)haveItem_.ElementAt(i)).id_; if (!seen[id & 255]) { seen[id & 255] = true; n++; } }
+			return n;
+		}
+		/// <summary>Effect of a used item (the caller then erases it).</summary>
+		public static void UseItem(int id) {
+			if (id == ItemData.SPECIAL_STAMINA_FULL) FullHealMakePoint();
+			else if (id == ItemData.ITEM_MAKE_MAX_UP) ExtendMakePointLimit(1);
+		}
+		public static void AddHaveMakeMaxUp() { AddHaveItem(ItemData.ITEM_MAKE_MAX_UP); ExtendMakePointLimit(1); }
+		public static void AddItemStock(int id, int amount) { if (id >= 0 && id < ITEM_AMOUNT) { shop_item_stock[id] += amount; newShop_[id] = true; } }
+		public static void AddItemStock(int id) { AddItemStock(id, 1); }
+		public static int[] GetAvailShopAmountList() {
+			int[] list = new int[CheckSellKind()]; int n = 0;
+			for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) list[n++] = i;
+			return list;
+		}
+		/// <summary>Number of items the shop still has in stock.</summary>
+		public static int CheckSellKind() { int n = 0; for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) n++; return n; }
+		/// <summary>Buys with money; the caller lowers the stock.</summary>
+		public static bool PurchaseItem(int id) {
+			int price = new ItemData(id).price_;
+			if (Ap().GetNowMoney() < price) return false;
+			Ap().SubMoney(price);
+			AddHaveItem(id);
+			return true;
+		}
+		// travelling-sale equipment
+		public static void AddNewMoveItem(int id) { AddNewMoveItem(id, 1); }
+		public static void AddNewMoveItem(int id, int amount) { if (id >= 0 && id < MOVE_ITEM_AMOUNT) haveEquipItemAll_[id] += amount; }
+		public static void SubNewMoveItem(int id, int amount) { EraseMoveItem(id, amount); }
+		public static void EraseMoveItem(int id, int amount) { if (id >= 0 && id < MOVE_ITEM_AMOUNT) haveEquipItemAll_[id] = System.Math.Max(0, haveEquipItemAll_[id] - amount); }
+		public static bool CheckEquipItemHave(int id) { return id >= 0 && id < MOVE_ITEM_AMOUNT && haveEquipItemAll_[id] > 0; }
+		/// <summary>Whether item id is equipped for the current trip.</summary>
+		public static bool CheckEquipItemId(int id) {
+			if (SubForm.equipItemNow_ == null) return false;
+			foreach (int e in SubForm.equipItemNow_) if (e == id) return true;
+			return false;
+		}
+
+		// ================================================================
+		// Make points
+		// ================================================================
+		public static int GetMakePointNow() { return makePointNow_; }
+		public static int GetMakePointLimit() { return makePointLimit_; }
+		public static void SetMakePointNow(int v) { makePointNow_ = System.Math.Max(0, System.Math.Min(v, makePointLimit_)); }
+		public static void SetMakePointLimit(int v) { makePointLimit_ = System.Math.Max(1, v); SetMakePointNow(makePointNow_); }
+		public static void ExtendMakePointLimit(int v) { SetMakePointLimit(makePointLimit_ + v); }
+		public static void AddMakePoint(int v) { SetMakePointNow(makePointNow_ + v); }
+		public static void SubMakePoint(int v) { SetMakePointNow(makePointNow_ - v); }
+		public static void FullHealMakePoint() { makePointNow_ = makePointLimit_; healFrame_ = 0; }
+		/// <summary>Heals the make points earned while the game was closed (seconds).</summary>
+		public static void CheckHealMakePointTimeOffLineTime(int sec) {
+			if (sec <= 0) return;
+			long total = (long)healFrame_ + (long)sec * FPS;
+			AddMakePoint((int)System.Math.Min(int.MaxValue, total / (MAKE_POINT_HEAL_SEC * FPS)));
+			healFrame_ = makePointNow_ >= makePointLimit_ ? 0 : (int)(total % (MAKE_POINT_HEAL_SEC * FPS));
+		}
+		public static void SetShowMakePointTime(int frames) { showMakePointTime_ = frames * FPS; }
+		/// <summary>Per frame: heals one point every MAKE_POINT_HEAL_SEC and counts the display time down.</summary>
+		public static void UpdateShowMakePointTime() {
+			if (showMakePointTime_ > 0) showMakePointTime_--;
+			if (drawSleepTime_ > 0) drawSleepTime_--;
+			if (makePointNow_ >= makePointLimit_) { healFrame_ = 0; return; }
+			if (++healFrame_ >= MAKE_POINT_HEAL_SEC * FPS) { healFrame_ = 0; AddMakePoint(1); }
+		}
+		static int HealRestSec() { return makePointNow_ >= makePointLimit_ ? 0 : MAKE_POINT_HEAL_SEC - healFrame_ / FPS; }
+		public static void DrawMakePoint(Graphics g, int x, int y) { DrawMakePoint(g, x, y, false); }
+		/// <summary>The make-point box: now/limit and, when not full, the time to the next point.</summary>
+		public static void DrawMakePoint(Graphics g, int x, int y, bool large) {
+			int w = large ? 100 : 80;
+			g.SetColor(AppData.COLOR_SELECT_FILL);
+			g.FillRect(x, y, w, 14);
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			g.DrawString("MP " + makePointNow_ + "/" + makePointLimit_, x + 2, y + 1);
+			if (makePointNow_ < makePointLimit_) {
+				int s = HealRestSec();
+				g.DrawString((s / 60) + ":" + (s % 60).ToString("00"), x + w - 2, y + 1, Graphics.RIGHT);
+			}
+		}
+		public static void SetDrawSleepTime(int sec) { drawSleepTime_ = System.Math.Min(sec, 10) * FPS; }
+
+		// ================================================================
+		// Clerks and customers
+		// ================================================================
+		public static Human SeekClerkFromId(int id) {
+			for (int i = 0; i < clerk_.Size(); i++) { Human h = (Human)clerk_.ElementAt(i); if (h.id_ == id) return h; }
+			return null;
+		}
+		/// <summary>Makes clerk id hireable (a positive entry in availableClerkList_).</summary>
+		public static void SetClerkAvailable(int id) {
+			foreach (int a in availableClerkList_) if (a == id || a == -id) return;
+			int[] n = new int[availableClerkList_.Length + 1];
+			System.Array.Copy(availableClerkList_, n, availableClerkList_.Length);
+			n[n.Length - 1] = id;
+			availableClerkList_ = n;
+			if (id >= 0 && id < newClerk_.Length) newClerk_[id] = true;
+		}
+		/// <summary>Puts clerk id in slot; its entry in availableClerkList_ turns negative (employed).</summary>
+		public static void EmployeeClerk(int slot, int id) {
+			clerkManage_[slot] = id;
+			for (int j = 0; j < availableClerkList_.Length; j++) if (availableClerkList_[j] == id) availableClerkList_[j] = -id;
+			Human h = SeekClerkFromId(id);
+			if (h != null) h.exist_ = true;
+		}
+		public static int GetAvailableClerkNum() { int n = 0; foreach (int a in availableClerkList_) if (a > 0) n++; return n; }
+		public static int GetEmployeeClerkAmount() { int n = 0; foreach (int c in clerkManage_) if (c > 0) n++; return n; }
+		public static int GetNowEmployeeAmount() { return GetEmployeeClerkAmount(); }
+		public static int GetNowDiscoverClerk() { return availableClerkList_.Length; }
+		/// <summary>Employed clerks first, in slot order.</summary>
+		public static void PrepareClerkSort() {
+			int n = 0; int[] s = NewFilled(clerkManage_.Length, -1);
+			foreach (int c in clerkManage_) if (c > 0) s[n++] = c;
+			clerkManage_ = s;
+		}
+		public static int[] GetEducateParam(int id) {
+			Human h = SeekClerkFromId(id);
+			return h == null ? new int[3] : new int[] { h.charge_, h.speed_, h.makingSpeed_ };
+		}
+		public static int GetEducateDifficault(int id) { Human h = SeekClerkFromId(id); return h == null ? 1 : 1 + (h.charge_ + h.speed_ + h.makingSpeed_) / 300; }
+		public static void SetNewCustomer(int id) { if (id >= 0 && id < HUMAN_AMOUNT) { customerAvail_[id] = true; newKyaku_[id] = true; } }
+		public static int GetAvailableCustomerAmount() { int n = 0; foreach (bool b in customerAvail_) if (b) n++; return n; }
+		public static int[] GetAvailableCustomerList() {
+			int[] l = new int[GetAvailableCustomerAmount()]; int n = 0;
+			for (int i = 0; i < HUMAN_AMOUNT; i++) if (customerAvail_[i]) l[n++] = i;
+			return l;
+		}
+		public static int GetAvailableShelfAmount() { int n = 0; for (int i = 0; i < shelf_.Size(); i++) if (((Shelf)shelf_.ElementAt(i)).available_) n++; return n; }
+		public static void AddAvailShelfKind(int kind) { if (kind >= 0 && kind < availShelfKind_.Length) availShelfKind_[kind] = true; }
+		public static void SetSelectChelfFlag(bool f) { selectChelfFlag_ = f; }
+		/// <summary>Whether another friend sweet may go on a shelf (one per ITEM_FRIEND_USE item, plus one).</summary>
+		public static bool CheckSetFriendSetable() {
+			int n = 0;
+			for (int i = 0; i < shelf_.Size(); i++) { Shelf s = (Shelf)shelf_.ElementAt(i); if (s.available_ && s.goods_.friendSweets_) n++; }
+			return n < 1 + GetKindItem(ItemData.ITEM_FRIEND_USE);
+		}
+
+		// ================================================================
+		// "new" marks of the menus
+		// ================================================================
+		static bool Any(bool[] a) { foreach (bool b in a) if (b) return true; return false; }
+		static bool At(bool[] a, int i) { return i >= 0 && i < a.Length && a[i]; }
+		static void Off(bool[] a, int i) { if (i >= 0 && i < a.Length) a[i] = false; }
+		public static bool CheckNewClerkExist() { return Any(newClerk_); }
+		public static bool CheckNewClerkId(int id) { return At(newClerk_, id); }
+		public static bool CheckNewConcourExist() { return Any(newFlagConcour_); }
+		public static bool CheckNewConcourId(int id) { return At(newFlagConcour_, id); }
+		public static bool CheckNewKyakuExist() { return Any(newKyaku_); }
+		public static bool CheckNewKyakuId(int id) { return At(newKyaku_, id); }
+		public static bool CheckNewMaterialExist() { return Any(newMaterialFlag_); }
+		public static bool CheckNewProductionExist() { return Any(newProduction_); }
+		public static bool CheckNewProductionId(int id) { return At(newProduction_, id); }
+		public static bool CheckNewShopExist() { return Any(newShop_); }
+		public static bool CheckNewInvestExist() { return Any(newInvest_); }
+		public static bool CheckNewInteriorExist() {
+			return Any(newFlagInteriorGenkan_) || Any(newFlagInteriorHashira_) || Any(newFlagInteriorHisashi_) || Any(newFlagInteriorInnerShop_)
+				|| Any(newFlagInteriorKadan_) || Any(newFlagInteriorShutter_) || Any(newFlagInteriorTable_) || Any(newFlagInteriorYane_);
+		}
+		public static void DeleteNewClerk(int id) { Off(newClerk_, id); }
+		public static void DeleteNewConcour(int id) { Off(newFlagConcour_, id); }
+		public static void DeleteNewInvest(int id) { Off(newInvest_, id); }
+		public static void DeleteNewKyaku(int id) { Off(newKyaku_, id); }
+		public static void DeleteNewMaterial(int id) { Off(newMaterialFlag_, id); }
+		public static void DeleteNewProduction(int id) { Off(newProduction_, id); }
+		public static void DeleteNewShop(int id) { Off(newShop_, id); }
+		/// <summary>Entering the info screen: materials no longer owned lose their mark.</summary>
+		public static void SetUpdateNewFlag() { for (int i = 0; i < MATERIAL_AMOUNT; i++) if (!availList_[i]) newMaterialFlag_[i] = false; }
+		public static void InitAndroidMenuSelect() { nowAndroidMenuSelect_ = 0; }
+
+		// ================================================================
+		// Production regions
+		// ================================================================
+		static readonly string[] SKILL_NAME = { "ふんわり", "しっとり", "さくさく", "とろける", "香ばしい" };
+		public static void SetProductionAvail(int id) { if (id >= 0 && id < PRODUCTION_AMOUNT && !productionAvail_[id]) { productionAvail_[id] = true; newProduction_[id] = true; } }
+		public static int GetAvailProductAmount() { int n = 0; foreach (bool b in productionAvail_) if (b) n++; return n; }
+		public static int[] GetAvailProductAmountList() {
+			int[] l = new int[GetAvailProductAmount()]; int n = 0;
+			for (int i = 0; i < PRODUCTION_AMOUNT; i++) if (productionAvail_[i]) l[n++] = i;
+			return l;
+		}
+		public static string GetProductionName(int id) { return "産地" + (id + 1); }
+		public static string GetProductionCaption(int id) { return GetProductionName(id) + "の素材で創作します"; }
+		/// <summary>Exp needed in each of volume/taste/flavor for the next level.</summary>
+		public static int GetProductionNeedExp(int id) { return (productionLv_[id] + 1) * (100 + id * 20); }
+		public static int GetProductionQuality(int id) { return 10 + id * 5 + productionLv_[id] * 3; }
+		public static int GetProductionContract(int id) { return 1000 * (id + 1) + productionLv_[id] * 200; }
+		/// <summary>Level up when all three exps reach the need; returns whether the next region opens.</summary>
+		public static bool CheckProductionLevelUp(int id) {
+			int need = GetProductionNeedExp(id);
+			if (productionLv_[id] >= 9 || productionNeedExpVolume_[id] < need || productionNeedExpTaste_[id] < need || productionNeedExpFlavor_[id] < need) return false;
+			productionNeedExpVolume_[id] -= need; productionNeedExpTaste_[id] -= need; productionNeedExpFlavor_[id] -= need;
+			productionLv_[id]++;
+			return productionLv_[id] == 1 && id + 1 < PRODUCTION_AMOUNT && !productionAvail_[id + 1];
+		}
+		static string Skill(int id, int slot, int needLv) { return productionLv_[id] + 1 >= needLv ? SKILL_NAME[(id + slot) % SKILL_NAME.Length] + (slot + 1) : "？？？"; }
+		static string SkillStr(int id, int slot, int needLv) { return productionLv_[id] + 1 >= needLv ? LT("創作時の<0>が上がります", new[] { "甘さ", "食感", "香り" }[slot]) : "ﾚﾍﾞﾙ" + needLv + "で習得"; }
+		public static string GetProductionSkill_A(int id) { return Skill(id, 0, 2); }
+		public static string GetProductionSkill_B(int id) { return Skill(id, 1, 5); }
+		public static string GetProductionSkill_C(int id) { return Skill(id, 2, 10); }
+		public static string GetProductionSkill_A_String(int id) { return SkillStr(id, 0, 2); }
+		public static string GetProductionSkill_B_String(int id) { return SkillStr(id, 1, 5); }
+		public static string GetProductionSkill_C_String(int id) { return SkillStr(id, 2, 10); }
+		public static double GetProductionBoostParam(int id) { return id < 0 || id >= PRODUCTION_AMOUNT ? 1.0 : 1.0 + productionLv_[id] * 0.05 + id * 0.02; }
+		static int NowProduction() { var a = Ap(); return a != null && a.save_ != null && a.save_.ints != null && a.save_.ints.Length > 38 ? a.save_.ints[38] : 0; }
+		public static double GetNowProductionAppearance() { return GetProductionBoostParam(NowProduction()); }
+		public static double GetNowProductionTaste() { return GetProductionBoostParam(NowProduction()) + (productionLv_[NowProduction()] >= 4 ? 0.1 : 0); }
+		public static double GetNowProductionFlavor() { return GetProductionBoostParam(NowProduction()) + (productionLv_[NowProduction()] >= 9 ? 0.1 : 0); }
+		/// <summary>Multiplier of production exp: 2 on a weekly bonus day, else 1.</summary>
+		public static int GetProductMag() { return allWeekly_ ? 2 : 1; }
+		public static int GetThisYearProfit() {
+			AppData a = Ap();
+			return a.GetThisYearSales() + a.GetThisYearConcourReward() + a.GetThisYearCustomerReward() - a.GetThisYearRunningCost() - a.GetThisYearShelfCost()
+				- a.GetThisYearShopCost() - a.GetThisYearMaterialCost() - a.GetThisYearInvestCost() - a.GetThisYearProductionContract() - a.GetThisYearUseDishCost();
+		}
+
+		// ================================================================
+		// Contests, hall of fame, investment, suspends
+		// ================================================================
+		public static void AddAvailConcour(int id) { if (id >= 0 && id < CONCOUR_AMOUNT && availConcours_[id] == 0) { availConcours_[id] = 1; newFlagConcour_[id] = true; } }
+		public static int GetAvailableConcoursAmount() { int n = 0; foreach (int c in availConcours_) if (c > 0 && c <= 4) n++; return n; }
+		public static int GetNowAvailDendouAmount() { return availDendouAll_.Size(); }
+		public static bool CheckDendouWeeklyExist() { for (int i = 0; i < availDendouAll_.Size(); i++) if (((Dendou)availDendouAll_.ElementAt(i)).endTerm_ > 0) return true; return false; }
+		public static void SetDendouSuspend(bool b) { dendouSuspend_ = b; }
+		public static void SetMakingSuspend(bool b) { makingSuspend_ = b; }
+		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }
+		public static int GetAvailableInvestAmount() { return nowInvestAmount_; }
+		public static bool CheckInvestDoing() { return investDoing_ >= 0; }
+		public static bool CheckReformReservedNow() {
+			AppData a = Ap();
+			return a.GetReserveInteriorGenkan() >= 0 || a.GetReserveInteriorHashira() >= 0 || a.GetReserveInteriorHisashi() >= 0 || a.GetReserveInteriorInnerShop() >= 0
+				|| a.GetReserveInteriorKadan() >= 0 || a.GetReserveInteriorShutter() >= 0 || a.GetReserveInteriorTable() >= 0 || a.GetReserveInteriorYane() >= 0;
+		}
+		public static void SetAutoSave() { autoSave_ = true; Ap().SaveGame(true); }
+		public static void SetFinal() { final_ = true; }
+
+		// ================================================================
+		// Travelling sales
+		// ================================================================
+		static readonly int[] SALE_LV_EXP = { 0, 100, 300, 600, 1000, 1500, 2100, 2800, 3600, 4500, 5500, 6600, 7800, 9100, 10500, 12000, 13600, 15300, 17100, 19000 };
+		public static int GetMoveSaleExp() { return moveSaleExp_; }
+		public static void AddMoveSaleExp(int v) { moveSaleExp_ = System.Math.Max(0, moveSaleExp_ + v); }
+		public static int GetMoveSaleLv() { int lv = 0; while (lv + 1 < SALE_LV_EXP.Length && moveSaleExp_ >= SALE_LV_EXP[lv + 1]) lv++; return lv; }
+		/// <summary>Percent of the way from the level of exp to the next one.</summary>
+		public static int GetNextSaleLevelPercent(int exp) {
+			int lv = 0; while (lv + 1 < SALE_LV_EXP.Length && exp >= SALE_LV_EXP[lv + 1]) lv++;
+			if (lv + 1 >= SALE_LV_EXP.Length) return 100;
+			return (exp - SALE_LV_EXP[lv]) * 100 / (SALE_LV_EXP[lv + 1] - SALE_LV_EXP[lv]);
+		}
+		/// <summary>What level lv of the travelling sales rewards: an item every 3rd, medals every 5th, an event otherwise.</summary>
+		public class Reward { public int kind_, rewardEvent_, rewardItem_, rewardMedal_; }
+		public static Reward SeekRewardAt(int lv) {
+			var r = new Reward();
+			if (lv % 5 == 0) { r.kind_ = 2; r.rewardMedal_ = lv * 10; }
+			else if (lv % 3 == 0) { r.kind_ = 1; r.rewardItem_ = lv % MOVE_ITEM_AMOUNT; }
+			else { r.kind_ = 0; r.rewardEvent_ = lv; }
+			return r;
+		}
+		public static int GetMoveAvailPlaceAmount(int lv) { return System.Math.Min(10, 1 + lv / 2); }
+		public static int GetMoveAvailPlanAmount(int lv) { return System.Math.Min(4, 1 + lv / 4); }
+		public static int GetMoveAvailTimeAmount(int lv) { return System.Math.Min(6, 2 + lv / 3); }
+		public static int GetNowItemSlotAmount() { return System.Math.Min(4, 1 + GetMoveSaleLv() / 5); }
+		public static int GetNowDefaultHp() { return 100 + GetMoveSaleLv() * 10; }
+		public static int GetNowMaxCargo() { return 10 + GetMoveSaleLv() * 2; }
+		public static long GetNowTresureAmount() { long n = 0; foreach (int a in haveStockItemAll_) n += a; return n; }
+		static int RareAmount(int rare) { int n = 0; for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) if (haveStockItemAll_[i] > 0 && MoveItem.GetRare(i) == rare) n += haveStockItemAll_[i]; return n; }
+		public static int GetRare1Amount() { return RareAmount(1); }
+		public static int GetRare2Amount() { return RareAmount(2); }
+		public static int GetRare3Amount() { return RareAmount(3); }
+		public static void AddCountNotTresureRare(int v) { countNotTresureRare_ += v; }
+		public static void AddCountNotTresureUncommon(int v) { countNotTresureUncommon_ += v; }
+		public static int GetCountNotTresureRare() { return countNotTresureRare_; }
+		public static int GetCountNotTresureUncommon() { return countNotTresureUncommon_; }
+		public static void InitCountNotTresureRare() { countNotTresureRare_ = 0; }
+		public static void InitCountNotTresureUncommon() { countNotTresureUncommon_ = 0; }
+		static MoveSellOccurence Occ(int i) { return (MoveSellOccurence)allMoveSellOccurenece_.ElementAt(i); }
+		/// <summary>Occurrences whose time has come (releaseTime_ up to now).</summary>
+		public static int GetReleasedEvent() {
+			int now = Ap().GetNowTime(), n = 0;
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (event_minute_to_second || Occ(i).releaseTime_ <= now) n++;
+			return n;
+		}
+		public static int GetNowLogReleasedEvent() { return GetReleasedEvent(); }
+		static int SoldOf(int no) { int n = 0; for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (Occ(i).buySweetId_ == no) n += Occ(i).buySweetsAmount_; return n; }
+		public static int GetMoveSellOkashi1Amount() { return SoldOf(1); }
+		public static int GetMoveSellOkashi2Amount() { return SoldOf(2); }
+		public static int GetMoveSellOkashi3Amount() { return SoldOf(3); }
+		/// <summary>The trip's takings: price times amount of the three sweets.</summary>
+		public static void GetMoveSalesMoney() {
+			int m = GetMoveSellOkashi1Amount() * moveSaleSweets_1.sellPrice_ + GetMoveSellOkashi2Amount() * moveSaleSweets_2.sellPrice_ + GetMoveSellOkashi3Amount() * moveSaleSweets_3.sellPrice_;
+			if (m > 0) Ap().AddMoney(m);
+		}
+		/// <summary>Cuts the trip after the released occurrences.</summary>
+		public static void EndMoveSales(int released) {
+			for (int j = allMoveSellOccurenece_.Size() - 1; j >= System.Math.Max(1, released); j--) allMoveSellOccurenece_.RemoveElementAt(j);
+			moveSalesEndTime_ = Ap().GetNowTime();
+		}
+		public static void EndAllMoveSaleLog() { event_minute_to_second = true; }
+		public static void SeeMoveSaleLog() { showMoveSellInfo_ = true; }
+		public static void SetMoveSalesEndTime(int t) { moveSalesEndTime_ = t; }
+		public static void SetMoveSalesStamina(int v) { moveSalesStamina_ = v; }
+		public static void SetMoveTrackReturn() { trackX = 0; }
+		public static void InitMoveSalesTime() { moveSalesEndTime_ = 0; nowMoveStartFrame_ = 0; }
+		public static void InitAllMovaSalesParam() { InitMoveSalesTime(); moveSalesFailed_ = false; moveSalesSuccessed_ = false; moveSalesStamina_ = 0; InitTresureGetBuf(); }
+		public static void InitTresureGetBuf() { System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT); }
+		public static void InitTresureEvent() { showTresureEventNow_ = false; tresureEventRare_ = new int[3]; }
+		/// <summary>A treasure medal: one medal per rare level of the first treasure.</summary>
+		public static void DoTresureMedal() { int r = tresureEventRare_[0]; if (r >= 1 && r <= 3) Ap().AddMedal(r); }
+		public static void SwapStockItemToEventItem() {
+			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) { haveEquipItemAll_[i] += haveStockItemAll_[i]; haveStockItemAll_[i] = 0; }
+		}
+		public static void InitDiscoverTempItem() { discoverTempItem_ = NewBool2(MOVE_CUSTOMER_AMOUNT, 3); }
+		public static void SwapDiscoverTempItemToDiscoverItem() {
+			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) for (int k = 0; k < 3; k++) if (discoverTempItem_[i][k]) moveSellDiscoverItem_[i][k] = true;
+			InitDiscoverTempItem();
+		}
+		public static void DiscoverAllMoveSellCustomer() { for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) { moveSellDiscoverCustomer_[i] = true; for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true; } }
+		/// <summary>Fixes the sale prices and main materials of the trip into its first occurrence.</summary>
+		public static void CulcMoveSaleAll() {
+			if (allMoveSellOccurenece_.Size() == 0) return;
+			MoveSellOccurence o = Occ(0);
+			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_; o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_; o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
+			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1); o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2); o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
+		}
+		static int MainOf(Sweets s) { return s.haveMaterial_.Size() > 0 ? s.GetMainMaterialId() : -1; }
+		/// <summary>Marks the customers who come during the trip as discovered.</summary>
+		public static void CulcMoveSaleAllCustomerId() {
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) { int c = Occ(i).comeCustomerId_; if (c > 0 && c < MOVE_CUSTOMER_AMOUNT) moveSellDiscoverCustomer_[c] = true; }
+		}
+		/// <summary>New event occurrences are released at once (debug).</summary>
+		public static void MoveSellCheckNewEvent() { for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) Occ(i).releaseTime_ = 0; }
+		/// <summary>Shifts the past logs and keeps the finished trip as the newest one.</summary>
+		public static void SaveLogToPastLog() {
+			CopyVector(movePastLog3_, movePastLog4_);
+			CopyVector(movePastLog2_, movePastLog3_);
+			CopyVector(movePastLog1_, movePastLog2_);
+			CopyVector(allMoveSellOccurenece_, movePastLog1_);
+		}
+		public static void CopyVector(Vector src, Vector dst) {
+			dst.RemoveAllElements();
+			for (int i = 0; i < src.Size(); i++) dst.AddElement(src.ElementAt(i));
+		}
+		/// <summary>The sweets screen darkens when none of the three travelling sweets is set.</summary>
+		public static void CheckMoveSalesBackBlack() { moveSalesBackBlack_ = moveOkashi1_recipeId < 0 && moveOkashi2_recipeId < 0 && moveOkashi3_recipeId < 0; }
+		public static void UpdateEventItem() { for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) if (haveEquipItemAll_[i] < 0) haveEquipItemAll_[i] = 0; }
+		public static void UpdateBurstMedalSubform() { if (burstMedalFrame_ > 0) burstMedalFrame_--; else burstMedalFrame_ = 30; }
+
+		// ================================================================
+		// Draw helpers
+		// ================================================================
+		static void Gauge(Graphics g, int x, int y, int w, int h, int value, int max) {
+			int v = System.Math.Max(0, System.Math.Min(value, max));
+			g.SetColor(AppData.COLOR_TEXT_GRAY); g.FillRect(x, y, w, h);
+			g.SetColor(AppData.COLOR_TEXT_RED); g.FillRect(x, y, w * v / max, h);
+			g.SetColor(AppData.COLOR_TEXT_BLACK); g.DrawRect(x, y, w, h);
+		}
+		/// <summary>Popularity gauge 0..100 (small).</summary>
+		public static void DrawPopGauge(Graphics g, int x, int y, int value) { Gauge(g, x, y, 40, 4, value, 100); }
+		public static void DrawLargePopGauge(Graphics g, int x, int y, int value) { Gauge(g, x, y, 80, 6, value, 100); }
+		/// <summary>Trend gauge 0..100 with its number.</summary>
+		public static void DrawTrendGauge2(Graphics g, int x, int y, int value) { Gauge(g, x, y, 60, 5, value, 100); g.DrawString("" + value, x + 64, y - 4); }
+		static readonly string[] YOUBI = { "日", "月", "火", "水", "木", "金", "土" };
+		/// <summary>The day of the week and the weekly bonus of that day.</summary>
+		public static void DrawYoubiInfo2(Graphics g, int x, int y, int week) {
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			g.DrawString(YOUBI[((week % 7) + 7) % 7] + "曜日", x, y);
+			if (AppData.WeeklyBonusNow(week)) { g.SetColor(AppData.COLOR_TEXT_RED); g.DrawString("ボーナス", x + 40, y); }
+		}
+		public static void DrawMoveSalesParam(Graphics g, int y) {
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			g.DrawString(LT("体力") + " " + moveEquipItemStaminaSum_, 20, y);
+			g.DrawString(LT("魅力") + " " + moveEquipItemCharmSum_, 90, y);
+			g.DrawString(LT("口コミ") + " " + moveEquipItemKutikomiSum_, 160, y);
+		}
+		public static void DrawBurstMedal(Graphics g, int medal) {
+			if (burstMedalFrame_ / 5 % 2 == 1) return;
+			g.SetColor(AppData.COLOR_TEXT_RED);
+			g.DrawString("+" + medal, 120, 100, Graphics.HCENTER);
+		}
+		public static void DrawTresureEventBottom(Graphics g) {
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			g.DrawString(LT("お宝") + " " + GetRare1Amount() + "/" + GetRare2Amount() + "/" + GetRare3Amount(), 120, 300, Graphics.HCENTER);
+		}
+		/// <summary>A friend's shop: its interior box, the recommended sweet's name and price.</summary>
+		public static void DrawFriendShopInterior(Graphics g, Sweets s, object interior, int x, int y) {
+			g.SetColor(AppData.COLOR_TEXT_GRAY);
+			g.FillRect(x, y, 100, 60);
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			if (interior != null) g.DrawString("" + interior, x + 2, y + 2);
+			if (s != null) { g.DrawString(s.name_, x + 50, y + 30, Graphics.HCENTER); g.DrawString(s.sellPrice_ + "G", x + 50, y + 44, Graphics.HCENTER); }
+		}
+
+		// ================================================================
+		// Save
+		// ================================================================
+		static void WB(OutputStream os, bool[] a) { StreamUtil.WriteInt(os, a.Length); foreach (bool b in a) StreamUtil.WriteBoolean(os, b); }
+		static void WI(OutputStream os, int[] a) { StreamUtil.WriteInt(os, a.Length); foreach (int v in a) StreamUtil.WriteInt(os, v); }
+		static bool[] RB(InputStream s) { bool[] a = new bool[StreamUtil.ReadInt(s)]; for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadBoolean(s); return a; }
+		static int[] RI(InputStream s) { int[] a = new int[StreamUtil.ReadInt(s)]; for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadInt(s); return a; }
+		static void RB(InputStream s, bool[] dst) { bool[] a = RB(s); System.Array.Copy(a, dst, System.Math.Min(a.Length, dst.Length)); }
+		static void RI(InputStream s, int[] dst) { int[] a = RI(s); System.Array.Copy(a, dst, System.Math.Min(a.Length, dst.Length)); }
+		static void WS(OutputStream os, string v) { StreamUtil.WriteString(os, v ?? ""); }
+		static void WSw(OutputStream os, Sweets s) { StreamUtil.WriteBoolean(os, s != null); if (s != null) s.Serialize(os); }
+		static Sweets RSw(InputStream s) { if (!StreamUtil.ReadBoolean(s)) return null; Sweets w = new Sweets(); w.Deserialize(s); return w; }
+		static void WSwV(OutputStream os, Vector v) { StreamUtil.WriteInt(os, v.Size()); for (int i = 0; i < v.Size(); i++) ((Sweets)v.ElementAt(i)).Serialize(os); }
+		static void RSwV(InputStream s, Vector v) { v.RemoveAllElements(); int n = StreamUtil.ReadInt(s); for (int i = 0; i < n; i++) { Sweets w = new Sweets(); w.Deserialize(s); v.AddElement(w); } }
+		static void WOcc(OutputStream os, Vector v) {
+			StreamUtil.WriteInt(os, v.Size());
+			for (int i = 0; i < v.Size(); i++) {
+				MoveSellOccurence o = (MoveSellOccurence)v.ElementAt(i);
+				foreach (int x in new int[] { o.kind_, o.textId_, o.placeID_, o.releaseTime_, o.sellTime_, o.buySweetId_, o.buySweetsAmount_, o.comeCustomerId_, o.nowMoney_,
+					o.nowStamina_, o.nowCharm_, o.nowKutikomi_, o.nowHaveAmount_, o.stageLv_, o.likeSweetsPoint_, o.haveTresureLimit_, o.boostItemDrop_, o.boostTitleCustomer_,
+					o.okashiSellPrice_1, o.okashiSellPrice_2, o.okashiSellPrice_3, o.okashiMainMaterial_1, o.okashiMainMaterial_2, o.okashiMainMaterial_3 }) StreamUtil.WriteInt(os, x);
+			}
+		}
+		static void ROcc(InputStream s, Vector v) {
+			v.RemoveAllElements(); int n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) {
+				int[] x = new int[24]; for (int k = 0; k < 24; k++) x[k] = StreamUtil.ReadInt(s);
+				MoveSellOccurence o = new MoveSellOccurence(x[0], x[1], x[2], false);
+				o.kind_ = x[0]; o.textId_ = x[1]; o.placeID_ = x[2]; o.releaseTime_ = x[3]; o.sellTime_ = x[4]; o.buySweetId_ = x[5]; o.buySweetsAmount_ = x[6]; o.comeCustomerId_ = x[7];
+				o.nowMoney_ = x[8]; o.nowStamina_ = x[9]; o.nowCharm_ = x[10]; o.nowKutikomi_ = x[11]; o.nowHaveAmount_ = x[12]; o.stageLv_ = x[13]; o.likeSweetsPoint_ = x[14];
+				o.haveTresureLimit_ = x[15]; o.boostItemDrop_ = x[16]; o.boostTitleCustomer_ = x[17]; o.okashiSellPrice_1 = x[18]; o.okashiSellPrice_2 = x[19]; o.okashiSellPrice_3 = x[20];
+				o.okashiMainMaterial_1 = x[21]; o.okashiMainMaterial_2 = x[22]; o.okashiMainMaterial_3 = x[23];
+				v.AddElement(o);
+			}
+		}
+		static void WH(OutputStream os, Human h) {
+			foreach (int x in new int[] { h.id_, h.charge_, h.speed_, h.makingSpeed_, h.role_, h.money_lv_, h.contract_, h.requestLvC_, h.satisfaction_, h.comeAmountCount_, h.comeAmountLimit_ }) StreamUtil.WriteInt(os, x);
+			StreamUtil.WriteLong(os, h.lvUpCost_); StreamUtil.WriteLong(os, h.salary_);
+			foreach (bool b in new bool[] { h.exist_, h.firstComeInShop_, h.requestDoneA_, h.requestDoneB_, h.requestDoneC_, h.requestDoneD_ }) StreamUtil.WriteBoolean(os, b);
+		}
+		static void RH(InputStream s, Human h) {
+			h.id_ = StreamUtil.ReadInt(s); h.charge_ = StreamUtil.ReadInt(s); h.speed_ = StreamUtil.ReadInt(s); h.makingSpeed_ = StreamUtil.ReadInt(s); h.role_ = StreamUtil.ReadInt(s);
+			h.money_lv_ = StreamUtil.ReadInt(s); h.contract_ = StreamUtil.ReadInt(s); h.requestLvC_ = StreamUtil.ReadInt(s); h.satisfaction_ = StreamUtil.ReadInt(s);
+			h.comeAmountCount_ = StreamUtil.ReadInt(s); h.comeAmountLimit_ = StreamUtil.ReadInt(s);
+			h.lvUpCost_ = StreamUtil.ReadLong(s); h.salary_ = StreamUtil.ReadLong(s);
+			h.exist_ = StreamUtil.ReadBoolean(s); h.firstComeInShop_ = StreamUtil.ReadBoolean(s);
+			h.requestDoneA_ = StreamUtil.ReadBoolean(s); h.requestDoneB_ = StreamUtil.ReadBoolean(s); h.requestDoneC_ = StreamUtil.ReadBoolean(s); h.requestDoneD_ = StreamUtil.ReadBoolean(s);
+		}
+		static void WF(OutputStream os, int head, string name, string shop, int point, Sweets sw) { StreamUtil.WriteInt(os, head); WS(os, name); WS(os, shop); StreamUtil.WriteInt(os, point); WSw(os, sw); }
+		static void RF(InputStream s, ref int head, ref string name, ref string shop, ref int point, ref Sweets sw) {
+			head = StreamUtil.ReadInt(s); name = StreamUtil.ReadString(s); shop = StreamUtil.ReadString(s); point = StreamUtil.ReadInt(s); sw = RSw(s);
+		}
+
+		/// <summary>Writes the whole game state (AppData's save calls it).</summary>
+		public static void WriteSaveData(OutputStream os) {
+			// recipes and materials
+			WSwV(os, allRecipe_);
+			StreamUtil.WriteInt(os, materialAll_.Size());
+			for (int i = 0; i < materialAll_.Size(); i++) ((Material)materialAll_.ElementAt(i)).Serialize(os);
+			WB(os, availList_); WB(os, newList_); WB(os, newMaterialFlag_); WI(os, materialInterest_); WI(os, newRecipeDiscover);
+			StreamUtil.WriteInt(os, expandRecipeMaxAmount_); StreamUtil.WriteInt(os, sortMode_);
+			WSw(os, concour_sweets); WSw(os, myselfSweets); WSw(os, tempSetSweet_);
+			// items
+			StreamUtil.WriteInt(os, haveItem_.Size());
+			for (int i = 0; i < haveItem_.Size(); i++) ((ItemData)haveItem_.ElementAt(i)).Serialize(os);
+			WI(os, shop_item_stock); WB(os, newShop_); WI(os, haveEquipItemAll_); WI(os, haveStockItemAll_);
+			// shelves, clerks, customers
+			StreamUtil.WriteInt(os, shelf_.Size());
+			for (int i = 0; i < shelf_.Size(); i++) ((Shelf)shelf_.ElementAt(i)).Serialize(os);
+			WI(os, shelfReserve_); WB(os, availShelfKind_); StreamUtil.WriteInt(os, selectShelf_);
+			StreamUtil.WriteInt(os, clerk_.Size()); for (int i = 0; i < clerk_.Size(); i++) WH(os, (Human)clerk_.ElementAt(i));
+			StreamUtil.WriteInt(os, humans_.Size()); for (int i = 0; i < humans_.Size(); i++) WH(os, (Human)humans_.ElementAt(i));
+			WI(os, clerkManage_); WI(os, availableClerkList_); WI(os, checkFirstComeInCustomer_);
+			WB(os, newClerk_); WB(os, newKyaku_); WB(os, customerAvail_);
+			// flags, make points
+			WB(os, flag_list); WI(os, delay_time_list);
+			WI(os, new int[] { makePointNow_, makePointLimit_, healFrame_, continueMakePoint });
+			// production
+			WI(os, productionLv_); WI(os, productionNeedExpVolume_); WI(os, productionNeedExpTaste_); WI(os, productionNeedExpFlavor_);
+			WB(os, productionAvail_); WB(os, newProduction_); StreamUtil.WriteInt(os, newProductionMessage_);
+			// contests, hall of fame, investment, interiors
+			WI(os, availConcours_); WB(os, newFlagConcour_); StreamUtil.WriteInt(os, nowConcourId_); StreamUtil.WriteInt(os, nowConcourLv_);
+			StreamUtil.WriteInt(os, availDendouAll_.Size());
+			for (int i = 0; i < availDendouAll_.Size(); i++) ((Dendou)availDendouAll_.ElementAt(i)).Serialize(os);
+			WB(os, investAvail_); WB(os, newInvest_); WI(os, nowInvestIdOrder_); StreamUtil.WriteInt(os, nowInvestAmount_); StreamUtil.WriteInt(os, investDoing_);
+			foreach (bool[] a in new bool[][] { newFlagInteriorGenkan_, newFlagInteriorHashira_, newFlagInteriorHisashi_, newFlagInteriorInnerShop_, newFlagInteriorKadan_, newFlagInteriorShutter_, newFlagInteriorTable_, newFlagInteriorYane_, discoverComboList_ }) WB(os, a);
+			// travelling sales
+			WOcc(os, allMoveSellOccurenece_); WOcc(os, movePastLog1_); WOcc(os, movePastLog2_); WOcc(os, movePastLog3_); WOcc(os, movePastLog4_);
+			WSw(os, moveSaleSweets_1); WSw(os, moveSaleSweets_2); WSw(os, moveSaleSweets_3);
+			WI(os, new int[] { moveOkashi1_recipeId, moveOkashi2_recipeId, moveOkashi3_recipeId, moveSaleExp_, moveSalesEndTime_, moveSalesStamina_, countNotTresureRare_, countNotTresureUncommon_, moveSalesFailedBefore_ });
+			WB(os, moveSellDiscoverCustomer_);
+			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) WB(os, moveSellDiscoverItem_[i]);
+			WI(os, tresureEventRare_);
+			// me and friends
+			WI(os, new int[] { myself_head, myself_upper, myself_lower, myselfDendouPoint });
+			WF(os, friend1_head, friend1_name, friend1_shopName, friendDendouPoint_1, friendSweets_1);
+			WF(os, friend2_head, friend2_name, friend2_shopName, friendDendouPoint_2, friendSweets_2);
+			WF(os, friend3_head, friend3_name, friend3_shopName, friendDendouPoint_3, friendSweets_3);
+			WF(os, friend4_head, friend4_name, friend4_shopName, friendDendouPoint_4, friendSweets_4);
+			WF(os, friend5_head, friend5_name, friend5_shopName, friendDendouPoint_5, friendSweets_5);
+			WF(os, friend6_head, friend6_name, friend6_shopName, friendDendouPoint_6, friendSweets_6);
+			WF(os, friend7_head, friend7_name, friend7_shopName, friendDendouPoint_7, friendSweets_7);
+			WF(os, friend8_head, friend8_name, friend8_shopName, friendDendouPoint_8, friendSweets_8);
+			WF(os, friend9_head, friend9_name, friend9_shopName, friendDendouPoint_9, friendSweets_9);
+			WF(os, friend10_head, friend10_name, friend10_shopName, friendDendouPoint_10, friendSweets_10);
+		}
+
+		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
+		public static void ReadSaveData(InputStream s) {
+			RSwV(s, allRecipe_);
+			materialAll_.RemoveAllElements();
+			int n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) { Material m = new Material(); m.Deserialize(s); materialAll_.AddElement(m); }
+			RB(s, availList_); RB(s, newList_); RB(s, newMaterialFlag_); RI(s, materialInterest_); RI(s, newRecipeDiscover);
+			expandRecipeMaxAmount_ = StreamUtil.ReadInt(s); sortMode_ = StreamUtil.ReadInt(s);
+			concour_sweets = RSw(s) ?? new Sweets(); myselfSweets = RSw(s) ?? new Sweets(); tempSetSweet_ = RSw(s) ?? new Sweets();
+			haveItem_.RemoveAllElements();
+			n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) { ItemData d = new ItemData(0); d.Deserialize(s); haveItem_.AddElement(d); }
+			RI(s, shop_item_stock); RB(s, newShop_); RI(s, haveEquipItemAll_); RI(s, haveStockItemAll_);
+			shelf_.RemoveAllElements();
+			n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) { Shelf sh = new Shelf(i, 0, 0, 0); sh.goods_ = new Sweets(); sh.Deserialize(s); shelf_.AddElement(sh); }
+			RI(s, shelfReserve_); RB(s, availShelfKind_); selectShelf_ = StreamUtil.ReadInt(s);
+			n = StreamUtil.ReadInt(s); clerk_.RemoveAllElements(); for (int i = 0; i < n; i++) { Human h = new Human(); h.flagClerk_ = true; RH(s, h); clerk_.AddElement(h); }
+			n = StreamUtil.ReadInt(s); humans_.RemoveAllElements(); charas_.RemoveAllElements();
+			for (int i = 0; i < n; i++) { Character c = new Character(i); charas_.AddElement(c); Human h = new Human(); h.SetCharacter(c); RH(s, h); humans_.AddElement(h); }
+			clerkManage_ = RI(s); availableClerkList_ = RI(s); RI(s, checkFirstComeInCustomer_);
+			RB(s, newClerk_); RB(s, newKyaku_); RB(s, customerAvail_);
+			RB(s, flag_list); RI(s, delay_time_list);
+			int[] mp = RI(s); makePointNow_ = mp[0]; makePointLimit_ = mp[1]; healFrame_ = mp[2]; continueMakePoint = mp[3];
+			RI(s, productionLv_); RI(s, productionNeedExpVolume_); RI(s, productionNeedExpTaste_); RI(s, productionNeedExpFlavor_);
+			RB(s, productionAvail_); RB(s, newProduction_); newProductionMessage_ = StreamUtil.ReadInt(s);
+			RI(s, availConcours_); RB(s, newFlagConcour_); nowConcourId_ = StreamUtil.ReadInt(s); nowConcourLv_ = StreamUtil.ReadInt(s);
+			availDendouAll_.RemoveAllElements();
+			n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) { Dendou d = new Dendou(); d.Deserialize(s); availDendouAll_.AddElement(d); }
+			RB(s, investAvail_); RB(s, newInvest_); RI(s, nowInvestIdOrder_); nowInvestAmount_ = StreamUtil.ReadInt(s); investDoing_ = StreamUtil.ReadInt(s);
+			foreach (bool[] a in new bool[][] { newFlagInteriorGenkan_, newFlagInteriorHashira_, newFlagInteriorHisashi_, newFlagInteriorInnerShop_, newFlagInteriorKadan_, newFlagInteriorShutter_, newFlagInteriorTable_, newFlagInteriorYane_, discoverComboList_ }) RB(s, a);
+			ROcc(s, allMoveSellOccurenece_); ROcc(s, movePastLog1_); ROcc(s, movePastLog2_); ROcc(s, movePastLog3_); ROcc(s, movePastLog4_);
+			moveSaleSweets_1 = RSw(s) ?? new Sweets(); moveSaleSweets_2 = RSw(s) ?? new Sweets(); moveSaleSweets_3 = RSw(s) ?? new Sweets();
+			int[] mv = RI(s);
+			moveOkashi1_recipeId = mv[0]; moveOkashi2_recipeId = mv[1]; moveOkashi3_recipeId = mv[2]; moveSaleExp_ = mv[3]; moveSalesEndTime_ = mv[4];
+			moveSalesStamina_ = mv[5]; countNotTresureRare_ = mv[6]; countNotTresureUncommon_ = mv[7]; moveSalesFailedBefore_ = mv[8];
+			RB(s, moveSellDiscoverCustomer_);
+			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) RB(s, moveSellDiscoverItem_[i]);
+			RI(s, tresureEventRare_);
+			int[] me = RI(s); myself_head = me[0]; myself_upper = me[1]; myself_lower = me[2]; myselfDendouPoint = me[3];
+			RF(s, ref friend1_head, ref friend1_name, ref friend1_shopName, ref friendDendouPoint_1, ref friendSweets_1);
+			RF(s, ref friend2_head, ref friend2_name, ref friend2_shopName, ref friendDendouPoint_2, ref friendSweets_2);
+			RF(s, ref friend3_head, ref friend3_name, ref friend3_shopName, ref friendDendouPoint_3, ref friendSweets_3);
+			RF(s, ref friend4_head, ref friend4_name, ref friend4_shopName, ref friendDendouPoint_4, ref friendSweets_4);
+			RF(s, ref friend5_head, ref friend5_name, ref friend5_shopName, ref friendDendouPoint_5, ref friendSweets_5);
+			RF(s, ref friend6_head, ref friend6_name, ref friend6_shopName, ref friendDendouPoint_6, ref friendSweets_6);
+			RF(s, ref friend7_head, ref friend7_name, ref friend7_shopName, ref friendDendouPoint_7, ref friendSweets_7);
+			RF(s, ref friend8_head, ref friend8_name, ref friend8_shopName, ref friendDendouPoint_8, ref friendSweets_8);
+			RF(s, ref friend9_head, ref friend9_name, ref friend9_shopName, ref friendDendouPoint_9, ref friendSweets_9);
+			RF(s, ref friend10_head, ref friend10_name, ref friend10_shopName, ref friendDendouPoint_10, ref friendSweets_10);
+			CheckAvailableOkashi();
+			SortAvailDish();
+		}
 	}
 }

@@ -1,6 +1,7 @@
 namespace form
 {
-	public class RankForm : kairo.unity.form.FormBase {
-		public RankForm() : base(0) { }
+	// The net ranking: MatchForm's ranking type (list from the server stand-in; back pops).
+	public class RankForm : system.form.MatchForm {
+		public RankForm() : base(system.form.MatchForm.TYPE_RANKING) { }
 	}
 }

@@ -646,6 +646,7 @@ namespace form
                 AddMenu(35, 1);
                 AddMenu(42, 1);
                 AddMenu(44, 1);
+                AddMenu(34, 1);
                 select_ = -1;
             }
             else if (type_ == 48)

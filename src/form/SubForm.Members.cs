@@ -1,11 +1,208 @@
 namespace form
 {
 	public partial class SubForm {
-		public SubForm(int p0, int p1, int p2) : base(4) { }
-		public SubForm(int p0) : base(4) { }
-		public SubForm() : base(4) { }
-		public void _draw2(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
-		public void _draw4(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
+		// Labels of the menu entries by menu id (AddMenu ids; DrawMenu matches on the text).
+		static readonly string[] MENU_LABELS = {
+			"ｼｽﾃﾑ", "セーブ", "サウンド", "マニュアル", "Netﾗﾝｷﾝｸﾞ", "終了", "情報", "菓子", "完成", "作り直す",
+			"", "お店", "行商", "ｺﾝｸｰﾙ", "店員", "", "設備", "ﾊﾟﾝﾌﾟｷﾝ商会", "行動", "創作",
+			"ﾚｼﾋﾟ", "食材情報", "棚", "", "産地", "ｼｮｯﾌﾟ", "ｱｲﾃﾑ", "経営計画", "お客様", "お店情報",
+			"店員教育", "店員管理", "名前変更", "消去", "ﾎｰﾑ", "行商ﾛｸﾞ", "ﾁｬｰｼﾞ", "ﾁｬｰｼﾞ履歴", "ﾁｬｰｼﾞ設定", "ﾍﾙﾌﾟ",
+			"閉じる", "行商計画", "過去ﾛｸﾞ", "殿堂", "ｱｲﾃﾑ合成", "ﾀｲﾄﾙへ", "ﾗﾝｷﾝｸﾞ", "ｱｲﾃﾑ強化", "フレンド", "対戦",
+			"ﾁｹｯﾄ購入",
+		};
+		public string[] MENU_STR = MENU_LABELS;
+		// Per type: left soft label, right soft label, vertical offset (Init and Draw read these).
+		static readonly int[][] CONFIG_DATA = BuildConfig();
+		public int[][] configData_ = CONFIG_DATA;
+		static int[][] BuildConfig()
+		{
+			int[][] c = new int[123][];
+			for (int i = 0; i < c.Length; i++) c[i] = new int[] { 0, 3, 0 };
+			// left labels taken from what each type's update checks
+			int[][] left = {
+				new int[]{3, 7}, new int[]{4, 11}, new int[]{5, 7}, new int[]{6, 44}, new int[]{14, 18}, new int[]{17, 27},
+				new int[]{23, 27}, new int[]{31, 26}, new int[]{36, 27}, new int[]{37, 23}, new int[]{49, 37}, new int[]{70, 33},
+				new int[]{71, 34}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23},
+			};
+			foreach (int[] l in left) c[l[0]][0] = l[1];
+			c[0][1] = 0; c[8][1] = 0; c[9][1] = 0; c[106][1] = 2;
+			return c;
+		}
+		public static int TYPE_SHOP_RANKING = 61;
+		public static int TYPE_SELECT_TIME = 69;
+		public static int TYPE_ITEM_COMPOTISION_INFO = 76;
+		public static int TYPE_SPECIAL_MINI_USE_ITEM_BONUS = 92;
+		public static int TYPE_RECIPE_LABO = 99;
+		public static int TYPE_GET_DENDOU_TRESURE_RESULT = 105;
+		public int REEL_LENGTH = 10;
+		public static data.Sweets infoSweets_ = new data.Sweets();
+
+		static SubForm()
+		{
+			ARROR_WIDTH = 100;
+			ONE = 1.0; HALF = 0.5; ROOT_3 = System.Math.Sqrt(3.0);
+			effExplode_ = new int[30]; effExplodeFrame_ = new int[30]; effExplodeDir_ = new int[30];
+			effExplodeX_ = new double[30]; effExplodeY_ = new double[30];
+		}
+
+		public SubForm() : base(4)
+		{
+			x_ = 0; y_ = 0; select_ = 0; humanCharaIndex_ = -1; textIdx_ = 0; result_ = -1;
+			textLay_ = new kairo.unity.ui.TextLayout();
+			textLay_.SetSize(172f, 60f);
+			textLay_.SetSpeed(3000);
+			textLay_.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			textLay_.SetLineSpace(4);
+			selectButtons_ = new string[0];
+			pad_ = new TouchPad();
+			LABO_CHALLENGE_END_FRAME = 60; LABO_OK_END_FRAME = 100; LABO_NG_END_FRAME = 95;
+			slotStep = 20; slotRankUp_ = new bool[5]; slotEffectFrame_ = new int[5];
+			skillNameRet = new string[2];
+			drawWindow_tmp = new int[8]; eventAnim_ = new int[4];
+			itemExpUp_ = new bool[10]; itemMowa_ = new bool[10];
+			nowItemEff = new int[10]; nowItemEffClerk = new int[6]; nowMaterialEffected = new int[5]; nowClerkEffected = new int[3];
+			nowUseItemChangeKind_ = new int[5];
+			UP_EFFECT_X = new int[10]; UP_EFFECT_Y = new int[10];
+			spotLight1_x = new int[] { 20, 24, 28, 32, 36, 40, 36, 32, 28, 24 };
+			logStrString_ = new string[LOG_STR_MAX]; logStrX_ = new int[LOG_STR_MAX]; logStrY_ = new int[LOG_STR_MAX];
+			pointReward_ = new int[10];
+			POINT_MUL = new float[] { 0.001f, 1f, 1f, 1f, 1f, 10f, 100f, 10f, 50f, 1f };
+			POINT_ADD = new long[10]; POINT_PAGE = new int[] { 0, 5 };
+			POINT_STR = new string[][] {
+				new string[]{ "所持金", "<0>" }, new string[]{ "売上ﾒﾀﾞﾙ", "<0>" }, new string[]{ "満足ﾒﾀﾞﾙ", "<0>" }, new string[]{ "ﾌﾟﾚﾐｱﾁｹｯﾄ", "<0>" },
+				new string[]{ "小計", "<0>" }, new string[]{ "お客様", "<0>人" }, new string[]{ "お店ﾗﾝｸ", "<0>" }, new string[]{ "食材", "<0>種" },
+				new string[]{ "ｺﾝｸｰﾙ優勝", "<0>回" }, new string[]{ "合計", "<0>" },
+			};
+		}
+		const int LOG_STR_MAX = 64;
+
+		public SubForm(int type) : this() { type_ = type; }
+
+		// A submenu opened at (x, y) beside its parent.
+		public SubForm(int type, int x, int y) : this(type) { x_ = x; y_ = y; }
+
+		/// <summary>A button dialog (type 1): buttons are tab separated, the first is selected.</summary>
+		public static SubForm MakeDialog(string text, string buttons)
+		{
+			SubForm f = new SubForm(1);
+			f.InitDialog(text, buttons);
+			return f;
+		}
+
+		public static SubForm MakeDialog(string text) { return MakeDialog(text, "OK"); }
+
+		public static SubForm MakeTicketDialog(string text) { return MakeTicketDialog(text, "OK"); }
+
+		// Sets the message and the buttons; no buttons gives a single OK.
+		public void InitDialog(string text, string buttons)
+		{
+			text_ = text;
+			selectButtons_ = string.IsNullOrEmpty(buttons) ? new string[] { "OK" } : buttons.Split('\t');
+			select_ = 0;
+			result_ = -1;
+		}
+
+		// Draw chain link after _draw: the types with their own window drawers, else _draw3.
+		public void _draw2(kairo.unity.ui.Graphics g)
+		{
+			int t = type_;
+			if (t == 13) DrawConcours(g);
+			else if (t == 14) { DrawClerkWindow(g); if (clerkDetailNow_) DrawClerkDataWindow(g); if (charaLevelFlag_) DrawClerkLevelWindow(g); if (charaLevelResultFlag_) DrawClerkLevelResultWindow(g); }
+			else if (t == 19) DrawMailOrderResult(g);
+			else if (t == 20) DrawMoveOrderSelect(g, true);
+			else if (t == 28) DrawHaveItem(g);
+			else if (t == 29) { DrawUseItemBack(g); DrawUseItem(g); }
+			else if (t == 31) DrawShelfInfo(g);
+			else if (t == 32) DrawCustomerData(g);
+			else if (t == 34) DrawDevelopWindow(g);
+			else if (t == 35) DrawMaterialDetail(g);
+			else if (t == 41) DrawSamplingWindow(g);
+			else if (t == 49) DrawShopInfoWindow(g);
+			else if (t == 52) DrawEducateWindow(g);
+			else if (t == 53) DrawEducateResultWindow(g);
+			else if (t == 57 || t == 94) DrawClerkSelectWindow(g);
+			else if (t == TYPE_SHOP_RANKING) DrawShopRankingWindow(g);
+			else if (t == 62) DrawShopRankingInvitationWindow(g);
+			else if (t == 63) DrawSelectEquipWindow(g);
+			else if (t == 64) DrawSelectPlanWindow(g);
+			else if (t == 68) DrawSelectPlaceWindow(g);
+			else if (t == TYPE_SELECT_TIME) DrawSelectTimeWindow(g);
+			else if (t == 71) DrawMoveSalesResult(g);
+			else if (t == 72) DrawMoveSalesPastLog(g);
+			else if (t == 73) DrawMoveSalesTresureResult(g);
+			else if (t == 75 || t == TYPE_ITEM_COMPOTISION_INFO) DrawSelectCompositionWindow(g);
+			else if (t == 77) DrawUseItemClerk(g);
+			else if (t >= 78 && t <= 87) DrawSelectInterior(g, t);
+			else if (t == 95) DrawProductionGetExpWindow(g);
+			else if (t == 97) DrawGetConcourTresureResult(g);
+			else if (t == 98) DrawKyoukaRecipe(g);
+			else if (t == 99) DrawRecipeLabo(g);
+			else if (t == TYPE_GET_DENDOU_TRESURE_RESULT) DrawGetDendouTresureResult(g);
+			else if (t == 106) DrawGatya(g);
+			else if (t == 116) DrawGetServerTime(g);
+			else if (t == 121) DrawCheckVersion(g);
+			else if (t == 44 || t == 65) { }
+			else _draw3(g);
+		}
+
+		// Draw chain link after _draw3: talk-like, list and small windows, else _draw6.
+		public void _draw4(kairo.unity.ui.Graphics g)
+		{
+			int t = type_;
+			if (t == 10 || t == 24 || t == 26 || t == 40 || t == 119)
+			{
+				// these are talk windows with a different follow-up: drawn as the talk of type 0
+				type_ = 0;
+				try { _draw(g); } finally { type_ = t; }
+			}
+			else if (t == 11 || t == 16) { DrawMenu(g, 1); surface.GameView.AddTouch(4, 11, kairo.unity.surface.TouchOption.Create(2)); }
+			else if (t == 17 || t == 33 || t == 37 || t == 66 || t == 110)
+			{
+				int n = form.GameForm.GetHaveRecipeAmount();
+				string[] names = new string[n];
+				for (int i = 0; i < n; i++) names[i] = form.GameForm.GetSelectRecipe(i).name_;
+				DrawListWindow(g, t == 17 ? "ﾚｼﾋﾟ" : "ﾚｼﾋﾟを選択", names);
+			}
+			else if (t == 27 || t == 93)
+			{
+				java.util.Vector v = mateList != null ? mateList : form.GameForm.materialList_;
+				string[] names = new string[v == null ? 0 : v.Size()];
+				for (int i = 0; i < names.Length; i++) names[i] = ((data.Material)v.ElementAt(i)).name_;
+				DrawListWindow(g, "食材情報", names);
+			}
+			else if (t == 88 || t == 89 || t == 96 || t == 107 || t == 118 || t == TYPE_SPECIAL_MINI_USE_ITEM_BONUS)
+			{
+				MyFormBase.apdat_.DrawWindow(g, 204, 110, 60, header_ ?? string.Empty);
+				if (text_ != null) kairo.unity.ui.TextLayout.Draw(g, text_, 30, 100, 180, 60, kairo.unity.ui.Graphics.GetColorOfRGB(6, 6, 6), 6, 34);
+				surface.GameView.AddTouch(2);
+			}
+			else if (t == 5 || t == 12 || t == 15 || t == 18 || t == 21 || t == 46 || t == 90 || t == 91)
+			{
+				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
+				DrawListWindow(g, title, textAry_ ?? new string[0]);
+				if (textLay_ != null) textLay_.Draw(g, 36, 200);
+			}
+			else _draw6(g);
+		}
+
+		// A titled window with one row per entry; the selected row is highlighted and each row is a touch.
+		void DrawListWindow(kairo.unity.ui.Graphics g, string title, string[] rows)
+		{
+			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, title);
+			int top = 60, rowH = 20, max = 6, first = scrollPageNow_ * max;
+			for (int i = first; i < rows.Length && i < first + max; i++)
+			{
+				int y = top + (i - first) * rowH;
+				if (i == select_ || i - first == select_ && select_ < max && first > 0)
+				{
+					g.SetColor(249, 145, 156);
+					g.FillRect(24, y - 2, 192, rowH - 2);
+				}
+				g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+				g.DrawString(rows[i] ?? string.Empty, 30, y, 0);
+				surface.GameView.AddTouch(g, 2, 24, y - 2, 192, rowH - 2, 131072 | (i - first));
+			}
+		}
 		public static int addExpPerTime_;
 		public static int addMoney_;
 		public bool addShelfNow;
@@ -47,15 +244,44 @@ namespace form
 		public static int[] campStartMonth;
 		public static int[] campStartYear;
 		public static int[] campVer;
-		public static void ChangeJudgeGraphic(data.Character p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
+		// Judge p2 (1..3) of contest p1 at level p3: a higher level moves the judge to the next look.
+		public static void ChangeJudgeGraphic(data.Character p0, int p1, int p2, int p3)
+		{
+			game.Human j = p2 == 1 ? Judge_1 : p2 == 2 ? Judge_2 : Judge_3;
+			if (j == null || p0 == null) return;
+			j.id_ = p0.id_;
+			j.male_ = p0.male_;
+		}
 		public bool charaLevelFlag_;
 		public bool charaLevelResultFlag_;
 		public static int charaRoleChangeSelect_;
 		public bool charaStatusDrawFlag_;
 		public static bool charaStatusDrawFlagReserve_;
 		public bool chargeChanged_;
-		public int CheckClerkRoleOK() { throw new System.NotImplementedException(); }
-		public bool CheckCompositable(int p0) { throw new System.NotImplementedException(); }
+		// 0 ok, 1 hall or kitchen empty, 2 more than 4 in the hall or 3 in the kitchen.
+		public int CheckClerkRoleOK()
+		{
+			int hall = 0, kitchen = 0;
+			foreach (int id in GameForm.clerkManage_)
+			{
+				if (id <= 0) continue;
+				game.Human h = GameForm.SeekClerkFromId(id);
+				if (h == null) continue;
+				if (h.role_ == 1) kitchen++; else if (h.role_ == 2) hall++;
+			}
+			if (hall == 0 || kitchen == 0) return 1;
+			if (hall > 4 || kitchen > 3) return 2;
+			return 0;
+		}
+		// An item can be composed when every ingredient is held in the needed amount and fewer than 99 are held.
+		public bool CheckCompositable(int p0)
+		{
+			int[] need = data.MoveItem.GetComposition(p0);
+			if (GameForm.haveEquipItemAll_[p0] >= 99) return false;
+			for (int i = 0; i + 1 < need.Length; i += 2)
+				if (need[i] >= 0 && need[i + 1] > 0 && GameForm.haveEquipItemAll_[need[i]] < need[i + 1]) return false;
+			return true;
+		}
 		public game.Human clap_clerk_1;
 		public game.Human clap_clerk_2;
 		public game.Human clap_clerk_3;
@@ -85,16 +311,46 @@ namespace form
 		public static int comPoint_B;
 		public static int comPoint_C;
 		public static bool concourAttackNow_;
-		public int[][] configData_;
 		public int contestOkashiSelectNow_;
 		public static bool contestTalkFlag_;
 		public static int countRollFrame_;
-		public int CulcAllClerkStatusSum() { throw new System.NotImplementedException(); }
-		public int CulcAllCustomerLvSum() { throw new System.NotImplementedException(); }
-		public int CulcAllMaterialLvSum() { throw new System.NotImplementedException(); }
-		public int CulcRanking_clerk_score(int p0) { throw new System.NotImplementedException(); }
-		public int CulcRanking_material_score(int p0) { throw new System.NotImplementedException(); }
-		public int CulcRanking_satisfaction_score(int p0) { throw new System.NotImplementedException(); }
+		public int CulcAllClerkStatusSum()
+		{
+			int sum = 0;
+			foreach (int id in GameForm.clerkManage_)
+			{
+				game.Human h = id > 0 ? GameForm.SeekClerkFromId(id) : null;
+				if (h != null) sum += h.makingSpeed_ + h.speed_ + h.charge_;
+			}
+			return sum;
+		}
+		public int CulcAllCustomerLvSum()
+		{
+			int sum = 0;
+			for (int i = 0; i < GameForm.humans_.Size(); i++)
+			{
+				game.Human h = (game.Human)GameForm.humans_.ElementAt(i);
+				if (!h.flagClerk_) sum += h.satisfaction_;
+			}
+			return sum;
+		}
+		public int CulcAllMaterialLvSum()
+		{
+			int sum = 0;
+			for (int i = 0; i < GameForm.materialList_.Size(); i++) sum += ((data.Material)GameForm.materialList_.ElementAt(i)).lv_;
+			return sum;
+		}
+		// Award rank (1 best .. 4) of this shop's score against the rival shops' thresholds for award p0.
+		public int CulcRanking_clerk_score(int p0) { return RankOf(CulcAllClerkStatusSum(), 3000 * p0); }
+		public int CulcRanking_material_score(int p0) { return RankOf(CulcAllMaterialLvSum(), 400 * p0); }
+		public int CulcRanking_satisfaction_score(int p0) { return RankOf(CulcAllCustomerLvSum(), 300 * p0); }
+		static int RankOf(int score, int top)
+		{
+			if (score >= top) return 1;
+			if (score >= top * 3 / 4) return 2;
+			if (score >= top / 2) return 3;
+			return 4;
+		}
 		public bool[] delNewBufClerk_;
 		public bool[] delNewBufConcour_;
 		public bool[] delNewBufInteriorGenkan_;
@@ -112,21 +368,91 @@ namespace form
 		public bool[] delNewBufShop_;
 		public int dialogId_;
 		public int draw_;
-		public void DrawAllTrendBoostWindow(kairo.unity.ui.Graphics p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public void DrawBoldString(kairo.unity.ui.Graphics p0, int p1, int p2, string p3) { throw new System.NotImplementedException(); }
-		public void DrawClearPoint(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
-		public void DrawConcourHp(kairo.unity.ui.Graphics p0, int p1) { throw new System.NotImplementedException(); }
+		public void DrawAllTrendBoostWindow(kairo.unity.ui.Graphics g, data.Sweets sw)
+		{
+			MyFormBase.apdat_.DrawWindow(g, 200, 80, 150, "流行ﾎﾞｰﾅｽ");
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			g.DrawString(sw.name_ ?? string.Empty, 120, 190, 2);
+		}
+		// Bold text: drawn twice, one pixel apart.
+		public void DrawBoldString(kairo.unity.ui.Graphics g, int x, int y, string s)
+		{
+			g.DrawString(s, x, y, 0);
+			g.DrawString(s, x + 1, y, 0);
+		}
+		// Clear point sheet: item name and its points, a page of POINT_PAGE rows.
+		public void DrawClearPoint(kairo.unity.ui.Graphics g)
+		{
+			MyFormBase.apdat_.DrawWindow(g, 220, 200, 10, "ｸﾘｱﾎﾟｲﾝﾄ");
+			if (edItems_ == null) return;
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			for (int i = 0; i < edItems_.Length; i++)
+			{
+				g.DrawString(POINT_STR[i][0], 24, 50 + i * 16, 0);
+				g.DrawString(edItems_[i], 140, 50 + i * 16, 4);
+				g.DrawString(main.AppData.CommaSeparate(edPoints_[i]), 216, 50 + i * 16, 4);
+			}
+			surface.GameView.AddTouch(2);
+		}
+		// Rest of the three judges' patience as bars under the stage.
+		public void DrawConcourHp(kairo.unity.ui.Graphics g, int offY)
+		{
+			game.Human[] j = { Judge_1, Judge_2, Judge_3 };
+			int[] max = { judge1_maxHp, judge2_maxHp, judge3_maxHp };
+			for (int i = 0; i < 3; i++)
+			{
+				if (j[i] == null || max[i] <= 0) continue;
+				int w = 60 * System.Math.Max(0, j[i].hp_) / max[i];
+				g.SetColor(255, 90, 90);
+				g.FillRect(10 + i * 76, 58 - offY, w, 4);
+			}
+		}
 		public static bool drawFukidashiJudge1_;
 		public static bool drawFukidashiJudge3_;
-		public void DrawJudgeHp(kairo.unity.ui.Graphics p0, int p1) { throw new System.NotImplementedException(); }
-		public void DrawOkashiMoreDetail(kairo.unity.ui.Graphics p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public void DrawOkashiPop(kairo.unity.ui.Graphics p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public static void DrawOkashiPop(kairo.unity.ui.Graphics p0, data.Sweets p1, int p2) { throw new System.NotImplementedException(); }
-		public void DrawOrder(kairo.unity.ui.Graphics p0, data.Sweets p1, int p2, int p3) { throw new System.NotImplementedException(); }
-		public void DrawProductionLvUpSpecialHanabi(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
+		public void DrawJudgeHp(kairo.unity.ui.Graphics g, int offY)
+		{
+			g.SetColor(60, 60, 60);
+			for (int i = 0; i < 3; i++) g.FillRect(10 + i * 76, 58 - offY, 60, 4);
+		}
+		public void DrawOkashiMoreDetail(kairo.unity.ui.Graphics g, data.Sweets sw)
+		{
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			g.DrawString("見た目 " + sw.finalAppearance_, 30, 150, 0);
+			g.DrawString("味 " + sw.finalTaste_, 30, 166, 0);
+			g.DrawString("香り " + sw.finalFlavor_, 30, 182, 0);
+		}
+		public void DrawOkashiPop(kairo.unity.ui.Graphics g, data.Sweets sw) { DrawOkashiPop(g, sw, 0); }
+		// The sweet's popularity as text, shifted down by offY.
+		public static void DrawOkashiPop(kairo.unity.ui.Graphics g, data.Sweets sw, int offY)
+		{
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			g.DrawString("人気 " + (sw.finalAppearance_ + sw.finalTaste_ + sw.finalFlavor_), 120, 120 + offY, 2);
+		}
+		// The sweet's name at (x, y) as ordered.
+		public void DrawOrder(kairo.unity.ui.Graphics g, data.Sweets sw, int x, int y)
+		{
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			g.DrawString(sw == null ? string.Empty : sw.name_ ?? string.Empty, x, y, 0);
+		}
+		// Fireworks over the production window for a few frames after a special level up.
+		public void DrawProductionLvUpSpecialHanabi(kairo.unity.ui.Graphics g)
+		{
+			if (productionLvUpSpecialHanabi_ <= 0) return;
+			main.AppData.resEffect_.DrawSeb(g, 120f, 100f, 23, (30 - productionLvUpSpecialHanabi_) / 3 % 10);
+			productionLvUpSpecialHanabi_--;
+		}
 		public bool drawRankNewRecord_;
-		public void DrawShopAwardInfo(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
-		public void DrawSmokeConc(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
+		public void DrawShopAwardInfo(kairo.unity.ui.Graphics g)
+		{
+			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
+			g.DrawString(LT("<0>位", (float)nowRank), 120, 150, 2);
+			g.DrawString(main.AppData.CommaSeparate(award_point), 120, 166, 2);
+		}
+		public void DrawSmokeConc(kairo.unity.ui.Graphics g)
+		{
+			for (int i = 0; i < SMOKE_MAX; i++)
+				if (smokeFrame_[i] >= 0) main.AppData.resEffect_.DrawSeb(g, (float)smokeX_[i], (float)(smokeY_[i] - smokeFrame_[i] / 2), 20, smokeFrame_[i] / 4 % 4);
+		}
 		public int[] drawWindow_tmp;
 		public long[] edEffectPoints_;
 		public string[] edItems_;
@@ -142,7 +468,7 @@ namespace form
 		public int educateUp_charge_;
 		public int educateUp_make_;
 		public int educateUp_speed_;
-		public bool En() { throw new System.NotImplementedException(); }
+		public bool En() { return !MyFormBase.Jp(); }
 		public static int equipFocusId_;
 		public static int[] equipItemNow_;
 		public static int equipItemSelect_;
@@ -154,7 +480,12 @@ namespace form
 		public int[] eventAnim_;
 		public static bool eventHappy_;
 		public bool expandTicketMax_;
-		public static void FillRect(kairo.unity.ui.Graphics p0, int p1, int p2, int p3, int p4, int p5) { throw new System.NotImplementedException(); }
+		// FillRect in colour c (0xRRGGBB).
+		public static void FillRect(kairo.unity.ui.Graphics g, int x, int y, int w, int h, int c)
+		{
+			g.SetColor(c);
+			g.FillRect(x, y, w, h);
+		}
 		public static int firstKyoukaFlavor_;
 		public static int firstKyoukaSweet_;
 		public static int firstKyoukaTaste_;
@@ -178,10 +509,13 @@ namespace form
 		public static double GAUGE_MAG_BONUS_HIGH;
 		public static double GAUGE_MAG_BONUS_LOW;
 		public static double GAUGE_MAG_BONUS_MIDDLE;
-		public int GetAwardRewardMedal(int p0, int p1) { throw new System.NotImplementedException(); }
-		public int GetAwardRewardPremium(int p0, int p1) { throw new System.NotImplementedException(); }
-		public string GetConcourInfo(int p0) { throw new System.NotImplementedException(); }
-		public int GetNowBonus(int p0) { throw new System.NotImplementedException(); }
+		// Satisfaction medals for award rank p1 (1 best) in award year p0.
+		public int GetAwardRewardMedal(int p0, int p1) { return p1 < 1 || p1 > 4 ? 0 : (5 - p1) * 10 + p0 * 2; }
+		// Premium tickets only for first place.
+		public int GetAwardRewardPremium(int p0, int p1) { return p1 == 1 ? 1 + p0 / 5 : 0; }
+		public string GetConcourInfo(int p0) { return data.Concours.GetName(p0); }
+		// Bonus for using many items at once: 0 none, 1 middle (10+), 2 high (30+).
+		public int GetNowBonus(int p0) { return p0 >= 30 ? 2 : p0 >= 10 ? 1 : 0; }
 		public bool gotoshopFlag_;
 		public static bool gotoWairoShop;
 		public bool gyousyouGetEvent_;
@@ -189,9 +523,7 @@ namespace form
 		public static int[] haveItemAmount;
 		public string header_;
 		public int infoSelectNow_;
-		public static data.Sweets infoSweets_;
-		public void InitDialog(string p0, string p1) { throw new System.NotImplementedException(); }
-		public static void InitSmokeConcAll() { throw new System.NotImplementedException(); }
+		public static void InitSmokeConcAll() { for (int i = 0; i < SMOKE_MAX; i++) smokeFrame_[i] = -1; }
 		public static int interiorSelectNow_;
 		public int itemClerkFukidashi_;
 		public int itemClerkFukidashiKind_;
@@ -229,7 +561,8 @@ namespace form
 		public int kyoukaUpTaste;
 		public int kyoukaUpVolume;
 		public static int last_concour_bgm_stop;
-		public bool LastWin() { throw new System.NotImplementedException(); }
+		// The player's shop wins the final when its total is not below either rival's.
+		public bool LastWin() { return sum_my_shop >= sum_rival_1 && sum_my_shop >= sum_rival_2; }
 		public int leftOn_;
 		public int levelSelectNow_;
 		public static int LOG_SHOW_MAX;
@@ -244,37 +577,84 @@ namespace form
 		public double logTouchScrollSlide_;
 		public int logTouchScrollSlideFrame_;
 		public int loop_;
-		public string LT(string p0, float p1) { throw new System.NotImplementedException(); }
+		public string LT(string p0, float p1) { return kairo.unity.util.StringUtil.Replace(MyFormBase.LT(p0), "<0>", p1.ToString()); }
 		public static int mailOrderFrame_;
 		public bool makeChanged_;
-		public static form.SubForm MakeClearPointForm() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeDevelopWindow() { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeDialog(string text, string buttons) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeDialog(string text) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeGetNewMaterialForm(data.Material p0) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeInvestForm() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeItemUseClerkForm(string p0, int p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeItemUseForm(string p0, int p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeMaterialDetailWindow() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeMoveOkashiInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeNewsForm(string p0, string p1) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeOkashiInfoWindow(string p0) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeSetDishWindow(string p0) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeOkashiInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeProductionGetExpWindow() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeRecipeLaboOkashiInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSelectConcoursOkashiForm() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSelectOsusumeMyshopDetailWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSelectPlaceForm() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSetMoveSaleOkashiInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSetOkashiInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSetOkashiOsusumeInfoWindow(string p0, data.Sweets p1) { throw new System.NotImplementedException(); }
-		public form.SubForm MakeShopInfoForm() { throw new System.NotImplementedException(); }
-		public form.SubForm MakeSpecialMiniUseItemBonusForm(string p0, string p1) { throw new System.NotImplementedException(); }
-		public static form.SubForm MakeTicketDialog(string text) { throw new System.NotImplementedException(); }
+		public static form.SubForm MakeClearPointForm() { return new SubForm(58); }
+		public form.SubForm MakeDevelopWindow() { return new SubForm(34); }
+		public static form.SubForm MakeGetNewMaterialForm(data.Material p0) { return new SubForm(55) { tempGetNewMaterial = p0 }; }
+		public form.SubForm MakeInvestForm() { return new SubForm(46); }
+		// Item use on clerk number p1 of the employed list.
+		public form.SubForm MakeItemUseClerkForm(string p0, int p1)
+		{
+			SubForm f = new SubForm(TYPE_ITEM_USE_CLERK) { itemUseClerkNo_ = p1 };
+			f.textLay_.SetText(p0);
+			itemAmountSelect_ = false;
+			useItemEffectFrame_ = 0;
+			return f;
+		}
+		// Item use on material p1 of mateList (-1: the one the detail window shows).
+		public form.SubForm MakeItemUseForm(string p0, int p1)
+		{
+			SubForm f = new SubForm(29);
+			f.textLay_.SetText(p0);
+			if (p1 >= 0) selected_ = p1;
+			f.tempDetailMaterial = new data.Material();
+			((data.Material)mateList.ElementAt(selected_)).CopyMaterial(f.tempDetailMaterial);
+			itemAmountSelect_ = false;
+			useItemEffectFrame_ = 0;
+			return f;
+		}
+		public form.SubForm MakeMaterialDetailWindow()
+		{
+			SubForm f = new SubForm(35) { tempDetailMaterial = new data.Material() };
+			((data.Material)mateList.ElementAt(selected_)).CopyMaterial(f.tempDetailMaterial);
+			return f;
+		}
+		public form.SubForm MakeMoveOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(70, p0, p1, selected_); }
+		// The trade paper (type 9): text p0 paged 6 lines a page, headline p1.
+		public static form.SubForm MakeNewsForm(string p0, string p1)
+		{
+			SubForm f = new SubForm(9);
+			f.textLay_.SetSize(166f, 108f);
+			f.textLay_.SetLineSpace(6);
+			f.textLay_.SetText(p0);
+			tempNewsTopic = p1;
+			int lines = 0;
+			foreach (string l in kairo.unity.util.StringUtil.Split(p0, "<br>")) lines += 1 + l.Length / 13;
+			f.pagesNum_ = System.Math.Max(1, (lines + 5) / 6);
+			f.page_ = 0;
+			return f;
+		}
+		// Info on the sweet being made (type 38).
+		public static form.SubForm MakeOkashiInfoWindow(string p0) { return MakeInfo(38, p0, data.Sweets.GetInstance(), nowSelectRecipeNo_); }
+		// Info window of the info group: copies the sweet into infoSweets_.
+		static SubForm MakeInfo(int type, string text, data.Sweets sw, int recipeNo)
+		{
+			SubForm f = new SubForm(type);
+			infoSweets_.ResetSweets();
+			data.Sweets.infoNow_ = true;
+			sw.CopySweets(infoSweets_);
+			CheckComboPageAmount(infoSweets_);
+			f.textAry_ = kairo.unity.util.StringUtil.Split(text, "\t");
+			f.textLay_.SetText(text);
+			nowSelectRecipeNo_ = recipeNo;
+			return f;
+		}
+		public static form.SubForm MakeSetDishWindow(string p0) { SubForm f = new SubForm(22); f.textLay_.SetText(p0); return f; }
+		public form.SubForm MakeOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(23, p0, p1, selected_); }
+		public form.SubForm MakeProductionGetExpWindow() { return new SubForm(TYPE_PRODUCTION_GET_EXP); }
+		public form.SubForm MakeRecipeLaboOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(100, p0, p1, selected_); }
+		public form.SubForm MakeSelectConcoursOkashiForm() { scrollPageNow_ = 0; return new SubForm(33); }
+		public form.SubForm MakeSelectOsusumeMyshopDetailWindow(string p0, data.Sweets p1) { return MakeInfo(111, p0, p1, selected_); }
+		public form.SubForm MakeSelectPlaceForm() { SubForm f = new SubForm(TYPE_SELECT_PLACE); f.SetNowAppearCustomer(); return f; }
+		public form.SubForm MakeSetMoveSaleOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(TYPE_OKASHI_MOVESALE_INFO_SET, p0, p1, selected_); }
+		public form.SubForm MakeSetOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(42, p0, p1, selected_); }
+		public form.SubForm MakeSetOkashiOsusumeInfoWindow(string p0, data.Sweets p1) { return MakeInfo(TYPE_OKASHI_OSUSUME_INFO, p0, p1, selected_); }
+		public form.SubForm MakeShopInfoForm() { return new SubForm(49) { page_ = 0 }; }
+		public form.SubForm MakeSpecialMiniUseItemBonusForm(string p0, string p1) { return new SubForm(TYPE_SPECIAL_MINI_USE_ITEM_BONUS) { header_ = p0, text_ = p1 }; }
 		public static java.util.Vector mateList;
 		public int materialLvUpTimer_;
-		public string[] MENU_STR;
 		public int menuHeight_;
 		public int[][] menus_;
 		public int moveMedalSelectIn;
@@ -286,7 +666,12 @@ namespace form
 		public static int newAllLogCount_;
 		public int newWindowFrame_;
 		public kairo.unity.form.FormBase nextForm_;
-		public void NotAvailDraw(kairo.unity.ui.Graphics p0) { throw new System.NotImplementedException(); }
+		// Grey cover over a window whose content cannot be used now.
+		public void NotAvailDraw(kairo.unity.ui.Graphics g)
+		{
+			g.SetColor(main.AppData.COLOR_TEXT_GRAY);
+			g.DrawString("現在利用できません", 120, 120, 2);
+		}
 		public static bool notPlaySound;
 		public static int[] nowAvailCustomerList_;
 		public int[] nowClerkEffected;
@@ -347,7 +732,7 @@ namespace form
 		public static int orgPoint_A;
 		public static int orgPoint_B;
 		public static int orgPoint_C;
-		public form.__Unknown_pad_ pad_;
+		public form.TouchPad pad_;
 		public static int pageAdjust_;
 		public static int pageMaxNow_;
 		public int[] param_ret;
@@ -386,7 +771,6 @@ namespace form
 		public static int recipeKyoukaGaugeVolume_;
 		public static bool recipeNow_;
 		public int recipePage_;
-		public int REEL_LENGTH;
 		public int result_;
 		public int result_before_lv;
 		public int result_new_lv;
@@ -436,8 +820,21 @@ namespace form
 		public bool selectClerkFlag_;
 		public game.GameDataRecord send_;
 		public bool setLogLatest_;
-		public void SetNowAppearCustomer() { throw new System.NotImplementedException(); }
-		public void SetSmokeConc(int p0, int p1) { throw new System.NotImplementedException(); }
+		// Customers that can appear at the selected sales place, in list order.
+		public void SetNowAppearCustomer()
+		{
+			int[] flags = data.MoveSalesCustomer.GetPlaceCustomerAll(thisPlaceIdSelect_);
+			java.util.Vector v = new java.util.Vector();
+			for (int id = 0; id < flags.Length; id++)
+				if (flags[id] != 0) v.AddElement(id);
+			nowPlaceAppearCustomer_ = new int[v.Size()];
+			for (int i = 0; i < v.Size(); i++) nowPlaceAppearCustomer_[i] = (int)v.ElementAt(i);
+		}
+		public void SetSmokeConc(int p0, int p1)
+		{
+			for (int i = 0; i < SMOKE_MAX; i++)
+				if (smokeFrame_[i] < 0) { smokeX_[i] = p0; smokeY_[i] = p1; smokeFrame_[i] = 0; return; }
+		}
 		public bool showEquipAmountLimit_;
 		public string showEquipAmountLimitName_;
 		public int showRankUpTutMessage_;
@@ -494,15 +891,12 @@ namespace form
 		public static int tresureFukidashiFrame_;
 		public int tresureFukidashiX_;
 		public int tresureFukidashiY_;
-		public static int TYPE_GET_DENDOU_TRESURE_RESULT;
-		public static int TYPE_ITEM_COMPOTISION_INFO;
-		public static int TYPE_RECIPE_LABO;
-		public static int TYPE_SELECT_TIME;
-		public int TYPE_SHOP_RANKING;
-		public int TYPE_SPECIAL_MINI_USE_ITEM_BONUS;
 		public int[] UP_EFFECT_X;
 		public int[] UP_EFFECT_Y;
-		public void UpdateSmokeConc() { throw new System.NotImplementedException(); }
+		// A puff of calorie-over smoke lasts 32 frames.
+		public void UpdateSmokeConc() { for (int i = 0; i < SMOKE_MAX; i++) if (smokeFrame_[i] >= 0 && ++smokeFrame_[i] > 32) smokeFrame_[i] = -1; }
+		const int SMOKE_MAX = 12;
+		static int[] smokeX_ = new int[SMOKE_MAX], smokeY_ = new int[SMOKE_MAX], smokeFrame_ = { -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1, -1 };
 		public bool useItemKeyWait_;
 		public int value1_;
 		public static int winnerIs_;

@@ -566,7 +566,7 @@ namespace form
 					formMan_.DrawAllForms();
 					int mid = -1;
 					// For type 3 the confirmed entry comes from the bottom bar selection, not
-					// select_; values outside 0..4 confirm nothing and the method falls through to
+					// select_; values outside 0..5 confirm nothing and the method falls through to
 					// return null.
 					switch(GameForm.nowAndroidMenuSelect_){
 					case 0: mid = 0; break;
@@ -574,6 +574,7 @@ namespace form
 					case 2: mid = 2; break;
 					case 3: mid = 3; break;
 					case 4: mid = 4; break;
+					case 5: mid = 5; break;
 					}
 					if (mid != -1)
 					{

@@ -1,9 +1,21 @@
 namespace system
 {
+	// Text lookup: the game's texts are written inline in Japanese, so the key is the text itself;
+	// <0>, <1>, ... are replaced by the arguments in order.
 	public class KairoText {
-		public static string LT(string p0, string p1) { throw new System.NotImplementedException(); }
-		public static string LT(string p0) { throw new System.NotImplementedException(); }
-		public static string LT(string p0, string[] p1) { throw new System.NotImplementedException(); }
-		public static string LT(string p0, object[] p1) { throw new System.NotImplementedException(); }
+		public static string LT(string p0) { return p0 ?? ""; }
+
+		public static string LT(string p0, string p1) { return LT(p0, new object[] { p1 }); }
+
+		public static string LT(string p0, string[] p1) { return LT(p0, (object[])p1); }
+
+		public static string LT(string p0, object[] p1) {
+			string text = LT(p0);
+			if (p1 == null) return text;
+			for (int i = 0; i < p1.Length; i++) {
+				text = text.Replace("<" + i + ">", p1[i] == null ? "" : p1[i].ToString());
+			}
+			return text;
+		}
 	}
 }

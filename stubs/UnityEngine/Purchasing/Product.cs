@@ -1,3 +1,4 @@
+// Stand-in for Unity IAP's UnityEngine.Purchasing.Product: plain data of a store product and its receipt.
 namespace UnityEngine.Purchasing
 {
 	public class Product {

@@ -1,3 +1,4 @@
+// Stand-in for Unity IAP's UnityEngine.Purchasing.ProductDefinition: plain data (store id, type).
 namespace UnityEngine.Purchasing
 {
 	public class ProductDefinition {

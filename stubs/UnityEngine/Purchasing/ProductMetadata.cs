@@ -1,3 +1,4 @@
+// Stand-in for Unity IAP's UnityEngine.Purchasing.ProductMetadata: plain data (shown title, description, price).
 namespace UnityEngine.Purchasing
 {
 	public class ProductMetadata {

@@ -1,11 +1,14 @@
+// Replacement for the framework's kairo.common.cfg.Config: build settings (full, non-debug build; links are only recorded by Canvas.OpenBrowser).
 namespace kairo.common.cfg
 {
 	public class Config {
-		public static int APPLI_TYPE;
-		public static bool DEBUG;
-		public static int PID;
-		public static bool PRINT;
-		public static bool TRIAL_VERSION;
-		public static string URL_SITE;
+		// 0: stand-alone app (the shop link leaves the game).
+		public static int APPLI_TYPE = 0;
+		public static bool DEBUG = System.Environment.GetEnvironmentVariable("SWEETS_DEBUG") == "1";
+		// Game id on the score server (the share link's gid).
+		public static int PID = 91;
+		public static bool PRINT = false;
+		public static bool TRIAL_VERSION = false;
+		public static string URL_SITE = "http://gamesite.example/android/";
 	}
 }

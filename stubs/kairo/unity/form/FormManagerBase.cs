@@ -1,8 +1,10 @@
+// Replacement for the framework's kairo.unity.form.FormManagerBase: what the application's form manager
+// offers (kairo.unity.ui.FormManager is the one here).
 namespace kairo.unity.form
 {
-	public class FormManagerBase {
-		public kairo.unity.form.FormBase GetForm(int p0) { throw new System.NotImplementedException(); }
-		public kairo.unity.form.FormBase GetTopForm() { throw new System.NotImplementedException(); }
-		public void Push(kairo.unity.form.FormBase p0) { throw new System.NotImplementedException(); }
+	public abstract class FormManagerBase {
+		public abstract FormBase GetForm(int i);
+		public abstract FormBase GetTopForm();
+		public abstract void Push(FormBase form);
 	}
 }

@@ -1,11 +1,25 @@
+// Replacement for the framework's kairo.unity.surface.TouchOption: how a touch area answers, as the
+// callers build it (Create(type).Margin(...).ExtendValues(...)); GameView reads the fields.
 namespace kairo.unity.surface
 {
 	public class TouchOption {
-		public static kairo.unity.surface.TouchOption Create(int p0) { throw new System.NotImplementedException(); }
-		public static kairo.unity.surface.TouchOption Create() { throw new System.NotImplementedException(); }
-		public static kairo.unity.surface.TouchOption Drag(int p0, int p1) { throw new System.NotImplementedException(); }
-		public kairo.unity.surface.TouchOption ExtendValues(int p0) { throw new System.NotImplementedException(); }
-		public kairo.unity.surface.TouchOption Flag(int p0) { throw new System.NotImplementedException(); }
-		public kairo.unity.surface.TouchOption Margin(int p0, int p1, int p2, int p3) { throw new System.NotImplementedException(); }
+		public int type_;       // the touch kinds the area answers (Create's argument; 0 = plain tap)
+		public int flag_;
+		public int extendValues_;
+		public bool drag_;
+		public int dragX_, dragY_;
+		public int marginLeft_, marginRight_, marginTop_, marginBottom_;
+
+		public static TouchOption Create(int type) { return new TouchOption { type_ = type }; }
+		public static TouchOption Create() { return new TouchOption(); }
+		// a drag area moving by (dx, dy) steps
+		public static TouchOption Drag(int dx, int dy) { return new TouchOption { drag_ = true, dragX_ = dx, dragY_ = dy }; }
+		public TouchOption ExtendValues(int v) { extendValues_ = v; return this; }
+		public TouchOption Flag(int f) { flag_ |= f; return this; }
+		// widens the area by left, right, top and bottom
+		public TouchOption Margin(int left, int right, int top, int bottom) {
+			marginLeft_ = left; marginRight_ = right; marginTop_ = top; marginBottom_ = bottom;
+			return this;
+		}
 	}
 }

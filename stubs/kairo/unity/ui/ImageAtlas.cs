@@ -1,7 +1,13 @@
+// Replacement for the framework's kairo.unity.ui.ImageAtlas: an atlas slot that keeps its layout hint text.
 namespace kairo.unity.ui
 {
 	public class ImageAtlas {
-		public object GetHint() { throw new System.NotImplementedException(); }
-		public void SetHint(string p0) { throw new System.NotImplementedException(); }
+		private string hint_;
+		public int width_, height_;
+		public Image.Format format_;
+
+		public ImageAtlas(int w, int h, Image.Format format) { width_ = w; height_ = h; format_ = format; }
+		public object GetHint() { return hint_; }
+		public void SetHint(string hint) { hint_ = hint; }
 	}
 }

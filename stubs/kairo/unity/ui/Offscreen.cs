@@ -1,7 +1,16 @@
+// Replacement for the framework's kairo.unity.ui.Offscreen: an off-screen Graphics target that keeps the
+// render callbacks it was made with; its records stay apart from the screen's.
 namespace kairo.unity.ui
 {
-	public class Offscreen {
-		public static kairo.unity.ui.Offscreen CreateOffscreen(object p0, object p1, object p2, int p3, int p4) { throw new System.NotImplementedException(); }
-		public void Dispose() { throw new System.NotImplementedException(); }
+	public class Offscreen : Graphics {
+		public object render_, staticRender_, layout_;
+		public int mode_, scale_;
+		private bool disposed_;
+
+		public static Offscreen CreateOffscreen(object render, object staticRender, object layout, int mode, int scale) {
+			return new Offscreen { render_ = render, staticRender_ = staticRender, layout_ = layout, mode_ = mode, scale_ = scale };
+		}
+		public bool IsDisposed() { return disposed_; }
+		public void Dispose() { disposed_ = true; records_.Clear(); render_ = staticRender_ = layout_ = null; }
 	}
 }

@@ -1,0 +1,7 @@
+namespace main
+{
+	// The loaded sound table (AppData.resSound_): sound[n] is handed to SoundPlayer.Play.
+	public class SoundResource {
+		public object[] sound;
+	}
+}

@@ -1,6 +1,0 @@
-namespace main
-{
-	public class __Unknown_resSound_ {
-		public object[] sound;
-	}
-}

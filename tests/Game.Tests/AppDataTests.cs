@@ -1,0 +1,68 @@
+using main;
+using Xunit;
+
+[Collection("RecordStore")]
+public class AppDataTests
+{
+	[Fact]
+	public void MoneyMedalsTicketsSurviveSaveAndLoad()
+	{
+		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appdata_" + System.Guid.NewGuid().ToString("N"));
+		string old = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
+		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir);
+		try {
+			AppData a = new AppData();
+			Assert.False(a.LoadGame());
+			a.AddMoney(12000);
+			a.SubMoney(2000);
+			a.AddMedal(30);
+			a.AddPlatinumMedal(5);
+			Assert.True(a.SubPlatinumMedal(2));
+			a.AddRecyclePoint(300);
+			a.save_.strs[0] = "ｽｲｰﾂ堂";
+			a.save_.ints[42] = 7;
+			a.SaveGame(true);
+
+			AppData b = new AppData();
+			Assert.True(b.LoadSystem());
+			Assert.True(b.LoadGame());
+			Assert.Equal(10000L, b.GetNowMoney());
+			Assert.Equal(30, b.GetMedal());
+			Assert.Equal(3, b.GetPlatinumMedal());
+			Assert.Equal(300, b.GetRecyclePoint());
+			Assert.Equal("ｽｲｰﾂ堂", b.save_.strs[0]);
+			Assert.Equal(7, b.save_.ints[42]);
+			Assert.NotEqual(-1, b.GetLastBootTime());
+		} finally {
+			System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", old);
+			if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
+		}
+	}
+
+	[Fact]
+	public void SpendingMoreThanHeldIsRefused()
+	{
+		AppData a = new AppData();
+		a.AddMedal(10);
+		a.AddPlatinumMedal(1);
+		// callers branch on false and show "not enough"; nothing is taken
+		Assert.False(a.SubMedal(11));
+		Assert.Equal(10, a.GetMedal());
+		Assert.False(a.SubPlatinumMedal(2));
+		Assert.Equal(1, a.GetPlatinumMedal());
+		Assert.True(a.SubMedal(10));
+		Assert.Equal(0, a.GetMedal());
+		// sugar points never go below zero
+		a.SubRecyclePoint(200);
+		Assert.Equal(0, a.GetRecyclePoint());
+	}
+
+	[Fact]
+	public void TextHelpers()
+	{
+		Assert.Equal("1,234,567", AppData.CommaSeparate(1234567));
+		Assert.Equal("0", AppData.CommaSeparate(0));
+		Assert.Equal(1000, 996 + AppData.RoundNum(996));
+		Assert.Equal("ﾌﾟﾚﾐｱﾁｹｯﾄを" + AppData.TicketRate(2) + "枚消費して", AppData.ReplaceRate("ﾌﾟﾚﾐｱﾁｹｯﾄを２枚消費して", 2));
+	}
+}
