@@ -37,6 +37,55 @@ namespace form
 		public int REEL_LENGTH = 10;
 		public static data.Sweets infoSweets_ = new data.Sweets();
 
+		// Contest and tasting cast: judges, rivals, the own clerk and the six tasters (their looks are set per contest).
+		public static game.Human Judge_1 = new game.Human(), Judge_2 = new game.Human(), Judge_3 = new game.Human();
+		public static game.Human Rival_1 = new game.Human(), Rival_2 = new game.Human(), Clerk_1 = new game.Human();
+		public static game.Human Sam_1 = new game.Human(), Sam_2 = new game.Human(), Sam_3 = new game.Human(), Sam_4 = new game.Human(), Sam_5 = new game.Human(), Sam_6 = new game.Human();
+		public game.Human clap_clerk_1 = new game.Human(), clap_clerk_2 = new game.Human(), clap_clerk_3 = new game.Human(), clap_clerk_4 = new game.Human();
+		public game.Human clap_rank_clerk_1 = new game.Human(), clap_rank_clerk_2 = new game.Human(), clap_rank_clerk_3 = new game.Human(), clap_rank_clerk_4 = new game.Human();
+		public game.Human commentHuman = new game.Human(), tempItemClerk = new game.Human();
+		game.Human educateHuman = new game.Human();
+		int educateHumanId_ = -1;
+		// The clerk being educated (clerkSelectNow_ of the employed list), as a copy that the window animates.
+		public game.Human educateHuman_ {
+			get {
+				int id = clerkSelectNow_ >= 0 && clerkSelectNow_ < GameForm.clerkManage_.Length ? GameForm.clerkManage_[clerkSelectNow_] : -1;
+				game.Human h = id > 0 ? GameForm.SeekClerkFromId(id) : null;
+				if (h != null && id != educateHumanId_) { h.CopyHuman(educateHuman); educateHumanId_ = id; }
+				return educateHuman;
+			}
+		}
+		public static data.Sweets samplingSweets_ = new data.Sweets();
+		public data.Sweets tempDetSweets = new data.Sweets();
+		public data.Material tempDetailMaterial = new data.Material();
+		public static java.util.Vector nowLogVector_ = new java.util.Vector();
+		// Recipe lab costs, three courses a rank, rank 10 first: make points and rare metal.
+		public static int[] KYOUKA_NEED_MAKE_POINT = KyoukaTable(30, 60, 120, 3);
+		public static int[] KYOUKA_NEED_RAREMETAL = KyoukaTable(1, 3, 6, 0);
+		static int[] KyoukaTable(int a, int b, int c, int step)
+		{
+			int[] t = new int[33];
+			for (int r = 10; r >= 0; r--)
+			{
+				int i = (10 - r) * 3, up = step == 0 ? r / 2 : r * step;
+				t[i] = a + up; t[i + 1] = b + up * 2; t[i + 2] = c + up * 4;
+			}
+			return t;
+		}
+		// Travelling sale lengths in minutes (the sale tables are keyed by these).
+		public static int[] planTimeAll = { 30, 60, 120, 240, 480 };
+		// Values the sale exp table and the contest timeline use: 30 min x 11 at place 1, 120 min at place 5, 480 min at place 4.
+		public static int TIME_CHECK_MY = 330;
+		public static int RANKING_CLERK_1 = 1500;
+		public static int RANKING_SATISFACTION_4 = 5000;
+		// The tasting ends 40 frames after its result (163).
+		public int SAMPLING_END_FRAME = 203;
+		public string SPECIAL_TOP_GET_NEW_PRODUCT_SKILL = "産地ｽｷﾙ獲得!!";
+		// Gatya campaigns: none scheduled.
+		public static int[] campVer = new int[0], campStartYear = new int[0], campStartMonth = new int[0], campStartDay = new int[0], campEndYear = new int[0];
+		public static string AWARD_NAME_CLERK_1 = "店員アワード 新人部門", AWARD_NAME_CLERK_2 = "店員アワード 一般部門", AWARD_NAME_CLERK_3 = "店員アワード 上級部門", AWARD_NAME_CLERK_4 = "店員アワード 殿堂部門";
+		public static string AWARD_NAME_SATIS_1 = "満足度アワード 新人部門", AWARD_NAME_SATIS_2 = "満足度アワード 一般部門", AWARD_NAME_SATIS_3 = "満足度アワード 上級部門", AWARD_NAME_SATIS_4 = "満足度アワード 殿堂部門";
+		public static string AWARD_NAME_MATERIAL_1 = "食材アワード 新人部門", AWARD_NAME_MATERIAL_2 = "食材アワード 一般部門", AWARD_NAME_MATERIAL_3 = "食材アワード 上級部門", AWARD_NAME_MATERIAL_4 = "食材アワード 殿堂部門";
 		static SubForm()
 		{
 			ARROR_WIDTH = 100;
@@ -189,11 +238,11 @@ namespace form
 		void DrawListWindow(kairo.unity.ui.Graphics g, string title, string[] rows)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, title);
-			int top = 60, rowH = 20, max = 6, first = scrollPageNow_ * max;
+			int top = 60, rowH = 20, max = 6, first = page_ * max;
 			for (int i = first; i < rows.Length && i < first + max; i++)
 			{
 				int y = top + (i - first) * rowH;
-				if (i == select_ || i - first == select_ && select_ < max && first > 0)
+				if (i - first == select_)
 				{
 					g.SetColor(249, 145, 156);
 					g.FillRect(24, y - 2, 192, rowH - 2);
@@ -212,18 +261,6 @@ namespace form
 		public static bool autoScroll_;
 		public int availableClerkSelect_;
 		public int availableClerkSelectNow_;
-		public static string AWARD_NAME_CLERK_1;
-		public static string AWARD_NAME_CLERK_2;
-		public static string AWARD_NAME_CLERK_3;
-		public static string AWARD_NAME_CLERK_4;
-		public static string AWARD_NAME_MATERIAL_1;
-		public static string AWARD_NAME_MATERIAL_2;
-		public static string AWARD_NAME_MATERIAL_3;
-		public static string AWARD_NAME_MATERIAL_4;
-		public static string AWARD_NAME_SATIS_1;
-		public static string AWARD_NAME_SATIS_2;
-		public static string AWARD_NAME_SATIS_3;
-		public static string AWARD_NAME_SATIS_4;
 		public int award_point;
 		public bool awardStop_;
 		public static bool battleIntroBgm_;
@@ -239,11 +276,6 @@ namespace form
 		public static int caloryOver_6;
 		public static int camp_end_day;
 		public static int camp_end_month;
-		public static int[] campEndYear;
-		public static int[] campStartDay;
-		public static int[] campStartMonth;
-		public static int[] campStartYear;
-		public static int[] campVer;
 		// Judge p2 (1..3) of contest p1 at level p3: a higher level moves the judge to the next look.
 		public static void ChangeJudgeGraphic(data.Character p0, int p1, int p2, int p3)
 		{
@@ -282,15 +314,6 @@ namespace form
 				if (need[i] >= 0 && need[i + 1] > 0 && GameForm.haveEquipItemAll_[need[i]] < need[i + 1]) return false;
 			return true;
 		}
-		public game.Human clap_clerk_1;
-		public game.Human clap_clerk_2;
-		public game.Human clap_clerk_3;
-		public game.Human clap_clerk_4;
-		public game.Human clap_rank_clerk_1;
-		public game.Human clap_rank_clerk_2;
-		public game.Human clap_rank_clerk_3;
-		public game.Human clap_rank_clerk_4;
-		public static game.Human Clerk_1;
 		public bool clerkDetailNow_;
 		public static int clerkSelectNow_;
 		public bool closeMainSystem_;
@@ -304,7 +327,6 @@ namespace form
 		public static int com_rival_2_end;
 		public static int com_rival_2_now;
 		public static int comboPageAmount_;
-		public game.Human commentHuman;
 		public static int commentId;
 		public static int compInfoItemId_;
 		public static int comPoint_A;
@@ -463,7 +485,6 @@ namespace form
 		public int educateDrawFukidashi_;
 		public int educateDrawUpStatus_;
 		public bool educateGreatSuccess_;
-		public game.Human educateHuman_;
 		public int educateNow_;
 		public int educateUp_charge_;
 		public int educateUp_make_;
@@ -549,11 +570,6 @@ namespace form
 		public static int judge3_maxHp;
 		public int judge3_OffX;
 		public int judge3_OffY;
-		public static game.Human Judge_1;
-		public static game.Human Judge_2;
-		public static game.Human Judge_3;
-		public static int[] KYOUKA_NEED_MAKE_POINT;
-		public static int[] KYOUKA_NEED_RAREMETAL;
 		public static int kyoukaAmountNowRecipe_;
 		public static int kyoukaCourseRank_;
 		public int kyoukaEffectFrame_;
@@ -704,7 +720,6 @@ namespace form
 		public int nowItemSpeed_Limit;
 		public bool nowKakunin_;
 		public static int nowLogAmount;
-		public static java.util.Vector nowLogVector_;
 		public int[] nowMaterialEffected;
 		public static int nowMoveOkashi_1;
 		public static int nowMoveOkashi_2;
@@ -737,7 +752,6 @@ namespace form
 		public static int pageMaxNow_;
 		public int[] param_ret;
 		public static int[] planNow_;
-		public static int[] planTimeAll;
 		public static int playSoundRest_;
 		public long[] POINT_ADD;
 		public float[] POINT_MUL;
@@ -759,8 +773,6 @@ namespace form
 		public int productUpExpRest_Tas_TempSum;
 		public int proSelect_;
 		public static bool quickClose_;
-		public static int RANKING_CLERK_1;
-		public static int RANKING_SATISFACTION_4;
 		public int rankingSelect_;
 		public bool readyToDecide_;
 		public static int recipeKyoukaGaugeFlavor_;
@@ -780,7 +792,6 @@ namespace form
 		public static int resultOpenTresureFrame_;
 		public bool returnNow_;
 		public int rightOn_;
-		public static game.Human Rival_1;
 		public static int rival_1_com_a;
 		public static int rival_1_com_b;
 		public static int rival_1_com_c;
@@ -789,7 +800,6 @@ namespace form
 		public static int rival_1_org_b;
 		public static int rival_1_org_c;
 		public static int rival_1_org_sum;
-		public static game.Human Rival_2;
 		public static int rival_2_com_a;
 		public static int rival_2_com_b;
 		public static int rival_2_com_c;
@@ -804,14 +814,6 @@ namespace form
 		public static string rivalDamage_comment_2;
 		public static data.Sweets rivalSweets_1;
 		public static data.Sweets rivalSweets_2;
-		public static game.Human Sam_1;
-		public static game.Human Sam_2;
-		public static game.Human Sam_3;
-		public static game.Human Sam_4;
-		public static game.Human Sam_5;
-		public static game.Human Sam_6;
-		public int SAMPLING_END_FRAME;
-		public static data.Sweets samplingSweets_;
 		public int santiSkillWait_;
 		public int screenAllOffSet;
 		public static int scrollMax_;
@@ -840,7 +842,6 @@ namespace form
 		public int showRankUpTutMessage_;
 		public bool slotUseCost_;
 		public int sortSelectNow_;
-		public string SPECIAL_TOP_GET_NEW_PRODUCT_SKILL;
 		public bool speedChanged_;
 		public int[] spotLight1_x;
 		public int submenuIndex_;
@@ -853,11 +854,8 @@ namespace form
 		public static int targetCount;
 		public bool tempChanged_;
 		public data.Shelf tempChangePrepareShelf_;
-		public data.Material tempDetailMaterial;
-		public data.Sweets tempDetSweets;
 		public int tempEntryId;
 		public data.Material tempGetNewMaterial;
-		public game.Human tempItemClerk;
 		public data.Character tempMC;
 		public data.Character tempMC2;
 		public int tempNowUpPerFrame_;
@@ -884,7 +882,6 @@ namespace form
 		public static int thisPlaceId_;
 		public static int thisPlaceIdSelect_;
 		public int threadState_;
-		public static int TIME_CHECK_MY;
 		public bool touchCommandCnacel_;
 		public long touchInvalidTime_;
 		public static int tresureFukidashi_;

@@ -1,11 +1,11 @@
 namespace system
 {
 	// Text lookup: the game's texts are written inline in Japanese, so the key is the text itself;
-	// <0>, <1>, ... are replaced by the arguments in order.
+	// <0>, <1>, ... are replaced by the arguments in order; one string argument carries them tab-separated.
 	public class KairoText {
 		public static string LT(string p0) { return p0 ?? ""; }
 
-		public static string LT(string p0, string p1) { return LT(p0, new object[] { p1 }); }
+		public static string LT(string p0, string p1) { return LT(p0, p1 == null ? null : (object[])p1.Split('\t')); }
 
 		public static string LT(string p0, string[] p1) { return LT(p0, (object[])p1); }
 
