@@ -4,10 +4,12 @@ using Xunit;
 [Collection("RecordStore")]
 public class StartTests
 {
-	static void Frame(main.GameMain game, int keys = 0, int soft = -1)
+	static void Frame(main.GameMain game, int keys = 0, int soft = -1, int x = -1, int y = -1)
 	{
 		game.keys_ = keys;
 		game.softLabel_ = soft;
+		game.touchX_ = x;
+		game.touchY_ = y;
 		game.Update();
 	}
 
@@ -39,8 +41,15 @@ public class StartTests
 			form.SubForm menu = Assert.IsType<form.SubForm>(fm.GetTopForm());
 			Assert.Equal(3, menu.type_);
 			Assert.Same(apdat.frmGame_, fm.GetForm(0));
-			Assert.Contains("菓子", fm.GetGraphics().FormatTexts());
-			// back closes it
+			// a tap on the bar's first button (菓子, selected at first) opens the sweets submenu
+			Frame(game, 0, -1, 24, 290);
+			Frame(game);
+			Assert.Equal(25, Assert.IsType<form.SubForm>(fm.GetTopForm()).type_);
+			Assert.Contains("創作", fm.GetGraphics().FormatTexts());
+			// left closes the submenu, back closes the menu
+			Frame(game, 1 << 16);
+			Frame(game);
+			Assert.Equal(3, Assert.IsType<form.SubForm>(fm.GetTopForm()).type_);
 			Frame(game, 0, 3);
 			Assert.Same(apdat.frmGame_, fm.GetTopForm());
 		} finally {
