@@ -82,9 +82,11 @@ static class Host
 		{
 			errors_++;
 			Console.WriteLine("error in " + what + ": " + e.GetType().Name + ": " + e.Message);
+			// where it threw, and the game's own line that led there
+			int shown = 0;
 			foreach (string s in e.StackTrace.Split('\n'))
 			{
-				if (s.Contains(" in ")) { Console.WriteLine("   " + s.Trim()); break; }
+				if (s.Contains(" in ") && (shown == 0 || s.Contains("/src/"))) { Console.WriteLine("   " + s.Trim()); if (++shown == 2 || s.Contains("/src/")) break; }
 			}
 			return false;
 		}

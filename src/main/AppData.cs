@@ -529,9 +529,13 @@ namespace main
 
 		public bool IsTopForm(kairo.unity.form.FormBase f) { return FormManager.GetInstance().GetTopForm() == f; }
 		// takes every form above the shop off the stack
+		// takes the command menus off the stack; the screens a menu opened stay
 		public bool RemoveAllMenuForms() {
 			FormManager fm = FormManager.GetInstance();
-			while (fm.GetFormsNum() > 1 && fm.GetTopForm() != frmGame_) fm.Remove(fm.GetTopForm());
+			for (int i = fm.GetFormsNum() - 1; i >= 0; i--) {
+				form.SubForm f = fm.GetForm(i) as form.SubForm;
+				if (f != null && f.IsMenu()) fm.Remove(f);
+			}
 			return true;
 		}
 		public static void RemoveAllSubForms() {
