@@ -373,21 +373,21 @@ namespace form
 			if (score >= top / 2) return 3;
 			return 4;
 		}
-		public bool[] delNewBufClerk_;
-		public bool[] delNewBufConcour_;
-		public bool[] delNewBufInteriorGenkan_;
-		public bool[] delNewBufInteriorHashira_;
-		public bool[] delNewBufInteriorHisashi_;
-		public bool[] delNewBufInteriorInnerShop_;
-		public bool[] delNewBufInteriorKadan_;
-		public bool[] delNewBufInteriorShutter_;
-		public bool[] delNewBufInteriorTable_;
-		public bool[] delNewBufInteriorYane_;
-		public bool[] delNewBufInvest_;
-		public bool[] delNewBufKyaku_;
-		public bool[] delNewBufMaterial_;
-		public bool[] delNewBufProduction_;
-		public bool[] delNewBufShop_;
+		public bool[] delNewBufClerk_ = new bool[GameForm.CLERK_AMOUNT + 1];
+		public bool[] delNewBufConcour_ = new bool[GameForm.CONCOUR_AMOUNT];
+		public bool[] delNewBufInteriorGenkan_ = new bool[20];
+		public bool[] delNewBufInteriorHashira_ = new bool[20];
+		public bool[] delNewBufInteriorHisashi_ = new bool[20];
+		public bool[] delNewBufInteriorInnerShop_ = new bool[20];
+		public bool[] delNewBufInteriorKadan_ = new bool[20];
+		public bool[] delNewBufInteriorShutter_ = new bool[20];
+		public bool[] delNewBufInteriorTable_ = new bool[20];
+		public bool[] delNewBufInteriorYane_ = new bool[20];
+		public bool[] delNewBufInvest_ = new bool[GameForm.INVEST_AMOUNT];
+		public bool[] delNewBufKyaku_ = new bool[GameForm.HUMAN_AMOUNT];
+		public bool[] delNewBufMaterial_ = new bool[GameForm.MATERIAL_AMOUNT];
+		public bool[] delNewBufProduction_ = new bool[GameForm.PRODUCTION_AMOUNT];
+		public bool[] delNewBufShop_ = new bool[GameForm.ITEM_AMOUNT];
 		public int dialogId_;
 		public int draw_;
 		public void DrawAllTrendBoostWindow(kairo.unity.ui.Graphics g, data.Sweets sw)

@@ -1,3 +1,4 @@
+// Stand-in for the game server's game-data record (GameDataRecord): a row of named columns sent to or read from the local server.
 namespace game
 {
 	/// <summary>

@@ -1,3 +1,4 @@
+// Stand-in for the game server client (KairoService): a local server that keeps game-data rows and answers from them.
 using System.Collections.Generic;
 using game;
 using java.io;

@@ -1,3 +1,4 @@
+// Stand-in for the Tapjoy offer wall SDK: there is no offer wall here, it offers nothing.
 namespace system.tapjoy.ui
 {
 	/// <summary>
