@@ -233,10 +233,12 @@ namespace data
 		public int temperature_;
 		public int tex_;
 		public int type_;
-		// 落下、位置補正、効果の更新
+		// 落下、位置補正、効果の更新: landing ends the making screen's placement wait (okashiSetWait_, set by SetOkashi)
 		public void Update() {
 			if ( huttobiNow_ ) { Move() ; CulcDrawPos() ; return ; }
+			bool landed = emitEffect_ ;
 			FallWithoutEffect() ;
+			if ( !landed && emitEffect_ ) form.MakingForm.okashiSetWait_ = false ;
 			AdjustOffset() ;
 			CulcDrawPos() ;
 			if ( flash_ > 0 ) flash_-- ;

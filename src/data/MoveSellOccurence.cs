@@ -97,9 +97,9 @@ namespace data
 		public int okashiSellPrice_2;
 		public int okashiSellPrice_3;
 		public int placeID_;
-		// 発生時刻(GetAppliTimeと同じ分単位)
+		// 発生時刻(GetAppliTimeと同じ秒単位)
 		public int releaseTime_;
-		private System.DateTime ReleaseDate() { return System.DateTimeOffset.FromUnixTimeMilliseconds( releaseTime_ * 60000L ).ToLocalTime().DateTime ; }
+		private System.DateTime ReleaseDate() { return System.DateTimeOffset.FromUnixTimeMilliseconds( releaseTime_ * 1000L ).ToLocalTime().DateTime ; }
 		public int releaseTimeDay_ { get { return ReleaseDate().Day ; } }
 		public int releaseTimeHour_ { get { return ReleaseDate().Hour ; } }
 		public int releaseTimeMinute_ { get { return ReleaseDate().Minute ; } }

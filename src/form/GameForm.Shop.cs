@@ -19,6 +19,9 @@ namespace form
 		// the top bar's shown values, counting towards the real ones
 		private long barMoney_;
 		private int barMedal_, barTicket_;
+		// the shelf each customer in the shop walks to (-1: none); a customer comes every COME_FRAMES
+		private static readonly int[] buyShelf_ = NewFilled(HUMAN_AMOUNT, -1);
+		private const int COME_FRAMES = 60, DOOR_X = 120, DOOR_Y = 250;
 
 		public GameForm() : base(2) { }
 
@@ -30,6 +33,7 @@ namespace form
 			formMan_ = FormManager.GetInstance();
 			view_ = surface.GameView.GetInstance();
 			titleNow_ = false;
+			SubForm.humanId_ = -1;	// no customer touched: お客情報 lists them all
 			frame_ = 0;
 			if (oven_ == null)
 			{
@@ -58,6 +62,7 @@ namespace form
 		{
 			base.Resume();
 			ResetTopBar();
+			RefreshDendou(apdat_.GetNowRealTime());
 			canvas_.ClearKeyBuffer();
 			return true;
 		}
@@ -105,7 +110,73 @@ namespace form
 				game.Human h = (game.Human)humans_.ElementAt(i);
 				if (h.exist_) h.Update();
 			}
+			UpdateKitchen();
+			UpdateCustomers();
 			UpdateShowMakePointTime();
+		}
+
+		// The oven bakes the kind a shelf is short of; what it sends out goes onto a shelf of that kind.
+		private static void UpdateKitchen()
+		{
+			if (oven_.available_ && oven_.GetMakeOkashiLessKind() != -1)
+			{
+				oven_.makingNow_ = true;
+				oven_.makingAmount_ = 1 + GetEmployeeClerkAmount();
+			}
+			while (conveyor_.Size() > 0)
+			{
+				int kind = ((int[])conveyor_.ElementAt(0))[2];
+				conveyor_.RemoveElementAt(0);
+				for (int i = 0; i < shelf_.Size(); i++)
+				{
+					data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
+					if (s.available_ && s.goods_.okashiKind_ == kind && s.amountsOfGoods_ < s.maxAmountsOfGoods_) { s.PlusGoods(1); break; }
+				}
+			}
+		}
+
+		// A customer comes in, walks to a stocked shelf, buys one (money and the month's sales go up,
+		// the shelf's stock down) and walks home.
+		private void UpdateCustomers()
+		{
+			for (int i = 0; i < humans_.Size(); i++)
+			{
+				game.Human h = (game.Human)humans_.ElementAt(i);
+				if (!h.exist_ || buyShelf_[i] < 0) continue;
+				data.Shelf s = (data.Shelf)shelf_.ElementAt(buyShelf_[i]);
+				if (h.x_ != s.x_ + 20 || h.y_ != s.y_ + 40) continue;
+				buyShelf_[i] = -1;
+				if (s.amountsOfGoods_ > 0)
+				{
+					int price = s.goods_.sellPrice_;
+					s.SubGoods(1);
+					s.AddSalesMonth(price);
+					s.AddSalesMonthAmount(1);
+					apdat_.AddMoney(price);
+					apdat_.AddThisMonth(AppData.AC_SALES, price);
+				}
+				h.InitGoHome();
+			}
+			if (frame_ % COME_FRAMES != 0) return;
+			int shelf = -1, n = 0;
+			for (int i = 0; i < shelf_.Size(); i++)
+			{
+				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
+				if (s.available_ && s.amountsOfGoods_ > 0 && AppData.Random(++n) == 0) shelf = i;
+			}
+			int[] list = GetAvailableCustomerList();
+			if (shelf < 0 || list.Length == 0) return;
+			int id = list[AppData.Random(list.Length)];
+			game.Human c = (game.Human)humans_.ElementAt(id);
+			if (c.exist_) return;
+			data.Shelf t = (data.Shelf)shelf_.ElementAt(shelf);
+			c.exist_ = true;
+			c.x_ = DOOR_X;
+			c.y_ = DOOR_Y;
+			c.ClearScript();
+			c.AddScript((int)game.HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, t.x_ + 20, t.y_ + 40, 0);
+			buyShelf_[id] = shelf;
+			c.comeAmountCount_++;
 		}
 
 		// A new day sets the weekday; a new month closes the last one's accounts (month 12 the year's)
@@ -116,6 +187,7 @@ namespace form
 			if (day != day_)
 			{
 				apdat_.SetTodayWeek();
+				RefreshDendou(apdat_.GetNowRealTime());
 			}
 			bool newMonth = month_ >= 0 && month != month_;
 			if (newMonth)

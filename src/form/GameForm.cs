@@ -23,7 +23,8 @@ namespace form
 		public const int INVEST_AMOUNT = 20;
 		public const int MOVE_CUSTOMER_AMOUNT = 100;
 		public const int MAKE_POINT_HEAL_SEC = 300;	// one make point comes back every 5 minutes
-		public const int RECIPE_LIMIT_BASE = 20;
+		public const int RECIPE_LIMIT_BASE = 12;	// +6 per expansion, 14 expansions: 96 = RECIPE_TABLE
+		public const int RECIPE_TABLE = 96;	// allRecipe_ slots; owned recipes packed at the front (recipeAvailable_)
 		public const int FPS = 30;
 
 		// ---------------- debug / display switches ----------------
@@ -155,9 +156,12 @@ namespace form
 			// the first dough, sauce and topping the first recipe is made of
 			foreach (int id in new int[] { 3, 4, 5, 9 }) availList_[id] = true;
 			allRecipe_.RemoveAllElements();
+			for (int i = 0; i < RECIPE_TABLE; i++) allRecipe_.AddElement(new Sweets());
 			Sweets first = new Sweets();
 			first.name_ = "さくら餅";
-			first.AddMaterial(3);
+			first.AddMaterial(3); first.AddMaterial(4); first.AddMaterial(5);
+			first.okashiKind_ = Sweets.GetShelfMaterialDrawID(first.GetMainMaterialID());
+			first.CulcPrice();	// a shelf sells at the recipe's price: the materials above the base
 			AddNewRecipe(first, true);
 			shelf_.RemoveAllElements();
 			for (int i = 0; i < SHELF_AMOUNT; i++) {
@@ -188,6 +192,7 @@ namespace form
 			clerkManage_ = NewFilled(CLERK_SLOT, -1);
 			SetClerkAvailable(1);
 			EmployeeClerk(0, 1);
+			SetClerkAvailable(2);	// one candidate to hire: the clerk screens scan availableClerkList_ for a non-negative entry
 			haveItem_.RemoveAllElements(); showHaveItem.RemoveAllElements(); haveEquipItemTemp_.RemoveAllElements();
 			System.Array.Clear(shop_item_stock, 0, ITEM_AMOUNT);
 			System.Array.Clear(haveEquipItemAll_, 0, MOVE_ITEM_AMOUNT);
@@ -215,24 +220,26 @@ namespace form
 		// ================================================================
 		// Recipes
 		// ================================================================
-		public static int GetHaveRecipeAmount() { return allRecipe_.Size(); }
+		public static int GetHaveRecipeAmount() { int n = 0; while (n < allRecipe_.Size() && GetSelectRecipe(n).recipeAvailable_) n++; return n; }
 		public static Sweets GetSelectRecipe(int no) { return (Sweets)allRecipe_.ElementAt(no); }
-		public static int GetNowStockRecipeLimit() { return RECIPE_LIMIT_BASE + expandRecipeMaxAmount_ * 5; }
+		public static int GetNowStockRecipeLimit() { return RECIPE_LIMIT_BASE + expandRecipeMaxAmount_ * 6; }
 		public static void AddNewRecipe(Sweets s, bool copy) { AddNewRecipe(s, copy, false, null, null); }
-		/// <summary>Adds a recipe at the end of the box; its recipeId_ is its place in allRecipe_.</summary>
+		/// <summary>Puts a recipe in the first free slot of the table; its recipeId_ is its place in allRecipe_.</summary>
 		public static void AddNewRecipe(Sweets s, bool copy, bool friend, string friendName, string friendShopName) {
 			Sweets r = s;
 			if (copy) { r = new Sweets(); s.CopySweets(r); }
-			r.recipeId_ = allRecipe_.Size();
+			r.recipeId_ = GetHaveRecipeAmount();
+			if (r.recipeId_ >= RECIPE_TABLE) return;
 			r.recipeAvailable_ = true;
 			r.sellingNow_ = false;
 			if (friend) { r.friendSweets_ = true; r.friendName_ = friendName; r.friendShopName_ = friendShopName; }
-			allRecipe_.AddElement(r);
+			if (r.recipeId_ < allRecipe_.Size()) allRecipe_.SetElementAt(r, r.recipeId_); else allRecipe_.AddElement(r);
 		}
 		/// <summary>Removes recipe no and renumbers the later ones (and what points at them).</summary>
 		public static void EraseSelectRecipe(int no) {
 			if (no < 0 || no >= allRecipe_.Size()) return;
 			allRecipe_.RemoveElementAt(no);
+			allRecipe_.AddElement(new Sweets());
 			for (int i = 0; i < allRecipe_.Size(); i++) GetSelectRecipe(i).recipeId_ = i;
 			for (int i = 0; i < shelf_.Size(); i++) {
 				Sweets g = ((Shelf)shelf_.ElementAt(i)).goods_;
@@ -604,6 +611,12 @@ namespace form
 		public static int GetNowAvailDendouAmount() { return availDendouAll_.Size(); }
 		public static bool CheckDendouWeeklyExist() { for (int i = 0; i < availDendouAll_.Size(); i++) if (((Dendou)availDendouAll_.ElementAt(i)).endTerm_ > 0) return true; return false; }
 		public static void SetDendouSuspend(bool b) { dendouSuspend_ = b; }
+		// Drops the challenges whose (real-time) term is over and tops the list up to three, a day long each:
+		// 3-5 judges (what dendouJudgeMax_ reads), difficulty 1-5, one make point a judge.
+		public static void RefreshDendou(long now) {
+			for (int i = availDendouAll_.Size() - 1; i >= 0; i--) if (((Dendou)availDendouAll_.ElementAt(i)).EraseMySelf(now)) availDendouAll_.RemoveElementAt(i);
+			while (availDendouAll_.Size() < 3) { int n = 3 + AppData.Random(3); availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_NORMAL, now + 86400, n, 1 + AppData.Random(5), n)); }
+		}
 		public static void SetMakingSuspend(bool b) { makingSuspend_ = b; }
 		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }
 		public static int GetAvailableInvestAmount() { return nowInvestAmount_; }
@@ -641,7 +654,7 @@ namespace form
 		public static int GetMoveAvailPlaceAmount(int lv) { return System.Math.Min(10, 1 + lv / 2); }
 		public static int GetMoveAvailPlanAmount(int lv) { return System.Math.Min(4, 1 + lv / 4); }
 		public static int GetMoveAvailTimeAmount(int lv) { return System.Math.Min(6, 2 + lv / 3); }
-		public static int GetNowItemSlotAmount() { return System.Math.Min(4, 1 + GetMoveSaleLv() / 5); }
+		public static int GetNowItemSlotAmount() { return System.Math.Min(5, 3 + GetMoveSaleLv() / 7); }
 		public static int GetNowDefaultHp() { return 100 + GetMoveSaleLv() * 10; }
 		public static int GetNowMaxCargo() { return 10 + GetMoveSaleLv() * 2; }
 		public static long GetNowTresureAmount() { long n = 0; foreach (int a in haveStockItemAll_) n += a; return n; }
@@ -662,7 +675,12 @@ namespace form
 			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (event_minute_to_second || Occ(i).releaseTime_ <= now) n++;
 			return n;
 		}
-		public static int GetNowLogReleasedEvent() { return GetReleasedEvent(); }
+		/// <summary>Released occurrences of the log on view (SubForm.nowLogVector_: this trip or a past one).</summary>
+		public static int GetNowLogReleasedEvent() {
+			int now = Ap().GetAppliTime(), n = 0;
+			for (int i = 0; i < SubForm.nowLogVector_.Size(); i++) if (event_minute_to_second || ((MoveSellOccurence)SubForm.nowLogVector_.ElementAt(i)).releaseTime_ <= now) n++;
+			return n;
+		}
 		static int SoldOf(int no) { int n = 0; for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (Occ(i).buySweetId_ == no) n += Occ(i).buySweetsAmount_; return n; }
 		public static int GetMoveSellOkashi1Amount() { return SoldOf(1); }
 		public static int GetMoveSellOkashi2Amount() { return SoldOf(2); }
@@ -683,7 +701,7 @@ namespace form
 		public static void SetMoveSalesStamina(int v) { moveSalesStamina_ = v; }
 		public static void SetMoveTrackReturn() { trackX = 0; }
 		public static void InitMoveSalesTime() { moveSalesEndTime_ = 0; nowMoveStartFrame_ = 0; }
-		public static void InitAllMovaSalesParam() { InitMoveSalesTime(); moveSalesFailed_ = false; moveSalesSuccessed_ = false; moveSalesStamina_ = 0; InitTresureGetBuf(); }
+		public static void InitAllMovaSalesParam() { moveSalesFailed_ = false; moveSalesSuccessed_ = false; moveSalesStamina_ = 0; InitTresureGetBuf(); }
 		public static void InitTresureGetBuf() { System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT); }
 		public static void InitTresureEvent() { showTresureEventNow_ = false; tresureEventRare_ = new int[3]; }
 		/// <summary>A treasure medal: one medal per rare level of the first treasure.</summary>
@@ -697,12 +715,39 @@ namespace form
 			InitDiscoverTempItem();
 		}
 		public static void DiscoverAllMoveSellCustomer() { for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) { moveSellDiscoverCustomer_[i] = true; for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true; } }
-		/// <summary>Fixes the sale prices and main materials of the trip into its first occurrence.</summary>
+		/// <summary>Works out the whole trip at its start, from now to moveSalesEndTime_: a call-out, the
+		/// customers of the place buying the three sweets while stamina lasts, then the return (35) or,
+		/// stamina spent, giving up (37). Each occurrence is released at its time; the first holds the
+		/// sale prices and main materials.</summary>
 		public static void CulcMoveSaleAll() {
-			if (allMoveSellOccurenece_.Size() == 0) return;
-			MoveSellOccurence o = Occ(0);
+			allMoveSellOccurenece_.RemoveAllElements();
+			int place = SubForm.thisPlaceId_, start = Ap().GetAppliTime(), span = System.Math.Max(1, moveSalesEndTime_ - start);
+			int[] flags = MoveSalesCustomer.GetPlaceCustomerAll(place);
+			Vector ids = new Vector();
+			for (int i = 1; i < flags.Length; i++) if (flags[i] != 0) ids.AddElement(i);
+			int stamina = GetNowDefaultHp() + moveEquipItemStaminaSum_, charm = moveEquipItemCharmSum_, kuti = moveEquipItemKutikomiSum_, money = 0;
+			int steps = System.Math.Max(3, span / 300);
+			MoveSellOccurence o = NewOcc(30, place, start, stamina, charm, kuti, money);
+			for (int k = 1; k < steps && ids.Size() > 0; k++) {
+				int id = (int)ids.ElementAt(AppData.Random(ids.Size()));
+				int t = start + span * k / steps, no = 1 + AppData.Random(3);
+				stamina -= MoveSalesCustomer.GetBuyDamage(id);
+				if (stamina <= 0) { NewOcc(37, place, t, 0, charm, kuti, money); break; }
+				Sweets sw = no == 1 ? moveSaleSweets_1 : no == 2 ? moveSaleSweets_2 : moveSaleSweets_3;
+				int amount = MoveSalesCustomer.GetBuyMinAmount(id, 0) + AppData.Random(System.Math.Max(1, MoveSalesCustomer.GetBuyLimit(id, 0) / 5));
+				charm += MoveSalesCustomer.GetUpCharm(id); kuti += MoveSalesCustomer.GetUpKutikomi(id); money += amount * sw.sellPrice_;
+				MoveSellOccurence c = NewOcc(32, place, t, stamina, charm, kuti, money);
+				c.comeCustomerId_ = id; c.buySweetId_ = no; c.buySweetsAmount_ = amount;
+			}
+			if (Occ(allMoveSellOccurenece_.Size() - 1).kind_ != 37) NewOcc(35, place, start + span, stamina, charm, kuti, money);
 			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_; o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_; o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
 			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1); o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2); o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
+		}
+		static MoveSellOccurence NewOcc(int kind, int place, int t, int st, int ch, int ku, int mo) {
+			MoveSellOccurence o = new MoveSellOccurence(kind, kind, place, false);
+			o.releaseTime_ = t; o.nowStamina_ = st; o.nowCharm_ = ch; o.nowKutikomi_ = ku; o.nowMoney_ = mo;
+			allMoveSellOccurenece_.AddElement(o);
+			return o;
 		}
 		static int MainOf(Sweets s) { return s.haveMaterial_.Size() > 0 ? s.GetMainMaterialId() : -1; }
 		/// <summary>Marks the customers who come during the trip as discovered.</summary>
@@ -881,7 +926,7 @@ namespace form
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
 		public static void ReadSaveData(InputStream s) {
-			RSwV(s, allRecipe_);
+			RSwV(s, allRecipe_); while (allRecipe_.Size() < RECIPE_TABLE) allRecipe_.AddElement(new Sweets());
 			materialAll_.RemoveAllElements();
 			int n = StreamUtil.ReadInt(s);
 			for (int i = 0; i < n; i++) { Material m = new Material(); m.Deserialize(s); materialAll_.AddElement(m); }

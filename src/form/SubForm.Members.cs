@@ -642,8 +642,18 @@ namespace form
 			f.page_ = 0;
 			return f;
 		}
-		// Info on the sweet being made (type 38).
-		public static form.SubForm MakeOkashiInfoWindow(string p0) { return MakeInfo(38, p0, data.Sweets.GetInstance(), nowSelectRecipeNo_); }
+		// Info on the sweet being made: type 23 with infoNow_ off, so its decide asks to finish (SubForm.14.cs:1189).
+		// No infoSweets_.ResetSweets() here: it would also reset the making screen's statics (category, first_init).
+		public static form.SubForm MakeOkashiInfoWindow(string p0)
+		{
+			SubForm f = new SubForm(23);
+			data.Sweets.GetInstance().CopySweets(infoSweets_);
+			data.Sweets.infoNow_ = false;
+			CheckComboPageAmount(infoSweets_);
+			f.textAry_ = kairo.unity.util.StringUtil.Split(p0, "\t");
+			f.textLay_.SetText(p0);
+			return f;
+		}
 		// Info window of the info group: copies the sweet into infoSweets_.
 		static SubForm MakeInfo(int type, string text, data.Sweets sw, int recipeNo)
 		{
@@ -704,8 +714,8 @@ namespace form
 		public static int[] nowGetDendouBoxKind;
 		public static int[] nowGetDendouItem;
 		public static int nowGetExp_;
-		public static int[] nowGetItem;
-		public static int[] nowGetItemAmount;
+		public static int[] nowGetItem = new int[63];
+		public static int[] nowGetItemAmount = new int[63];
 		public static int nowGetItemKindAmount;
 		public bool nowHealMakePointDialog_;
 		public bool nowHealMakePointDialogGoToShop_;
@@ -721,9 +731,9 @@ namespace form
 		public bool nowKakunin_;
 		public static int nowLogAmount;
 		public int[] nowMaterialEffected;
-		public static int nowMoveOkashi_1;
-		public static int nowMoveOkashi_2;
-		public static int nowMoveOkashi_3;
+		public static int nowMoveOkashi_1 = -1;
+		public static int nowMoveOkashi_2 = -1;
+		public static int nowMoveOkashi_3 = -1;
 		public int[] nowPlaceAppearCustomer_;
 		public int nowProExpId_;
 		public int nowQuality_;
@@ -751,7 +761,7 @@ namespace form
 		public static int pageAdjust_;
 		public static int pageMaxNow_;
 		public int[] param_ret;
-		public static int[] planNow_;
+		public static int[] planNow_ = new int[7];
 		public static int playSoundRest_;
 		public long[] POINT_ADD;
 		public float[] POINT_MUL;
@@ -859,7 +869,7 @@ namespace form
 		public data.Character tempMC;
 		public data.Character tempMC2;
 		public int tempNowUpPerFrame_;
-		public bool tempPop_;
+		public static bool tempPop_;
 		public static int tempReserveSelectGenkan_;
 		public static int tempReserveSelectHashira_;
 		public static int tempReserveSelectHisashi_;

@@ -207,7 +207,7 @@ namespace game
 			Sweets best = null ;
 			int bestScore = int.MinValue ;
 			java.util.Vector all = form.GameForm.allRecipe_ ;
-			for ( int i = 0 ; all != null && i < all.Size() ; i++ ) {
+			for ( int i = 0 ; all != null && i < form.GameForm.GetHaveRecipeAmount() ; i++ ) {
 				Sweets s = ( Sweets )all.ElementAt( i ) ;
 				int sc = s.appearance_ + s.taste_ + s.flavor_ ;
 				if ( likeSweets_ != null ) sc -= System.Math.Abs( s.sweet_ - likeSweets_.sweet_ ) * 20 + System.Math.Abs( s.tex_ - likeSweets_.tex_ ) * 20 - ( s.okashiKind_ == likeSweets_.okashiKind_ ? 100 : 0 ) ;
@@ -316,6 +316,8 @@ namespace game
 			defaultMoney_ = 500 + id_ * 37 % 10 * 100 ;
 			notice_ = Character.GetSkillCaption( id_ ) ;
 			if ( role_ == 0 ) role_ = 1 ;
+			// 好みのお菓子(お客情報の好きなタイプ): 種類、甘さ、食感
+			likeSweets_ = new data.Sweets() ; likeSweets_.okashiKind_ = Character.GetCharaLikeType( id_ ) ; likeSweets_.sweet_ = id_ * 5 % 7 ; likeSweets_.tex_ = id_ * 3 % 7 ;
 		}
 		// 殿堂挑戦の制限時間
 		public void SetDendouEatLimit() { eatLimit_ = 60 * 30 ; notBeHurry_ = false ; }

@@ -413,8 +413,8 @@ namespace main
 		// unix seconds
 		public int GetNowTime() { return (int) (NowMillis() / 1000); }
 		public long GetNowRealTime() { return NowMillis() / 1000; }
-		// app time in minutes (travelling sales count in minutes)
-		public int GetAppliTime() { return (int) (NowMillis() / 60000); }
+		// app time in seconds (travelling sales: end = now + plan hours*60 + minutes of GetAllPlanTimeHour/Minute, which count seconds)
+		public int GetAppliTime() { return (int) (NowMillis() / 1000); }
 		// seconds since midnight
 		public int GetTime() { DateTime t = NowLocal(); return t.Hour * 3600 + t.Minute * 60 + t.Second; }
 		// the unix seconds of the last save, -1 before the first

@@ -27,6 +27,7 @@ namespace main
 			apdat.frmMaking_ = MakingForm.instance_ = new MakingForm();
 			apdat.frmHome_ = HomeForm.GetInstance();
 			system.billing.MyBilling.GetInstance().Init();
+			SubForm.Initialize();
 			loaded_ = apdat.LoadGame();
 			if (!loaded_)
 			{

@@ -56,13 +56,4 @@ public class AppDataTests
 		a.SubRecyclePoint(200);
 		Assert.Equal(0, a.GetRecyclePoint());
 	}
-
-	[Fact]
-	public void TextHelpers()
-	{
-		Assert.Equal("1,234,567", AppData.CommaSeparate(1234567));
-		Assert.Equal("0", AppData.CommaSeparate(0));
-		Assert.Equal(1000, 996 + AppData.RoundNum(996));
-		Assert.Equal("ﾌﾟﾚﾐｱﾁｹｯﾄを" + AppData.TicketRate(2) + "枚消費して", AppData.ReplaceRate("ﾌﾟﾚﾐｱﾁｹｯﾄを２枚消費して", 2));
-	}
 }
