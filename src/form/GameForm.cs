@@ -67,7 +67,10 @@ namespace form
 		public static bool selectChelfFlag_;
 		public static Vector humans_ = new Vector();
 		public static Vector clerk_ = new Vector();
+		// Every character by id: the customers' first, then the fixed ones the forms index directly (taste test 209, 213, 218).
 		public static Vector<object> charas_ = new Vector<object>();
+		public const int CHARA_AMOUNT = 219;
+		static void FillCharas() { for (int i = charas_.Size(); i < CHARA_AMOUNT; i++) charas_.AddElement(new Character(i)); }
 		public static int[] clerkManage_ = NewFilled(CLERK_SLOT, -1);
 		public static int[] availableClerkList_ = new int[0];
 		public static int clerkSelectNow2_;
@@ -182,6 +185,7 @@ namespace form
 				humans_.AddElement(h);
 				customerAvail_[i] = i < 21;
 			}
+			FillCharas();
 			for (int i = 1; i <= CLERK_AMOUNT; i++) {
 				Human h = new Human();
 				h.id_ = i;
@@ -944,6 +948,7 @@ namespace form
 			n = StreamUtil.ReadInt(s); clerk_.RemoveAllElements(); for (int i = 0; i < n; i++) { Human h = new Human(); h.flagClerk_ = true; RH(s, h); clerk_.AddElement(h); }
 			n = StreamUtil.ReadInt(s); humans_.RemoveAllElements(); charas_.RemoveAllElements();
 			for (int i = 0; i < n; i++) { Character c = new Character(i); charas_.AddElement(c); Human h = new Human(); h.SetCharacter(c); RH(s, h); humans_.AddElement(h); }
+			FillCharas();
 			clerkManage_ = RI(s); availableClerkList_ = RI(s); RI(s, checkFirstComeInCustomer_);
 			RB(s, newClerk_); RB(s, newKyaku_); RB(s, customerAvail_);
 			RB(s, flag_list); RI(s, delay_time_list);

@@ -147,7 +147,12 @@ namespace game
 				data.Effect e = ( data.Effect )effectBurst_.ElementAt( i ) ;
 				e.UpdateDendouMedal() ;
 				e.DrawDendouMedal( p0 ) ;
-				if ( e.frame_ >= 40 ) { effectBurst_.RemoveElementAt( i ) ; sousouCount_++ ; dendou_bonus_amount_++ ; }
+				if ( e.frame_ >= 40 ) {
+					effectBurst_.RemoveElementAt( i ) ; sousouCount_++ ; dendou_bonus_amount_++ ;
+					// each fired like slot brings the gauge up to its share of the sweet's score
+					int add = GetAllDendouSaitenPoint( true ) * CulcLikeFireAmount() / 4 - form.MakingForm.dendou_manzoku_gauge ;
+					if ( add > 0 ) form.MakingForm.AddDendouManzokuGauge( add ) ;
+				}
 			}
 		}
 		public void DrawHanabi(kairo.unity.ui.Graphics p0) {
@@ -367,6 +372,8 @@ namespace game
 					else direction_ = ( int )( dy < 0 ? DIRECTION.DIRECTION_UP : DIRECTION.DIRECTION_DOWN ) ;
 					break ;
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_WAIT :
+					// no length: the dendou judge tastes until its four like slots have fired, then waits for the verdict (state 19)
+					if ( s.a_ < 0 ) { if ( CulcLikeFireAmount() == 4 && !CheckBurstEffectExist() ) { state_ = 19 ; script_.RemoveAt( 0 ) ; } break ; }
 					if ( --s.a_ <= 0 ) script_.RemoveAt( 0 ) ;
 					break ;
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_PLAY_SE_ONCE :
