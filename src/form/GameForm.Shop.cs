@@ -14,8 +14,12 @@ namespace form
 		private SubForm menu_;
 		private int frame_;
 		private bool serverTimeAsked_;
-		// the month and day the shop last saw (the clock is AppData's), and the month a contest entry waits on
-		private int month_ = -1, day_ = -1, contestMonth_ = -1;
+		// The game calendar (AppData.save_.ints: [1] year, [2] month 0..11, [4] time of day in minutes) runs
+		// while the shop is open: a month is one business day from OPEN_MINUTE to CLOSE_MINUTE, a game
+		// minute every FRAMES_PER_MINUTE frames (each frame in high speed, sys_.ints[6]).
+		public const int OPEN_MINUTE = 8 * 60, CLOSE_MINUTE = 20 * 60, FRAMES_PER_MINUTE = 6;
+		// the real day the shop last saw, and the month (year * 12 + month) whose 14:00 holds the entered contest
+		private int day_ = -1, contestMonth_ = -1;
 		// the top bar's shown values, counting towards the real ones
 		private long barMoney_;
 		private int barMedal_, barTicket_;
@@ -179,34 +183,40 @@ namespace form
 			c.comeAmountCount_++;
 		}
 
-		// A new day sets the weekday; a new month closes the last one's accounts (month 12 the year's)
-		// and saves; December opens the award entry once a year.
+		// A new real day sets the weekday and the hall-of-fame list. The game clock moves on; at closing
+		// time the month ends: its accounts close (December's the year's), the next month opens and the
+		// game is saved. December opens the award entry.
 		private bool UpdateClock()
 		{
-			int month = AppData.appliTimeMonth_, day = AppData.appliTimeDay_;
+			int day = AppData.appliTimeDay_;
 			if (day != day_)
 			{
 				apdat_.SetTodayWeek();
 				RefreshDendou(apdat_.GetNowRealTime());
 			}
-			bool newMonth = month_ >= 0 && month != month_;
-			if (newMonth)
-			{
-				apdat_.EndMonth(month_);
-				SetAutoSave();
-			}
-			month_ = month;
 			day_ = day;
-			if (newMonth && month == 12)
+			int[] v = apdat_.save_.ints;
+			if (v[4] < OPEN_MINUTE) v[4] = OPEN_MINUTE;
+			if (apdat_.sys_.ints[6] == 0 && frame_ % FRAMES_PER_MINUTE != 0) return true;
+			if (++v[4] < CLOSE_MINUTE) return true;
+			apdat_.EndMonth(v[2] + 1);
+			v[4] = OPEN_MINUTE;
+			if (++v[2] > 11)
+			{
+				v[2] = 0;
+				v[1]++;
+			}
+			SetAutoSave();
+			if (v[2] == 11)
 			{
 				return Push(SubForm.MakeShopRankingInvitationForm());
 			}
 			return true;
 		}
 
-		// Pushes the screen that a pending state is waiting for: a travelling sale that has ended,
-		// an entered contest that has reached 14:00 (of the entry day, or of the next month when
-		// entered after 14:00).
+		// Pushes the screen that a pending state is waiting for: a travelling sale that has ended, an
+		// entered contest that has reached 14:00 (of the month it was entered in, or of the next one when
+		// entered later in the day), the award results at 18:00 in December for an entered shop.
 		private bool PushPending()
 		{
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
@@ -217,19 +227,24 @@ namespace form
 					return Push(SubForm.MakeMoveSalesResultForm());
 				}
 			}
+			int[] v = apdat_.save_.ints;
+			int month = v[1] * 12 + v[2];
 			if (flag_list[51])
 			{
-				int hour = apdat_.GetTime() / 3600;
 				if (contestMonth_ < 0)
 				{
-					contestMonth_ = hour < 14 ? 0 : AppData.appliTimeMonth_;
+					contestMonth_ = v[4] < 14 * 60 ? month : month + 1;
 				}
-				if (hour >= 14 && (contestMonth_ == 0 || contestMonth_ != AppData.appliTimeMonth_))
+				if (month > contestMonth_ || (month == contestMonth_ && v[4] >= 14 * 60))
 				{
 					flag_list[51] = false;
 					contestMonth_ = -1;
 					return Push(SubForm.MakeConcourSamplingForm(LT("コンクールの審査が始まります！")));
 				}
+			}
+			if (v[SubForm.TYPE_LABO_EVENT_NG] != 0 && v[2] == 11 && v[4] >= 18 * 60)
+			{
+				return Push(new SubForm(SubForm.TYPE_SHOP_RANKING));
 			}
 			return true;
 		}
@@ -273,8 +288,9 @@ namespace form
 			g.SetColor(Graphics.GetColorOfRGB(27, 131, 154));
 			g.FillRect(0, 0, 240, 35);
 			g.SetColor(AppData.COLOR_TEXT_WHITE);
-			string min = AppData.appliTimeMinute_ < 10 ? "0" + AppData.appliTimeMinute_ : string.Empty + AppData.appliTimeMinute_;
-			g.DrawString(LT("<0>年目 <1>月<2>日 <3>:<4>", apdat_.GetYearCount() + "\t" + AppData.appliTimeMonth_ + "\t" + AppData.appliTimeDay_ + "\t" + AppData.appliTimeHour_ + "\t" + min), 4, 4);
+			int m = apdat_.save_.ints[4] % 60;
+			string min = m < 10 ? "0" + m : string.Empty + m;
+			g.DrawString(LT("<0>年目 <1>月 <2>:<3>", apdat_.GetYearCount() + "\t" + (apdat_.save_.ints[2] + 1) + "\t" + apdat_.save_.ints[4] / 60 + "\t" + min), 4, 4);
 			g.DrawString(AppData.CommaSeparate(barMoney_) + "G", 4, 19);
 			g.DrawString(LT("メダル <0>", barMedal_), 120, 19);
 			g.DrawString(LT("チケット <0>", barTicket_), 180, 19);

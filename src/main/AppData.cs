@@ -43,7 +43,6 @@ namespace main
 		bool flagGatyaGetSousakuPointUp_;
 		int reserveProduction_ = -1, beforeSelectDish_, waitMakingEnd_, medalFrame_, platinumMedalFrame_;
 		int myselfHead_, myselfUpper_, myselfLower_, lastBootTime_ = -1, accessCounter_;
-		int yearCount_ = 1;
 		readonly int[] interior_ = new int[INTERIOR_KINDS];
 		readonly int[] reserveInterior_ = { -1, -1, -1, -1, -1, -1, -1, -1 };
 		// accounts: this month and this year
@@ -231,7 +230,7 @@ namespace main
 			return new int[] { medal_, recyclePoint_, dendouPoint_, paramLimit_, expVolume_, expTaste_, expFlavor_, evolveGetTicket_,
 				gyousyouAmount_, allCookAmount_, getMedalEstimate_, gatyaGetSousakuAmount_, nowGatyaCampaignID_,
 				flagGatyaGetSousakuPointUp_ ? 1 : 0, reserveProduction_, beforeSelectDish_, waitMakingEnd_, medalFrame_,
-				platinumMedalFrame_, myselfHead_, myselfUpper_, myselfLower_, lastBootTime_, accessCounter_, yearCount_ };
+				platinumMedalFrame_, myselfHead_, myselfUpper_, myselfLower_, lastBootTime_, accessCounter_ };
 		}
 
 		void SetGameValues(int[] v) {
@@ -240,7 +239,7 @@ namespace main
 			gatyaGetSousakuAmount_ = v[11]; nowGatyaCampaignID_ = v[12]; flagGatyaGetSousakuPointUp_ = v[13] != 0;
 			reserveProduction_ = v[14]; beforeSelectDish_ = v[15]; waitMakingEnd_ = v[16]; medalFrame_ = v[17];
 			platinumMedalFrame_ = v[18]; myselfHead_ = v[19]; myselfUpper_ = v[20]; myselfLower_ = v[21]; lastBootTime_ = v[22];
-			accessCounter_ = v[23]; yearCount_ = v[24];
+			accessCounter_ = v[23];
 		}
 
 		static void WriteInts(OutputStream os, int[] a) {
@@ -396,11 +395,12 @@ namespace main
 		public int GetThisYearMaterialCost() { return Year(AC_MATERIAL); }
 		public int GetThisYearShopCost() { return Year(AC_SHOP); }
 		public int GetThisYearUseDishCost() { return Year(AC_USE_DISH); }
-		public long GetYearCount() { return yearCount_; }
+		// the game calendar: save_.ints[1] the year (from 0), ints[2] the month (0..11), ints[4] the time of day in minutes
+		public long GetYearCount() { return save_.ints[1] + 1; }
 		// closes the game month: its accounts go to the year; month 12 also closes the year
 		public void EndMonth(int month) {
 			for (int i = 0; i < AC_NUM; i++) { year_[i] += month_[i]; month_[i] = 0; }
-			if (month % 12 == 0) { Array.Clear(year_, 0, AC_NUM); yearCount_++; }
+			if (month % 12 == 0) Array.Clear(year_, 0, AC_NUM);
 		}
 		// days in a month of the real calendar of the given year
 		public static int GetDaysOfMonth(int year, int month) { return DateTime.DaysInMonth(year, month); }
