@@ -14,10 +14,10 @@ namespace form
 		private SubForm menu_;
 		private int frame_;
 		private bool serverTimeAsked_;
-		// The game calendar (AppData.save_.ints: [1] year, [2] month 0..11, [4] time of day in minutes) runs
-		// while the shop is open: a month is one business day from OPEN_MINUTE to CLOSE_MINUTE, a game
-		// minute every FRAMES_PER_MINUTE frames (each frame in high speed, sys_.ints[6]).
-		public const int OPEN_MINUTE = 8 * 60, CLOSE_MINUTE = 20 * 60, FRAMES_PER_MINUTE = 6;
+		// The game calendar (AppData.save_.ints: [1] year, [2] month 0..11, [4] time of day in MINUTE steps,
+		// HOUR = 600 as DebugForm's hour row moves it) runs while the shop is open: a month is one business
+		// day from OPEN_MINUTE to CLOSE_MINUTE, a game minute every FRAMES_PER_MINUTE frames (each frame in high speed, sys_.ints[6]).
+		public const int MINUTE = 10, HOUR = 60 * MINUTE, OPEN_MINUTE = 8 * HOUR, CLOSE_MINUTE = 20 * HOUR, FRAMES_PER_MINUTE = 6;
 		// the real day the shop last saw, and the month (year * 12 + month) whose 14:00 holds the entered contest
 		private int day_ = -1, contestMonth_ = -1;
 		// the top bar's shown values, counting towards the real ones
@@ -198,7 +198,7 @@ namespace form
 			int[] v = apdat_.save_.ints;
 			if (v[4] < OPEN_MINUTE) v[4] = OPEN_MINUTE;
 			if (apdat_.sys_.ints[6] == 0 && frame_ % FRAMES_PER_MINUTE != 0) return true;
-			if (++v[4] < CLOSE_MINUTE) return true;
+			if ((v[4] += MINUTE) < CLOSE_MINUTE) return true;
 			apdat_.EndMonth(v[2] + 1);
 			v[4] = OPEN_MINUTE;
 			if (++v[2] > 11)
@@ -233,16 +233,16 @@ namespace form
 			{
 				if (contestMonth_ < 0)
 				{
-					contestMonth_ = v[4] < 14 * 60 ? month : month + 1;
+					contestMonth_ = v[4] < 14 * HOUR ? month : month + 1;
 				}
-				if (month > contestMonth_ || (month == contestMonth_ && v[4] >= 14 * 60))
+				if (month > contestMonth_ || (month == contestMonth_ && v[4] >= 14 * HOUR))
 				{
 					flag_list[51] = false;
 					contestMonth_ = -1;
 					return Push(SubForm.MakeConcourSamplingForm(LT("コンクールの審査が始まります！")));
 				}
 			}
-			if (v[SubForm.TYPE_LABO_EVENT_NG] != 0 && v[2] == 11 && v[4] >= 18 * 60)
+			if (v[SubForm.TYPE_LABO_EVENT_NG] != 0 && v[2] == 11 && v[4] >= 18 * HOUR)
 			{
 				return Push(new SubForm(SubForm.TYPE_SHOP_RANKING));
 			}
@@ -288,9 +288,9 @@ namespace form
 			g.SetColor(Graphics.GetColorOfRGB(27, 131, 154));
 			g.FillRect(0, 0, 240, 35);
 			g.SetColor(AppData.COLOR_TEXT_WHITE);
-			int m = apdat_.save_.ints[4] % 60;
+			int m = apdat_.save_.ints[4] / MINUTE % 60;
 			string min = m < 10 ? "0" + m : string.Empty + m;
-			g.DrawString(LT("<0>年目 <1>月 <2>:<3>", apdat_.GetYearCount() + "\t" + (apdat_.save_.ints[2] + 1) + "\t" + apdat_.save_.ints[4] / 60 + "\t" + min), 4, 4);
+			g.DrawString(LT("<0>年目 <1>月 <2>:<3>", apdat_.GetYearCount() + "\t" + (apdat_.save_.ints[2] + 1) + "\t" + apdat_.save_.ints[4] / HOUR + "\t" + min), 4, 4);
 			g.DrawString(AppData.CommaSeparate(barMoney_) + "G", 4, 19);
 			g.DrawString(LT("メダル <0>", barMedal_), 120, 19);
 			g.DrawString(LT("チケット <0>", barTicket_), 180, 19);

@@ -216,6 +216,7 @@ namespace form
 			moveOkashi1_recipeId = moveOkashi2_recipeId = moveOkashi3_recipeId = -1;
 			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
 			first.CopySweets(concour_sweets);
+			SubForm.InitConcourSweets();	// no entry yet: recipeId_ -1 (as after judging), else recipe 0 reads as entered
 			first.CopySweets(myselfSweets);
 			CheckAvailableOkashi();
 			SortAvailDish();
@@ -610,7 +611,8 @@ namespace form
 		// ================================================================
 		// Contests, hall of fame, investment, suspends
 		// ================================================================
-		public static void AddAvailConcour(int id) { if (id >= 0 && id < CONCOUR_AMOUNT && availConcours_[id] == 0) { availConcours_[id] = 1; newFlagConcour_[id] = true; } }
+		// a contest on offer opens 行動's ｺﾝｸｰﾙ entry (flag_list[17], as DebugForm sets it beside its contests)
+		public static void AddAvailConcour(int id) { if (id >= 0 && id < CONCOUR_AMOUNT && availConcours_[id] == 0) { availConcours_[id] = 1; newFlagConcour_[id] = true; flag_list[17] = true; } }
 		public static int GetAvailableConcoursAmount() { int n = 0; foreach (int c in availConcours_) if (c > 0 && c <= 4) n++; return n; }
 		public static int GetNowAvailDendouAmount() { return availDendouAll_.Size(); }
 		public static bool CheckDendouWeeklyExist() { for (int i = 0; i < availDendouAll_.Size(); i++) if (((Dendou)availDendouAll_.ElementAt(i)).endTerm_ > 0) return true; return false; }

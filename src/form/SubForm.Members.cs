@@ -210,6 +210,9 @@ namespace form
 				int n = form.GameForm.GetHaveRecipeAmount();
 				string[] names = new string[n];
 				for (int i = 0; i < n; i++) names[i] = form.GameForm.GetSelectRecipe(i).name_;
+				// the contest's highlighted recipe is the one its info (type 47) shows and enters
+				int sel = select_ + page_ * 6;
+				if (t == 33 && sel < n && MyFormBase.formMan_.GetTopForm() == this) form.GameForm.GetSelectRecipe(sel).CopySweets(form.GameForm.concour_sweets);
 				DrawListWindow(g, t == 17 ? "ﾚｼﾋﾟ" : "ﾚｼﾋﾟを選択", names);
 			}
 			else if (t == 27 || t == 93)

@@ -95,7 +95,7 @@ namespace main
 			"強化", "受取", "試食", "ｼｮｯﾌﾟ", "規約", "ﾁｹｯﾄ", "全て",
 		};
 		public static string[] nowSoftLabels_ = new string[4];
-		static int pushSoftKey_ = -1, pushSoftLabel_ = -1;
+		static int pushSoftLabel_ = -1;
 
 		// popups shown over the shop: text and frames left
 		public readonly List<KeyValuePair<string, int>> popups_ = new List<KeyValuePair<string, int>>();
@@ -395,15 +395,13 @@ namespace main
 		public int GetThisYearMaterialCost() { return Year(AC_MATERIAL); }
 		public int GetThisYearShopCost() { return Year(AC_SHOP); }
 		public int GetThisYearUseDishCost() { return Year(AC_USE_DISH); }
-		// the game calendar: save_.ints[1] the year (from 0), ints[2] the month (0..11), ints[4] the time of day in minutes
+		// the game calendar: save_.ints[1] the year (from 0), ints[2] the month (0..11), ints[4] the time of day (GameForm.MINUTE steps a minute)
 		public long GetYearCount() { return save_.ints[1] + 1; }
 		// closes the game month: its accounts go to the year; month 12 also closes the year
 		public void EndMonth(int month) {
 			for (int i = 0; i < AC_NUM; i++) { year_[i] += month_[i]; month_[i] = 0; }
 			if (month % 12 == 0) Array.Clear(year_, 0, AC_NUM);
 		}
-		// days in a month of the real calendar of the given year
-		public static int GetDaysOfMonth(int year, int month) { return DateTime.DaysInMonth(year, month); }
 
 		// ---------------- clock ----------------
 
@@ -504,12 +502,6 @@ namespace main
 		public int GetReserveInteriorShutter() { return reserveInterior_[7]; }
 		// 1 while a renovation is reserved
 		public int GetReserveNow() { foreach (int r in reserveInterior_) if (r != -1) return 1; return 0; }
-		// reserves a renovation: kind 0..7, id -1 for none
-		public void SetReserveInterior(int kind, int id) { reserveInterior_[kind] = id; }
-		// carries out the reserved renovation
-		public void DoReserveInterior() {
-			for (int i = 0; i < INTERIOR_KINDS; i++) { if (reserveInterior_[i] != -1) interior_[i] = reserveInterior_[i]; reserveInterior_[i] = -1; }
-		}
 
 		// ---------------- friends ----------------
 
@@ -549,22 +541,17 @@ namespace main
 
 		// ---------------- soft labels ----------------
 
-		// soft label n was pressed this frame: directly, or through the soft key that shows it
+		// soft label n was pressed this frame
 		public bool IsPushSoftLabel(int n) {
 			if (n <= 0 || n >= softLabels_.Length) return false;
-			if (pushSoftLabel_ == n) return true;
-			if (pushSoftKey_ < 0 || pushSoftKey_ >= nowSoftLabels_.Length) return false;
-			string s = nowSoftLabels_[pushSoftKey_];
-			return !string.IsNullOrEmpty(s) && s == softLabels_[n];
+			return pushSoftLabel_ == n;
 		}
 		// the soft label or the key
 		public bool IsPushSoftLabel(int n, int key) { return IsPushSoftLabel(n) || MyFormBase.canvas_.CheckKeyPulse(key); }
 		// host/GameView: the soft label n was touched
 		public static void PushSoftLabel(int n) { pushSoftLabel_ = n; }
-		// host/Canvas: the soft key k (0 left, 1 right, 2, 3) was pressed
-		public static void PushSoftKey(int k) { pushSoftKey_ = k; }
 		// the start class calls this after each frame
-		public static void ClearPushSoftLabel() { pushSoftLabel_ = -1; pushSoftKey_ = -1; }
+		public static void ClearPushSoftLabel() { pushSoftLabel_ = -1; }
 
 		// ---------------- sound ----------------
 

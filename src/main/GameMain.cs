@@ -28,6 +28,7 @@ namespace main
 			apdat.frmHome_ = HomeForm.GetInstance();
 			system.billing.MyBilling.GetInstance().Init();
 			SubForm.Initialize();
+			SubForm.InitKyoukaSweets();	// the recipe labo starts empty (recipeId_ -1; nothing keeps a labo sweet across runs)
 			loaded_ = apdat.LoadGame();
 			if (!loaded_)
 			{

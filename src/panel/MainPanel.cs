@@ -9,13 +9,11 @@ namespace panel
 		private static MainPanel showing_;
 		private static string pending_;
 		private static bool hasPending_;
-		private string title_;
 		private string text_;
 		private int maxLength_;
 		private Action<string> done_;
 
 		public MainPanel(string p0, string p1, int p2) {
-			title_ = p0;
 			text_ = p1;
 			maxLength_ = p2;
 		}
@@ -28,9 +26,7 @@ namespace panel
 			if (hasPending_) Enter(pending_);
 		}
 
-		// the panel waiting for text, or null
-		public static MainPanel GetShowing() { return showing_; }
-		public string GetTitle() { return title_; }
+		// the text the panel opened with
 		public string GetText() { return text_; }
 
 		// host: the text entered (null cancels)

@@ -25,16 +25,5 @@ namespace kairo.unity.io
 			System.IO.File.WriteAllBytes(path + ".tmp", data ?? new byte[0]);
 			System.IO.File.Move(path + ".tmp", path, true);
 		}
-
-		public static bool ExistsRecord(int store, int record) {
-			return System.IO.File.Exists(PathOf(store, record));
-		}
-
-		public static void DeleteRecord(int store, int record) {
-			string path = PathOf(store, record);
-			if (System.IO.File.Exists(path)) {
-				System.IO.File.Delete(path);
-			}
-		}
 	}
 }

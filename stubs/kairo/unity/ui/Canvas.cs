@@ -31,8 +31,6 @@ namespace kairo.unity.ui
 				if (n == 1 || (n > REPEAT_DELAY && (n - REPEAT_DELAY - 1) % REPEAT_STEP == 0)) repeat_ |= bit & state_;
 			}
 		}
-		public void SetKeys(int mask) { SetKeyState(mask); }
-		public int GetKeys() { return held_; }
 
 		// pressed this frame
 		public bool CheckKeyPulse(int mask) { return (pulse_ & mask) != 0; }

@@ -16,7 +16,6 @@ namespace kairo.unity.ui
 		public static FormManager GetInstance() { return instance_ ?? new FormManager(); }
 
 		// the screen the forms draw into
-		public void SetGraphics(Graphics g) { g_ = g; }
 		public Graphics GetGraphics() { return g_ ??= new Graphics(); }
 
 		// adds form on top: the old top is suspended, then the new one is started

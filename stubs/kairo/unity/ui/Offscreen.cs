@@ -5,12 +5,10 @@ namespace kairo.unity.ui
 	public class Offscreen : Graphics {
 		public object render_, staticRender_, layout_;
 		public int mode_, scale_;
-		private bool disposed_;
 
 		public static Offscreen CreateOffscreen(object render, object staticRender, object layout, int mode, int scale) {
 			return new Offscreen { render_ = render, staticRender_ = staticRender, layout_ = layout, mode_ = mode, scale_ = scale };
 		}
-		public bool IsDisposed() { return disposed_; }
-		public void Dispose() { disposed_ = true; records_.Clear(); render_ = staticRender_ = layout_ = null; }
+		public void Dispose() { records_.Clear(); render_ = staticRender_ = layout_ = null; }
 	}
 }
