@@ -227,6 +227,11 @@ namespace form
 					return Push(SubForm.MakeMoveSalesResultForm());
 				}
 			}
+			int kyaku = TakeNewCustomer();
+			if (kyaku >= 0)
+			{
+				return Push(SubForm.MakeNewCustomerForm((data.Character)charas_.ElementAt(kyaku)));
+			}
 			int[] v = apdat_.save_.ints;
 			int month = v[1] * 12 + v[2];
 			if (flag_list[51])

@@ -183,7 +183,7 @@ namespace form
 				h.id_ = i;
 				h.SetCharacter(c);
 				humans_.AddElement(h);
-				customerAvail_[i] = i < 21;
+				customerAvail_[i] = i < 20;	// the first plan (Invest 0) brings customers 20 and 21
 			}
 			FillCharas();
 			for (int i = 1; i <= CLERK_AMOUNT; i++) {
@@ -513,7 +513,13 @@ namespace form
 			return h == null ? new int[3] : new int[] { h.charge_, h.speed_, h.makingSpeed_ };
 		}
 		public static int GetEducateDifficault(int id) { Human h = SeekClerkFromId(id); return h == null ? 1 : 1 + (h.charge_ + h.speed_ + h.makingSpeed_) / 300; }
-		public static void SetNewCustomer(int id) { if (id >= 0 && id < HUMAN_AMOUNT) { customerAvail_[id] = true; newKyaku_[id] = true; } }
+		// A customer to come: marked new (お客様's New! mark); the shop greets it (type 56) and then lets it come.
+		public static void SetNewCustomer(int id) { if (id >= 0 && id < HUMAN_AMOUNT && !customerAvail_[id]) newKyaku_[id] = true; }
+		// the next customer marked new and not yet greeted (-1: none); it comes from now on
+		public static int TakeNewCustomer() {
+			for (int i = 0; i < HUMAN_AMOUNT; i++) if (newKyaku_[i] && !customerAvail_[i]) { customerAvail_[i] = true; return i; }
+			return -1;
+		}
 		public static int GetAvailableCustomerAmount() { int n = 0; foreach (bool b in customerAvail_) if (b) n++; return n; }
 		public static int[] GetAvailableCustomerList() {
 			int[] l = new int[GetAvailableCustomerAmount()]; int n = 0;

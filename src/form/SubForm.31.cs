@@ -157,6 +157,7 @@ namespace form
 
 				if (i < 0)
 				{
+					start_num++;	// rows above the log keep their slot: AdjustLogMin moved the origin up by them
 					continue;
 				}
 

@@ -188,6 +188,7 @@ namespace form
 					} else {
 						DrawMoveSalesLog (g);
 					}
+					DrawMoveSalesLogStringOnly (g);	// the rows' texts (as types 0/1 draw them over the log)
 					g = back_g;
 					VIEW_W = back_VIEW_W;
 					VIEW_H = back_VIEW_H;

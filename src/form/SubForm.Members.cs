@@ -112,7 +112,9 @@ namespace form
 			nowItemEff = new int[10]; nowItemEffClerk = new int[6]; nowMaterialEffected = new int[5]; nowClerkEffected = new int[3];
 			nowUseItemChangeKind_ = new int[5];
 			UP_EFFECT_X = new int[10]; UP_EFFECT_Y = new int[10];
-			spotLight1_x = new int[] { 20, 24, 28, 32, 36, 40, 36, 32, 28, 24 };
+			// the contest spotlights sweep in and out (20..60) over the 100 frames 880..979 that index this
+			spotLight1_x = new int[100];
+			for (int i = 0; i < spotLight1_x.Length; i++) spotLight1_x[i] = 20 + 4 * (i % 20 < 10 ? i % 20 : 20 - i % 20);
 			logStrString_ = new string[LOG_STR_MAX]; logStrX_ = new int[LOG_STR_MAX]; logStrY_ = new int[LOG_STR_MAX];
 			pointReward_ = new int[10];
 			POINT_MUL = new float[] { 0.001f, 1f, 1f, 1f, 1f, 10f, 100f, 10f, 50f, 1f };
@@ -674,6 +676,19 @@ namespace form
 		public form.SubForm MakeOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(23, p0, p1, selected_); }
 		public form.SubForm MakeProductionGetExpWindow() { return new SubForm(TYPE_PRODUCTION_GET_EXP); }
 		public form.SubForm MakeRecipeLaboOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(100, p0, p1, selected_); }
+		// 新しいお客 (type 56): the customer drawn in the window and its greeting, a page a decide
+		public static SubForm MakeNewCustomerForm(data.Character c)
+		{
+			nowNewCustomer_ = new game.Human();
+			nowNewCustomer_.SetCharacter(c);
+			nowNewCustomer_.exist_ = true;
+			SubForm f = new SubForm(TYPE_NEW_CUSTOMER);
+			f.textAry_ = new string[] { LT("<0>さんがお店に来るようになりました!!", c.name_), LT("これからお店をごひいきに、よろしくお願いします。") };
+			f.textLay_.SetText(f.textAry_[0]);
+			nowPlaySoundYet = true;
+			playSoundRest_++;
+			return f;
+		}
 		public form.SubForm MakeSelectConcoursOkashiForm() { scrollPageNow_ = 0; return new SubForm(33); }
 		public form.SubForm MakeSelectOsusumeMyshopDetailWindow(string p0, data.Sweets p1) { return MakeInfo(111, p0, p1, selected_); }
 		public form.SubForm MakeSelectPlaceForm() { SubForm f = new SubForm(TYPE_SELECT_PLACE); f.SetNowAppearCustomer(); return f; }
@@ -713,9 +728,9 @@ namespace form
 		public int nowEffSweet;
 		public int nowEffTemper;
 		public int nowEffTex;
-		public static int[] nowGetConcourItem;
-		public static int[] nowGetDendouBoxKind;
-		public static int[] nowGetDendouItem;
+		public static int[] nowGetConcourItem = new int[TYPE_SELECT_EQUIP];	// the contest treasure's items (Concours.GetRewardItemMatome's 63), packed
+		public static int[] nowGetDendouBoxKind = new int[20];	// prizes, two pages of ten (MakingForm.dendouBoxItemId holds 12)
+		public static int[] nowGetDendouItem = new int[20];
 		public static int nowGetExp_;
 		public static int[] nowGetItem = new int[63];
 		public static int[] nowGetItemAmount = new int[63];
@@ -828,7 +843,8 @@ namespace form
 		public static data.Sweets rivalSweets_1;
 		public static data.Sweets rivalSweets_2;
 		public int santiSkillWait_;
-		public int screenAllOffSet;
+		// the log screens' drawing offset below the top bar, as MakingForm's (SubForm.31.cs/33.cs add it to the log origin)
+		public int screenAllOffSet = 38;
 		public static int scrollMax_;
 		public static int scrollPageNow_;
 		public int scrollValue_;

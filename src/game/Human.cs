@@ -49,20 +49,60 @@ namespace game
 		}
 		public int charge_;
 		public bool CheckBurstEffectExist() { return effectBurst_.Size() > 0 ; }
-		// 殿堂審査員の好み(0:普通 1～3:好き)
-		public int CheckDendouMaterialLike(data.Material p0) { return p0 == null ? 0 : LikeLevel( p0.id_ ) ; }
-		private static int LikeLevel(int matId) {
-			int[] like ;
+		// 殿堂審査員の好み: 素材を載せると成立する、好きなコンボの数(0:普通 1～3:好き)
+		public int CheckDendouMaterialLike(data.Material p0) { return p0 == null ? 0 : LikeLevel( p0 ) ; }
+		// 今の審査員の好きなコンボ4つ(-1は無し)
+		private static int[] NowLike() {
 			switch ( form.MakingForm.dendouJudgeNowStage_ ) {
-				case 2 : like = form.MakingForm.dendouJudge2_like ; break ;
-				case 3 : like = form.MakingForm.dendouJudge3_like ; break ;
-				case 4 : like = form.MakingForm.dendouJudge4_like ; break ;
-				case 5 : like = form.MakingForm.dendouJudge5_like ; break ;
-				default : like = form.MakingForm.dendouJudge1_like ; break ;
+				case 2 : return form.MakingForm.dendouJudge2_like ;
+				case 3 : return form.MakingForm.dendouJudge3_like ;
+				case 4 : return form.MakingForm.dendouJudge4_like ;
+				case 5 : return form.MakingForm.dendouJudge5_like ;
+				default : return form.MakingForm.dendouJudge1_like ;
 			}
+		}
+		private static int LikeLevel(data.Material m) {
+			int[] like = NowLike() ;
 			if ( like == null ) return 0 ;
-			for ( int i = 0 ; i < like.Length && i < 3 ; i++ ) if ( like[ i ] == matId ) return 3 - i ;
-			return 0 ;
+			java.util.Vector have = Sweets.GetInstance().haveMaterial_ ;
+			data.Material last = have.Size() > 0 ? ( data.Material )have.ElementAt( have.Size() - 1 ) : null ;
+			// 選んだ直後は載ったばかり(未着地)の一番上がその素材
+			bool placed = last != null && last.id_ == m.id_ && !last.emitEffect_ ;
+			int lv = 0 ;
+			// 選んでいる素材は、まだ入っていない好きなコンボを作るものだけ好き
+			foreach ( int k in like ) if ( k >= 0 && MakesCombo( false , placed ? null : m , k , true ) && ( placed || !MakesCombo( false , null , k , false ) ) ) lv++ ;
+			return System.Math.Min( lv , 3 ) ;
+		}
+		private static Sweets saiten_ ;
+		// お菓子の写し(p0:着地した素材だけ、p1を上に載せる)でコンボp2が成立するか(p3:一番上の素材のコンボだけ)
+		private static bool MakesCombo(bool p0, data.Material p1, int p2, bool p3) {
+			Sweets t = saiten_ ?? ( saiten_ = new Sweets() ) ;
+			java.util.Vector have = Sweets.GetInstance().haveMaterial_ ;
+			t.haveMaterial_.RemoveAllElements() ;
+			for ( int i = 0 ; i <= have.Size() ; i++ ) {
+				data.Material m = i < have.Size() ? ( data.Material )have.ElementAt( i ) : p1 ;
+				if ( m == null || ( p0 && i < have.Size() && !m.emitEffect_ ) ) continue ;
+				data.Material c = new data.Material() ;
+				m.CopyMaterial( c ) ;
+				c.appearanceMag_ = c.tasteMag_ = c.flavorMag_ = 0 ;
+				t.haveMaterial_.AddElement( c ) ;
+			}
+			int n = t.haveMaterial_.Size() ;
+			if ( n < 2 ) return false ;
+			if ( t.CheckTargetDecolateComp( true , false , ( data.Material )t.haveMaterial_.ElementAt( p3 ? n - 1 : 0 ) , p2 ) > 0 ) return true ;
+			if ( p3 ) return false ;
+			for ( int i = 0 ; i < n ; i++ ) { data.Material c = ( data.Material )t.haveMaterial_.ElementAt( i ) ; if ( c.appearanceMag_ + c.tasteMag_ + c.flavorMag_ > 0 ) return true ; }
+			return false ;
+		}
+		// 好きでも成立させる決まりのないコンボ(ｺﾝﾎﾞ名が「未使用です」のものと連続ﾃﾞｺ)
+		private static bool UnusedCombo(int c) { return c == 1 || c == 4 || c == 9 || c == 18 ; }
+		// 好みの枠kの点: 好きなコンボが(p0:着地した素材で)成立していれば、成立しうる好みの数で396点を分けた点
+		private static int LikePoint(int k, bool p0) {
+			int[] like = NowLike() ;
+			if ( like == null || k >= like.Length || like[ k ] < 0 || UnusedCombo( like[ k ] ) ) return 0 ;
+			int n = 0 ;
+			foreach ( int c in like ) if ( c >= 0 && !UnusedCombo( c ) ) n++ ;
+			return MakesCombo( p0 , null , like[ k ] , false ) ? form.MakingForm.DENDOU_GAUGE_MAX / n : 0 ;
 		}
 		public bool CheckFriend() { return friendId_ > 0 ; }
 		public bool CheckWaitAddNewLike() { return likeQueue_.Count > 0 ; }
@@ -133,7 +173,7 @@ namespace game
 				if ( img >= 0 && img < AppData.resMaterial_.img.Length && AppData.resMaterial_.img[ img ] != null ) p0.DrawImage( AppData.resMaterial_.img[ img ] , x + 2 , y + 2 ) ;
 			}
 			p0.SetColor( AppData.COLOR_TEXT_BLACK ) ;
-			p0.DrawString( LIKE_COMMENT[ dendouLikeLevel_ & 3 ] , x + 26 , y + 6 ) ;
+			p0.DrawString( likeCombo_ >= 0 ? form.SubForm.GetRecipeCaptionId( likeCombo_ ) + "が好き" : LIKE_COMMENT[ dendouLikeLevel_ & 3 ] , x + 26 , y + 6 ) ;
 		}
 		// 加点の花火(ボーナス分だけ上に昇る)
 		public void DrawDendouUpHanabi(kairo.unity.ui.Graphics p0) {
@@ -149,8 +189,10 @@ namespace game
 				e.DrawDendouMedal( p0 ) ;
 				if ( e.frame_ >= 40 ) {
 					effectBurst_.RemoveElementAt( i ) ; sousouCount_++ ; dendou_bonus_amount_++ ;
-					// each fired like slot brings the gauge up to its share of the sweet's score
-					int add = GetAllDendouSaitenPoint( true ) * CulcLikeFireAmount() / 4 - form.MakingForm.dendou_manzoku_gauge ;
+					// the gauge rises to the points of the like slots fired so far
+					int pt = 0 , k = 0 ;
+					foreach ( int f in new int[] { like_1_attack_frame , like_2_attack_frame , like_3_attack_frame , like_4_attack_frame } ) { if ( f == 0 ) pt += LikePoint( k , true ) ; k++ ; }
+					int add = pt - form.MakingForm.dendou_manzoku_gauge ;
 					if ( add > 0 ) form.MakingForm.AddDendouManzokuGauge( add ) ;
 				}
 			}
@@ -192,19 +234,14 @@ namespace game
 		public int friendId_;
 		public int fukidashi_;
 		public int fukidashiWait_;
-		// 殿堂の採点(396点満点): true は出来上がった(着地した)素材だけ
+		// 殿堂の採点(396点満点): 好きなコンボが入っているほど高い、true は着地した素材だけ
 		public int GetAllDendouSaitenPoint(bool p0) {
-			Sweets s = Sweets.GetInstance() ;
 			int pt = 0 ;
-			for ( int i = 0 ; i < s.haveMaterial_.Size() ; i++ ) {
-				data.Material m = ( data.Material )s.haveMaterial_.ElementAt( i ) ;
-				if ( p0 && !m.emitEffect_ ) continue ;
-				pt += LikeLevel( m.id_ ) * 33 ;
-			}
-			return System.Math.Min( pt , 396 ) ;
+			for ( int k = 0 ; k < 4 ; k++ ) pt += LikePoint( k , p0 ) ;
+			return pt ;
 		}
-		// 話ID = 素材ID*4 + 好みの度合い
-		public int GetDendouTalkId(data.Material p0) { return p0.id_ * 4 + LikeLevel( p0.id_ ) ; }
+		// 話ID = (素材ID+1)*4 + 好みの度合い
+		public int GetDendouTalkId(data.Material p0) { return ( p0.id_ + 1 ) * 4 + LikeLevel( p0 ) ; }
 		public int GetGivePresentAmount() { return System.Math.Min( 4 , money_lv_ / 5 ) ; }
 		public int GetLevelMoneyBoost() { return 1 + money_lv_ / 10 ; }
 		// レシピの中で一番好みに近いお菓子
@@ -331,7 +368,9 @@ namespace game
 			dendouFukidashiMaterialId_ = p0 ;
 			dendouFukidashiFrame_ = p1 < 0 ? 0 : p1 ;
 			dendouLikeLevel_ = p2 < 0 ? 0 : p2 ;
+			likeCombo_ = -1 ;
 		}
+		private int likeCombo_ = -1 ;
 		public void SetDendouLikeComment(int p0) { SetDendouFukidashi( dendouFukidashiMaterialId_ , 60 , p0 ) ; }
 		// 吹き出し: 種類、出るまでの待ち、表示ﾌﾚｰﾑ(-1で消す)
 		public void SetFukidashi(int p0, int p1, int p2) {
@@ -339,9 +378,10 @@ namespace game
 			fukidashiWait_ = p1 < 0 ? 0 : p1 ;
 			fukidashiFrame_ = p2 ;
 		}
+		// 好みの枠が弾けた: 好きなコンボが入っていれば加点のバースト
 		public void SetHanabi() {
 			hanabi_.Add( new int[] { ( int )x_ - 20 + AppData.Random( 40 ) , ( int )y_ - 60 , 0 } ) ;
-			effectBurst_.AddElement( new data.Effect( 3 , 1 + AppData.Random( 2 ) , ( int )x_ , ( int )y_ - 60 , 260 , false , AppData.Random( 7 ) - 3 ) ) ;
+			if ( LikePoint( CulcLikeFireAmount() - 1 , true ) > 0 ) effectBurst_.AddElement( new data.Effect( 3 , 1 + AppData.Random( 2 ) , ( int )x_ , ( int )y_ - 60 , 260 , false , AppData.Random( 7 ) - 3 ) ) ;
 		}
 		public void SetSpecialHanabi() { specialHanabi_ = 48 ; }
 		public int smilePrepare_;
@@ -378,7 +418,8 @@ namespace game
 					break ;
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_PLAY_SE_ONCE :
 					if ( AppData.GetInstance() != null ) AppData.GetInstance().PlaySe( ( int )Define.SE.KAMI ) ;
-					if ( s.a_ >= 0 ) AddNewLikeFrame( -1 , 40 , s.a_ * 4 + LikeLevel( s.a_ ) , false ) ;
+					// 好きなコンボを言う(話IDが負: -1-コンボ)
+					if ( s.a_ >= 0 && !UnusedCombo( s.a_ ) ) AddNewLikeFrame( -1 , 40 , -1 - s.a_ , false ) ;
 					s.type_ = ( int )HumanScript.SCRIPT_TYPE.SCRIPT_WAIT ;
 					s.a_ = 40 ;
 					break ;
@@ -396,7 +437,8 @@ namespace game
 			if ( likeQueue_.Count > 0 && dendouFukidashiFrame_ <= 0 ) {
 				int[] q = likeQueue_[ 0 ] ;
 				if ( q[ 3 ] > 0 ) q[ 3 ]-- ;
-				else { likeQueue_.RemoveAt( 0 ) ; SetDendouFukidashi( q[ 2 ] / 4 , q[ 1 ] , q[ 2 ] % 4 ) ; if ( q[ 2 ] % 4 > 0 ) smilePrepare_ = q[ 1 ] ; }
+				else if ( q[ 2 ] < 0 ) { likeQueue_.RemoveAt( 0 ) ; SetDendouFukidashi( -1 , q[ 1 ] , 2 ) ; likeCombo_ = -1 - q[ 2 ] ; }
+				else { likeQueue_.RemoveAt( 0 ) ; SetDendouFukidashi( q[ 2 ] / 4 - 1 , q[ 1 ] , q[ 2 ] % 4 ) ; if ( q[ 2 ] % 4 > 0 ) smilePrepare_ = q[ 1 ] ; }
 			}
 			if ( !notBeHurry_ && eatLimit_ > 0 && --eatLimit_ == 0 ) { notBeHurry_ = true ; badPrepare_ = 60 ; }
 		}

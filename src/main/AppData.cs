@@ -506,8 +506,48 @@ namespace main
 		// ---------------- friends ----------------
 
 		public void InitFriendData() { friends_ = new game.GameDataRecord[0]; }
+		// fills friend slot i (GameForm.friendN_*, customer 75 + i) from fetched record i: head -2 no friend,
+		// -1 no shop data yet; d1 as MatchForm uploads it (head, upper, lower, hall point, sweets, 8 interior bytes)
 		public void SetAllFriendCustomer(game.GameDataRecord[] records) {
 			friends_ = records ?? new game.GameDataRecord[0];
+			for (int i = 0; i < 10; i++) {
+				game.GameDataRecord r = i < friends_.Length ? friends_[i] : null;
+				int head = r == null ? -2 : -1, upper = 0, lower = 0, dendou = 0;
+				data.Sweets sw = new data.Sweets();
+				int[] interior = new int[8];
+				byte[] d1 = r == null ? null : r.GetBytes("d1");
+				if (d1 != null) {
+					try {
+						ByteArrayInputStream s = new ByteArrayInputStream(d1);
+						int h = StreamUtil.ReadShort(s); upper = StreamUtil.ReadShort(s); lower = StreamUtil.ReadShort(s);
+						dendou = StreamUtil.ReadInt(s);
+						sw.Deserialize(s);
+						for (int k = 0; k < 8; k++) interior[k] = StreamUtil.ReadByte(s);
+						head = h;
+					} catch (Exception e) { Log.Info("friend data", e); }
+				}
+				string name = r == null ? "" : r.GetString("t_user.name") ?? "--", shop = r == null ? "" : r.GetString("s0") ?? "";
+				SetFriendSlot(i, head, name, shop, dendou, sw, interior);
+				if (GameForm.humans_ != null && 75 + i < GameForm.humans_.Size()) {
+					game.Human hm = (game.Human) GameForm.humans_.ElementAt(75 + i);
+					hm.friendId_ = r == null || head < 0 ? 0 : r.GetFriendId();
+					if (head >= 0) { hm.head_ = head; hm.bodyUpper_ = upper; hm.bodyLower_ = lower; }
+				}
+			}
+		}
+		static void SetFriendSlot(int i, int h, string n, string sn, int dp, data.Sweets s, object it) {
+			switch (i) {
+			case 0: GameForm.friend1_head = h; GameForm.friend1_name = n; GameForm.friend1_shopName = sn; GameForm.friendDendouPoint_1 = dp; GameForm.friendSweets_1 = s; GameForm.friend1_interior = it; break;
+			case 1: GameForm.friend2_head = h; GameForm.friend2_name = n; GameForm.friend2_shopName = sn; GameForm.friendDendouPoint_2 = dp; GameForm.friendSweets_2 = s; GameForm.friend2_interior = it; break;
+			case 2: GameForm.friend3_head = h; GameForm.friend3_name = n; GameForm.friend3_shopName = sn; GameForm.friendDendouPoint_3 = dp; GameForm.friendSweets_3 = s; GameForm.friend3_interior = it; break;
+			case 3: GameForm.friend4_head = h; GameForm.friend4_name = n; GameForm.friend4_shopName = sn; GameForm.friendDendouPoint_4 = dp; GameForm.friendSweets_4 = s; GameForm.friend4_interior = it; break;
+			case 4: GameForm.friend5_head = h; GameForm.friend5_name = n; GameForm.friend5_shopName = sn; GameForm.friendDendouPoint_5 = dp; GameForm.friendSweets_5 = s; GameForm.friend5_interior = it; break;
+			case 5: GameForm.friend6_head = h; GameForm.friend6_name = n; GameForm.friend6_shopName = sn; GameForm.friendDendouPoint_6 = dp; GameForm.friendSweets_6 = s; GameForm.friend6_interior = it; break;
+			case 6: GameForm.friend7_head = h; GameForm.friend7_name = n; GameForm.friend7_shopName = sn; GameForm.friendDendouPoint_7 = dp; GameForm.friendSweets_7 = s; GameForm.friend7_interior = it; break;
+			case 7: GameForm.friend8_head = h; GameForm.friend8_name = n; GameForm.friend8_shopName = sn; GameForm.friendDendouPoint_8 = dp; GameForm.friendSweets_8 = s; GameForm.friend8_interior = it; break;
+			case 8: GameForm.friend9_head = h; GameForm.friend9_name = n; GameForm.friend9_shopName = sn; GameForm.friendDendouPoint_9 = dp; GameForm.friendSweets_9 = s; GameForm.friend9_interior = it; break;
+			default: GameForm.friend10_head = h; GameForm.friend10_name = n; GameForm.friend10_shopName = sn; GameForm.friendDendouPoint_10 = dp; GameForm.friendSweets_10 = s; GameForm.friend10_interior = it; break;
+			}
 		}
 		// the slot 0..9 of a friend id among the fetched records, -1 if absent
 		public static int SeekThisFriendId(int id) {

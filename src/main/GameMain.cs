@@ -12,6 +12,7 @@ namespace main
 		public int keys_;
 		public int softLabel_ = -1;
 		public int touchX_ = -1, touchY_ = -1;
+		private int upX_ = -1, upY_;
 		// false when there was no save and a fresh game was set up
 		public bool loaded_;
 
@@ -49,9 +50,18 @@ namespace main
 			{
 				AppData.PushSoftLabel(softLabel_);
 			}
+			// a tap as a finger makes it: down in this frame (so a hold, e.g. the contest's turbo, is seen
+			// by this frame's Update), up and its click at the start of the next
+			if (upX_ >= 0)
+			{
+				view.TouchUp(upX_, upY_);
+				upX_ = -1;
+			}
 			if (touchX_ >= 0)
 			{
-				view.Touch(touchX_, touchY_);
+				view.TouchDown(touchX_, touchY_);
+				upX_ = touchX_;
+				upY_ = touchY_;
 			}
 			fm.Update();
 			view.ClearTouchComponent();

@@ -10,7 +10,8 @@ namespace system
 		public static string LT(string p0, string[] p1) { return LT(p0, (object[])p1); }
 
 		public static string LT(string p0, object[] p1) {
-			string text = LT(p0);
+			// an empty key (the text's key was lost, e.g. Dendou.GetFeatureName) shows its argument
+			string text = string.IsNullOrEmpty(p0) && p1 != null && p1.Length > 0 ? "<0>" : LT(p0);
 			if (p1 == null) return text;
 			for (int i = 0; i < p1.Length; i++) {
 				text = text.Replace("<" + i + ">", p1[i] == null ? "" : p1[i].ToString());

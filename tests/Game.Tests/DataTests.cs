@@ -62,4 +62,34 @@ public class DataTests
 		Assert.False(d.EraseMySelf(end - 60));
 		Assert.True(d.EraseMySelf(end + 1));
 	}
+
+	// The hall-of-fame judge likes combos (dendouJudgeN_like): a sweet with the liked combos
+	// scores over the pass line, one without them scores nothing.
+	static int Saiten(params int[] ids)
+	{
+		Sweets s = Sweets.GetInstance();
+		s.haveMaterial_.RemoveAllElements();
+		foreach (int id in ids) s.AddMaterial(id);
+		for (int i = 0; i < s.haveMaterial_.Size(); i++) ((Material)s.haveMaterial_.ElementAt(i)).emitEffect_ = true;
+		return new game.Human().GetAllDendouSaitenPoint(true);
+	}
+
+	[Fact]
+	public void HallOfFameJudgePassesASweetWithTheLikedCombos()
+	{
+		new main.AppData();
+		Catalogue();
+		MakingForm.dendouJudgeNowStage_ = 1;
+		MakingForm.dendouJudge1_like = new int[] { Sweets.COMBO_SAUCE_AND_DISH, Sweets.COMBO_SWEET_SWEET, 1, Sweets.COMBO_SAME_FRUIT };
+		MakingForm.SetDendouDiff(1);
+		new MakingForm().CulcAndSetDendouBorder();
+		int border = MakingForm.dendouNowBorder_;
+		Assert.InRange(border, 1, MakingForm.DENDOU_GAUGE_MAX - 1);
+		// cake dish (12), strawberry sauce on it (4), sponge (0), whipped cream on the sponge (10)
+		int good = Saiten(12, 4, 0, 10);
+		Assert.True(good >= border, good + " < " + border);
+		// the same dish with the sponge alone makes no liked combo
+		Assert.Equal(0, Saiten(12, 0));
+		Assert.True(Saiten(12, 4) < border);
+	}
 }

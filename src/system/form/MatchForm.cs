@@ -41,7 +41,7 @@ namespace system.form
 		private UserRecord[] userList_ = new UserRecord[0];
 		internal int USER_MAX = 10;
 		internal int TOPRANK_MAX = 7;
-		private UserRecord[][] rankList_ = JTool.MakeArray<UserRecord[][]>(new int[] { 2, 0 });
+		internal UserRecord[][] rankList_ = JTool.MakeArray<UserRecord[][]>(new int[] { 2, 0 });
 		private UserRecord dlUser_;
 		private const int THTYPE_MATCHING = 0;
 		private const int THTYPE_RANKING = 1;
@@ -2394,7 +2394,7 @@ namespace system.form
 		/// One row of ranking results. Only rank, id, number, visitor count, player name and shop
 		/// name are filled in by Run.
 		/// </summary>
-		private class UserRecord
+		internal class UserRecord
 		{
 			public int rank_;
 			public int friendId_;

@@ -1,4 +1,4 @@
-// Replacement for the framework's kairo.common.cfg.Config: build settings (full, non-debug build; links are only recorded by Canvas.OpenBrowser).
+// Replacement for the framework's kairo.common.cfg.Config: build settings (the trial, non-debug build; links are only recorded by Canvas.OpenBrowser).
 namespace kairo.common.cfg
 {
 	public class Config {
@@ -8,7 +8,8 @@ namespace kairo.common.cfg
 		// Game id on the score server (the share link's gid).
 		public static int PID = 91;
 		public static bool PRINT = false;
-		public static bool TRIAL_VERSION = false;
+		// This is the trial build: the trial check stays in force (Netﾗﾝｷﾝｸﾞ shows its notice).
+		public static bool TRIAL_VERSION = true;
 		public static string URL_SITE = "http://gamesite.example/android/";
 	}
 }
