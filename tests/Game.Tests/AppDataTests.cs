@@ -7,36 +7,29 @@ public class AppDataTests
 	[Fact]
 	public void MoneyMedalsTicketsSurviveSaveAndLoad()
 	{
-		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appdata_" + System.Guid.NewGuid().ToString("N"));
-		string old = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
-		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir);
-		try {
-			AppData a = new AppData();
-			Assert.False(a.LoadGame());
-			a.AddMoney(12000);
-			a.SubMoney(2000);
-			a.AddMedal(30);
-			a.AddPlatinumMedal(5);
-			Assert.True(a.SubPlatinumMedal(2));
-			a.AddRecyclePoint(300);
-			a.save_.strs[0] = "ｽｲｰﾂ堂";
-			a.save_.ints[42] = 7;
-			a.SaveGame(true);
+		using Play p = new Play(false);
+		AppData a = new AppData();
+		Assert.False(a.LoadGame());
+		a.AddMoney(12000);
+		a.SubMoney(2000);
+		a.AddMedal(30);
+		a.AddPlatinumMedal(5);
+		Assert.True(a.SubPlatinumMedal(2));
+		a.AddRecyclePoint(300);
+		a.save_.strs[0] = "ｽｲｰﾂ堂";
+		a.save_.ints[42] = 7;
+		a.SaveGame(true);
 
-			AppData b = new AppData();
-			Assert.True(b.LoadSystem());
-			Assert.True(b.LoadGame());
-			Assert.Equal(10000L, b.GetNowMoney());
-			Assert.Equal(30, b.GetMedal());
-			Assert.Equal(3, b.GetPlatinumMedal());
-			Assert.Equal(300, b.GetRecyclePoint());
-			Assert.Equal("ｽｲｰﾂ堂", b.save_.strs[0]);
-			Assert.Equal(7, b.save_.ints[42]);
-			Assert.NotEqual(-1, b.GetLastBootTime());
-		} finally {
-			System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", old);
-			if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
-		}
+		AppData b = new AppData();
+		Assert.True(b.LoadSystem());
+		Assert.True(b.LoadGame());
+		Assert.Equal(10000L, b.GetNowMoney());
+		Assert.Equal(30, b.GetMedal());
+		Assert.Equal(3, b.GetPlatinumMedal());
+		Assert.Equal(300, b.GetRecyclePoint());
+		Assert.Equal("ｽｲｰﾂ堂", b.save_.strs[0]);
+		Assert.Equal(7, b.save_.ints[42]);
+		Assert.NotEqual(-1, b.GetLastBootTime());
 	}
 
 	[Fact]

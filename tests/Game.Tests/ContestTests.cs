@@ -10,45 +10,33 @@ public class ContestTests
 	[Fact]
 	public void EnteredContestIsJudgedAndAWinPaysAndBringsACustomer()
 	{
-		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "contest_" + System.Guid.NewGuid().ToString("N"));
-		string old = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
-		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir);
-		try {
-			main.GameMain game = new main.GameMain();
-			game.Start();
-			FormManager fm = FormManager.GetInstance();
-			main.AppData apdat = main.AppData.GetInstance();
-			Assert.True(GameForm.GetAvailableConcoursAmount() > 0 && GameForm.flag_list[17]);
-			for (int i = 0; i < 40 && fm.GetForm(0) != apdat.frmGame_; i++) { game.keys_ = i % 2 == 0 ? 1 << 20 : 0; game.Update(); }
-			for (int i = 0; i < 60 && (i < 5 || fm.GetFormsNum() > 1); i++) game.Update();
-			Assert.Equal(1, fm.GetFormsNum());
-			GameForm.nowConcourId_ = 0;
-			GameForm.nowConcourLv_ = GameForm.availConcours_[0] = 3;
-			GameForm.GetSelectRecipe(0).CopySweets(GameForm.concour_sweets);
-			GameForm.flag_list[51] = true;
-			int prize = new data.Concours(0, 3).WinReward()[1], reward = apdat.GetThisYearConcourReward();
-			GameForm.winConcourForce_ = true;
-			apdat.save_.ints[4] = 14 * GameForm.HOUR - GameForm.MINUTE;
-			for (int i = 0; i < 20 && fm.GetFormsNum() == 1; i++) game.Update();
-			Assert.Equal(44, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
-			string greeted = null;
-			for (int i = 0; i < 3000 && (fm.GetFormsNum() > 1 || greeted == null); i++) {
-				SubForm top = fm.GetTopForm() as SubForm;
-				if (top != null && top.type_ == 44) SubForm.concourTurbo_ = true;
-				if (top != null && top.type_ == SubForm.TYPE_NEW_CUSTOMER) greeted = top.textAry_[0];
-				game.keys_ = i % 2 == 0 ? 1 << 20 : 0;
-				game.Update();
-			}
-			Assert.Equal(1, fm.GetFormsNum());
-			Assert.Equal(reward + prize, apdat.GetThisYearConcourReward());
-			Assert.Equal(4, GameForm.availConcours_[0]);
-			Assert.False(GameForm.flag_list[51]);
-			Assert.Contains(data.Character.GetName(43), greeted);
-			Assert.Contains(43, GameForm.GetAvailableCustomerList());
-		} finally {
-			GameForm.winConcourForce_ = false;
-			System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", old);
-			if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
+		using Play p = new Play();
+		FormManager fm = p.fm_;
+		main.AppData apdat = p.apdat_;
+		Assert.True(GameForm.GetAvailableConcoursAmount() > 0 && GameForm.flag_list[17]);
+		p.ToShop();
+		Assert.Equal(1, fm.GetFormsNum());
+		GameForm.nowConcourId_ = 0;
+		GameForm.nowConcourLv_ = GameForm.availConcours_[0] = 3;
+		GameForm.GetSelectRecipe(0).CopySweets(GameForm.concour_sweets);
+		GameForm.flag_list[51] = true;
+		int prize = new data.Concours(0, 3).WinReward()[1], reward = apdat.GetThisYearConcourReward();
+		GameForm.winConcourForce_ = true;
+		apdat.save_.ints[4] = 14 * GameForm.HOUR - GameForm.MINUTE;
+		for (int i = 0; i < 20 && fm.GetFormsNum() == 1; i++) p.Frame();
+		Assert.Equal(44, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
+		string greeted = null;
+		for (int i = 0; i < 3000 && (fm.GetFormsNum() > 1 || greeted == null); i++) {
+			SubForm top = fm.GetTopForm() as SubForm;
+			if (top != null && top.type_ == 44) SubForm.concourTurbo_ = true;
+			if (top != null && top.type_ == SubForm.TYPE_NEW_CUSTOMER) greeted = top.textAry_[0];
+			p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
 		}
+		Assert.Equal(1, fm.GetFormsNum());
+		Assert.Equal(reward + prize, apdat.GetThisYearConcourReward());
+		Assert.Equal(4, GameForm.availConcours_[0]);
+		Assert.False(GameForm.flag_list[51]);
+		Assert.Contains(data.Character.GetName(43), greeted);
+		Assert.Contains(43, GameForm.GetAvailableCustomerList());
 	}
 }

@@ -5,61 +5,43 @@ using Xunit;
 [Collection("RecordStore")]
 public class MoveSaleTests
 {
-	static void Frame(main.GameMain game, int keys = 0)
-	{
-		game.keys_ = keys;
-		game.Update();
-	}
-
 	// A travelling sale started as the plan screen starts it runs until its end time; then the shop
 	// shows its result, and closing that brings the takings home and keeps the trip as the newest past log.
 	[Fact]
 	public void PlannedSaleRunsToItsEndAndBringsItsTakingsBack()
 	{
-		string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "move_" + System.Guid.NewGuid().ToString("N"));
-		string old = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
-		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir);
-		int oldShift = GameForm.timeChangeValue_;
-		try {
-			main.GameMain game = new main.GameMain();
-			game.Start();
-			FormManager fm = FormManager.GetInstance();
-			main.AppData apdat = main.AppData.GetInstance();
-			for (int i = 0; i < 40 && fm.GetForm(0) != apdat.frmGame_; i++) Frame(game, i % 2 == 0 ? 1 << 20 : 0);
-			for (int i = 0; i < 60 && fm.GetFormsNum() > 1; i++) Frame(game);
-			Assert.Equal(1, fm.GetFormsNum());
-			// three sweets, a place and 30 minutes, started as SubForm type 20 starts it
-			data.Sweets[] goods = { GameForm.moveSaleSweets_1, GameForm.moveSaleSweets_2, GameForm.moveSaleSweets_3 };
-			for (int i = 0; i < 3; i++) { ((data.Sweets)GameForm.allRecipe_.ElementAt(0)).CopySweets(goods[i]); goods[i].sellPrice_ = 100 + i; }
-			SubForm.thisPlaceId_ = 0;
-			SubForm.thisPlanTime_ = 30;
-			SubForm.planNow_[0] = 0;
-			GameForm.SetMoveSalesEndTime(apdat.GetAppliTime() + SubForm.GetAllPlanTimeHour() * 60 + SubForm.GetAllPlanTimeMinute());
-			GameForm.InitAllMovaSalesParam();
-			GameForm.CulcMoveSaleAll();
-			GameForm.CulcMoveSaleAllCustomerId();
-			((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).sellTime_ = SubForm.thisPlanTime_;
-			int n = GameForm.allMoveSellOccurenece_.Size();
-			Assert.True(n >= 3);
-			Assert.True(GameForm.GetReleasedEvent() < n);
-			long sold = GameForm.GetMoveSellOkashi1Amount() * 100L + GameForm.GetMoveSellOkashi2Amount() * 101L + GameForm.GetMoveSellOkashi3Amount() * 102L;
-			Assert.True(sold > 0);
-			// before its end the shop runs on; 31 minutes later it shows the result
-			for (int i = 0; i < 5; i++) Frame(game);
-			Assert.Equal(1, fm.GetFormsNum());
-			GameForm.timeChangeValue_ += 31 * 60 * 1000;
-			Assert.Equal(n, GameForm.GetReleasedEvent());
-			long money = apdat.GetNowMoney();
-			Frame(game);
-			Assert.Equal(SubForm.TYPE_MOVE_SALES_RESULT, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
-			for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++) Frame(game, i % 2 == 0 ? 1 << 20 : 0);
-			Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
-			Assert.Equal(n, GameForm.movePastLog1_.Size());
-			Assert.Equal(money + sold, apdat.GetNowMoney());
-		} finally {
-			GameForm.timeChangeValue_ = oldShift;
-			System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", old);
-			if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
-		}
+		using Play p = new Play();
+		FormManager fm = p.fm_;
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		Assert.Equal(1, fm.GetFormsNum());
+		// three sweets, a place and 30 minutes, started as SubForm type 20 starts it
+		data.Sweets[] goods = { GameForm.moveSaleSweets_1, GameForm.moveSaleSweets_2, GameForm.moveSaleSweets_3 };
+		for (int i = 0; i < 3; i++) { ((data.Sweets)GameForm.allRecipe_.ElementAt(0)).CopySweets(goods[i]); goods[i].sellPrice_ = 100 + i; }
+		SubForm.thisPlaceId_ = 0;
+		SubForm.thisPlanTime_ = 30;
+		SubForm.planNow_[0] = 0;
+		GameForm.SetMoveSalesEndTime(apdat.GetAppliTime() + SubForm.GetAllPlanTimeHour() * 60 + SubForm.GetAllPlanTimeMinute());
+		GameForm.InitAllMovaSalesParam();
+		GameForm.CulcMoveSaleAll();
+		GameForm.CulcMoveSaleAllCustomerId();
+		((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).sellTime_ = SubForm.thisPlanTime_;
+		int n = GameForm.allMoveSellOccurenece_.Size();
+		Assert.True(n >= 3);
+		Assert.True(GameForm.GetReleasedEvent() < n);
+		long sold = GameForm.GetMoveSellOkashi1Amount() * 100L + GameForm.GetMoveSellOkashi2Amount() * 101L + GameForm.GetMoveSellOkashi3Amount() * 102L;
+		Assert.True(sold > 0);
+		// before its end the shop runs on; 31 minutes later it shows the result
+		for (int i = 0; i < 5; i++) p.Frame();
+		Assert.Equal(1, fm.GetFormsNum());
+		GameForm.timeChangeValue_ += 31 * 60 * 1000;
+		Assert.Equal(n, GameForm.GetReleasedEvent());
+		long money = apdat.GetNowMoney();
+		p.Frame();
+		Assert.Equal(SubForm.TYPE_MOVE_SALES_RESULT, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
+		for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
+		Assert.Equal(n, GameForm.movePastLog1_.Size());
+		Assert.Equal(money + sold, apdat.GetNowMoney());
 	}
 }
