@@ -206,6 +206,7 @@ namespace form
 				v[2] = 0;
 				v[1]++;
 			}
+			for (int i = 0; i < shelf_.Size(); i++) ((data.Shelf)shelf_.ElementAt(i)).CulcTrendBoost();	// the shelves' trend of the new month
 			SetAutoSave();
 			if (v[2] == 11)
 			{

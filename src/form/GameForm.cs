@@ -257,20 +257,20 @@ namespace form
 		}
 		static int Renumber(int id, int erased) { return id == erased ? -1 : (id > erased ? id - 1 : id); }
 		public static void SetMyShopOsusumeSweets(Sweets s) { s.CopySweets(myselfSweets); }
+		// fills s with month no's trend sweet (Sweets.SetTrendBoostYear scores against it); the current trend when none is kept
 		public static void SetTrendOkashi(int no, Sweets s) {
-			if (no < 0 || no >= trendOkashi_.Length) return;
-			if (trendOkashi_[no] == null) trendOkashi_[no] = new Sweets();
-			s.CopySweets(trendOkashi_[no]);
-			s.CopySweets(trendSweets_);
+			Sweets t = no >= 0 && no < trendOkashi_.Length && trendOkashi_[no] != null ? trendOkashi_[no] : trendSweets_;
+			t.CopySweets(s);
 		}
-		/// <summary>True when the shelves hold at most max shelves selling okashiKind.</summary>
+		/// <summary>True when the open shelves selling okashiKind are fewer than max - 1: removing a shelf (already
+		/// closed) asks with 2, none left; changing a shelf's sweet (still open) asks with 3, only that one.</summary>
 		public static bool LastKindStock(int okashiKind, int max) {
 			int n = 0;
 			for (int i = 0; i < shelf_.Size(); i++) {
 				Shelf s = (Shelf)shelf_.ElementAt(i);
 				if (s.available_ && s.goods_.okashiKind_ == okashiKind) n++;
 			}
-			return n <= 1 && max > 0;
+			return n < max - 1;
 		}
 		/// <summary>Takes the goods of every shelf selling okashiKind off sale.</summary>
 		public static void EraseAllTargetStock(int okashiKind) {
@@ -412,12 +412,15 @@ namespace form
 		}
 		/// <summary>Number of items the shop still has in stock.</summary>
 		public static int CheckSellKind() { int n = 0; for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) n++; return n; }
-		/// <summary>Buys with money; the caller lowers the stock.</summary>
+		/// <summary>Buys with money; the caller lowers the stock. A ticket item only checks the tickets:
+		/// the caller's dialog takes them and gives the item. The drink and the reform are not kept as items.</summary>
 		public static bool PurchaseItem(int id) {
+			int ticket = ItemData.TicketItem(id);
+			if (ticket != -1) return Ap().GetPlatinumMedal() >= AppData.TicketRate(ticket);
 			int price = new ItemData(id).price_;
 			if (Ap().GetNowMoney() < price) return false;
 			Ap().SubMoney(price);
-			AddHaveItem(id);
+			if (id != ItemData.SPECIAL_KUMAX_REFORM) AddHaveItem(id);
 			return true;
 		}
 		// travelling-sale equipment
@@ -508,11 +511,12 @@ namespace form
 			foreach (int c in clerkManage_) if (c > 0) s[n++] = c;
 			clerkManage_ = s;
 		}
-		public static int[] GetEducateParam(int id) {
-			Human h = SeekClerkFromId(id);
-			return h == null ? new int[3] : new int[] { h.charge_, h.speed_, h.makingSpeed_ };
-		}
-		public static int GetEducateDifficault(int id) { Human h = SeekClerkFromId(id); return h == null ? 1 : 1 + (h.charge_ + h.speed_ + h.makingSpeed_) / 300; }
+		// education course id (0..8, SubForm.GetEducateName): growth pips 0..3 of making speed, speed, charge
+		static readonly int[][] EDUCATE_UP = { new[] { 0, 0, 1 }, new[] { 1, 0, 0 }, new[] { 0, 1, 0 }, new[] { 1, 1, 1 }, new[] { 2, 1, 2 },
+			new[] { 2, 0, 1 }, new[] { 3, 1, 0 }, new[] { 1, 2, 3 }, new[] { 3, 3, 3 } };
+		public static int[] GetEducateParam(int id) { return id >= 0 && id < EDUCATE_UP.Length ? (int[])EDUCATE_UP[id].Clone() : new int[3]; }
+		// a great success comes one time in this many (AppData.Random(n) == 1); dearer courses are harder
+		public static int GetEducateDifficault(int id) { return 5 + System.Math.Max(0, id) / 2; }
 		// A customer to come: marked new (お客様's New! mark); the shop greets it (type 56) and then lets it come.
 		public static void SetNewCustomer(int id) { if (id >= 0 && id < HUMAN_AMOUNT && !customerAvail_[id]) newKyaku_[id] = true; }
 		// the next customer marked new and not yet greeted (-1: none); it comes from now on
@@ -581,8 +585,8 @@ namespace form
 		}
 		public static string GetProductionName(int id) { return "産地" + (id + 1); }
 		public static string GetProductionCaption(int id) { return GetProductionName(id) + "の素材で創作します"; }
-		/// <summary>Exp needed in each of volume/taste/flavor for the next level.</summary>
-		public static int GetProductionNeedExp(int id) { return (productionLv_[id] + 1) * (100 + id * 20); }
+		/// <summary>Exp needed in each of volume/taste/flavor for the next level; int.MaxValue at the top level (SubForm skips the bars).</summary>
+		public static int GetProductionNeedExp(int id) { return productionLv_[id] >= 9 ? int.MaxValue : (productionLv_[id] + 1) * (100 + id * 20); }
 		public static int GetProductionQuality(int id) { return 10 + id * 5 + productionLv_[id] * 3; }
 		public static int GetProductionContract(int id) { return 1000 * (id + 1) + productionLv_[id] * 200; }
 		/// <summary>Level up when all three exps reach the need; returns whether the next region opens.</summary>
@@ -655,9 +659,8 @@ namespace form
 			return (exp - SALE_LV_EXP[lv]) * 100 / (SALE_LV_EXP[lv + 1] - SALE_LV_EXP[lv]);
 		}
 		/// <summary>What level lv of the travelling sales rewards: an item every 3rd, medals every 5th, an event otherwise.</summary>
-		public class Reward { public int kind_, rewardEvent_, rewardItem_, rewardMedal_; }
-		public static Reward SeekRewardAt(int lv) {
-			var r = new Reward();
+		public static TreasureReward SeekRewardAt(int lv) {
+			var r = new TreasureReward();
 			if (lv % 5 == 0) { r.kind_ = 2; r.rewardMedal_ = lv * 10; }
 			else if (lv % 3 == 0) { r.kind_ = 1; r.rewardItem_ = lv % MOVE_ITEM_AMOUNT; }
 			else { r.kind_ = 0; r.rewardEvent_ = lv; }
@@ -715,9 +718,10 @@ namespace form
 		public static void InitMoveSalesTime() { moveSalesEndTime_ = 0; nowMoveStartFrame_ = 0; }
 		public static void InitAllMovaSalesParam() { moveSalesFailed_ = false; moveSalesSuccessed_ = false; moveSalesStamina_ = 0; InitTresureGetBuf(); }
 		public static void InitTresureGetBuf() { System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT); }
-		public static void InitTresureEvent() { showTresureEventNow_ = false; tresureEventRare_ = new int[3]; }
-		/// <summary>A treasure medal: one medal per rare level of the first treasure.</summary>
-		public static void DoTresureMedal() { int r = tresureEventRare_[0]; if (r >= 1 && r <= 3) Ap().AddMedal(r); }
+		public static void InitTresureEvent() { showTresureEventNow_ = false; tresureEventRare_ = new int[3]; tresureMedalDone_ = false; }
+		/// <summary>A treasure medal: one medal per rare level of the first treasure, once (the result screen calls this every frame).</summary>
+		static bool tresureMedalDone_;
+		public static void DoTresureMedal() { int r = tresureEventRare_[0]; if (r >= 1 && r <= 3 && !tresureMedalDone_) { tresureMedalDone_ = true; Ap().AddMedal(r); } }
 		public static void SwapStockItemToEventItem() {
 			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) { haveEquipItemAll_[i] += haveStockItemAll_[i]; haveStockItemAll_[i] = 0; }
 		}

@@ -546,7 +546,7 @@ namespace form
 		public static bool gotoWairoShop;
 		public bool gyousyouGetEvent_;
 		public bool gyousyouGetPointToMedal_;
-		public static int[] haveItemAmount;
+		public static int[] haveItemAmount = new int[95];	// by item id (SortShowItem)
 		public string header_;
 		public int infoSelectNow_;
 		public static void InitSmokeConcAll() { for (int i = 0; i < SMOKE_MAX; i++) smokeFrame_[i] = -1; }
@@ -674,7 +674,20 @@ namespace form
 		}
 		public static form.SubForm MakeSetDishWindow(string p0) { SubForm f = new SubForm(22); f.textLay_.SetText(p0); return f; }
 		public form.SubForm MakeOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(23, p0, p1, selected_); }
-		public form.SubForm MakeProductionGetExpWindow() { return new SubForm(TYPE_PRODUCTION_GET_EXP); }
+		// The region's power-up (type 95): the exp this form worked out, drained over about 30 frames,
+		// for region avails[save 38]; quality and level before it, for the gain and the skill popup.
+		public form.SubForm MakeProductionGetExpWindow()
+		{
+			SubForm f = new SubForm(TYPE_PRODUCTION_GET_EXP);
+			int id = GameForm.GetAvailProductAmountList()[apdat_.save_.ints[38]];
+			f.nowProExpId_ = id;
+			f.beforeQuality_ = f.nowQuality_ = GameForm.GetProductionQuality(id);
+			f.beforeProductionLv_ = GameForm.productionLv_[id] + 1;
+			f.productUpExpRest_App = productUpExpRest_App; f.productUpExpRest_App_PerFrame = System.Math.Max(1, productUpExpRest_App / 30);
+			f.productUpExpRest_Tas = productUpExpRest_Tas; f.productUpExpRest_Tas_PerFrame = System.Math.Max(1, productUpExpRest_Tas / 30);
+			f.productUpExpRest_Fla = productUpExpRest_Fla; f.productUpExpRest_Fla_PerFrame = System.Math.Max(1, productUpExpRest_Fla / 30);
+			return f;
+		}
 		public form.SubForm MakeRecipeLaboOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(100, p0, p1, selected_); }
 		// 新しいお客 (type 56): the customer drawn in the window and its greeting, a page a decide
 		public static SubForm MakeNewCustomerForm(data.Character c)
@@ -704,8 +717,8 @@ namespace form
 		public int moveMedalSelectIn;
 		public static int moveSellSweetsSelect_;
 		public int mowamowaOn_;
-		public static int[] needMakePoint;
-		public static int[] needPoint;
+		public static int[] needMakePoint = new int[3];	// per course, set by SetNMP
+		public static int[] needPoint = new int[3];	// per course, set by SetNP
 		public bool networkInfo_;
 		public static int newAllLogCount_;
 		public int newWindowFrame_;

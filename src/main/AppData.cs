@@ -318,13 +318,15 @@ namespace main
 		public void SubRecyclePoint(int v) { recyclePoint_ = ClampMin(recyclePoint_ - v, 0); }
 
 		public int GetDendouPoint() { return dendouPoint_; }
-		public void AddDendouPoint(int v) { dendouPoint_ += v; }
+		// GameForm.myselfDendouPoint is the copy MatchForm uploads
+		public void AddDendouPoint(int v) { dendouPoint_ += v; GameForm.myselfDendouPoint = dendouPoint_; }
 		public int GetParamLimit() { return paramLimit_; }
 		public void AddParamLimit(int v) { paramLimit_ += v; }
 		public void AddExpVolume(int v) { expVolume_ += v; }
 		public void AddExpTaste(int v) { expTaste_ += v; }
 		public void AddExpFlavor(int v) { expFlavor_ += v; }
-		public void AddEvolveGetTicket(int v) { evolveGetTicket_ += v; AddPlatinumMedal(v); }
+		// counts the tickets a first evolution earns; premium tickets come only through a purchase, so none are added here
+		public void AddEvolveGetTicket(int v) { evolveGetTicket_ += v; }
 		public void AddGyousyouAmount() { gyousyouAmount_++; }
 		public int GetGyousyouAmount() { return gyousyouAmount_; }
 		public int GetAllCookAmount() { return allCookAmount_; }
@@ -356,8 +358,8 @@ namespace main
 		public void SetMyselfHead(int v) { myselfHead_ = v; }
 		public void SetMyselfUpper(int v) { myselfUpper_ = v; }
 		public void SetMyselfLower(int v) { myselfLower_ = v; }
-		// clerks that can be employed: 3, one more per 10 shop-rank steps (save_.ints[12]), at most 8
-		public int GetClerkMax() { return Clamp(3 + save_.ints[12] / 10, 3, 8); }
+		// clerks that can be employed: 3, one more per 雇用人数ｱｯﾌﾟ item bought (save_.ints[12] counts visitors)
+		public int GetClerkMax() { return Clamp(3 + GameForm.GetKindItem(data.ItemData.ITEM_CLERK_EXTEND), 3, GameForm.CLERK_SLOT); }
 		public bool CheckMakingAvail() { return GetNowTime() >= waitMakingEnd_; }
 		// rival clerks can be hired after the tenth contest win (save_.ints[42] counts wins)
 		public bool CheckRivalEmployable() { return save_.ints[42] >= 10; }
@@ -397,10 +399,22 @@ namespace main
 		public int GetThisYearUseDishCost() { return Year(AC_USE_DISH); }
 		// the game calendar: save_.ints[1] the year (from 0), ints[2] the month (0..11), ints[4] the time of day (GameForm.MINUTE steps a minute)
 		public long GetYearCount() { return save_.ints[1] + 1; }
-		// closes the game month: its accounts go to the year; month 12 also closes the year
+		// closes the game month: its accounts go to the year (month 12 also closes the year), a reserved
+		// production region (save_.ints[38]) starts, the coming month's fixed costs (shelves' upkeep, employed
+		// clerks' wages, the region's contract) are booked and paid, shelves' month sales restart, recipes age
 		public void EndMonth(int month) {
 			for (int i = 0; i < AC_NUM; i++) { year_[i] += month_[i]; month_[i] = 0; }
 			if (month % 12 == 0) Array.Clear(year_, 0, AC_NUM);
+			if (reserveProduction_ != -1) { save_.ints[38] = reserveProduction_; reserveProduction_ = -1; }
+			for (int i = 0; i < GameForm.shelf_.Size(); i++) {
+				data.Shelf s = (data.Shelf) GameForm.shelf_.ElementAt(i);
+				s.salesMonth_ = s.salesMonthAmount_ = 0;
+				if (s.available_) month_[AC_SHELF] += s.upkeepCost_;
+			}
+			foreach (int c in GameForm.clerkManage_) { game.Human h = c < 0 ? null : GameForm.SeekClerkFromId(c); if (h != null) month_[AC_RUNNING] += (int) h.salary_; }
+			month_[AC_PRODUCTION] = GameForm.GetProductionContract(save_.ints[38]);
+			SubMoney(month_[AC_SHELF] + month_[AC_RUNNING] + month_[AC_PRODUCTION]);
+			for (int i = 0; i < GameForm.allRecipe_.Size(); i++) { data.Sweets r = (data.Sweets) GameForm.allRecipe_.ElementAt(i); if (r.month_ela < 100) r.month_ela++; }
 		}
 
 		// ---------------- clock ----------------
