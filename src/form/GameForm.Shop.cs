@@ -158,6 +158,10 @@ namespace form
 					s.AddSalesMonthAmount(1);
 					apdat_.AddMoney(price);
 					apdat_.AddThisMonth(AppData.AC_SALES, price);
+					// the customer is the more satisfied (0..1000) for a sweet of the kind it likes
+					int up = h.likeSweets_ != null && h.likeSweets_.okashiKind_ == s.goods_.okashiKind_ ? 30 : 10;
+					h.satisfaction_ = System.Math.Min(1000, h.satisfaction_ + up);
+					if (up > 10) h.nowLookOkashiUpSatisfaction += up;
 				}
 				h.InitGoHome();
 			}

@@ -869,13 +869,13 @@ namespace form
 			}
 		}
 		static void WH(OutputStream os, Human h) {
-			foreach (int x in new int[] { h.id_, h.charge_, h.speed_, h.makingSpeed_, h.role_, h.money_lv_, h.contract_, h.requestLvC_, h.satisfaction_, h.comeAmountCount_, h.comeAmountLimit_ }) StreamUtil.WriteInt(os, x);
+			foreach (int x in new int[] { h.id_, h.charge_, h.speed_, h.makingSpeed_, h.role_, h.money_lv_, h.contract_, h.requestLvC_, h.satisfaction_, h.nowLookOkashiUpSatisfaction, h.comeAmountCount_, h.comeAmountLimit_ }) StreamUtil.WriteInt(os, x);
 			StreamUtil.WriteLong(os, h.lvUpCost_); StreamUtil.WriteLong(os, h.salary_);
 			foreach (bool b in new bool[] { h.exist_, h.firstComeInShop_, h.requestDoneA_, h.requestDoneB_, h.requestDoneC_, h.requestDoneD_ }) StreamUtil.WriteBoolean(os, b);
 		}
 		static void RH(InputStream s, Human h) {
 			h.id_ = StreamUtil.ReadInt(s); h.charge_ = StreamUtil.ReadInt(s); h.speed_ = StreamUtil.ReadInt(s); h.makingSpeed_ = StreamUtil.ReadInt(s); h.role_ = StreamUtil.ReadInt(s);
-			h.money_lv_ = StreamUtil.ReadInt(s); h.contract_ = StreamUtil.ReadInt(s); h.requestLvC_ = StreamUtil.ReadInt(s); h.satisfaction_ = StreamUtil.ReadInt(s);
+			h.money_lv_ = StreamUtil.ReadInt(s); h.contract_ = StreamUtil.ReadInt(s); h.requestLvC_ = StreamUtil.ReadInt(s); h.satisfaction_ = StreamUtil.ReadInt(s); h.nowLookOkashiUpSatisfaction = StreamUtil.ReadInt(s);
 			h.comeAmountCount_ = StreamUtil.ReadInt(s); h.comeAmountLimit_ = StreamUtil.ReadInt(s);
 			h.lvUpCost_ = StreamUtil.ReadLong(s); h.salary_ = StreamUtil.ReadLong(s);
 			h.exist_ = StreamUtil.ReadBoolean(s); h.firstComeInShop_ = StreamUtil.ReadBoolean(s);

@@ -325,8 +325,8 @@ namespace main
 		public void AddExpVolume(int v) { expVolume_ += v; }
 		public void AddExpTaste(int v) { expTaste_ += v; }
 		public void AddExpFlavor(int v) { expFlavor_ += v; }
-		// counts the tickets a first evolution earns; premium tickets come only through a purchase, so none are added here
-		public void AddEvolveGetTicket(int v) { evolveGetTicket_ += v; }
+		// a first evolution grants premium tickets (Sweets.7); the count is kept
+		public void AddEvolveGetTicket(int v) { evolveGetTicket_ += v; AddPlatinumMedal(v); }
 		public void AddGyousyouAmount() { gyousyouAmount_++; }
 		public int GetGyousyouAmount() { return gyousyouAmount_; }
 		public int GetAllCookAmount() { return allCookAmount_; }
