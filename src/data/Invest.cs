@@ -14,14 +14,20 @@ namespace data
 			cost_ = 10000L * ( p0 + 1 ) * ( p0 + 1 ) ;
 		}
 		private int id_ ;
-		private long cost_ ;
-		// 費用を払って、この計画の客層(お客さん2人)を呼べるようにする
+		public long cost_ ;
+		// 費用を払って計画を始める: 月末に結果が出る(GameForm.Shop の UpdateClock)
 		public void Act() {
 			AppData a = AppData.GetInstance() ;
 			a.SubMoney( cost_ ) ;
 			a.AddThisMonth( AppData.AC_INVEST , ( int )cost_ ) ;
-			GameForm.SetNewCustomer( 20 + id_ * 3 ) ;
-			GameForm.SetNewCustomer( 21 + id_ * 3 ) ;
+			GameForm.investDoing_ = id_ ;
+		}
+		// 計画の結果: この計画の客層(お客さん2人)が来るようになり、次の計画が選べる
+		public static void Finish(int id) {
+			GameForm.SetNewCustomer( 20 + id * 3 ) ;
+			GameForm.SetNewCustomer( 21 + id * 3 ) ;
+			GameForm.SetInvestAvailable_( id + 1 ) ;
+			GameForm.investDoing_ = -1 ;
 		}
 		// 資金が足りて、ほかの計画を実行中でない
 		public bool CheckActCondition() {

@@ -204,6 +204,7 @@ namespace form
 			if (apdat_.sys_.ints[6] == 0 && frame_ % FRAMES_PER_MINUTE != 0) return true;
 			if ((v[4] += MINUTE) < CLOSE_MINUTE) return true;
 			apdat_.EndMonth(v[2] + 1);
+			if (investDoing_ >= 0) data.Invest.Finish(investDoing_);	// the running plan's customers come
 			v[4] = OPEN_MINUTE;
 			if (++v[2] > 11)
 			{

@@ -106,7 +106,7 @@ namespace form
 		public static int nowInvestAmount_;
 		public static int[] nowInvestIdOrder_ = new int[INVEST_AMOUNT];
 		static bool[] investAvail_ = new bool[INVEST_AMOUNT];
-		static int investDoing_ = -1;
+		public static int investDoing_ = -1;	// the plan running (data.Invest.Act) until the month closes; -1 none
 		public static bool nowReformMode_;
 		public static bool[] newFlagInteriorGenkan_ = new bool[20], newFlagInteriorHashira_ = new bool[20], newFlagInteriorHisashi_ = new bool[20], newFlagInteriorInnerShop_ = new bool[20];
 		public static bool[] newFlagInteriorKadan_ = new bool[20], newFlagInteriorShutter_ = new bool[20], newFlagInteriorTable_ = new bool[20], newFlagInteriorYane_ = new bool[20];
@@ -166,16 +166,18 @@ namespace form
 			first.okashiKind_ = Sweets.GetShelfMaterialDrawID(first.GetMainMaterialID());
 			first.CulcPrice();	// a shelf sells at the recipe's price: the materials above the base
 			AddNewRecipe(first, true);
+			GetSelectRecipe(0).sellingNow_ = true;	// it starts on shelf 0 (type 37/17 refuse recipes on sale)
 			shelf_.RemoveAllElements();
 			for (int i = 0; i < SHELF_AMOUNT; i++) {
 				Shelf s = new Shelf(i, 16 + (i % 4) * 52, 120 + (i / 4) * 60, 1);
 				s.available_ = i == 0;
-				if (i == 0) { first.CopySweets(s.goods_); s.goods_.recipeId_ = 0; }
+				if (i == 0) { first.CopySweets(s.goods_); s.goods_.recipeId_ = 0; } else s.goods_.recipeId_ = 100;	// 100: no recipe (SubForm.12/14)
 				shelf_.AddElement(s);
 				shelfReserve_[i] = 0;
 			}
 			for (int i = 0; i < availShelfKind_.Length; i++) availShelfKind_[i] = i == 1;
 			humans_.RemoveAllElements(); charas_.RemoveAllElements(); clerk_.RemoveAllElements();
+			System.Array.Clear(newKyaku_, 0, HUMAN_AMOUNT);	// no customer of an earlier game waits to be greeted
 			for (int i = 0; i < HUMAN_AMOUNT; i++) {
 				Character c = new Character(i);
 				charas_.AddElement(c);
@@ -188,7 +190,7 @@ namespace form
 			FillCharas();
 			for (int i = 1; i <= CLERK_AMOUNT; i++) {
 				Human h = new Human();
-				h.id_ = i;
+				h.SetCharacter(new Character(i));	// name, looks, stats and pay of clerk i
 				h.flagClerk_ = true;
 				clerk_.AddElement(h);
 			}
@@ -196,18 +198,23 @@ namespace form
 			clerkManage_ = NewFilled(CLERK_SLOT, -1);
 			SetClerkAvailable(1);
 			EmployeeClerk(0, 1);
-			SetClerkAvailable(2);	// one candidate to hire: the clerk screens scan availableClerkList_ for a non-negative entry
+			SetClerkAvailable(2);	// the clerk screen is left only with a kitchen and a hall clerk (CheckClerkRoleOK)
+			EmployeeClerk(1, 2); SeekClerkFromId(2).role_ = 2;
+			SetClerkAvailable(3);	// one candidate to hire: the clerk screens scan availableClerkList_ for a non-negative entry
 			haveItem_.RemoveAllElements(); showHaveItem.RemoveAllElements(); haveEquipItemTemp_.RemoveAllElements();
 			System.Array.Clear(shop_item_stock, 0, ITEM_AMOUNT);
 			System.Array.Clear(haveEquipItemAll_, 0, MOVE_ITEM_AMOUNT);
 			System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT);
 			for (int i = ItemData.ITEM_STOCK_TOREI; i <= ItemData.ITEM_KANBAN; i++) shop_item_stock[i] = 1;
+			Ap().save_.ints[77] = 1;	// the shop has stock: 行動 offers ｼｮｯﾌﾟ (SubForm.4.cs type 30)
 			flag_list = new bool[200]; delay_time_list = new int[20];
 			makePointLimit_ = 5; makePointNow_ = 5; healFrame_ = 0;
 			productionLv_ = new int[PRODUCTION_AMOUNT];
 			productionNeedExpVolume_ = new int[PRODUCTION_AMOUNT]; productionNeedExpTaste_ = new int[PRODUCTION_AMOUNT]; productionNeedExpFlavor_ = new int[PRODUCTION_AMOUNT];
 			productionAvail_ = new bool[PRODUCTION_AMOUNT]; newProduction_ = new bool[PRODUCTION_AMOUNT];
 			productionAvail_[0] = true;
+			investAvail_ = new bool[INVEST_AMOUNT]; newInvest_ = new bool[INVEST_AMOUNT]; nowInvestAmount_ = 0; investDoing_ = -1;
+			SetInvestAvailable_(0);	// the first plan (経営計画) is offered from the start
 			availConcours_ = new int[CONCOUR_AMOUNT]; newFlagConcour_ = new bool[CONCOUR_AMOUNT];
 			AddAvailConcour(0);
 			availDendouAll_.RemoveAllElements();
@@ -248,8 +255,8 @@ namespace form
 			for (int i = 0; i < allRecipe_.Size(); i++) GetSelectRecipe(i).recipeId_ = i;
 			for (int i = 0; i < shelf_.Size(); i++) {
 				Sweets g = ((Shelf)shelf_.ElementAt(i)).goods_;
-				if (g.recipeId_ == no) g.recipeId_ = -1;
-				else if (g.recipeId_ > no) g.recipeId_--;
+				if (g.recipeId_ == no) g.recipeId_ = 100;
+				else if (g.recipeId_ > no && g.recipeId_ != 100) g.recipeId_--;
 			}
 			moveOkashi1_recipeId = Renumber(moveOkashi1_recipeId, no);
 			moveOkashi2_recipeId = Renumber(moveOkashi2_recipeId, no);
@@ -957,7 +964,7 @@ namespace form
 			n = StreamUtil.ReadInt(s);
 			for (int i = 0; i < n; i++) { Shelf sh = new Shelf(i, 0, 0, 0); sh.goods_ = new Sweets(); sh.Deserialize(s); shelf_.AddElement(sh); }
 			RI(s, shelfReserve_); RB(s, availShelfKind_); selectShelf_ = StreamUtil.ReadInt(s);
-			n = StreamUtil.ReadInt(s); clerk_.RemoveAllElements(); for (int i = 0; i < n; i++) { Human h = new Human(); h.flagClerk_ = true; RH(s, h); clerk_.AddElement(h); }
+			n = StreamUtil.ReadInt(s); clerk_.RemoveAllElements(); for (int i = 0; i < n; i++) { Human h = new Human(); h.SetCharacter(new Character(i + 1)); h.flagClerk_ = true; RH(s, h); clerk_.AddElement(h); }
 			n = StreamUtil.ReadInt(s); humans_.RemoveAllElements(); charas_.RemoveAllElements();
 			for (int i = 0; i < n; i++) { Character c = new Character(i); charas_.AddElement(c); Human h = new Human(); h.SetCharacter(c); RH(s, h); humans_.AddElement(h); }
 			FillCharas();

@@ -158,7 +158,7 @@ namespace form
 		{
 			int t = type_;
 			if (t == 13) DrawConcours(g);
-			else if (t == 14) { DrawClerkWindow(g); if (clerkDetailNow_) DrawClerkDataWindow(g); if (charaLevelFlag_) DrawClerkLevelWindow(g); if (charaLevelResultFlag_) DrawClerkLevelResultWindow(g); }
+			else if (t == 14) { if (charaLevelResultFlag_) DrawClerkLevelResultWindow(g); else if (charaLevelFlag_) DrawClerkLevelWindow(g); else if (selectClerkFlag_) DrawClerkSelectWindow(g); else if (charaStatusDrawFlag_) DrawClerkDataWindow(g); else DrawClerkWindow(g); }
 			else if (t == 19) DrawMailOrderResult(g);
 			else if (t == 20) DrawMoveOrderSelect(g, true);
 			else if (t == 28) DrawHaveItem(g);
@@ -233,12 +233,35 @@ namespace form
 			else if (t == 5 || t == 12 || t == 15 || t == 18 || t == 21 || t == 46 || t == 90 || t == 91)
 			{
 				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
-				DrawListWindow(g, title, textAry_ ?? new string[0]);
-				if (textLay_ != null) textLay_.Draw(g, 36, 200);
+				if (t == 21) select_ = charaRoleChangeSelect_;	// 0 kitchen, 1 hall; the text is a placeholder
+				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : textAry_ ?? new string[0]);
+				if (t == 15) { g.SetColor(7, 7, 7); g.DrawString(shopExplain_ ?? string.Empty, 30, 190, 0); }
+				else if (textLay_ != null && t != 21) textLay_.Draw(g, 36, 200);
 			}
 			else _draw6(g);
 		}
 
+		// type 46: the offered plans from the scroll row on, with their cost
+		string[] InvestRows()
+		{
+			string[] rows = new string[System.Math.Max(0, GameForm.nowInvestAmount_ - scrollPageNow_)];
+			for (int i = 0; i < rows.Length; i++) { data.Invest v = new data.Invest(GameForm.nowInvestIdOrder_[i + scrollPageNow_]); rows[i] = v.name_ + " " + main.AppData.CommaSeparate(v.cost_) + MyFormBase.apdat_.GetCurrncy(); }
+			return rows;
+		}
+		// type 15: the items on sale from the scroll row on (name and price, tickets for ticket items); the selected one's explanation below
+		string shopExplain_;
+		string[] ShopRows()
+		{
+			int[] ids = GameForm.GetAvailShopAmountList();
+			string[] rows = new string[System.Math.Max(0, ids.Length - scrollPageNow_)];
+			for (int i = 0; i < rows.Length; i++)
+			{
+				data.ItemData d = new data.ItemData(ids[i + scrollPageNow_]); int tk = data.ItemData.TicketItem(d.id_);
+				rows[i] = d.name_ + " " + (tk != -1 ? main.AppData.TicketRate(tk) + "枚" : main.AppData.CommaSeparate(d.price_) + MyFormBase.apdat_.GetCurrncy());
+				if (i == select_) shopExplain_ = d.explain_;
+			}
+			return rows;
+		}
 		// A titled window with one row per entry; the selected row is highlighted and each row is a touch.
 		void DrawListWindow(kairo.unity.ui.Graphics g, string title, string[] rows)
 		{
@@ -612,6 +635,7 @@ namespace form
 			f.textLay_.SetText(p0);
 			itemAmountSelect_ = false;
 			useItemEffectFrame_ = 0;
+			equipSelect_ = 0; SortShowMoveItem();	// the held items the window lists and feeds (haveEquipItemTemp_)
 			return f;
 		}
 		// Item use on material p1 of mateList (-1: the one the detail window shows).
