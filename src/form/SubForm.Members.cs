@@ -171,7 +171,8 @@ namespace form
 			else if (t == 49) DrawShopInfoWindow(g);
 			else if (t == 52) DrawEducateWindow(g);
 			else if (t == 53) DrawEducateResultWindow(g);
-			else if (t == 57 || t == 94) DrawClerkSelectWindow(g);
+			else if (t == 57) DrawClerkDataWindow(g);	// 仕上げる店員選択 (its type 0x39 title)
+			else if (t == 94) DrawClerkWindow(g);	// clerk list paged 2, as type 14
 			else if (t == TYPE_SHOP_RANKING) DrawShopRankingWindow(g);
 			else if (t == 62) DrawShopRankingInvitationWindow(g);
 			else if (t == 63) DrawSelectEquipWindow(g);
