@@ -95,7 +95,6 @@ namespace surface
 			a.owner_ = drawing_;
 			a.layer_ = layer_;
 			areas_.Add(a);
-			if (areas_.Count > 2048) areas_.RemoveRange(0, 1024);
 		}
 
 		// the size of a sprite frame (GetSprite: [4] width, [5] height), 20x20 when unknown
