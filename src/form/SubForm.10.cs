@@ -677,7 +677,7 @@ namespace form
                         }
                     }
                 }
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(1048576) && data.MoveItem.GetCompositionEstimateListAmount() > 0)
                 {
                     int[] availableItem = data.MoveItem.GetCompositionEstimateList();
                     var temp = MakeItemCompositionInfoForm(availableItem[equipSelect_]);

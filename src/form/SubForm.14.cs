@@ -2659,7 +2659,7 @@ namespace form
 					}
 				}
 
-				if (canvas_.CheckKeyPulse ((int)KEY.DECIDE))
+				if (canvas_.CheckKeyPulse ((int)KEY.DECIDE) && GameForm.haveEquipItemTemp_.Size() > 0)
 				{
 					if(!itemAmountSelect_)
 					{

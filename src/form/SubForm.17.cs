@@ -448,9 +448,8 @@ namespace form
 			g.SetColor(0, 0, 0);
 			int id = human.id_;
 			Character character = (Character)((java.util.Vector<object>)GameForm.charas_).ElementAt(id);
-			// This skips negative entries. It needs a non-negative entry at or after the current
-			// index.
-			while (GameForm.availableClerkList_[this.availableClerkSelect_] < 0)
+			// This skips negative entries (hired clerks) up to the end of the list.
+			while (this.availableClerkSelect_ < GameForm.availableClerkList_.Length && GameForm.availableClerkList_[this.availableClerkSelect_] < 0)
 			{
 				this.availableClerkSelect_++;
 			}

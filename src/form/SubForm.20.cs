@@ -437,10 +437,9 @@ namespace form {
 			g.ClearClip();
 
 			availableClerkSelect_ = 0;
-			// Skips negative entries to find the first valid clerk. The loop has no upper bound of
-			// its own, so at least one non-negative entry must follow.
+			// Skips negative entries (hired clerks) to find the first valid clerk, up to the end of the list.
 			if (availableClerkSelect_ < GameForm.availableClerkList_.Length) {
-				while (GameForm.availableClerkList_[availableClerkSelect_] < 0) {
+				while (availableClerkSelect_ < GameForm.availableClerkList_.Length && GameForm.availableClerkList_[availableClerkSelect_] < 0) {
 					availableClerkSelect_++;
 				}
 			}

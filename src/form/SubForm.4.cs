@@ -26,6 +26,7 @@ namespace form
             subForm.x_ = 0;
             subForm.y_ = 0;
             subForm.select_ = 0;
+            clerkSelectNow_ = 0;
             subForm.textAry_ = StringUtil.Split("ああああ", "\t");
             subForm.textIdx_ = 0;
             subForm.textLay_ = new kairo.unity.ui.TextLayout();

@@ -491,17 +491,16 @@ namespace form
 			}
 			else if (type_ == 5)
 			{
-				// Sound settings: up and down cycle through 4 rows, though only rows 0 to 2 have
-				// values; on row 3, values[select_] would read past the 3-entry array. Each value
-				// wraps within its count, either 2 or 6.
+				// Sound settings: up and down cycle through the 3 rows. Each value wraps within its
+				// count, either 2 or 6.
 				frame_ = (frame_ + 1) % 20;
 				if (canvas_.CheckKeyRepeat(131072))
 				{
-					select_ = (select_ - 1 + 4) % 4;
+					select_ = (select_ - 1 + 3) % 3;
 				}
 				if (canvas_.CheckKeyRepeat(524288))
 				{
-					select_ = (select_ + 1) % 4;
+					select_ = (select_ + 1) % 3;
 				}
 				int[] values = new int[3]
 				{

@@ -580,7 +580,7 @@ namespace form
 					{
 						return menus_[mid];
 					}
-				}else{
+				}else if (select_ != -1){
 					frame_ = 3;
 					formMan_.DrawAllForms();
 					return menus_[select_];
