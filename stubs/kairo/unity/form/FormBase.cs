@@ -1,6 +1,6 @@
 // Replacement for the framework's kairo.unity.form.FormBase: a screen on the form stack. FormManager
 // calls Init when it is pushed, Update and Draw every frame, Suspend/Resume when a form is pushed
-// over it or taken off it, Finish when it is removed.
+// over it or taken off it, Finish when it is removed; Pop removes it after the frame's update.
 using kairo.unity.surface;
 using kairo.unity.ui;
 
@@ -10,6 +10,7 @@ namespace kairo.unity.form
 	{
 		private int id_;
 		internal bool alive_;
+		internal bool popped_;
 
 		public FormBase(int id) { id_ = id; }
 
@@ -26,7 +27,8 @@ namespace kairo.unity.form
 		public virtual void SetTouchValue(int type, int value) { }
 		public virtual bool OnTouchEvent(TouchEvent e) { return false; }
 
-		// takes this form off the form stack
-		public void Pop() { FormManager.GetInstance().Remove(this); }
+		// takes this form off the form stack once the running frame's update is over, so that a loop
+		// over the stack by index still finds every form in its place
+		public void Pop() { popped_ = true; }
 	}
 }

@@ -25,6 +25,7 @@ namespace kairo.unity.ui
 			if (top != null) top.Suspend();
 			forms_.Add(form);
 			form.alive_ = true;
+			form.popped_ = false;
 			form.Init();
 		}
 		// takes the top form off and resumes the one below
@@ -67,11 +68,21 @@ namespace kairo.unity.ui
 		// no screen capture here
 		public bool IsCapturing() { return false; }
 
-		// runs the top form's frame; false when no form is left
+		// runs the top form's frame, then takes off the forms popped meanwhile (FormBase.Pop) and
+		// resumes the new top; false when no form is left
 		public bool Update() {
 			FormBase top = GetTopForm();
 			if (top == null) return false;
 			top.Update();
+			top = GetTopForm();
+			for (int i = forms_.Count - 1; i >= 0; i--) {
+				FormBase f = forms_[i];
+				if (!f.popped_) continue;
+				forms_.RemoveAt(i);
+				f.alive_ = false;
+				f.Finish();
+			}
+			if (GetTopForm() != top && GetTopForm() != null) GetTopForm().Resume();
 			return true;
 		}
 		// draws the screen afresh: every form bottom to top into the held Graphics
