@@ -222,6 +222,7 @@ namespace form
 			movePastLog1_.RemoveAllElements(); movePastLog2_.RemoveAllElements(); movePastLog3_.RemoveAllElements(); movePastLog4_.RemoveAllElements();
 			moveOkashi1_recipeId = moveOkashi2_recipeId = moveOkashi3_recipeId = -1;
 			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
+			myself_upper = myself_lower = -1;	// no avatar yet (the avatar event opens the maker)
 			first.CopySweets(concour_sweets);
 			SubForm.InitConcourSweets();	// no entry yet: recipeId_ -1 (as after judging), else recipe 0 reads as entered
 			first.CopySweets(myselfSweets);

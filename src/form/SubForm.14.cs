@@ -551,6 +551,7 @@ namespace form
 							apdat_.SetMyselfLower(GameForm.myself_lower);
 							GameForm.SetMyShopOsusumeSweets(GameForm.allRecipe_.ElementAt(0) as Sweets);
 							apdat_.SaveGame(true);
+							Push(MakeTalkForm(TalkString.TALK_LIST[127]));	// the avatar event's last talk
 							Push(MakeTalkForm(HUMAN_ID_MYSELF, "ステキなお姿ありがとうございます。フレンドのお店にはこの姿で参上いたします。"));
 							return Pop();
 						}

@@ -345,7 +345,7 @@ namespace form
 						}
 						else if (titleMenuId == 49)
 						{
-							base.Push(new MatchForm(0));
+							base.Push(MakeSelectOsusumeMenuForm());
 						}
 					}
 					// Every menu choice that falls through to here closes the whole menu stack,
@@ -795,6 +795,12 @@ namespace form
 					if (select_ == 0)
 					{
 						base.Push(new MatchForm(0));
+					}
+					// With no avatar set yet, the avatar event (its talk, then the maker) comes first.
+					if (select_ == 1 && GameForm.myself_head == -1)
+					{
+						base.Push(MakeCharaMakeMenuForm());
+						return base.Push(MakeTalkForm(data.TalkString.TALK_LIST[126]));
 					}
 					if (select_ == 1)
 					{

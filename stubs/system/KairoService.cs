@@ -10,7 +10,8 @@ namespace system
 	/// <summary>
 	/// The game's client for the score server. The server here is a local stand-in: uploaded
 	/// game-data rows are kept in memory and in the save folder (RecordStore store 9, record 3),
-	/// and queries are answered from them. Login always succeeds; no outside host is called.
+	/// and queries are answered from them; an upload also keeps its account's name (t_user.name,
+	/// the environment variable SWEETS_NAME) in the row. Login always succeeds; no outside host is called.
 	/// </summary>
 	public class KairoService {
 		private static KairoService instance_;
@@ -60,6 +61,11 @@ namespace system
 				}
 				foreach (KeyValuePair<string, object> kv in record.values_) {
 					row[kv.Key] = kv.Key.StartsWith("v") && kv.Value is string s ? Eval(row, s) : kv.Value;
+				}
+				// the uploader's account name (the platform's profile, here SWEETS_NAME) goes with its own row
+				string name = System.Environment.GetEnvironmentVariable("SWEETS_NAME");
+				if (fid == GetFriendId() && record.values_.Count > 0 && !string.IsNullOrEmpty(name)) {
+					row["t_user.name"] = name;
 				}
 				if (record.values_.Count > 0) {
 					SaveRows();

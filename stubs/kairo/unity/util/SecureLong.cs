@@ -8,5 +8,6 @@ namespace kairo.unity.util
 		public long Get() { return value_; }
 		public static explicit operator SecureLong(long v) { return new SecureLong(v); }
 		public static implicit operator long(SecureLong s) { return s.value_; }
+		public override string ToString() { return value_.ToString(); }
 	}
 }
