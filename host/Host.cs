@@ -5,7 +5,7 @@
 //   touch X Y     a touch at X,Y (one frame, then one more)
 //   frames N      N frames with no input
 //   text STRING   the text the next name-entry panel (panel.MainPanel) gets
-//   screen        the texts the last frame drew, with positions
+//   screen        the texts the last frame drew, with positions (screen all: sprites and shapes too)
 //   forms         the form stack, bottom first: class names and SubForm type_
 //   debug on|off  Config.DEBUG (the shop's pound key opens DebugForm only in a debug build)
 //   # ...         a comment
@@ -55,7 +55,7 @@ static class Host
 				game_.touchX_ = int.Parse(xy[0]); game_.touchY_ = int.Parse(xy[1]); Frames(2); break;
 			case "frames": Frames(int.Parse(arg)); break;
 			case "text": panel.MainPanel.Enter(arg); break;
-			case "screen": Console.Write(kairo.unity.ui.FormManager.GetInstance().GetGraphics().FormatTexts()); break;
+			case "screen": Console.Write(kairo.unity.ui.FormManager.GetInstance().GetGraphics().FormatTexts(arg == "all")); break;
 			case "forms": PrintForms(); break;
 			case "debug": kairo.common.cfg.Config.DEBUG = arg == "on"; break;
 			default: Console.WriteLine("unknown command (line " + no + "): " + line); break;

@@ -32,6 +32,7 @@ namespace data
 		public const int DENDOU_ID_ITEMRANK_2 = 5;
 		public const int DENDOU_ID_TILL_GET_1 = 6;
 		public const int DENDOU_ID_TILL_MEDAL_SPECIAL = 7;
+		public const int DENDOU_ID_SURVIVAL = 8;
 
 		public string name_;
 		public int id_;

@@ -371,14 +371,12 @@ namespace form
 			for (int i = 0; i < availSauce_.Size(); i++) ((Material)availSauce_.ElementAt(i)).used_ = false;
 			for (int i = 0; i < availDeco_.Size(); i++) ((Material)availDeco_.ElementAt(i)).used_ = false;
 		}
-		/// <summary>Hall-of-fame survival: the next material to drop onto the lists.</summary>
+		/// <summary>Hall-of-fame survival: picks the next material (a topping or a sauce) that MakingForm drops onto its list when its countdown ends.</summary>
 		public static void GetDendouSurvivalAddMaterialId() {
 			var ids = new System.Collections.Generic.List<int>();
-			for (int i = 0; i < MATERIAL_AMOUNT; i++) if (Usable(i) && Material.GetOkashiDendouAvailable(i) && !IsDish(i)) ids.Add(i);
+			for (int i = 0; i < MATERIAL_AMOUNT; i++) if (Usable(i) && Material.GetOkashiDendouAvailable(i) && (Mat(i).genre_ == 1 || Mat(i).genre_ == 2)) ids.Add(i);
 			if (ids.Count == 0) return;
-			int id = ids[AppData.Random(ids.Count)];
-			Material m = CopyOf(id);
-			if (m.genre_ == 1) availDeco_.AddElement(m); else if (m.genre_ == 2) availSauce_.AddElement(m); else availMain_.AddElement(m);
+			Mat(ids[AppData.Random(ids.Count)]).CopyMaterial(MakingForm.nextMaterial);
 		}
 		static Vector conveyor_ = new Vector();
 		/// <summary>The oven puts a baked piece on the conveyor (kept as {x, y, kind, rare}).</summary>
@@ -640,6 +638,10 @@ namespace form
 		public static void RefreshDendou(long now) {
 			for (int i = availDendouAll_.Size() - 1; i >= 0; i--) if (((Dendou)availDendouAll_.ElementAt(i)).EraseMySelf(now)) availDendouAll_.RemoveElementAt(i);
 			while (availDendouAll_.Size() < 3) { int n = 3 + AppData.Random(3); availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_NORMAL, now + 86400, n, 1 + AppData.Random(5), n)); }
+			// and the survival challenge (MakingForm mode 2) as an entry of its own: one judge, one make point
+			bool survival = false;
+			for (int i = 0; i < availDendouAll_.Size(); i++) survival |= ((Dendou)availDendouAll_.ElementAt(i)).id_ == Dendou.DENDOU_ID_SURVIVAL;
+			if (!survival) availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_SURVIVAL, now + 86400, 1, 1 + AppData.Random(5), 1));
 		}
 		public static void SetMakingSuspend(bool b) { makingSuspend_ = b; }
 		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }

@@ -2958,10 +2958,11 @@ namespace form
 					{
 						if (result == 0)
 						{
-							MakingForm.ChangeMakingMode (1);
+							bool survival = dendou.id_ == Dendou.DENDOU_ID_SURVIVAL;
+							MakingForm.ChangeMakingMode (survival ? 2 : 1);
 							GameForm.SubMakePoint(dendou.GetNeedMakeP());
 							MakingForm.SetDendouRestJudge(dendou.GetJudgeAmount ());
-							MakingForm.SetSurvivalMode (false);
+							MakingForm.SetSurvivalMode (survival);
 							MakingForm.SetDendouDiff (dendou.diff_);
 							MakingForm.SetDendouType (dendou.id_);
 							MakingForm.SetDendouFeature (dendou.feature_);
@@ -2971,6 +2972,11 @@ namespace form
 							MakingForm.GetInstance().InitBurstMedal();
 							MakingForm.GetInstance().InitBurstBox();
 							MakingForm.InitDendou();
+							if (survival)
+							{
+								MakingForm.DendouSurvivalInit();
+								MakingForm.InitSurvivalScore();
+							}
 
 							if(dendou.CheckOnlyOnce())
 							{
