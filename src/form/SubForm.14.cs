@@ -551,6 +551,7 @@ namespace form
 							apdat_.SetMyselfLower(GameForm.myself_lower);
 							GameForm.SetMyShopOsusumeSweets(GameForm.allRecipe_.ElementAt(0) as Sweets);
 							apdat_.SaveGame(true);
+							Push(MakeTalkForm(TalkString.TALK_LIST[127]));	// the avatar event's last talk
 							Push(MakeTalkForm(HUMAN_ID_MYSELF, "ステキなお姿ありがとうございます。フレンドのお店にはこの姿で参上いたします。"));
 							return Pop();
 						}
@@ -2957,10 +2958,11 @@ namespace form
 					{
 						if (result == 0)
 						{
-							MakingForm.ChangeMakingMode (1);
+							bool survival = dendou.id_ == Dendou.DENDOU_ID_SURVIVAL;
+							MakingForm.ChangeMakingMode (survival ? 2 : 1);
 							GameForm.SubMakePoint(dendou.GetNeedMakeP());
 							MakingForm.SetDendouRestJudge(dendou.GetJudgeAmount ());
-							MakingForm.SetSurvivalMode (false);
+							MakingForm.SetSurvivalMode (survival);
 							MakingForm.SetDendouDiff (dendou.diff_);
 							MakingForm.SetDendouType (dendou.id_);
 							MakingForm.SetDendouFeature (dendou.feature_);
@@ -2970,6 +2972,11 @@ namespace form
 							MakingForm.GetInstance().InitBurstMedal();
 							MakingForm.GetInstance().InitBurstBox();
 							MakingForm.InitDendou();
+							if (survival)
+							{
+								MakingForm.DendouSurvivalInit();
+								MakingForm.InitSurvivalScore();
+							}
 
 							if(dendou.CheckOnlyOnce())
 							{
