@@ -39,13 +39,17 @@ namespace data
 		public int frame_;
 		public int id_;
 		public int size_;
-		// 上に昇って消える(60フレームで終了、その後は数値加算なし)
+		// 上に昇って消える(60フレームで終了): 素材の数値アップはその時に作っているお菓子へ加算(大きさ1～3: 1、10、20)
 		public void Update() {
 			frame_++ ;
 			if ( frame_ <= 60 ) {
 				y_ += vy_ ;
 				if ( vy_ < 0 && frame_ % 8 == 0 ) vy_++ ;
-			} else {
+			} else if ( addThisParam_ == ( int )ADD_THIS_PARAM.POWER ) {
+				int v = size_ == 3 ? 20 : size_ == 2 ? 10 : 1 ;
+				if ( id_ == 0 ) Sweets.GetInstance().PlusAppearanceMag( v ) ;
+				if ( id_ == 1 ) Sweets.GetInstance().PlusTasteMag( v ) ;
+				if ( id_ == 10 ) Sweets.GetInstance().PlusFlavorMag( v ) ;
 				addThisParam_ = ( int )ADD_THIS_PARAM.NONE ;
 			}
 		}

@@ -239,6 +239,9 @@ namespace data
 			bool landed = emitEffect_ ;
 			FallWithoutEffect() ;
 			if ( !landed && emitEffect_ ) form.MakingForm.okashiSetWait_ = false ;
+			// 着地したら組み合わせ計算(culcComboAll_: MakingFormが素材を追加した)、コンボの吹き出しの判定(GetNowComboKind)にも残す
+			if ( !landed && emitEffect_ && Sweets.culcComboAll_ ) Sweets.GetInstance().CheckDecolateComp( false , false , this ) ;
+			if ( !landed && emitEffect_ ) checkedComp_ = false ;
 			AdjustOffset() ;
 			CulcDrawPos() ;
 			if ( flash_ > 0 ) flash_-- ;

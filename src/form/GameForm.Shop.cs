@@ -88,6 +88,9 @@ namespace form
 			{
 				return Push(menu_);
 			}
+			// the hall-of-fame medals won (MakingForm.AddGetMedalToHaveMedalSuccess, a prize's 100) are paid here
+			apdat_.AddMedal(getDendouMedal_);
+			getDendouMedal_ = 0;
 			UpdateShop();
 			return UpdateClock() && PushPending();
 		}
@@ -162,6 +165,7 @@ namespace form
 					int up = h.likeSweets_ != null && h.likeSweets_.okashiKind_ == s.goods_.okashiKind_ ? 30 : 10;
 					h.satisfaction_ = System.Math.Min(1000, h.satisfaction_ + up);
 					if (up > 10) h.nowLookOkashiUpSatisfaction += up;
+					apdat_.AddMedal(up / 10);	// the satisfied customer's medals (満足ﾒﾀﾞﾙ): 1, 3 for the kind it likes
 				}
 				h.InitGoHome();
 			}

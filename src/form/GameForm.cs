@@ -164,6 +164,16 @@ namespace form
 			first.name_ = "さくら餅";
 			first.AddMaterial(3); first.AddMaterial(4); first.AddMaterial(5);
 			first.okashiKind_ = Sweets.GetShelfMaterialDrawID(first.GetMainMaterialID());
+			for (int i = 0; i < first.haveMaterial_.Size(); i++) {	// its stats: what its materials add when they land (Sweets.Update)
+				Material m = (Material)first.haveMaterial_.ElementAt(i);
+				first.appearance_ += m.appearance_;
+				first.taste_ += m.taste_;
+				first.flavor_ += m.flavor_;
+				m.havePara_ = false;
+			}
+			first.finalAppearance_ = first.appearance_;
+			first.finalTaste_ = first.taste_;
+			first.finalFlavor_ = first.flavor_;
 			first.CulcPrice();	// a shelf sells at the recipe's price: the materials above the base
 			AddNewRecipe(first, true);
 			GetSelectRecipe(0).sellingNow_ = true;	// it starts on shelf 0 (type 37/17 refuse recipes on sale)

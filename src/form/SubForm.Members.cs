@@ -305,13 +305,11 @@ namespace form
 		public static int caloryOver_6;
 		public static int camp_end_day;
 		public static int camp_end_month;
-		// Judge p2 (1..3) of contest p1 at level p3: a higher level moves the judge to the next look.
+		// Judge p2 (1..3) of contest p1 at level p3, as drawn or set after: each level moves its clothes to the next look.
 		public static void ChangeJudgeGraphic(data.Character p0, int p1, int p2, int p3)
 		{
-			game.Human j = p2 == 1 ? Judge_1 : p2 == 2 ? Judge_2 : Judge_3;
-			if (j == null || p0 == null) return;
-			j.id_ = p0.id_;
-			j.male_ = p0.male_;
+			p0.upper_ = (p0.upper_ + p3) % data.Character.PARTS_AMOUNT;
+			p0.lower_ = (p0.lower_ + p3) % data.Character.PARTS_AMOUNT;
 		}
 		public bool charaLevelFlag_;
 		public bool charaLevelResultFlag_;
@@ -496,7 +494,7 @@ namespace form
 		public void DrawShopAwardInfo(kairo.unity.ui.Graphics g)
 		{
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
-			g.DrawString(LT("<0>位", (float)nowRank), 120, 150, 2);
+			g.DrawString(LT("<0>位", nowRank), 120, 150, 2);
 			g.DrawString(main.AppData.CommaSeparate(award_point), 120, 166, 2);
 		}
 		public void DrawSmokeConc(kairo.unity.ui.Graphics g)
@@ -556,9 +554,10 @@ namespace form
 		public static double gauge5_mag;
 		public static int gauge6_end;
 		public static double gauge6_mag;
-		public static double GAUGE_MAG_BONUS_HIGH;
-		public static double GAUGE_MAG_BONUS_LOW;
-		public static double GAUGE_MAG_BONUS_MIDDLE;
+		// the gauges' multipliers below the top one (2): the weekly production bonus is the high one
+		public static double GAUGE_MAG_BONUS_HIGH = 1.5;
+		public static double GAUGE_MAG_BONUS_LOW = 1.0;
+		public static double GAUGE_MAG_BONUS_MIDDLE = 1.2;
 		// Satisfaction medals for award rank p1 (1 best) in award year p0.
 		public int GetAwardRewardMedal(int p0, int p1) { return p1 < 1 || p1 > 4 ? 0 : (5 - p1) * 10 + p0 * 2; }
 		// Premium tickets only for first place.
@@ -622,7 +621,6 @@ namespace form
 		public double logTouchScrollSlide_;
 		public int logTouchScrollSlideFrame_;
 		public int loop_;
-		public string LT(string p0, float p1) { return kairo.unity.util.StringUtil.Replace(MyFormBase.LT(p0), "<0>", p1.ToString()); }
 		public static int mailOrderFrame_;
 		public bool makeChanged_;
 		public static form.SubForm MakeClearPointForm() { return new SubForm(58); }
