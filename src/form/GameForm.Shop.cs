@@ -92,6 +92,7 @@ namespace form
 			apdat_.AddMedal(getDendouMedal_);
 			getDendouMedal_ = 0;
 			UpdateShop();
+			trendSweets_ = trendOkashi_[apdat_.save_.ints[2] + 1];	// this month's trend (the making list marks its kinds)
 			return UpdateClock() && PushPending();
 		}
 

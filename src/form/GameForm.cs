@@ -48,7 +48,19 @@ namespace form
 		public static Sweets tempSetSweet_ = new Sweets(), concour_sweets = new Sweets(), myselfSweets = new Sweets(), trendSweets_ = new Sweets();
 		public static bool setSweetsNow_, nowAddMaterialToReserv_;
 		static int sortMode_;
-		static Sweets[] trendOkashi_ = new Sweets[4];
+		// the trend of each month 1..12 (Sweets.GetTrendBoost scores a recipe against it): kind 0..5, sweetness, texture, colour 1..7
+		static Sweets[] trendOkashi_ = NewTrends();
+		static Sweets[] NewTrends() {
+			Sweets[] t = new Sweets[13];
+			for (int m = 1; m <= 12; m++) {
+				t[m] = new Sweets();
+				t[m].okashiKind_ = m % 6;
+				t[m].sweet_ = m * 5 % 9;
+				t[m].tex_ = m * 4 % 9;
+				t[m].imageColor_ = m % 7 + 1;
+			}
+			return t;
+		}
 
 		// ---------------- items ----------------
 		public static Vector haveItem_ = new Vector();
@@ -248,6 +260,7 @@ namespace form
 		public static void AddNewRecipe(Sweets s, bool copy) { AddNewRecipe(s, copy, false, null, null); }
 		/// <summary>Puts a recipe in the first free slot of the table; its recipeId_ is its place in allRecipe_.</summary>
 		public static void AddNewRecipe(Sweets s, bool copy, bool friend, string friendName, string friendShopName) {
+			s.SetTrendBoostYear();	// its trend in each month (shelves and the info window read it)
 			Sweets r = s;
 			if (copy) { r = new Sweets(); s.CopySweets(r); }
 			r.recipeId_ = GetHaveRecipeAmount();
