@@ -688,13 +688,37 @@ namespace form
 			if (lv + 1 >= SALE_LV_EXP.Length) return 100;
 			return (exp - SALE_LV_EXP[lv]) * 100 / (SALE_LV_EXP[lv + 1] - SALE_LV_EXP[lv]);
 		}
-		/// <summary>What level lv of the travelling sales rewards: an item every 3rd, medals every 5th, an event otherwise.</summary>
-		public static TreasureReward SeekRewardAt(int lv) {
+		/// <summary>The no-th (from 1) find of this trip, a customer's grade row (36, 39, 40 by rarity): the customer's item of
+		/// that rarity and, as the log shows them, its medals or else its treasure event (kind_ -1: no such find).</summary>
+		public static TreasureReward SeekRewardAt(int no) {
 			var r = new TreasureReward();
-			if (lv % 5 == 0) { r.kind_ = 2; r.rewardMedal_ = lv * 10; }
-			else if (lv % 3 == 0) { r.kind_ = 1; r.rewardItem_ = lv % MOVE_ITEM_AMOUNT; }
-			else { r.kind_ = 0; r.rewardEvent_ = lv; }
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) {
+				MoveSellOccurence o = Occ(i);
+				int g = FindGrade(o);
+				if (g < 0 || --no > 0) continue;
+				r.kind_ = o.kind_;
+				r.rewardItem_ = MoveSalesCustomer.GetHaveItem(o.comeCustomerId_)[g];
+				r.rewardMedal_ = MoveSellOccurence.CheckRewardMedalEvent(o.kind_, o.comeCustomerId_);
+				if (r.rewardMedal_ == 0) r.rewardEvent_ = MoveSellOccurence.CheckRewardTresureEvent(o.kind_, o.comeCustomerId_);
+				return r;
+			}
 			return r;
+		}
+		static int FindGrade(MoveSellOccurence o) { return o.kind_ == 36 ? 0 : o.kind_ == 39 ? 1 : o.kind_ == 40 ? 2 : -1; }
+		// The trip's finds into the stock (the result screens list it), the rarity (1..3) of the first three
+		// (tresureEventRare_: a find opens the treasure result) and the customers' items seen.
+		static void CulcTresure() {
+			InitTresureGetBuf();
+			InitTresureEvent();
+			int n = 0;
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) {
+				int g = FindGrade(Occ(i));
+				if (g < 0) continue;
+				if (n < tresureEventRare_.Length) tresureEventRare_[n] = g + 1;
+				TreasureReward r = SeekRewardAt(++n);
+				if (r.rewardItem_ >= 0) haveStockItemAll_[r.rewardItem_]++;
+				discoverTempItem_[Occ(i).comeCustomerId_][g] = true;
+			}
 		}
 		public static int GetMoveAvailPlaceAmount(int lv) { return System.Math.Min(10, 1 + lv / 2); }
 		public static int GetMoveAvailPlanAmount(int lv) { return System.Math.Min(4, 1 + lv / 4); }
@@ -734,11 +758,13 @@ namespace form
 		public static void GetMoveSalesMoney() {
 			int m = GetMoveSellOkashi1Amount() * moveSaleSweets_1.sellPrice_ + GetMoveSellOkashi2Amount() * moveSaleSweets_2.sellPrice_ + GetMoveSellOkashi3Amount() * moveSaleSweets_3.sellPrice_;
 			if (m > 0) Ap().AddMoney(m);
+			for (int n = 1; SeekRewardAt(n).kind_ >= 0; n++) Ap().AddMedal(SeekRewardAt(n).rewardMedal_);	// the customers' medal finds
 		}
-		/// <summary>Cuts the trip after the released occurrences.</summary>
+		/// <summary>Cuts the trip after the released occurrences (and their finds).</summary>
 		public static void EndMoveSales(int released) {
 			for (int j = allMoveSellOccurenece_.Size() - 1; j >= System.Math.Max(1, released); j--) allMoveSellOccurenece_.RemoveElementAt(j);
 			moveSalesEndTime_ = Ap().GetNowTime();
+			CulcTresure();
 		}
 		public static void EndAllMoveSaleLog() { event_minute_to_second = true; }
 		public static void SeeMoveSaleLog() { showMoveSellInfo_ = true; }
@@ -752,8 +778,10 @@ namespace form
 		/// <summary>A treasure medal: one medal per rare level of the first treasure, once (the result screen calls this every frame).</summary>
 		static bool tresureMedalDone_;
 		public static void DoTresureMedal() { int r = tresureEventRare_[0]; if (r >= 1 && r <= 3 && !tresureMedalDone_) { tresureMedalDone_ = true; Ap().AddMedal(r); } }
+		// The finds become items; the stock stays for the treasure result (type 73, which clears it), opened after 60 frames.
 		public static void SwapStockItemToEventItem() {
-			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) { haveEquipItemAll_[i] += haveStockItemAll_[i]; haveStockItemAll_[i] = 0; }
+			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) haveEquipItemAll_[i] += haveStockItemAll_[i];
+			prepareMakeTresureResult_ = 60;
 		}
 		public static void InitDiscoverTempItem() { discoverTempItem_ = NewBool2(MOVE_CUSTOMER_AMOUNT, 3); }
 		public static void SwapDiscoverTempItemToDiscoverItem() {
@@ -762,9 +790,10 @@ namespace form
 		}
 		public static void DiscoverAllMoveSellCustomer() { for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) { moveSellDiscoverCustomer_[i] = true; for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true; } }
 		/// <summary>Works out the whole trip at its start, from now to moveSalesEndTime_: a call-out, the
-		/// customers of the place buying the three sweets while stamina lasts, then the return (35) or,
+		/// customers of the place buying the three sweets while stamina lasts (a customer who drops a find,
+		/// MoveSalesCustomer.GetNowDropItem, while the cargo has room adds its grade row), then the return (35) or,
 		/// stamina spent, giving up (37). Each occurrence is released at its time; the first holds the
-		/// sale prices and main materials.</summary>
+		/// sale prices, main materials and cargo limit.</summary>
 		public static void CulcMoveSaleAll() {
 			allMoveSellOccurenece_.RemoveAllElements();
 			int place = SubForm.thisPlaceId_, start = Ap().GetAppliTime(), span = System.Math.Max(1, moveSalesEndTime_ - start);
@@ -772,8 +801,9 @@ namespace form
 			Vector ids = new Vector();
 			for (int i = 1; i < flags.Length; i++) if (flags[i] != 0) ids.AddElement(i);
 			int stamina = GetNowDefaultHp() + moveEquipItemStaminaSum_, charm = moveEquipItemCharmSum_, kuti = moveEquipItemKutikomiSum_, money = 0;
-			int steps = System.Math.Max(3, span / 300);
+			int steps = System.Math.Max(3, span / 300), finds = 0;
 			MoveSellOccurence o = NewOcc(30, place, start, stamina, charm, kuti, money);
+			o.haveTresureLimit_ = GetNowMaxCargo();
 			for (int k = 1; k < steps && ids.Size() > 0; k++) {
 				int id = (int)ids.ElementAt(AppData.Random(ids.Size()));
 				int t = start + span * k / steps, no = 1 + AppData.Random(3);
@@ -784,10 +814,16 @@ namespace form
 				charm += MoveSalesCustomer.GetUpCharm(id); kuti += MoveSalesCustomer.GetUpKutikomi(id); money += amount * sw.sellPrice_;
 				MoveSellOccurence c = NewOcc(32, place, t, stamina, charm, kuti, money);
 				c.comeCustomerId_ = id; c.buySweetId_ = no; c.buySweetsAmount_ = amount;
+				int[] drop = finds < o.haveTresureLimit_ ? new MoveSalesCustomer(id).GetNowDropItem(0) : new int[] { -1, -1 };
+				if (drop[1] < 0) continue;
+				MoveSellOccurence f = NewOcc(new int[] { 36, 39, 40 }[drop[0]], place, t, stamina, charm, kuti, money);
+				f.comeCustomerId_ = id;
+				f.nowHaveAmount_ = ++finds;
 			}
 			if (Occ(allMoveSellOccurenece_.Size() - 1).kind_ != 37) NewOcc(35, place, start + span, stamina, charm, kuti, money);
 			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_; o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_; o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
 			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1); o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2); o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
+			CulcTresure();
 		}
 		static MoveSellOccurence NewOcc(int kind, int place, int t, int st, int ch, int ku, int mo) {
 			MoveSellOccurence o = new MoveSellOccurence(kind, kind, place, false);
