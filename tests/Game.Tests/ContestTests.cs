@@ -34,6 +34,7 @@ public class ContestTests
 		}
 		Assert.Equal(1, fm.GetFormsNum());
 		Assert.Equal(reward + prize, apdat.GetThisYearConcourReward());
+		Assert.True(SubForm.comPoint_A > 0 && SubForm.comPoint_B > 0 && SubForm.comPoint_C > 0);	// the first recipe's completeness
 		Assert.Equal(4, GameForm.availConcours_[0]);
 		Assert.False(GameForm.flag_list[51]);
 		Assert.Contains(data.Character.GetName(43), greeted);

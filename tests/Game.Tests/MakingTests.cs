@@ -31,5 +31,6 @@ public class MakingTests
 		Assert.Equal(recipes + 1, form.GameForm.GetHaveRecipeAmount());
 		data.Sweets made = form.GameForm.GetSelectRecipe(recipes);
 		Assert.True(made.haveMaterial_.Size() >= 2);
+		Assert.True(made.finalTaste_ > made.taste_ && made.taste_ > 0);	// its stats, raised by the finishing clerk
 	}
 }

@@ -37,11 +37,14 @@ public class MoveSaleTests
 		GameForm.timeChangeValue_ += 31 * 60 * 1000;
 		Assert.Equal(n, GameForm.GetReleasedEvent());
 		long money = apdat.GetNowMoney();
+		int[] items = (int[])GameForm.haveEquipItemAll_.Clone();	// the customers' finds, kept as items
+		for (int f = 1; GameForm.SeekRewardAt(f).kind_ >= 0; f++) items[GameForm.SeekRewardAt(f).rewardItem_]++;
 		p.Frame();
 		Assert.Equal(SubForm.TYPE_MOVE_SALES_RESULT, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
 		for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
 		Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
 		Assert.Equal(n, GameForm.movePastLog1_.Size());
 		Assert.Equal(money + sold, apdat.GetNowMoney());
+		Assert.Equal(items, GameForm.haveEquipItemAll_);
 	}
 }
