@@ -51,4 +51,28 @@ public class ValueTests
 		Assert.Equal(made.taste_ + made.tasteBoost_, made.finalTaste_);
 		Assert.Equal(made.flavor_ + made.flavorBoost_, made.finalFlavor_);
 	}
+
+	// A hall-of-fame challenge's landed boxes draw their prizes from the drop tables of its difficulty (difficulty 1:
+	// blond, silver, gold boxes from tables 1, 2, 3), and the medals it won are paid once the shop runs again.
+	[Fact]
+	public void HallOfFamePrizesComeFromTheDropTablesAndItsMedalsArePaid()
+	{
+		using Play p = new Play();
+		p.ToShop();
+		MakingForm.SetDendouDiff(1);
+		MakingForm.SetDendouType(data.Dendou.DENDOU_ID_NORMAL);
+		MakingForm.dendouNowGetBoxBlond_ = 2;
+		MakingForm.dendouNowGetBoxSilver_ = 1;
+		MakingForm.dendouNowGetBoxGold_ = 1;
+		new MakingForm().CulcNowDendouGetAllTresure();
+		Assert.Equal(new[] { 0, 0, 1, 2, -1 }, MakingForm.dendouBoxKind[0..5]);
+		Assert.Contains(MakingForm.dendouBoxItemId[1], data.Dendou.DROP_ITEM_TABLE_1);
+		Assert.Contains(MakingForm.dendouBoxItemId[2], data.Dendou.DROP_ITEM_TABLE_2);
+		Assert.Contains(MakingForm.dendouBoxItemId[3], data.Dendou.DROP_ITEM_TABLE_3);
+		int medal = p.apdat_.GetMedal();
+		GameForm.getDendouMedal_ = 11;
+		p.Frame();
+		Assert.Equal(0, GameForm.getDendouMedal_);
+		Assert.InRange(p.apdat_.GetMedal() - medal, 11, 14);
+	}
 }
