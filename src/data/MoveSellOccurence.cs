@@ -3,7 +3,7 @@ using main ;
 namespace data
 {
 	// 移動販売(行商)で起きた出来事1件: 種類、場所、時刻、その時の体力・魅力・口コミ・所持金
-	// 種類: 26～29 店員がｱｲﾃﾑを使用 30,31 呼び込み 32 お客さん 35 帰還 36,39,40 お客さん(ｸﾞﾚｰﾄﾞ1～3) 37 あきらめ 41～45 寄り道 69～71 個展
+	// 種類: 26～29 店員がｱｲﾃﾑを使用 30,31 呼び込み 32 お客さん 35 帰還 36,39,40 お客さん(ｸﾞﾚｰﾄﾞ1～3) 37 体力切れで帰還 41～45 寄り道 69～71 個展 90 あきらめ
 	public class MoveSellOccurence {
 		private static readonly string[] PLACE_NAME = { "公園" , "ｽｰﾊﾟｰ" , "小学校" , "ｼｮｯﾋﾟﾝｸﾞﾓｰﾙ" , "ｹﾞｰﾑｾﾝﾀｰ" , "ｵﾌｨｽ街" , "大学" , "ｲﾍﾞﾝﾄ会場" , "住宅街" , "豪華客船" , "宇宙ｽﾃｰｼｮﾝ" } ;
 		private static readonly string[] PLACE_CAPTION = {
@@ -72,7 +72,8 @@ namespace data
 		public string GetTextFromTextId(int p0, java.util.Vector p1) {
 			int place = p1 != null && p1.Size() > 0 ? ( ( MoveSellOccurence )p1.ElementAt( 0 ) ).placeID_ : placeID_ ;
 			string cus = comeCustomerId_ > 0 ? MoveSalesCustomer.GetName( comeCustomerId_ ) : "お客" ;
-			if ( p0 == 37 || kind_ == 37 ) return "行商をあきらめて帰宅しました" ;
+			if ( kind_ == 37 ) return "すみません、行商中に体力不足に陥ってしまいました。<br>残念ですが帰還致します!!" ;	// 体力切れ(GameForm.UpdateMoveSales)
+			if ( p0 == 37 ) return "行商をあきらめて帰宅しました" ;
 			if ( p0 == 83 ) return "ﾌﾟﾚﾐｱﾁｹｯﾄで今すぐ帰還しました" ;
 			if ( kind_ == 35 ) return GetPlaceName( place ) + "から帰還しました" ;
 			if ( kind_ >= 26 && kind_ <= 29 ) return "店員がｱｲﾃﾑを使いました" ;

@@ -78,6 +78,15 @@ namespace form
 			if (!serverTimeAsked_)
 			{
 				serverTimeAsked_ = true;
+				// the save says the last run ended while a sweet or a challenge was being made: told after the time fetch
+				if (makingSuspend_ || dendouSuspend_)
+				{
+					string making = "はっ…!!<br>私の電子手帳の記録によると…\t前回は新レシピの創作中にゲームが終了してしまったようです…\t途中で終了してしまうと創作ポイントだけ消費されてしまいますのでご注意下さい。<br>私も陰ながら応援しています。";
+					string dendou = "はっ…!!<br>私の電子手帳の記録によると…\t前回は殿堂ﾁｬﾚﾝｼﾞ挑戦中にゲームが終了してしまったようです…\t途中で終了してしまうと創作ポイントだけ消費されてしまいますのでご注意下さい。<br>私も陰ながら応援しています。";
+					Push(SubForm.MakeTalkForm(makingSuspend_ ? making : dendou));
+					makingSuspend_ = false;
+					dendouSuspend_ = false;
+				}
 				return Push(new SubForm(SubForm.TYPE_GET_SERVER_TIME));
 			}
 			if (Config.DEBUG && canvas_.CheckKeyPulse(1 << 11))
@@ -87,6 +96,11 @@ namespace form
 			if (apdat_.IsPushSoftLabel(MENU_LABEL))
 			{
 				return Push(menu_);
+			}
+			if (autoSave_)
+			{
+				autoSave_ = false;
+				apdat_.SaveGame(true);
 			}
 			UpdateShop();
 			return UpdateClock() && PushPending();
@@ -185,6 +199,7 @@ namespace form
 			c.AddScript((int)game.HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, t.x_ + 20, t.y_ + 40, 0);
 			buyShelf_[id] = shelf;
 			c.comeAmountCount_++;
+			apdat_.save_.ints[12]++;	// 合計来客数 (shop info)
 		}
 
 		// A new real day sets the weekday and the hall-of-fame list. The game clock moves on; at closing
@@ -227,8 +242,9 @@ namespace form
 		{
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
 			{
+				UpdateMoveSales();
 				data.MoveSellOccurence last = (data.MoveSellOccurence)allMoveSellOccurenece_.ElementAt(allMoveSellOccurenece_.Size() - 1);
-				if (last.releaseTime_ <= apdat_.GetAppliTime())
+				if ((last.kind_ == 35 || last.kind_ == 37) && last.releaseTime_ <= apdat_.GetAppliTime())
 				{
 					return Push(SubForm.MakeMoveSalesResultForm());
 				}

@@ -222,6 +222,8 @@ namespace form
 			movePastLog1_.RemoveAllElements(); movePastLog2_.RemoveAllElements(); movePastLog3_.RemoveAllElements(); movePastLog4_.RemoveAllElements();
 			moveOkashi1_recipeId = moveOkashi2_recipeId = moveOkashi3_recipeId = -1;
 			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
+			makingSuspend_ = false;
+			dendouSuspend_ = false;
 			first.CopySweets(concour_sweets);
 			SubForm.InitConcourSweets();	// no entry yet: recipeId_ -1 (as after judging), else recipe 0 reads as entered
 			first.CopySweets(myselfSweets);
@@ -649,7 +651,8 @@ namespace form
 			return a.GetReserveInteriorGenkan() >= 0 || a.GetReserveInteriorHashira() >= 0 || a.GetReserveInteriorHisashi() >= 0 || a.GetReserveInteriorInnerShop() >= 0
 				|| a.GetReserveInteriorKadan() >= 0 || a.GetReserveInteriorShutter() >= 0 || a.GetReserveInteriorTable() >= 0 || a.GetReserveInteriorYane() >= 0;
 		}
-		public static void SetAutoSave() { autoSave_ = true; Ap().SaveGame(true); }
+		// the shop saves on its next frame (GameForm.Shop.cs)
+		public static void SetAutoSave() { autoSave_ = true; }
 		public static void SetFinal() { final_ = true; }
 
 		// ================================================================
@@ -738,31 +741,30 @@ namespace form
 			InitDiscoverTempItem();
 		}
 		public static void DiscoverAllMoveSellCustomer() { for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) { moveSellDiscoverCustomer_[i] = true; for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true; } }
-		/// <summary>Works out the whole trip at its start, from now to moveSalesEndTime_: a call-out, the
-		/// customers of the place buying the three sweets while stamina lasts, then the return (35) or,
-		/// stamina spent, giving up (37). Each occurrence is released at its time; the first holds the
-		/// sale prices and main materials.</summary>
+		/// <summary>Works out the trip at its start, from now to moveSalesEndTime_: a call-out and the
+		/// customers of the place buying the three sweets, each taking stamina from the order's total
+		/// (moveSalesStamina_). Each occurrence is released at its time; the first holds the sale prices
+		/// and main materials. How the trip ends is seen as it runs (UpdateMoveSales).</summary>
 		public static void CulcMoveSaleAll() {
 			allMoveSellOccurenece_.RemoveAllElements();
 			int place = SubForm.thisPlaceId_, start = Ap().GetAppliTime(), span = System.Math.Max(1, moveSalesEndTime_ - start);
 			int[] flags = MoveSalesCustomer.GetPlaceCustomerAll(place);
 			Vector ids = new Vector();
 			for (int i = 1; i < flags.Length; i++) if (flags[i] != 0) ids.AddElement(i);
-			int stamina = GetNowDefaultHp() + moveEquipItemStaminaSum_, charm = moveEquipItemCharmSum_, kuti = moveEquipItemKutikomiSum_, money = 0;
+			moveSalesStamina_ = moveEquipItemStaminaSum_;	// the order's total: base HP and the items' (SubForm.3.cs)
+			int stamina = moveSalesStamina_, charm = moveEquipItemCharmSum_, kuti = moveEquipItemKutikomiSum_, money = 0;
 			int steps = System.Math.Max(3, span / 300);
 			MoveSellOccurence o = NewOcc(30, place, start, stamina, charm, kuti, money);
 			for (int k = 1; k < steps && ids.Size() > 0; k++) {
 				int id = (int)ids.ElementAt(AppData.Random(ids.Size()));
 				int t = start + span * k / steps, no = 1 + AppData.Random(3);
 				stamina -= MoveSalesCustomer.GetBuyDamage(id);
-				if (stamina <= 0) { NewOcc(37, place, t, 0, charm, kuti, money); break; }
 				Sweets sw = no == 1 ? moveSaleSweets_1 : no == 2 ? moveSaleSweets_2 : moveSaleSweets_3;
 				int amount = MoveSalesCustomer.GetBuyMinAmount(id, 0) + AppData.Random(System.Math.Max(1, MoveSalesCustomer.GetBuyLimit(id, 0) / 5));
 				charm += MoveSalesCustomer.GetUpCharm(id); kuti += MoveSalesCustomer.GetUpKutikomi(id); money += amount * sw.sellPrice_;
 				MoveSellOccurence c = NewOcc(32, place, t, stamina, charm, kuti, money);
 				c.comeCustomerId_ = id; c.buySweetId_ = no; c.buySweetsAmount_ = amount;
 			}
-			if (Occ(allMoveSellOccurenece_.Size() - 1).kind_ != 37) NewOcc(35, place, start + span, stamina, charm, kuti, money);
 			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_; o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_; o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
 			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1); o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2); o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
 		}
@@ -771,6 +773,26 @@ namespace form
 			o.releaseTime_ = t; o.nowStamina_ = st; o.nowCharm_ = ch; o.nowKutikomi_ = ku; o.nowMoney_ = mo;
 			allMoveSellOccurenece_.AddElement(o);
 			return o;
+		}
+		/// <summary>The running trip, each shop frame: moveSalesStamina_ is the stamina of its last released
+		/// customer (a ticket heals it and the customers to come, SubForm.33.cs); spent, the trip returns for
+		/// want of it there (37) and what would have come after is dropped; else it returns (35) at
+		/// moveSalesEndTime_. A trip that has ended is left to its result.</summary>
+		public static void UpdateMoveSales() {
+			MoveSellOccurence l = Occ(allMoveSellOccurenece_.Size() - 1);
+			if (l.kind_ == 35 || l.kind_ == 37) return;
+			int n = GetReleasedEvent();
+			for (int i = 1; i < n; i++) {
+				if (Occ(i).kind_ != 32) continue;
+				moveSalesStamina_ = Occ(i).nowStamina_;
+				if (moveSalesStamina_ > 0) continue;
+				MoveSellOccurence f = Occ(i), b = Occ(i - 1);
+				EndMoveSales(i);
+				NewOcc(37, f.placeID_, f.releaseTime_, 0, b.nowCharm_, b.nowKutikomi_, b.nowMoney_);
+				moveSalesFailed_ = true;
+				return;
+			}
+			if (Ap().GetAppliTime() >= moveSalesEndTime_) NewOcc(35, l.placeID_, moveSalesEndTime_, moveSalesStamina_, l.nowCharm_, l.nowKutikomi_, l.nowMoney_);
 		}
 		static int MainOf(Sweets s) { return s.haveMaterial_.Size() > 0 ? s.GetMainMaterialId() : -1; }
 		/// <summary>Marks the customers who come during the trip as discovered.</summary>
@@ -816,28 +838,43 @@ namespace form
 			g.DrawString(YOUBI[((week % 7) + 7) % 7] + "曜日", x, y);
 			if (AppData.WeeklyBonusNow(week)) { g.SetColor(AppData.COLOR_TEXT_RED); g.DrawString("ボーナス", x + 40, y); }
 		}
-		public static void DrawMoveSalesParam(Graphics g, int y) {
+		// laid out at the foot of the 240 screen (y 207); the live log passes -207 to put it in its top bar
+		public static void DrawMoveSalesParam(Graphics g, int offY) {
+			int y = 207 + offY + 12;
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			g.DrawString(LT("体力") + " " + moveEquipItemStaminaSum_, 20, y);
 			g.DrawString(LT("魅力") + " " + moveEquipItemCharmSum_, 90, y);
 			g.DrawString(LT("口コミ") + " " + moveEquipItemKutikomiSum_, 160, y);
 		}
-		public static void DrawBurstMedal(Graphics g, int medal) {
-			if (burstMedalFrame_ / 5 % 2 == 1) return;
+		/// <summary>The treasure medals DoTresureMedal paid, blinking at height y of the result.</summary>
+		public static void DrawBurstMedal(Graphics g, int y) {
+			if (!tresureMedalDone_ || burstMedalFrame_ / 5 % 2 == 1) return;
 			g.SetColor(AppData.COLOR_TEXT_RED);
-			g.DrawString("+" + medal, 120, 100, Graphics.HCENTER);
+			g.DrawString("+" + tresureEventRare_[0], 120, y, Graphics.HCENTER);
 		}
 		public static void DrawTresureEventBottom(Graphics g) {
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			g.DrawString(LT("お宝") + " " + GetRare1Amount() + "/" + GetRare2Amount() + "/" + GetRare3Amount(), 120, 300, Graphics.HCENTER);
 		}
-		/// <summary>A friend's shop: its interior box, the recommended sweet's name and price.</summary>
-		public static void DrawFriendShopInterior(Graphics g, Sweets s, object interior, int x, int y) {
-			g.SetColor(AppData.COLOR_TEXT_GRAY);
-			g.FillRect(x, y, 100, 60);
+		// furniture sheets of the uploaded interior parts, in MatchForm's upload order (genkan, hashira, hisashi,
+		// inner shop, kadan, shutter, table, yane), as the interior pickers draw them (SubForm.33.cs)
+		static readonly int[] FRIEND_INTERIOR_SHEET = { 5, 7, 8, 12, 9, 10, 11, 6 };
+		/// <summary>A friend's shop in MatchForm's 240-high panel, centred in a view h high: the parts of its
+		/// interior, its shelves and tables the finer for its hall points (TalkString.cs:284), the recommended
+		/// sweet on the shelf with its name and price.</summary>
+		public static void DrawFriendShopInterior(Graphics g, Sweets s, object interior, int h, int point) {
+			int ox = g.GetOriginX();
+			int oy = g.GetOriginY();
+			g.SetOrigin(0, (h - 240) / 2 + 27);
+			int[] parts = (int[])interior;
+			int lv = System.Math.Min(8, point / 100);
+			for (int i = 0; i < parts.Length; i++) AppData.resFurniture_.DrawSeb(g, 0, 0, FRIEND_INTERIOR_SHEET[i], i == 6 ? lv : parts[i]);
+			for (int i = 0; i < 3; i++) AppData.resShelf_.DrawSeb(g, 47 + i * 60, 100, 0, lv + 1);	// shelf kind 1 is the first shelf
+			s.Draw(g, 47, 80);
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
-			if (interior != null) g.DrawString("" + interior, x + 2, y + 2);
-			if (s != null) { g.DrawString(s.name_, x + 50, y + 30, Graphics.HCENTER); g.DrawString(s.sellPrice_ + "G", x + 50, y + 44, Graphics.HCENTER); }
+			g.DrawString(s.name_, 120, 150, Graphics.HCENTER);
+			g.DrawString(s.sellPrice_ + Ap().GetCurrncy(), 120, 166, Graphics.HCENTER);
+			g.SetOrigin(ox, oy);
 		}
 
 		// ================================================================
@@ -945,6 +982,8 @@ namespace form
 			WF(os, friend8_head, friend8_name, friend8_shopName, friendDendouPoint_8, friendSweets_8);
 			WF(os, friend9_head, friend9_name, friend9_shopName, friendDendouPoint_9, friendSweets_9);
 			WF(os, friend10_head, friend10_name, friend10_shopName, friendDendouPoint_10, friendSweets_10);
+			// a sweet or a challenge under way: the next start tells of it (GameForm.Shop.cs)
+			WB(os, new bool[] { makingSuspend_, dendouSuspend_ });
 		}
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
@@ -999,6 +1038,9 @@ namespace form
 			RF(s, ref friend8_head, ref friend8_name, ref friend8_shopName, ref friendDendouPoint_8, ref friendSweets_8);
 			RF(s, ref friend9_head, ref friend9_name, ref friend9_shopName, ref friendDendouPoint_9, ref friendSweets_9);
 			RF(s, ref friend10_head, ref friend10_name, ref friend10_shopName, ref friendDendouPoint_10, ref friendSweets_10);
+			bool[] su = RB(s);
+			makingSuspend_ = su[0];
+			dendouSuspend_ = su[1];
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}

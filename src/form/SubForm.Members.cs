@@ -129,8 +129,18 @@ namespace form
 
 		public SubForm(int type) : this() { type_ = type; }
 
-		// A submenu opened at (x, y) beside its parent.
-		public SubForm(int type, int x, int y) : this(type) { x_ = x; y_ = y; }
+		// A submenu opened at (x, y) beside its parent: the main menu (type 3) on top, whose selected row opened it.
+		public SubForm(int type, int x, int y) : this(type)
+		{
+			x_ = x;
+			y_ = y;
+			SubForm p = MyFormBase.formMan_.GetTopForm() as SubForm;
+			if (p != null && p.type_ == 3)
+			{
+				submenuParent_ = p;
+				submenuIndex_ = p.select_;
+			}
+		}
 
 		/// <summary>A button dialog (type 1): buttons are tab separated, the first is selected.</summary>
 		public static SubForm MakeDialog(string text, string buttons)
@@ -168,7 +178,11 @@ namespace form
 			else if (t == 34) DrawDevelopWindow(g);
 			else if (t == 35) DrawMaterialDetail(g);
 			else if (t == 41) DrawSamplingWindow(g);
-			else if (t == 49) DrawShopInfoWindow(g);
+			else if (t == 49)
+			{
+				scrollValue_ = page_;	// the update turns page_, the drawer reads scrollValue_
+				DrawShopInfoWindow(g);
+			}
 			else if (t == 52) DrawEducateWindow(g);
 			else if (t == 53) DrawEducateResultWindow(g);
 			else if (t == 57) DrawClerkDataWindow(g);	// 仕上げる店員選択 (its type 0x39 title)
@@ -235,13 +249,21 @@ namespace form
 			{
 				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
 				if (t == 21) select_ = charaRoleChangeSelect_;	// 0 kitchen, 1 hall; the text is a placeholder
-				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : textAry_ ?? new string[0]);
+				else if (t == 12) select_ = sortSelectNow_;	// the update moves sortSelectNow_; its text is a placeholder
+				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : t == 5 ? SoundRows() : t == 12 ? SORT_ROWS : textAry_ ?? new string[0]);
 				if (t == 15) { g.SetColor(7, 7, 7); g.DrawString(shopExplain_ ?? string.Empty, 30, 190, 0); }
-				else if (textLay_ != null && t != 21) textLay_.Draw(g, 36, 200);
+				else if (textLay_ != null && t != 21 && t != 12) textLay_.Draw(g, 36, 200);
 			}
 			else _draw6(g);
 		}
 
+		// type 12: the orders of GameForm.SortMaterial (0 id, 1 level, 2 price, 3 sweetness)
+		static readonly string[] SORT_ROWS = { "番号順", "Lv.順", "価格順", "甘さ順" };
+		// type 5: the rows its update sets (SubForm.8.cs): sound on/off (save 56), BGM and SE volume 0..5
+		string[] SoundRows()
+		{
+			return new string[] { "ｻｳﾝﾄﾞ " + (MyFormBase.apdat_.save_.ints[56] == 0 ? "ON" : "OFF"), "BGM " + MyFormBase.apdat_.sys_.ints[2], "SE " + MyFormBase.apdat_.sys_.ints[3] };
+		}
 		// type 46: the offered plans from the scroll row on, with their cost
 		string[] InvestRows()
 		{
@@ -627,7 +649,13 @@ namespace form
 		public bool makeChanged_;
 		public static form.SubForm MakeClearPointForm() { return new SubForm(58); }
 		public form.SubForm MakeDevelopWindow() { return new SubForm(34); }
-		public static form.SubForm MakeGetNewMaterialForm(data.Material p0) { return new SubForm(55) { tempGetNewMaterial = p0 }; }
+		public static form.SubForm MakeGetNewMaterialForm(data.Material p0)
+		{
+			SubForm f = new SubForm(55) { tempGetNewMaterial = p0 };
+			f.textLay_.SetText(LT("<0>を使えるようになりました!!", p0.name_));	// the shop's text for a material bought (SubForm.11.cs)
+			f.textLay_.Flush();	// the window's update types nothing: it shows the text whole
+			return f;
+		}
 		public form.SubForm MakeInvestForm() { return new SubForm(46); }
 		// Item use on clerk number p1 of the employed list.
 		public form.SubForm MakeItemUseClerkForm(string p0, int p1)
@@ -787,9 +815,10 @@ namespace form
 		public bool nowKakunin_;
 		public static int nowLogAmount;
 		public int[] nowMaterialEffected;
-		public static int nowMoveOkashi_1 = -1;
-		public static int nowMoveOkashi_2 = -1;
-		public static int nowMoveOkashi_3 = -1;
+		// the recipes in the three travelling-sale slots: the ids GameForm holds
+		public static int nowMoveOkashi_1 { get { return GameForm.moveOkashi1_recipeId; } set { GameForm.moveOkashi1_recipeId = value; } }
+		public static int nowMoveOkashi_2 { get { return GameForm.moveOkashi2_recipeId; } set { GameForm.moveOkashi2_recipeId = value; } }
+		public static int nowMoveOkashi_3 { get { return GameForm.moveOkashi3_recipeId; } set { GameForm.moveOkashi3_recipeId = value; } }
 		public int[] nowPlaceAppearCustomer_;
 		public int nowProExpId_;
 		public int nowQuality_;

@@ -220,7 +220,7 @@ namespace form {
 
                 if (show_detail == true){
                     if (mode_ == 0){
-                        base.SetSoftLabel(main.AppData.softLabels_[20], main.AppData.softLabels_[3], null, null);
+                        base.SetSoftLabel(main.AppData.softLabels_[20], main.AppData.softLabels_[3], main.AppData.softLabels_[15], null);
                     }
                     if (mode_ == 1 || mode_ == 2){
                         base.SetSoftLabel(main.AppData.softLabels_[39], main.AppData.softLabels_[0], null, null);
@@ -229,7 +229,7 @@ namespace form {
 
                 if (show_detail == false){
                     if (mode_ == 0){
-                        base.SetSoftLabel(main.AppData.softLabels_[19], main.AppData.softLabels_[3], null, null);
+                        base.SetSoftLabel(main.AppData.softLabels_[19], main.AppData.softLabels_[3], main.AppData.softLabels_[15], null);
                     }
                     if (mode_ == 1 || mode_ == 2){
                         base.SetSoftLabel(main.AppData.softLabels_[39], main.AppData.softLabels_[0], null, null);
@@ -239,7 +239,7 @@ namespace form {
 
                 if (show_detail == true){
                     if (mode_ == 0){
-                        base.SetSoftLabel(main.AppData.softLabels_[20], main.AppData.softLabels_[12], null, null);
+                        base.SetSoftLabel(main.AppData.softLabels_[20], main.AppData.softLabels_[12], main.AppData.softLabels_[15], null);
                     }
                     if (mode_ == 1 || mode_ == 2){
                         base.SetSoftLabel(main.AppData.softLabels_[39], main.AppData.softLabels_[12], null, null);
@@ -248,7 +248,7 @@ namespace form {
 
                 if (show_detail == false){
                     if (mode_ == 0){
-                        base.SetSoftLabel(main.AppData.softLabels_[19], main.AppData.softLabels_[12], null, null);
+                        base.SetSoftLabel(main.AppData.softLabels_[19], main.AppData.softLabels_[12], main.AppData.softLabels_[15], null);
                     }
                     if (mode_ == 1 || mode_ == 2){
                         base.SetSoftLabel(main.AppData.softLabels_[39], main.AppData.softLabels_[12], null, null);

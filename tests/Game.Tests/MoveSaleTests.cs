@@ -21,6 +21,7 @@ public class MoveSaleTests
 		SubForm.thisPlaceId_ = 0;
 		SubForm.thisPlanTime_ = 30;
 		SubForm.planNow_[0] = 0;
+		GameForm.moveEquipItemStaminaSum_ = GameForm.GetNowDefaultHp() + 100;	// the order's total stamina (base HP and items), set by the order form
 		GameForm.SetMoveSalesEndTime(apdat.GetAppliTime() + SubForm.GetAllPlanTimeHour() * 60 + SubForm.GetAllPlanTimeMinute());
 		GameForm.InitAllMovaSalesParam();
 		GameForm.CulcMoveSaleAll();
@@ -28,6 +29,7 @@ public class MoveSaleTests
 		((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).sellTime_ = SubForm.thisPlanTime_;
 		int n = GameForm.allMoveSellOccurenece_.Size();
 		Assert.True(n >= 3);
+		Assert.Equal(GameForm.GetNowDefaultHp() + 100, ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).nowStamina_);	// the trip starts from the order's stamina
 		Assert.True(GameForm.GetReleasedEvent() < n);
 		long sold = GameForm.GetMoveSellOkashi1Amount() * 100L + GameForm.GetMoveSellOkashi2Amount() * 101L + GameForm.GetMoveSellOkashi3Amount() * 102L;
 		Assert.True(sold > 0);
@@ -41,7 +43,8 @@ public class MoveSaleTests
 		Assert.Equal(SubForm.TYPE_MOVE_SALES_RESULT, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
 		for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
 		Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
-		Assert.Equal(n, GameForm.movePastLog1_.Size());
+		Assert.Equal(n + 1, GameForm.movePastLog1_.Size());	// and the return the shop added at its end time
+		Assert.Equal(35, ((data.MoveSellOccurence)GameForm.movePastLog1_.LastElement()).kind_);
 		Assert.Equal(money + sold, apdat.GetNowMoney());
 	}
 }

@@ -30,6 +30,7 @@ public class ShopTests
 			sold += shelf.salesMonthAmount_ > sold ? shelf.salesMonthAmount_ - sold : 0;
 		}
 		Assert.True(sales >= 5);
+		Assert.True(apdat.save_.ints[12] >= sales);	// 合計来客数: every buyer came in
 		Assert.Equal(sales, sold);
 		Assert.Equal(money + (long)sales * price, apdat.GetNowMoney());
 	}

@@ -30,7 +30,9 @@ public class StartTests
 		// a tap on the bar's first button (菓子, selected at first) opens the sweets submenu
 		p.Frame(0, -1, 24, 290);
 		p.Frame();
-		Assert.Equal(25, Assert.IsType<form.SubForm>(fm.GetTopForm()).type_);
+		form.SubForm sub = Assert.IsType<form.SubForm>(fm.GetTopForm());
+		Assert.Equal(25, sub.type_);
+		Assert.Equal(menu.y_, sub.y_);	// laid out against the menu row it opened from (the first)
 		Assert.Contains("創作", fm.GetGraphics().FormatTexts());
 		// left closes the submenu, back closes the menu
 		p.Frame(1 << 16);
