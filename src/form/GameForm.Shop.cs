@@ -86,6 +86,7 @@ namespace form
 					Push(SubForm.MakeTalkForm(makingSuspend_ ? making : dendou));
 					makingSuspend_ = false;
 					dendouSuspend_ = false;
+					autoSave_ = true;	// told once
 				}
 				return Push(new SubForm(SubForm.TYPE_GET_SERVER_TIME));
 			}
