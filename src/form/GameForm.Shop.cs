@@ -78,6 +78,14 @@ namespace form
 			if (!serverTimeAsked_)
 			{
 				serverTimeAsked_ = true;
+				// the save says the last run ended while a sweet or a challenge was being made: told after the time fetch
+				if (makingSuspend_ || dendouSuspend_)
+				{
+					Push(SubForm.MakeTalkForm(data.TalkString.TALK_LIST[makingSuspend_ ? 116 : 117]));
+					makingSuspend_ = false;
+					dendouSuspend_ = false;
+					autoSave_ = true;	// told once
+				}
 				return Push(new SubForm(SubForm.TYPE_GET_SERVER_TIME));
 			}
 			if (Config.DEBUG && canvas_.CheckKeyPulse(1 << 11))
@@ -91,6 +99,11 @@ namespace form
 			// the hall-of-fame medals won (MakingForm.AddGetMedalToHaveMedalSuccess, a prize's 100) are paid here
 			apdat_.AddMedal(getDendouMedal_);
 			getDendouMedal_ = 0;
+			if (autoSave_)
+			{
+				autoSave_ = false;
+				apdat_.SaveGame(true);
+			}
 			UpdateShop();
 			trendSweets_ = trendOkashi_[apdat_.save_.ints[2] + 1];	// this month's trend (the making list marks its kinds)
 			return UpdateClock() && PushPending();
@@ -190,6 +203,7 @@ namespace form
 			c.AddScript((int)game.HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, t.x_ + 20, t.y_ + 40, 0);
 			buyShelf_[id] = shelf;
 			c.comeAmountCount_++;
+			apdat_.save_.ints[12]++;	// 合計来客数 (shop info)
 		}
 
 		// A new real day sets the weekday and the hall-of-fame list. The game clock moves on; at closing
@@ -232,8 +246,9 @@ namespace form
 		{
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
 			{
+				UpdateMoveSales();
 				data.MoveSellOccurence last = (data.MoveSellOccurence)allMoveSellOccurenece_.ElementAt(allMoveSellOccurenece_.Size() - 1);
-				if (last.releaseTime_ <= apdat_.GetAppliTime())
+				if ((last.kind_ == 35 || last.kind_ == 37) && last.releaseTime_ <= apdat_.GetAppliTime())
 				{
 					return Push(SubForm.MakeMoveSalesResultForm());
 				}
