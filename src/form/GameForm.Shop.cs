@@ -10,6 +10,8 @@ namespace form
 	public partial class GameForm {
 		// the shop's soft label that opens the main command menu: AppData.softLabels_[6] "ﾒﾆｭｰ"
 		public const int MENU_LABEL = 6;
+		// its free soft label opens the system window (SubForm type 90): AppData.softLabels_[8] "情報"
+		public const int SYSTEM_LABEL = 8;
 		private static data.Oven oven_;
 		private SubForm menu_;
 		private int frame_;
@@ -26,6 +28,9 @@ namespace form
 		// the shelf each customer in the shop walks to (-1: none); a customer comes every COME_FRAMES
 		private static readonly int[] buyShelf_ = NewFilled(HUMAN_AMOUNT, -1);
 		private const int COME_FRAMES = 60, DOOR_X = 120, DOOR_Y = 250;
+		// the shop's touch values (high 16 bits the kind): a shelf place (low bits its index)
+		private const int TOUCH_SHELF = 1 << 16;
+		private static int touchShelf_ = -1;
 
 		public GameForm() : base(2) { }
 
@@ -59,7 +64,7 @@ namespace form
 			barMoney_ = apdat_.GetNowMoney();
 			barMedal_ = apdat_.GetMedal();
 			barTicket_ = apdat_.GetPlatinumMedal();
-			SetSoftLabel(AppData.softLabels_[MENU_LABEL], AppData.softLabels_[0], null, null);
+			SetSoftLabel(AppData.softLabels_[MENU_LABEL], AppData.softLabels_[SYSTEM_LABEL], null, null);
 		}
 
 		public override bool Resume()
@@ -88,8 +93,29 @@ namespace form
 			{
 				return Push(menu_);
 			}
+			if (apdat_.IsPushSoftLabel(SYSTEM_LABEL))
+			{
+				return Push(SubForm.MakeSystemMenuWindowForm());
+			}
+			// a touched shelf opens its window: the goods, another shelf (up/down), buy or stock it
+			if (touchShelf_ >= 0)
+			{
+				selectShelf_ = touchShelf_;
+				touchShelf_ = -1;
+				return Push(SubForm.MakeOkashiInfoWindowGameForm(string.Empty, ((data.Shelf)shelf_.ElementAt(selectShelf_)).goods_));
+			}
 			UpdateShop();
 			return UpdateClock() && PushPending();
+		}
+
+		public override void SetTouchValue(int type, int value)
+		{
+			if ((type & unchecked((int)0xFFFF0000)) == TOUCH_SHELF)
+			{
+				touchShelf_ = value;
+				return;
+			}
+			base.SetTouchValue(type, value);
 		}
 
 		// one frame of the people, shelves and oven
@@ -273,6 +299,7 @@ namespace form
 			{
 				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
 				s.Draw(g, s.x_, s.y_, frame_);
+				surface.GameView.AddTouch(g, 9, s.x_, s.y_ - 20, 48, 56, TOUCH_SHELF | i);
 			}
 			oven_.Draw(g);
 			DrawPeople(g, clerk_);

@@ -436,6 +436,7 @@ namespace form
                 AddMenu(2, 1);
                 AddMenu(3, 1);
                 AddMenu(4, 1);
+                AddMenu(45, 1);
                 AddMenu(5, 1);
             }
             else if (type_ == 6)

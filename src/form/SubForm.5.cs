@@ -301,7 +301,7 @@ namespace form
 				DrawMenu (g, 0);
 				g.EndGLRender (false);
 			} else if (this.type_ == 60) { //ローンチャージ
-				DrawMenu (g, 0);
+				DrawMenu (g, 1);
 			} else if (this.type_ == 4) { //ショップ詳細情報
 				DrawMenu (g, 1);
 				GameView.AddTouch (4, 22, TouchOption.Create (2));

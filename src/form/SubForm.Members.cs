@@ -21,8 +21,8 @@ namespace form
 			// left labels taken from what each type's update checks
 			int[][] left = {
 				new int[]{3, 7}, new int[]{4, 11}, new int[]{5, 7}, new int[]{6, 44}, new int[]{14, 18}, new int[]{17, 27},
-				new int[]{23, 27}, new int[]{31, 26}, new int[]{36, 27}, new int[]{37, 23}, new int[]{49, 37}, new int[]{70, 33},
-				new int[]{71, 34}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23},
+				new int[]{23, 27}, new int[]{31, 26}, new int[]{36, 21}, new int[]{37, 23}, new int[]{49, 37}, new int[]{70, 33},
+				new int[]{71, 34}, new int[]{90, 7}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23},
 			};
 			foreach (int[] l in left) c[l[0]][0] = l[1];
 			c[0][1] = 0; c[8][1] = 0; c[9][1] = 0; c[106][1] = 2;
@@ -235,7 +235,7 @@ namespace form
 			{
 				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
 				if (t == 21) select_ = charaRoleChangeSelect_;	// 0 kitchen, 1 hall; the text is a placeholder
-				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : textAry_ ?? new string[0]);
+				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : t == 90 ? SYSTEM_ROWS : textAry_ ?? new string[0]);
 				if (t == 15) { g.SetColor(7, 7, 7); g.DrawString(shopExplain_ ?? string.Empty, 30, 190, 0); }
 				else if (textLay_ != null && t != 21) textLay_.Draw(g, 36, 200);
 			}
@@ -263,11 +263,14 @@ namespace form
 			}
 			return rows;
 		}
+		// type 90: the system window's rows by the select_ its update reads (4 has none)
+		static readonly string[] SYSTEM_ROWS = { "お店情報", "お客様", "マニュアル", "ｻｲﾄ", "", "ﾚｼﾋﾟ", "フレンド", "サウンド", "終了", "ｲﾝｽﾄｰﾙﾎﾞｰﾅｽ", "無料でﾁｹｯﾄGET!" };
 		// A titled window with one row per entry; the selected row is highlighted and each row is a touch.
+		// The system window (type 90) has no pages: its rows are all shown, closer together.
 		void DrawListWindow(kairo.unity.ui.Graphics g, string title, string[] rows)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, title);
-			int top = 60, rowH = 20, max = 6, first = page_ * max;
+			int top = 60, rowH = type_ == 90 ? 14 : 20, max = type_ == 90 ? rows.Length : 6, first = page_ * max;
 			for (int i = first; i < rows.Length && i < first + max; i++)
 			{
 				int y = top + (i - first) * rowH;
