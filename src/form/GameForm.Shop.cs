@@ -221,6 +221,7 @@ namespace form
 			int day = AppData.appliTimeDay_;
 			if (day != day_)
 			{
+				checkLogin_ = false;
 				apdat_.SetTodayWeek();
 				RefreshDendou(apdat_.GetNowRealTime());
 			}
@@ -251,6 +252,11 @@ namespace form
 		// entered later in the day), the award results at 18:00 in December for an entered shop.
 		private bool PushPending()
 		{
+			if (!checkLogin_)
+			{
+				checkLogin_ = true;
+				if (apdat_.CountLoginDay()) return PushLogin();
+			}
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
 			{
 				data.MoveSellOccurence last = (data.MoveSellOccurence)allMoveSellOccurenece_.ElementAt(allMoveSellOccurenece_.Size() - 1);
@@ -284,6 +290,29 @@ namespace form
 				return Push(new SubForm(SubForm.TYPE_SHOP_RANKING));
 			}
 			return true;
+		}
+
+		// A new real day's first shop frame (or one after DebugForm's clock rows) counted a login day: the
+		// day's talk with the count (saved), the talks of the 5th, 10th and 20th day, and on the 22nd
+		// (ショートケーキの日) the association's three tickets, granted when their window closes.
+		private bool PushLogin()
+		{
+			int n = apdat_.GetTotalLoginAmount();
+			apdat_.SaveGame(true);
+			if (AppData.appliTimeDay_ == 22)
+			{
+				Push(SubForm.MakeSpecialMiniWindowGetTicketForm(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ"), LT("<co=0066cc>ﾌﾟﾚﾐｱﾁｹｯﾄ</co>を<0>枚<br>もらいました", 3), 3));
+				Push(SubForm.MakeTalkForm(data.TalkString.TALK_LIST[118]));
+			}
+			if (n == 20)
+			{
+				Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[397]));
+			}
+			else if (n == 5 || n == 10)
+			{
+				Push(SubForm.MakeTalkForm(data.TalkString.TALK_LIST[n == 5 ? 123 : 122]));
+			}
+			return Push(SubForm.MakeTalkForm(-1, data.TalkString.TALK_LIST[1], "" + n));
 		}
 
 		public override void Draw(Graphics g)

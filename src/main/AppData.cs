@@ -43,6 +43,8 @@ namespace main
 		bool flagGatyaGetSousakuPointUp_;
 		int reserveProduction_ = -1, beforeSelectDish_, waitMakingEnd_, medalFrame_, platinumMedalFrame_;
 		int myselfHead_, myselfUpper_, myselfLower_, lastBootTime_ = -1, accessCounter_;
+		// the real day (yyyymmdd) of the last login counted
+		int loginDay_;
 		readonly int[] interior_ = new int[INTERIOR_KINDS];
 		readonly int[] reserveInterior_ = { -1, -1, -1, -1, -1, -1, -1, -1 };
 		// accounts: this month and this year
@@ -230,7 +232,7 @@ namespace main
 			return new int[] { medal_, recyclePoint_, dendouPoint_, paramLimit_, expVolume_, expTaste_, expFlavor_, evolveGetTicket_,
 				gyousyouAmount_, allCookAmount_, getMedalEstimate_, gatyaGetSousakuAmount_, nowGatyaCampaignID_,
 				flagGatyaGetSousakuPointUp_ ? 1 : 0, reserveProduction_, beforeSelectDish_, waitMakingEnd_, medalFrame_,
-				platinumMedalFrame_, myselfHead_, myselfUpper_, myselfLower_, lastBootTime_, accessCounter_ };
+				platinumMedalFrame_, myselfHead_, myselfUpper_, myselfLower_, lastBootTime_, accessCounter_, loginDay_ };
 		}
 
 		void SetGameValues(int[] v) {
@@ -240,6 +242,7 @@ namespace main
 			reserveProduction_ = v[14]; beforeSelectDish_ = v[15]; waitMakingEnd_ = v[16]; medalFrame_ = v[17];
 			platinumMedalFrame_ = v[18]; myselfHead_ = v[19]; myselfUpper_ = v[20]; myselfLower_ = v[21]; lastBootTime_ = v[22];
 			accessCounter_ = v[23];
+			loginDay_ = v[24];
 		}
 
 		static void WriteInts(OutputStream os, int[] a) {
@@ -346,6 +349,15 @@ namespace main
 		public void SetHighScore(long v) { if (v > highScore_) highScore_ = v; }
 		public int GetTotalLoginAmount() { return totalLoginAmount_; }
 		public void SetTotalLoginAmount(int v) { totalLoginAmount_ = v; }
+		// the first login of a new real day counts one more login day; false on a day already counted
+		public bool CountLoginDay() {
+			DateTime t = NowLocal();
+			int day = t.Year * 10000 + t.Month * 100 + t.Day;
+			if (day == loginDay_) return false;
+			loginDay_ = day;
+			totalLoginAmount_++;
+			return true;
+		}
 		public int GetAccessCounter() { return accessCounter_; }
 		public int GetReserveProduction() { return reserveProduction_; }
 		public void SetReserveProduction(int v) { reserveProduction_ = v; }

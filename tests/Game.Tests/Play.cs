@@ -33,11 +33,12 @@ sealed class Play : System.IDisposable
 		for (int i = 0; i < 40 && fm_.GetForm(0) != apdat_.frmGame_; i++) Frame(i % 2 == 0 ? DECIDE : 0);
 	}
 
-	// then let the server-time fetch go (a few frames at least) until the shop is the only form
+	// then let the server-time fetch go (a few frames at least) and decide through the day's login talk
+	// until the shop is the only form
 	public void ToShop()
 	{
 		ToGame();
-		for (int i = 0; i < 60 && (i < 5 || fm_.GetFormsNum() > 1); i++) Frame();
+		for (int i = 0; i < 60 && (i < 5 || fm_.GetFormsNum() > 1); i++) Frame(i >= 5 && i % 2 == 1 ? DECIDE : 0);
 	}
 
 	public void Dispose()
