@@ -28,8 +28,8 @@ namespace form
 		// the shelf each customer in the shop walks to (-1: none); a customer comes every COME_FRAMES
 		private static readonly int[] buyShelf_ = NewFilled(HUMAN_AMOUNT, -1);
 		private const int COME_FRAMES = 60, DOOR_X = 120, DOOR_Y = 250;
-		// the shop's touch values (high 16 bits the kind): a shelf place (low bits its index)
-		private const int TOUCH_SHELF = 1 << 16;
+		// the shop's touch values (high 16 bits the kind): a shelf place (low bits its index), a part in renovation mode (its kind)
+		private const int TOUCH_SHELF = 1 << 16, TOUCH_REFORM = 2 << 16;
 		private static int touchShelf_ = -1;
 
 		public GameForm() : base(2) { }
@@ -64,7 +64,7 @@ namespace form
 			barMoney_ = apdat_.GetNowMoney();
 			barMedal_ = apdat_.GetMedal();
 			barTicket_ = apdat_.GetPlatinumMedal();
-			SetSoftLabel(AppData.softLabels_[MENU_LABEL], AppData.softLabels_[SYSTEM_LABEL], null, null);
+			SetSoftLabel(AppData.softLabels_[nowReformMode_ ? 0 : MENU_LABEL], AppData.softLabels_[nowReformMode_ ? 3 : SYSTEM_LABEL], null, null);
 		}
 
 		public override bool Resume()
@@ -88,6 +88,10 @@ namespace form
 			if (Config.DEBUG && canvas_.CheckKeyPulse(1 << 11))
 			{
 				return Push(new DebugForm());
+			}
+			if (nowReformMode_)
+			{
+				return UpdateReform();
 			}
 			if (apdat_.IsPushSoftLabel(MENU_LABEL))
 			{
@@ -115,7 +119,116 @@ namespace form
 				touchShelf_ = value;
 				return;
 			}
+			if ((type & unchecked((int)0xFFFF0000)) == TOUCH_REFORM)
+			{
+				AppData.reformSelect_ = value;
+				return;
+			}
 			base.SetTouchValue(type, value);
+		}
+
+		// Renovation mode (森野工務店, the Pumpkin shop's item 1): a touched part opens its picker (types
+		// 78-87), whose choice the shop shows; 決定する reserves the changed parts for their price in medals,
+		// paid at once and applied at the next opening; 戻る leaves the mode.
+		private bool UpdateReform()
+		{
+			if (apdat_.IsPushSoftLabel(3))
+			{
+				nowReformMode_ = false;
+				ResetTopBar();
+				return true;
+			}
+			if (AppData.reformSelect_ >= 0)
+			{
+				int kind = AppData.reformSelect_;
+				AppData.reformSelect_ = -1;
+				// a part's picker, or 決定する (after the last part)
+				return kind < AppData.INTERIOR_KINDS ? Push(MakeReformPicker(kind)) : ReserveReform();
+			}
+			return true;
+		}
+
+		// The changed parts are the reservation (held, AppData.GetReserveNow); paid, it waits for the next
+		// opening (CheckReformReservedNow). Short of medals the choice stays held and the mode stays on.
+		private bool ReserveReform()
+		{
+			int[] now = GetInteriorNow();
+			int[] look = GetReformLook();
+			int cost = 0;
+			bool change = false;
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				bool c = look[i] != now[i];
+				if (c)
+				{
+					cost += AppData.InteriorCost(i, look[i]);
+				}
+				change |= c;
+				apdat_.SetReserveInterior(i, c ? look[i] : -1);
+			}
+			if (!change)
+			{
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[289]));
+			}
+			if (!apdat_.SubMedal(cost))
+			{
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[287]));
+			}
+			reformReserved_ = true;
+			nowReformMode_ = false;
+			ResetTopBar();
+			return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[286]));
+		}
+
+		// the parts by AppData's kind (0 roof, 1 eaves, 2 pillars, 3 entrance, 4 inside, 5 flower bed, 6 tables, 7 shutter)
+		private int[] GetInteriorNow()
+		{
+			return new int[] { apdat_.GetInteriorYane(), apdat_.GetInteriorHisashi(), apdat_.GetInteriorHashira(), apdat_.GetInteriorGenkan(),
+				apdat_.GetInteriorInnerShop(), apdat_.GetInteriorKadan(), apdat_.GetInteriorTable(), apdat_.GetInteriorShutter() };
+		}
+
+		// the renovation's look: the pickers' choice, else the current part
+		private int[] GetReformLook()
+		{
+			int[] look = { SubForm.tempReserveSelectYane_, SubForm.tempReserveSelectHisashi_, SubForm.tempReserveSelectHashira_, SubForm.tempReserveSelectGenkan_,
+				SubForm.tempReserveSelectInnerShop_, SubForm.tempReserveSelectKadan_, SubForm.tempReserveSelectTable_, SubForm.tempReserveSelectShutter_ };
+			int[] now = GetInteriorNow();
+			for (int i = 0; i < look.Length; i++)
+			{
+				if (look[i] == -1)
+				{
+					look[i] = now[i];
+				}
+			}
+			return look;
+		}
+
+		private static SubForm MakeReformPicker(int kind)
+		{
+			switch (kind)
+			{
+			case 0: return SubForm.MakeSelectInteriorYaneForm();
+			case 1: return SubForm.MakeSelectInteriorHisashiForm();
+			case 2: return SubForm.MakeSelectInteriorHashiraForm();
+			case 3: return SubForm.MakeSelectInteriorGenkanForm();
+			case 4: return SubForm.MakeSelectInteriorInnerShopForm();
+			case 5: return SubForm.MakeSelectInteriorKadanForm();
+			case 6: return SubForm.MakeSelectInteriorTableForm();
+			}
+			return SubForm.MakeSelectInteriorShutterForm();
+		}
+
+		// the first interior owned beyond the basic parts brings 森野工務店 into the Pumpkin shop
+		private static bool CheckInteriorOwned()
+		{
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				if (AppData.GetListAvailInterior(i).Length > 1)
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		// one frame of the people, shelves and oven
@@ -233,6 +346,13 @@ namespace form
 			apdat_.EndMonth(v[2] + 1);
 			if (investDoing_ >= 0) data.Invest.Finish(investDoing_);	// the running plan's customers come
 			v[4] = OPEN_MINUTE;
+			// the next opening: a paid renovation is done
+			if (CheckReformReservedNow())
+			{
+				reformReserved_ = false;
+				apdat_.ApplyReserveInterior();
+				Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[294]));
+			}
 			if (++v[2] > 11)
 			{
 				v[2] = 0;
@@ -256,6 +376,11 @@ namespace form
 			{
 				checkLogin_ = true;
 				if (apdat_.CountLoginDay()) return PushLogin();
+			}
+			if (shop_item_stock[data.ItemData.SPECIAL_KUMAX_REFORM] == 0 && CheckInteriorOwned())
+			{
+				AddItemStock(data.ItemData.SPECIAL_KUMAX_REFORM);
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[396]));
 			}
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
 			{
@@ -328,12 +453,34 @@ namespace form
 			{
 				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
 				s.Draw(g, s.x_, s.y_, frame_);
-				surface.GameView.AddTouch(g, 9, s.x_, s.y_ - 20, 48, 56, TOUCH_SHELF | i);
+				if (!nowReformMode_)
+				{
+					surface.GameView.AddTouch(g, 9, s.x_, s.y_ - 20, 48, 56, TOUCH_SHELF | i);
+				}
 			}
 			oven_.Draw(g);
 			DrawPeople(g, clerk_);
 			DrawPeople(g, humans_);
 			DrawTopBar(g);
+			if (nowReformMode_)
+			{
+				DrawReform(g);
+			}
+		}
+
+		// renovation mode: each part with the look it gets; a touch on one opens its picker, 決定する reserves
+		private void DrawReform(Graphics g)
+		{
+			int[] look = GetReformLook();
+			apdat_.DrawBox(g, 20, 40, 220, 40 + AppData.INTERIOR_KINDS * 16 + 24);
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				g.DrawString(AppData.GetInteriorName(i, look[i]), 28, 44 + i * 16);
+				surface.GameView.AddTouch(g, 9, 20, 42 + i * 16, 200, 16, TOUCH_REFORM | i);
+			}
+			g.DrawString(LT("決定する"), 120, 48 + AppData.INTERIOR_KINDS * 16, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 9, 80, 46 + AppData.INTERIOR_KINDS * 16, 80, 16, TOUCH_REFORM | AppData.INTERIOR_KINDS);
 		}
 
 		private static void DrawPeople(Graphics g, java.util.Vector people)

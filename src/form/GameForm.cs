@@ -214,6 +214,8 @@ namespace form
 			productionAvail_ = new bool[PRODUCTION_AMOUNT]; newProduction_ = new bool[PRODUCTION_AMOUNT];
 			productionAvail_[0] = true;
 			investAvail_ = new bool[INVEST_AMOUNT]; newInvest_ = new bool[INVEST_AMOUNT]; nowInvestAmount_ = 0; investDoing_ = -1;
+			nowReformMode_ = false;
+			reformReserved_ = false;
 			SetInvestAvailable_(0);	// the first plan (経営計画) is offered from the start
 			availConcours_ = new int[CONCOUR_AMOUNT]; newFlagConcour_ = new bool[CONCOUR_AMOUNT];
 			AddAvailConcour(0);
@@ -644,11 +646,9 @@ namespace form
 		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }
 		public static int GetAvailableInvestAmount() { return nowInvestAmount_; }
 		public static bool CheckInvestDoing() { return investDoing_ >= 0; }
-		public static bool CheckReformReservedNow() {
-			AppData a = Ap();
-			return a.GetReserveInteriorGenkan() >= 0 || a.GetReserveInteriorHashira() >= 0 || a.GetReserveInteriorHisashi() >= 0 || a.GetReserveInteriorInnerShop() >= 0
-				|| a.GetReserveInteriorKadan() >= 0 || a.GetReserveInteriorShutter() >= 0 || a.GetReserveInteriorTable() >= 0 || a.GetReserveInteriorYane() >= 0;
-		}
+		// a paid renovation waits for the next opening (a held one, AppData.GetReserveNow, may still be unpaid)
+		static bool reformReserved_;
+		public static bool CheckReformReservedNow() { return reformReserved_; }
 		public static void SetAutoSave() { autoSave_ = true; Ap().SaveGame(true); }
 		public static void SetFinal() { final_ = true; }
 
@@ -945,6 +945,7 @@ namespace form
 			WF(os, friend8_head, friend8_name, friend8_shopName, friendDendouPoint_8, friendSweets_8);
 			WF(os, friend9_head, friend9_name, friend9_shopName, friendDendouPoint_9, friendSweets_9);
 			WF(os, friend10_head, friend10_name, friend10_shopName, friendDendouPoint_10, friendSweets_10);
+			StreamUtil.WriteBoolean(os, reformReserved_);
 		}
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
@@ -999,6 +1000,7 @@ namespace form
 			RF(s, ref friend8_head, ref friend8_name, ref friend8_shopName, ref friendDendouPoint_8, ref friendSweets_8);
 			RF(s, ref friend9_head, ref friend9_name, ref friend9_shopName, ref friendDendouPoint_9, ref friendSweets_9);
 			RF(s, ref friend10_head, ref friend10_name, ref friend10_shopName, ref friendDendouPoint_10, ref friendSweets_10);
+			reformReserved_ = StreamUtil.ReadBoolean(s);
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}

@@ -75,7 +75,8 @@ namespace main
 		public static bool[] interiorAvailShutter_ = new bool[INTERIOR_MAX];
 		static readonly string[] INTERIOR_KIND_NAME = { "屋根", "ひさし", "柱", "玄関", "店内", "花壇", "テーブル", "シャッター" };
 		static readonly string[] INTERIOR_STYLE = { "ベーシック", "カントリー", "モダン", "和風", "ファンシー", "メルヘン", "シック", "ゴージャス" };
-		static readonly int[] INTERIOR_COST_BASE = { 3000, 1000, 1500, 2000, 5000, 800, 1200, 1000 };
+		// satisfaction medals (the picker's price in 枚; TalkString: 満足ﾒﾀﾞﾙが足りませんよ)
+		static readonly int[] INTERIOR_COST_BASE = { 30, 10, 15, 20, 50, 8, 12, 10 };
 
 		public static int COLOR_TEXT_BLACK = 0x070707;
 		public static int COLOR_TEXT_WHITE = 0xFFFFFF;
@@ -493,7 +494,7 @@ namespace main
 			if (kind < 0 || kind >= INTERIOR_KINDS || id < 0 || id >= INTERIOR_MAX) return string.Empty;
 			return INTERIOR_STYLE[id] + INTERIOR_KIND_NAME[kind];
 		}
-		static int InteriorCost(int kind, int id) { return id <= 0 ? 0 : INTERIOR_COST_BASE[kind] * (id + 1); }
+		public static int InteriorCost(int kind, int id) { return id <= 0 ? 0 : INTERIOR_COST_BASE[kind] * (id + 1); }
 		public static string GetInteriorNameYane(int id) { return GetInteriorName(0, id); }
 		public static string GetInteriorNameHisashi(int id) { return GetInteriorName(1, id); }
 		public static string GetInteriorNameHashira(int id) { return GetInteriorName(2, id); }
@@ -526,8 +527,17 @@ namespace main
 		public int GetReserveInteriorKadan() { return reserveInterior_[5]; }
 		public int GetReserveInteriorTable() { return reserveInterior_[6]; }
 		public int GetReserveInteriorShutter() { return reserveInterior_[7]; }
-		// 1 while a renovation is reserved
+		// 1 while a reservation is held (paid or not: GameForm.CheckReformReservedNow tells a paid one)
 		public int GetReserveNow() { foreach (int r in reserveInterior_) if (r != -1) return 1; return 0; }
+		// the part of a kind (0..7) a renovation reserves; -1 leaves it
+		public void SetReserveInterior(int kind, int id) { reserveInterior_[kind] = id; }
+		// the next opening: the reserved parts become the interior and the reservation ends
+		public void ApplyReserveInterior() {
+			for (int i = 0; i < INTERIOR_KINDS; i++) {
+				if (reserveInterior_[i] != -1) interior_[i] = reserveInterior_[i];
+				reserveInterior_[i] = -1;
+			}
+		}
 
 		// ---------------- friends ----------------
 

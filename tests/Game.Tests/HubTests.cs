@@ -1,0 +1,141 @@
+using form;
+using Xunit;
+
+// The shop as the hub: its shelves, the renovation and the daily login, through the screens it opens.
+[Collection("RecordStore")]
+public class HubTests
+{
+	const int DOWN = 1 << 19;
+
+	static SubForm Top(Play p) { return p.fm_.GetTopForm() as SubForm; }
+
+	static void Touch(Play p, int x, int y) { p.Frame(0, -1, x, y); p.Frame(); }
+
+	static void Key(Play p, int key) { p.Frame(key); p.Frame(); }
+
+	// decide (every other frame) until the shop is on top again
+	static void DecideToShop(Play p)
+	{
+		for (int i = 0; i < 60 && p.fm_.GetTopForm() != p.apdat_.frmGame_; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		Assert.Same(p.apdat_.frmGame_, p.fm_.GetTopForm());
+	}
+
+	// menu, the bar's 店員 then 行動 (twice: open), its ｼｮｯﾌﾟ (twice): the Pumpkin shop, and its first item
+	static void OpenFirstShopItem(Play p)
+	{
+		p.Frame(0, GameForm.MENU_LABEL); p.Frame();
+		Touch(p, 168, 290); Touch(p, 72, 290); Touch(p, 72, 290);
+		Touch(p, 70, 226); Touch(p, 70, 226);
+		Assert.Equal(15, Top(p).type_);
+		Key(p, Play.DECIDE);
+	}
+
+	// A touch on a shelf opens its window; down goes to the next place, where a shelf is bought for
+	// medals and stocked with the second recipe; both shelves then sell; the second is removed from its
+	// shelf info, the last one's removal is refused.
+	[Fact]
+	public void TouchedShelfIsBoughtStockedSellsAndIsRemoved()
+	{
+		using Play p = new Play();
+		p.ToShop();
+		p.apdat_.AddMedal(10);
+		data.Sweets second = new data.Sweets();
+		GameForm.GetSelectRecipe(0).CopySweets(second);
+		second.name_ = "ﾃｽﾄ餅";
+		GameForm.AddNewRecipe(second, true);
+		Touch(p, 40, 130);
+		Assert.Equal(36, Top(p).type_);
+		Assert.Equal(0, GameForm.selectShelf_);
+		Key(p, DOWN);
+		Assert.Equal(1, GameForm.selectShelf_);
+		Key(p, Play.DECIDE);
+		Assert.Equal(43, Top(p).type_);
+		Key(p, Play.DECIDE);
+		Assert.Equal(37, Top(p).type_);
+		Touch(p, 100, 110);
+		Assert.Equal(42, Top(p).type_);
+		Key(p, Play.DECIDE);
+		DecideToShop(p);
+		data.Shelf s0 = (data.Shelf)GameForm.shelf_.ElementAt(0), s1 = (data.Shelf)GameForm.shelf_.ElementAt(1);
+		Assert.True(s1.available_);
+		Assert.Equal("ﾃｽﾄ餅", s1.goods_.name_);
+		Assert.True(p.apdat_.GetMedal() < 10);
+		for (int f = 0; f < 3000 && (s0.salesMonthAmount_ == 0 || s1.salesMonthAmount_ == 0); f++) p.Frame();
+		Assert.True(s0.salesMonthAmount_ > 0 && s1.salesMonthAmount_ > 0);
+		foreach (int x in new[] { 90, 40 })
+		{
+			Touch(p, x, 130);
+			p.Frame(0, 21); p.Frame();
+			Assert.Equal(31, Top(p).type_);
+			p.Frame(0, 26); p.Frame();
+			Key(p, Play.DECIDE);
+			DecideToShop(p);
+		}
+		Assert.False(s1.available_);
+		Assert.True(s0.available_);
+	}
+
+	// With an interior owned, 森野工務店 comes into the Pumpkin shop. Its renovation mode shows the
+	// picked roof; short of medals the choice is held (not paid), the next visit edits it, 決定する pays
+	// and the next opening puts the roof on the shop.
+	[Fact]
+	public void RenovationIsHeldPaidAndDoneAtTheNextOpening()
+	{
+		using Play p = new Play();
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		main.AppData.EnableInterior(0, 1);
+		p.Frame();
+		Assert.Equal(1, GameForm.shop_item_stock[data.ItemData.SPECIAL_KUMAX_REFORM]);
+		DecideToShop(p);
+		OpenFirstShopItem(p);
+		DecideToShop(p);
+		Assert.True(GameForm.nowReformMode_);
+		Touch(p, 100, 48);
+		Assert.Equal(SubForm.TYPE_INTERIOR_SELECT_YANE, Top(p).type_);
+		Key(p, DOWN);
+		Key(p, Play.DECIDE);
+		Touch(p, 120, 180);
+		Assert.Equal(1, apdat.GetReserveNow());
+		Assert.False(GameForm.CheckReformReservedNow());
+		DecideToShop(p);
+		p.Frame(0, 3); p.Frame();
+		Assert.False(GameForm.nowReformMode_);
+		apdat.AddMedal(100);
+		OpenFirstShopItem(p);
+		DecideToShop(p);
+		Assert.Equal(1, SubForm.tempReserveSelectYane_);
+		Touch(p, 120, 180);
+		Assert.True(GameForm.CheckReformReservedNow());
+		Assert.Equal(100 - main.AppData.GetInteriorCostYane(1), apdat.GetMedal());
+		DecideToShop(p);
+		apdat.save_.ints[4] = GameForm.CLOSE_MINUTE - GameForm.MINUTE;
+		for (int f = 0; f < 20 && apdat.GetInteriorYane() == 0; f++) p.Frame();
+		Assert.Equal(1, apdat.GetInteriorYane());
+		Assert.Equal(0, apdat.GetReserveNow());
+		Assert.False(GameForm.CheckReformReservedNow());
+	}
+
+	// The clock moves to the next 22nd: the shop's first frame of the day counts the second login day
+	// (saved), shows its talk with the count, then the shortcake day's talk and its three tickets.
+	[Fact]
+	public void NewDayCountsALoginDayAndTheTwentySecondGivesTickets()
+	{
+		using Play p = new Play();
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		Assert.Equal(1, apdat.GetTotalLoginAmount());
+		int days = 1;
+		while (System.DateTime.Now.AddMilliseconds(GameForm.timeChangeValue_).AddDays(days).Day != 22) days++;
+		GameForm.timeChangeValue_ += days * 86400000;
+		int tickets = apdat.GetPlatinumMedal();
+		p.Frame();
+		Assert.Equal(2, apdat.GetTotalLoginAmount());
+		Assert.Contains("2日目", Top(p).textAry_[0]);
+		DecideToShop(p);
+		Assert.Equal(tickets + 3, apdat.GetPlatinumMedal());
+		main.AppData saved = new main.AppData();
+		saved.LoadSystem();
+		Assert.Equal(2, saved.GetTotalLoginAmount());
+	}
+}
