@@ -6,7 +6,9 @@ namespace form
 {
 	// The shop screen: AppData.frmGame_. It runs the shop (shelves, oven, clerks, customers) and the
 	// game clock, draws them under the top bar (money, medals, date), opens the main command menu
-	// (SubForm type 3) on its menu soft label and pushes the screens that a pending state calls for.
+	// (SubForm type 3) on its menu soft label, the system window (type 90) on its 情報 label and a
+	// touched shelf's window (type 36), runs the renovation mode and pushes the screens that a pending
+	// state calls for.
 	public partial class GameForm {
 		// the shop's soft label that opens the main command menu: AppData.softLabels_[6] "ﾒﾆｭｰ"
 		public const int MENU_LABEL = 6;
@@ -30,7 +32,7 @@ namespace form
 		private const int COME_FRAMES = 60, DOOR_X = 120, DOOR_Y = 250;
 		// the shop's touch values (high 16 bits the kind): a shelf place (low bits its index), a part in renovation mode (its kind)
 		private const int TOUCH_SHELF = 1 << 16, TOUCH_REFORM = 2 << 16;
-		private static int touchShelf_ = -1;
+		private int touchShelf_ = -1;
 
 		public GameForm() : base(2) { }
 
@@ -129,7 +131,7 @@ namespace form
 
 		// Renovation mode (森野工務店, the Pumpkin shop's item 1): a touched part opens its picker (types
 		// 78-87), whose choice the shop shows; 決定する reserves the changed parts for their price in medals,
-		// paid at once and applied at the next opening; 戻る leaves the mode.
+		// paid at once and applied at the next opening; 戻る leaves the mode. The shop waits meanwhile.
 		private bool UpdateReform()
 		{
 			if (apdat_.IsPushSoftLabel(3))
@@ -326,9 +328,9 @@ namespace form
 			c.comeAmountCount_++;
 		}
 
-		// A new real day sets the weekday and the hall-of-fame list. The game clock moves on; at closing
-		// time the month ends: its accounts close (December's the year's), the next month opens and the
-		// game is saved. December opens the award entry.
+		// A new real day sets the weekday and the hall-of-fame list and has the login checked. The game
+		// clock moves on; at closing time the month ends: its accounts close (December's the year's), the
+		// next month opens (a paid renovation is done) and the game is saved. December opens the award entry.
 		private bool UpdateClock()
 		{
 			int day = AppData.appliTimeDay_;
@@ -346,7 +348,6 @@ namespace form
 			apdat_.EndMonth(v[2] + 1);
 			if (investDoing_ >= 0) data.Invest.Finish(investDoing_);	// the running plan's customers come
 			v[4] = OPEN_MINUTE;
-			// the next opening: a paid renovation is done
 			if (CheckReformReservedNow())
 			{
 				reformReserved_ = false;
@@ -367,9 +368,10 @@ namespace form
 			return true;
 		}
 
-		// Pushes the screen that a pending state is waiting for: a travelling sale that has ended, an
-		// entered contest that has reached 14:00 (of the month it was entered in, or of the next one when
-		// entered later in the day), the award results at 18:00 in December for an entered shop.
+		// Pushes the screen that a pending state is waiting for: the day's login, 森野工務店 with the
+		// first interior owned, a travelling sale that has ended, an entered contest that has reached 14:00
+		// (of the month it was entered in, or of the next one when entered later in the day), the award
+		// results at 18:00 in December for an entered shop.
 		private bool PushPending()
 		{
 			if (!checkLogin_)
