@@ -6,10 +6,14 @@ namespace form
 {
 	// The shop screen: AppData.frmGame_. It runs the shop (shelves, oven, clerks, customers) and the
 	// game clock, draws them under the top bar (money, medals, date), opens the main command menu
-	// (SubForm type 3) on its menu soft label and pushes the screens that a pending state calls for.
+	// (SubForm type 3) on its menu soft label, the system window (type 90) on its 情報 label and a
+	// touched shelf's window (type 36), runs the renovation mode and pushes the screens that a pending
+	// state calls for.
 	public partial class GameForm {
 		// the shop's soft label that opens the main command menu: AppData.softLabels_[6] "ﾒﾆｭｰ"
 		public const int MENU_LABEL = 6;
+		// its free soft label opens the system window (SubForm type 90): AppData.softLabels_[8] "情報"
+		public const int SYSTEM_LABEL = 8;
 		private static data.Oven oven_;
 		private SubForm menu_;
 		private int frame_;
@@ -26,6 +30,9 @@ namespace form
 		// the shelf each customer in the shop walks to (-1: none); a customer comes every COME_FRAMES
 		private static readonly int[] buyShelf_ = NewFilled(HUMAN_AMOUNT, -1);
 		private const int COME_FRAMES = 60, DOOR_X = 120, DOOR_Y = 250;
+		// the shop's touch values (high 16 bits the kind): a shelf place (low bits its index), a part in renovation mode (its kind)
+		private const int TOUCH_SHELF = 1 << 16, TOUCH_REFORM = 2 << 16;
+		private int touchShelf_ = -1;
 
 		public GameForm() : base(2) { }
 
@@ -59,7 +66,7 @@ namespace form
 			barMoney_ = apdat_.GetNowMoney();
 			barMedal_ = apdat_.GetMedal();
 			barTicket_ = apdat_.GetPlatinumMedal();
-			SetSoftLabel(AppData.softLabels_[MENU_LABEL], AppData.softLabels_[0], null, null);
+			SetSoftLabel(AppData.softLabels_[nowReformMode_ ? 0 : MENU_LABEL], AppData.softLabels_[nowReformMode_ ? 3 : SYSTEM_LABEL], null, null);
 		}
 
 		public override bool Resume()
@@ -92,9 +99,24 @@ namespace form
 			{
 				return Push(new DebugForm());
 			}
+			if (nowReformMode_)
+			{
+				return UpdateReform();
+			}
 			if (apdat_.IsPushSoftLabel(MENU_LABEL))
 			{
 				return Push(menu_);
+			}
+			if (apdat_.IsPushSoftLabel(SYSTEM_LABEL))
+			{
+				return Push(SubForm.MakeSystemMenuWindowForm());
+			}
+			// a touched shelf opens its window: the goods, another shelf (up/down), buy or stock it
+			if (touchShelf_ >= 0)
+			{
+				selectShelf_ = touchShelf_;
+				touchShelf_ = -1;
+				return Push(SubForm.MakeOkashiInfoWindowGameForm(string.Empty, ((data.Shelf)shelf_.ElementAt(selectShelf_)).goods_));
 			}
 			// the hall-of-fame medals won (MakingForm.AddGetMedalToHaveMedalSuccess, a prize's 100) are paid here
 			apdat_.AddMedal(getDendouMedal_);
@@ -107,6 +129,125 @@ namespace form
 			UpdateShop();
 			trendSweets_ = trendOkashi_[apdat_.save_.ints[2] + 1];	// this month's trend (the making list marks its kinds)
 			return UpdateClock() && PushPending();
+		}
+
+		public override void SetTouchValue(int type, int value)
+		{
+			if ((type & unchecked((int)0xFFFF0000)) == TOUCH_SHELF)
+			{
+				touchShelf_ = value;
+				return;
+			}
+			if ((type & unchecked((int)0xFFFF0000)) == TOUCH_REFORM)
+			{
+				AppData.reformSelect_ = value;
+				return;
+			}
+			base.SetTouchValue(type, value);
+		}
+
+		// Renovation mode (森野工務店, the Pumpkin shop's item 1): a touched part opens its picker (types
+		// 78-87), whose choice the shop shows; 決定する reserves the changed parts for their price in medals,
+		// paid at once and applied at the next opening; 戻る leaves the mode. The shop waits meanwhile.
+		private bool UpdateReform()
+		{
+			if (apdat_.IsPushSoftLabel(3))
+			{
+				nowReformMode_ = false;
+				ResetTopBar();
+				return true;
+			}
+			if (AppData.reformSelect_ >= 0)
+			{
+				int kind = AppData.reformSelect_;
+				AppData.reformSelect_ = -1;
+				// a part's picker, or 決定する (after the last part)
+				return kind < AppData.INTERIOR_KINDS ? Push(MakeReformPicker(kind)) : ReserveReform();
+			}
+			return true;
+		}
+
+		// The changed parts are the reservation (held, AppData.GetReserveNow); paid, it waits for the next
+		// opening (CheckReformReservedNow). Short of medals the choice stays held and the mode stays on.
+		private bool ReserveReform()
+		{
+			int[] now = GetInteriorNow();
+			int[] look = GetReformLook();
+			int cost = 0;
+			bool change = false;
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				bool c = look[i] != now[i];
+				if (c)
+				{
+					cost += AppData.InteriorCost(i, look[i]);
+				}
+				change |= c;
+				apdat_.SetReserveInterior(i, c ? look[i] : -1);
+			}
+			if (!change)
+			{
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[289]));
+			}
+			if (!apdat_.SubMedal(cost))
+			{
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[287]));
+			}
+			reformReserved_ = true;
+			nowReformMode_ = false;
+			ResetTopBar();
+			return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[286]));
+		}
+
+		// the parts by AppData's kind (0 roof, 1 eaves, 2 pillars, 3 entrance, 4 inside, 5 flower bed, 6 tables, 7 shutter)
+		private int[] GetInteriorNow()
+		{
+			return new int[] { apdat_.GetInteriorYane(), apdat_.GetInteriorHisashi(), apdat_.GetInteriorHashira(), apdat_.GetInteriorGenkan(),
+				apdat_.GetInteriorInnerShop(), apdat_.GetInteriorKadan(), apdat_.GetInteriorTable(), apdat_.GetInteriorShutter() };
+		}
+
+		// the renovation's look: the pickers' choice, else the current part
+		private int[] GetReformLook()
+		{
+			int[] look = { SubForm.tempReserveSelectYane_, SubForm.tempReserveSelectHisashi_, SubForm.tempReserveSelectHashira_, SubForm.tempReserveSelectGenkan_,
+				SubForm.tempReserveSelectInnerShop_, SubForm.tempReserveSelectKadan_, SubForm.tempReserveSelectTable_, SubForm.tempReserveSelectShutter_ };
+			int[] now = GetInteriorNow();
+			for (int i = 0; i < look.Length; i++)
+			{
+				if (look[i] == -1)
+				{
+					look[i] = now[i];
+				}
+			}
+			return look;
+		}
+
+		private static SubForm MakeReformPicker(int kind)
+		{
+			switch (kind)
+			{
+			case 0: return SubForm.MakeSelectInteriorYaneForm();
+			case 1: return SubForm.MakeSelectInteriorHisashiForm();
+			case 2: return SubForm.MakeSelectInteriorHashiraForm();
+			case 3: return SubForm.MakeSelectInteriorGenkanForm();
+			case 4: return SubForm.MakeSelectInteriorInnerShopForm();
+			case 5: return SubForm.MakeSelectInteriorKadanForm();
+			case 6: return SubForm.MakeSelectInteriorTableForm();
+			}
+			return SubForm.MakeSelectInteriorShutterForm();
+		}
+
+		// the first interior owned beyond the basic parts brings 森野工務店 into the Pumpkin shop
+		private static bool CheckInteriorOwned()
+		{
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				if (AppData.GetListAvailInterior(i).Length > 1)
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		// one frame of the people, shelves and oven
@@ -206,14 +347,15 @@ namespace form
 			apdat_.save_.ints[12]++;	// 合計来客数 (shop info)
 		}
 
-		// A new real day sets the weekday and the hall-of-fame list. The game clock moves on; at closing
-		// time the month ends: its accounts close (December's the year's), the next month opens and the
-		// game is saved. December opens the award entry.
+		// A new real day sets the weekday and the hall-of-fame list and has the login checked. The game
+		// clock moves on; at closing time the month ends: its accounts close (December's the year's), the
+		// next month opens (a paid renovation is done) and the game is saved. December opens the award entry.
 		private bool UpdateClock()
 		{
 			int day = AppData.appliTimeDay_;
 			if (day != day_)
 			{
+				checkLogin_ = false;
 				apdat_.SetTodayWeek();
 				RefreshDendou(apdat_.GetNowRealTime());
 			}
@@ -225,6 +367,12 @@ namespace form
 			apdat_.EndMonth(v[2] + 1);
 			if (investDoing_ >= 0) data.Invest.Finish(investDoing_);	// the running plan's customers come
 			v[4] = OPEN_MINUTE;
+			if (CheckReformReservedNow())
+			{
+				reformReserved_ = false;
+				apdat_.ApplyReserveInterior();
+				Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[294]));
+			}
 			if (++v[2] > 11)
 			{
 				v[2] = 0;
@@ -239,11 +387,22 @@ namespace form
 			return true;
 		}
 
-		// Pushes the screen that a pending state is waiting for: a travelling sale that has ended, an
-		// entered contest that has reached 14:00 (of the month it was entered in, or of the next one when
-		// entered later in the day), the award results at 18:00 in December for an entered shop.
+		// Pushes the screen that a pending state is waiting for: the day's login, 森野工務店 with the
+		// first interior owned, a travelling sale that has ended, an entered contest that has reached 14:00
+		// (of the month it was entered in, or of the next one when entered later in the day), the award
+		// results at 18:00 in December for an entered shop.
 		private bool PushPending()
 		{
+			if (!checkLogin_)
+			{
+				checkLogin_ = true;
+				if (apdat_.CountLoginDay()) return PushLogin();
+			}
+			if (shop_item_stock[data.ItemData.SPECIAL_KUMAX_REFORM] == 0 && CheckInteriorOwned())
+			{
+				AddItemStock(data.ItemData.SPECIAL_KUMAX_REFORM);
+				return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[396]));
+			}
 			if (allMoveSellOccurenece_ != null && allMoveSellOccurenece_.Size() > 0)
 			{
 				UpdateMoveSales();
@@ -280,6 +439,29 @@ namespace form
 			return true;
 		}
 
+		// A new real day's first shop frame (or one after DebugForm's clock rows) counted a login day: the
+		// day's talk with the count (saved), the talks of the 5th, 10th and 20th day, and on the 22nd
+		// (ショートケーキの日) the association's three tickets, granted when their window closes.
+		private bool PushLogin()
+		{
+			int n = apdat_.GetTotalLoginAmount();
+			apdat_.SaveGame(true);
+			if (AppData.appliTimeDay_ == 22)
+			{
+				Push(SubForm.MakeSpecialMiniWindowGetTicketForm(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ"), LT("<co=0066cc>ﾌﾟﾚﾐｱﾁｹｯﾄ</co>を<0>枚<br>もらいました", 3), 3));
+				Push(SubForm.MakeTalkForm(data.TalkString.TALK_LIST[118]));
+			}
+			if (n == 20)
+			{
+				Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[397]));
+			}
+			else if (n == 5 || n == 10)
+			{
+				Push(SubForm.MakeTalkForm(data.TalkString.TALK_LIST[n == 5 ? 123 : 122]));
+			}
+			return Push(SubForm.MakeTalkForm(-1, data.TalkString.TALK_LIST[1], "" + n));
+		}
+
 		public override void Draw(Graphics g)
 		{
 			base.Draw(g);
@@ -293,11 +475,34 @@ namespace form
 			{
 				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);
 				s.Draw(g, s.x_, s.y_, frame_);
+				if (!nowReformMode_)
+				{
+					surface.GameView.AddTouch(g, 9, s.x_, s.y_ - 20, 48, 56, TOUCH_SHELF | i);
+				}
 			}
 			oven_.Draw(g);
 			DrawPeople(g, clerk_);
 			DrawPeople(g, humans_);
 			DrawTopBar(g);
+			if (nowReformMode_)
+			{
+				DrawReform(g);
+			}
+		}
+
+		// renovation mode: each part with the look it gets; a touch on one opens its picker, 決定する reserves
+		private void DrawReform(Graphics g)
+		{
+			int[] look = GetReformLook();
+			apdat_.DrawBox(g, 20, 40, 220, 40 + AppData.INTERIOR_KINDS * 16 + 24);
+			g.SetColor(AppData.COLOR_TEXT_BLACK);
+			for (int i = 0; i < AppData.INTERIOR_KINDS; i++)
+			{
+				g.DrawString(AppData.GetInteriorName(i, look[i]), 28, 44 + i * 16);
+				surface.GameView.AddTouch(g, 9, 20, 42 + i * 16, 200, 16, TOUCH_REFORM | i);
+			}
+			g.DrawString(LT("決定する"), 120, 48 + AppData.INTERIOR_KINDS * 16, Graphics.HCENTER);
+			surface.GameView.AddTouch(g, 9, 80, 46 + AppData.INTERIOR_KINDS * 16, 80, 16, TOUCH_REFORM | AppData.INTERIOR_KINDS);
 		}
 
 		private static void DrawPeople(Graphics g, java.util.Vector people)

@@ -236,6 +236,8 @@ namespace form
 			productionAvail_ = new bool[PRODUCTION_AMOUNT]; newProduction_ = new bool[PRODUCTION_AMOUNT];
 			productionAvail_[0] = true;
 			investAvail_ = new bool[INVEST_AMOUNT]; newInvest_ = new bool[INVEST_AMOUNT]; nowInvestAmount_ = 0; investDoing_ = -1;
+			nowReformMode_ = false;
+			reformReserved_ = false;
 			SetInvestAvailable_(0);	// the first plan (経営計画) is offered from the start
 			availConcours_ = new int[CONCOUR_AMOUNT]; newFlagConcour_ = new bool[CONCOUR_AMOUNT];
 			AddAvailConcour(0);
@@ -672,11 +674,9 @@ namespace form
 		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }
 		public static int GetAvailableInvestAmount() { return nowInvestAmount_; }
 		public static bool CheckInvestDoing() { return investDoing_ >= 0; }
-		public static bool CheckReformReservedNow() {
-			AppData a = Ap();
-			return a.GetReserveInteriorGenkan() >= 0 || a.GetReserveInteriorHashira() >= 0 || a.GetReserveInteriorHisashi() >= 0 || a.GetReserveInteriorInnerShop() >= 0
-				|| a.GetReserveInteriorKadan() >= 0 || a.GetReserveInteriorShutter() >= 0 || a.GetReserveInteriorTable() >= 0 || a.GetReserveInteriorYane() >= 0;
-		}
+		// a paid renovation waits for the next opening (a held one, AppData.GetReserveNow, may still be unpaid)
+		static bool reformReserved_;
+		public static bool CheckReformReservedNow() { return reformReserved_; }
 		// the shop saves on its next frame (GameForm.Shop.cs)
 		public static void SetAutoSave() { autoSave_ = true; }
 		public static void SetFinal() { final_ = true; }
@@ -1046,6 +1046,7 @@ namespace form
 			WF(os, friend10_head, friend10_name, friend10_shopName, friendDendouPoint_10, friendSweets_10);
 			// a sweet or a challenge under way: the next start tells of it (GameForm.Shop.cs)
 			WB(os, new bool[] { makingSuspend_, dendouSuspend_ });
+			StreamUtil.WriteBoolean(os, reformReserved_);
 		}
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
@@ -1103,6 +1104,7 @@ namespace form
 			bool[] su = RB(s);
 			makingSuspend_ = su[0];
 			dendouSuspend_ = su[1];
+			reformReserved_ = StreamUtil.ReadBoolean(s);
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}

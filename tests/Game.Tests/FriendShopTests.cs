@@ -78,8 +78,6 @@ public class FriendShopTests
 		}
 		finally
 		{
-			// the main menu reopens on the button last used (a new game keeps it): back to 菓子 for the other tests
-			GameForm.InitAndroidMenuSelect();
 			java.util.Vector friends = system.friend.ui.FriendData.GetInstance().friendList_;
 			for (int i = friends.Size() - 1; i >= 0; i--) if (friends.ElementAt(i) == self) friends.RemoveElementAt(i);
 			System.Environment.SetEnvironmentVariable("SWEETS_NAME", oldName);

@@ -13,6 +13,9 @@ sealed class Play : System.IDisposable
 	public Play(bool start = true)
 	{
 		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir_);
+		// what a new process starts with: the main menu on its first button, no recipe-list cursor offset pending
+		form.GameForm.InitAndroidMenuSelect();
+		form.SubForm.recipeZureAmount = 0;
 		if (!start) return;
 		game_ = new main.GameMain();
 		game_.Start();
@@ -33,11 +36,16 @@ sealed class Play : System.IDisposable
 		for (int i = 0; i < 40 && fm_.GetForm(0) != apdat_.frmGame_; i++) Frame(i % 2 == 0 ? DECIDE : 0);
 	}
 
-	// then let the server-time fetch go (a few frames at least) until the shop is the only form
+	// then let the server-time fetch (a thread) go, a few frames at least, and decide through the day's
+	// login talk until the shop is the only form
 	public void ToShop()
 	{
 		ToGame();
-		for (int i = 0; i < 60 && (i < 5 || fm_.GetFormsNum() > 1); i++) Frame();
+		for (int i = 0; i < 600 && (i < 5 || fm_.GetFormsNum() > 1); i++)
+		{
+			Frame(i >= 5 && i % 2 == 1 ? DECIDE : 0);
+			System.Threading.Thread.Sleep(1);
+		}
 	}
 
 	public void Dispose()

@@ -6,12 +6,9 @@ using Xunit;
 // Screens that show what the play set: sound and sort rows, shop-info pages, a refused duplicate sale slot,
 // a new ingredient's name, a friend's shop, the notice of a run cut short, the shop's save, a trip's stamina.
 [Collection("RecordStore")]
-public class ScreenValueTests : System.IDisposable
+public class ScreenValueTests
 {
 	const int DOWN = 1 << 19, LEFT = 1 << 16;
-
-	// the main menu keeps its selected bar button (a static): the other tests open it on 菓子
-	public void Dispose() { GameForm.InitAndroidMenuSelect(); }
 
 	static void Tap(Play p, int x, int y) { p.Frame(0, -1, x, y); p.Frame(); }
 	static void Key(Play p, int key) { p.Frame(key); p.Frame(); }
@@ -33,7 +30,7 @@ public class ScreenValueTests : System.IDisposable
 	{
 		using Play p = new Play();
 		p.ToShop();
-		OpenMenu(p, 264, 20, 175);
+		OpenMenu(p, 264, 20, 150);
 		Assert.Equal(5, Top(p).type_);
 		int bgm = p.apdat_.sys_.ints[2];
 		Assert.Contains("ｻｳﾝﾄﾞ ON", Texts(p));
@@ -144,11 +141,11 @@ public class ScreenValueTests : System.IDisposable
 		system.friend.ui.FriendData friends = system.friend.ui.FriendData.GetInstance();
 		try {
 			// フレンド: the friend's id entered
-			OpenMenu(p, 264, 20, 99);
+			OpenMenu(p, 264, 20, 74);
 			panel.MainPanel.Enter("123456789");
 			p.Frame(0, 36); p.Frame();
 			p.Frame(0, 3); p.Frame();
-			OpenMenu(p, 264, 13, 125);
+			OpenMenu(p, 264, 13, 100);
 			// 対戦 opens the recommended-sweet menu (its hint talk first); its left panel is the friends' shops
 			for (int i = 0; i < 12 && Top(p).type_ != SubForm.TYPE_SELECT_OSUSUME_MENU; i++) Key(p, Play.DECIDE);
 			Tap(p, 60, 130); Tap(p, 60, 130);
