@@ -995,6 +995,10 @@ namespace form {
 						}
 					}
 				}
+				// ﾊﾟﾃｨくじ is reached from the shop (TalkString: ｼｮｯﾌﾟ → ﾊﾟﾃｨくじ)
+				if(apdat_.IsPushSoftLabel(47)) {
+					return Push(MakeGatyaMenuForm());
+				}
 				if(apdat_.IsPushSoftLabel(3)) {
 					return Pop();
 				}

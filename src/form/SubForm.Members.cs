@@ -22,7 +22,7 @@ namespace form
 			int[][] left = {
 				new int[]{3, 7}, new int[]{4, 11}, new int[]{5, 7}, new int[]{6, 44}, new int[]{14, 18}, new int[]{17, 27},
 				new int[]{23, 27}, new int[]{31, 26}, new int[]{36, 27}, new int[]{37, 23}, new int[]{49, 37}, new int[]{70, 33},
-				new int[]{71, 34}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23},
+				new int[]{71, 34}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23}, new int[]{15, 47},
 			};
 			foreach (int[] l in left) c[l[0]][0] = l[1];
 			c[0][1] = 0; c[8][1] = 0; c[9][1] = 0; c[106][1] = 2;
@@ -34,7 +34,8 @@ namespace form
 		public static int TYPE_SPECIAL_MINI_USE_ITEM_BONUS = 92;
 		public static int TYPE_RECIPE_LABO = 99;
 		public static int TYPE_GET_DENDOU_TRESURE_RESULT = 105;
-		public int REEL_LENGTH = 10;
+		// One reel of the lottery: its five squares, each slotStep tall (the draw repeats it twice).
+		public int REEL_LENGTH = 150;
 		public static data.Sweets infoSweets_ = new data.Sweets();
 
 		// Contest and tasting cast: judges, rivals, the own clerk and the six tasters (their looks are set per contest).
@@ -92,6 +93,12 @@ namespace form
 			ONE = 1.0; HALF = 0.5; ROOT_3 = System.Math.Sqrt(3.0);
 			effExplode_ = new int[30]; effExplodeFrame_ = new int[30]; effExplodeDir_ = new int[30];
 			effExplodeX_ = new double[30]; effExplodeY_ = new double[30];
+			// the lottery's five squares: type, kind, slot, prize id (GetNewSlotItem)
+			slotItem1_ = new int[4];
+			slotItem2_ = new int[4];
+			slotItem3_ = new int[4];
+			slotItem4_ = new int[4];
+			slotItem5_ = new int[4];
 		}
 
 		public SubForm() : base(4)
@@ -105,7 +112,10 @@ namespace form
 			selectButtons_ = new string[0];
 			pad_ = new TouchPad();
 			LABO_CHALLENGE_END_FRAME = 60; LABO_OK_END_FRAME = 100; LABO_NG_END_FRAME = 95;
-			slotStep = 20; slotRankUp_ = new bool[5]; slotEffectFrame_ = new int[5];
+			// a lottery square is 30 high: a reel stops at scroll % slotStep == 21, as its start scroll 111 does
+			slotStep = 30;
+			slotRankUp_ = new bool[5];
+			slotEffectFrame_ = new int[5];
 			skillNameRet = new string[2];
 			drawWindow_tmp = new int[8]; eventAnim_ = new int[4];
 			itemExpUp_ = new bool[10]; itemMowa_ = new bool[10];
