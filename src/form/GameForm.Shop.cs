@@ -158,6 +158,7 @@ namespace form
 					s.AddSalesMonthAmount(1);
 					apdat_.AddMoney(price);
 					apdat_.AddThisMonth(AppData.AC_SALES, price);
+					AdvanceSugoroku(1);	// the recipe robot moves a square for each sweet sold
 					// the customer is the more satisfied (0..1000) for a sweet of the kind it likes
 					int up = h.likeSweets_ != null && h.likeSweets_.okashiKind_ == s.goods_.okashiKind_ ? 30 : 10;
 					h.satisfaction_ = System.Math.Min(1000, h.satisfaction_ + up);
@@ -205,6 +206,7 @@ namespace form
 			if ((v[4] += MINUTE) < CLOSE_MINUTE) return true;
 			apdat_.EndMonth(v[2] + 1);
 			if (investDoing_ >= 0) data.Invest.Finish(investDoing_);	// the running plan's customers come
+			if (sugorokuNow_) sugorokuTimeEla_++;	// a month of the recipe robot's energy is used
 			v[4] = OPEN_MINUTE;
 			if (++v[2] > 11)
 			{
@@ -257,6 +259,10 @@ namespace form
 			{
 				return Push(new SubForm(SubForm.TYPE_SHOP_RANKING));
 			}
+			if (sugorokuNow_)
+			{
+				return PushSugoroku();
+			}
 			return true;
 		}
 
@@ -277,6 +283,7 @@ namespace form
 			oven_.Draw(g);
 			DrawPeople(g, clerk_);
 			DrawPeople(g, humans_);
+			DrawSugoroku(g);
 			DrawTopBar(g);
 		}
 

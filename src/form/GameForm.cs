@@ -127,7 +127,8 @@ namespace form
 
 		// ---------------- sugoroku, menus, friends ----------------
 		public static int nowSugorokuLoop_, sugorokuLoopExtendEffect_, sugorokuNeedMakePoint_, sugorokuRewardPoint_, sugorokuTimeEla_, tiyokoPointNorma_;
-		public static bool sugorokuNow_, sugorokuStartRealtime_;
+		public static bool sugorokuNow_;
+		public static bool sugorokuStartRealtime_ = true;	// the recipe robot sets out as soon as a course is accepted (GameForm.Labo.cs)
 		public static int nowAndroidMenuSelect_;
 		public static int myself_head = -1, myself_upper, myself_lower, myselfDendouPoint;
 		public static int friend1_head, friend2_head, friend3_head, friend4_head, friend5_head, friend6_head, friend7_head, friend8_head, friend9_head, friend10_head;
@@ -224,6 +225,7 @@ namespace form
 			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
 			first.CopySweets(concour_sweets);
 			SubForm.InitConcourSweets();	// no entry yet: recipeId_ -1 (as after judging), else recipe 0 reads as entered
+			EndSugoroku();
 			first.CopySweets(myselfSweets);
 			CheckAvailableOkashi();
 			SortAvailDish();
@@ -261,6 +263,7 @@ namespace form
 			moveOkashi1_recipeId = Renumber(moveOkashi1_recipeId, no);
 			moveOkashi2_recipeId = Renumber(moveOkashi2_recipeId, no);
 			moveOkashi3_recipeId = Renumber(moveOkashi3_recipeId, no);
+			SubForm.tempKyoukaSweets.recipeId_ = Renumber(SubForm.tempKyoukaSweets.recipeId_, no);	// the recipe in the labo
 		}
 		static int Renumber(int id, int erased) { return id == erased ? -1 : (id > erased ? id - 1 : id); }
 		public static void SetMyShopOsusumeSweets(Sweets s) { s.CopySweets(myselfSweets); }
@@ -945,6 +948,7 @@ namespace form
 			WF(os, friend8_head, friend8_name, friend8_shopName, friendDendouPoint_8, friendSweets_8);
 			WF(os, friend9_head, friend9_name, friend9_shopName, friendDendouPoint_9, friendSweets_9);
 			WF(os, friend10_head, friend10_name, friend10_shopName, friendDendouPoint_10, friendSweets_10);
+			WriteSugoroku(os);
 		}
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
@@ -999,6 +1003,7 @@ namespace form
 			RF(s, ref friend8_head, ref friend8_name, ref friend8_shopName, ref friendDendouPoint_8, ref friendSweets_8);
 			RF(s, ref friend9_head, ref friend9_name, ref friend9_shopName, ref friendDendouPoint_9, ref friendSweets_9);
 			RF(s, ref friend10_head, ref friend10_name, ref friend10_shopName, ref friendDendouPoint_10, ref friendSweets_10);
+			ReadSugoroku(s);
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}

@@ -1709,6 +1709,18 @@ namespace form
 					{
 						Push(MakeDendouForm());
 					}
+					else if(pushKind == 51)
+					{
+						// one recipe at a time: the robot runs until the course ends
+						if(GameForm.sugorokuNow_)
+						{
+							Push(MakeTalkForm("既にレシピの強化中です!!<br>完了するまでお待ちください。"));
+						}
+						else
+						{
+							Push(MakeRecipeLaboForm(string.Empty));
+						}
+					}
 					Pop();
 					return apdat_.RemoveAllMenuForms ();
 				}

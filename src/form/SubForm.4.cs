@@ -638,6 +638,11 @@ namespace form
                     AddMenu(25, 1);
                 }
                 AddMenu(43, 1);
+                // the recipe labo opens at 20 days of login (TalkString: ｢経営｣からラボ)
+                if (MyFormBase.apdat_.GetTotalLoginAmount() >= 20)
+                {
+                    AddMenu(51, 1);
+                }
                 select_ = -1;
             }
             else if (type_ == 59)

@@ -8,7 +8,7 @@ namespace form
 			"ﾚｼﾋﾟ", "食材情報", "棚", "", "産地", "ｼｮｯﾌﾟ", "ｱｲﾃﾑ", "経営計画", "お客様", "お店情報",
 			"店員教育", "店員管理", "名前変更", "消去", "ﾎｰﾑ", "行商ﾛｸﾞ", "ﾁｬｰｼﾞ", "ﾁｬｰｼﾞ履歴", "ﾁｬｰｼﾞ設定", "ﾍﾙﾌﾟ",
 			"閉じる", "行商計画", "過去ﾛｸﾞ", "殿堂", "ｱｲﾃﾑ合成", "ﾀｲﾄﾙへ", "ﾗﾝｷﾝｸﾞ", "ｱｲﾃﾑ強化", "フレンド", "対戦",
-			"ﾁｹｯﾄ購入",
+			"ﾁｹｯﾄ購入", "ﾚｼﾋﾟﾗﾎﾞ",
 		};
 		public string[] MENU_STR = MENU_LABELS;
 		// Per type: left soft label, right soft label, vertical offset (Init and Draw read these).
@@ -60,9 +60,10 @@ namespace form
 		public data.Sweets tempDetSweets = new data.Sweets();
 		public data.Material tempDetailMaterial = new data.Material();
 		public static java.util.Vector nowLogVector_ = new java.util.Vector();
-		// Recipe lab costs, three courses a rank, rank 10 first: make points and rare metal.
-		public static int[] KYOUKA_NEED_MAKE_POINT = KyoukaTable(30, 60, 120, 3);
-		public static int[] KYOUKA_NEED_RAREMETAL = KyoukaTable(1, 3, 6, 0);
+		// Recipe lab costs, three courses a rank, rank 10 first: make points (a course starts within the
+		// first limit of 5 and they are paid again each month) and rare metal (mined a square a sweet sold).
+		public static int[] KYOUKA_NEED_MAKE_POINT = KyoukaTable(1, 3, 6, 0);
+		public static int[] KYOUKA_NEED_RAREMETAL = KyoukaTable(30, 60, 120, 3);
 		static int[] KyoukaTable(int a, int b, int c, int step)
 		{
 			int[] t = new int[33];
@@ -126,7 +127,8 @@ namespace form
 			spotLight1_x = new int[100];
 			for (int i = 0; i < spotLight1_x.Length; i++) spotLight1_x[i] = 20 + 4 * (i % 20 < 10 ? i % 20 : 20 - i % 20);
 			logStrString_ = new string[LOG_STR_MAX]; logStrX_ = new int[LOG_STR_MAX]; logStrY_ = new int[LOG_STR_MAX];
-			pointReward_ = new int[10];
+			// the labo courses' reward: 1, 3 and 5 strengthening points (TalkString: 1/3/5ポイントコース)
+			pointReward_ = new int[] { 1, 3, 5 };
 			POINT_MUL = new float[] { 0.001f, 1f, 1f, 1f, 1f, 10f, 100f, 10f, 50f, 1f };
 			POINT_ADD = new long[10]; POINT_PAGE = new int[] { 0, 5 };
 			POINT_STR = new string[][] {
@@ -198,7 +200,12 @@ namespace form
 			else if (t == 95) DrawProductionGetExpWindow(g);
 			else if (t == 97) DrawGetConcourTresureResult(g);
 			else if (t == 98) DrawKyoukaRecipe(g);
-			else if (t == 99) DrawRecipeLabo(g);
+			else if (t == 99)
+			{
+				// the labo's window and box, its recipes in the box
+				DrawRecipeLabo(g);
+				DrawListRows(g, RecipeNames(), 80);
+			}
 			else if (t == TYPE_GET_DENDOU_TRESURE_RESULT) DrawGetDendouTresureResult(g);
 			else if (t == 106) DrawGatya(g);
 			else if (t == 116) DrawGetServerTime(g);
@@ -220,9 +227,8 @@ namespace form
 			else if (t == 11 || t == 16) { DrawMenu(g, 1); surface.GameView.AddTouch(4, 11, kairo.unity.surface.TouchOption.Create(2)); }
 			else if (t == 17 || t == 33 || t == 37 || t == 66 || t == 110)
 			{
-				int n = form.GameForm.GetHaveRecipeAmount();
-				string[] names = new string[n];
-				for (int i = 0; i < n; i++) names[i] = form.GameForm.GetSelectRecipe(i).name_;
+				string[] names = RecipeNames();
+				int n = names.Length;
 				// the contest's highlighted recipe is the one its info (type 47) shows and enters
 				int sel = select_ + page_ * 6;
 				if (t == 33 && sel < n && MyFormBase.formMan_.GetTopForm() == this) form.GameForm.GetSelectRecipe(sel).CopySweets(form.GameForm.concour_sweets);
@@ -277,7 +283,20 @@ namespace form
 		void DrawListWindow(kairo.unity.ui.Graphics g, string title, string[] rows)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, title);
-			int top = 60, rowH = 20, max = 6, first = page_ * max;
+			DrawListRows(g, rows, 60);
+		}
+		// the names of the owned recipes
+		static string[] RecipeNames()
+		{
+			int n = form.GameForm.GetHaveRecipeAmount();
+			string[] names = new string[n];
+			for (int i = 0; i < n; i++) names[i] = form.GameForm.GetSelectRecipe(i).name_;
+			return names;
+		}
+		// six rows of the page from y top, the selected one marked; a touch selects one
+		void DrawListRows(kairo.unity.ui.Graphics g, string[] rows, int top)
+		{
+			int rowH = 20, max = 6, first = page_ * max;
 			for (int i = first; i < rows.Length && i < first + max; i++)
 			{
 				int y = top + (i - first) * rowH;

@@ -29,7 +29,7 @@ namespace main
 			apdat.frmHome_ = HomeForm.GetInstance();
 			system.billing.MyBilling.GetInstance().Init();
 			SubForm.Initialize();
-			SubForm.InitKyoukaSweets();	// the recipe labo starts empty (recipeId_ -1; nothing keeps a labo sweet across runs)
+			SubForm.InitKyoukaSweets();	// the recipe labo starts empty (recipeId_ -1); a save keeps the recipe in the labo
 			loaded_ = apdat.LoadGame();
 			if (!loaded_)
 			{

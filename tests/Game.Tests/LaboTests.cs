@@ -61,4 +61,78 @@ public class LaboTests
 		Assert.True(form.SubForm.slotStop_);
 		Assert.Equal(0, apdat.GetRecyclePoint());
 	}
+
+	// decides 40 frames apart (a talk page types out in that time) until the top form is of the type
+	static void DecideUntil(Play p, int type)
+	{
+		for (int i = 0; i < 8000 && !(Top(p) != null ? Top(p).type_ == type : type < 0); i++) p.Frame(i % 40 == 39 ? Play.DECIDE : 0);
+	}
+
+	// A second recipe (not on a shelf), 20 days of login: 行動 -> ﾚｼﾋﾟﾗﾎﾞ, its talks, the recipe, its
+	// info, course 0 (30 rare metal, 1 make point), はい; back in the shop the robot runs.
+	static void AcceptCourse(Play p)
+	{
+		p.ToShop();
+		p.apdat_.SetTotalLoginAmount(20);
+		data.Sweets second = new data.Sweets();
+		form.GameForm.GetSelectRecipe(0).CopySweets(second);
+		second.name_ = "ﾃｽﾄ餅";
+		second.sellingNow_ = false;
+		form.GameForm.AddNewRecipe(second, true);
+		OpenAction(p, 247);
+		DecideUntil(p, form.SubForm.TYPE_RECIPE_LABO);
+		p.Frame(1 << 19); p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(100, Top(p).type_);
+		p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(form.SubForm.TYPE_SELECT_KYOUKA_COURSE, Top(p).type_);
+		p.Frame(0, -1, 120, 230); p.Frame();
+		p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(1, Top(p).type_);
+		p.Frame(Play.DECIDE); p.Frame();
+		DecideUntil(p, -1);
+		Assert.True(form.GameForm.sugorokuNow_);
+		Assert.Equal(30, form.GameForm.tiyokoPointNorma_);
+		Assert.Equal(4, form.GameForm.GetMakePointNow());
+	}
+
+	// The robot mines with each sweet sold; at the month's end it asks for a make point, which is paid;
+	// at 30 rare metal the recipe is strengthened with the course's point.
+	[Fact]
+	public void LaboCourseRunsOnSalesAndStrengthensTheRecipe()
+	{
+		using Play p = new Play();
+		AcceptCourse(p);
+		int[] v = p.apdat_.save_.ints;
+		for (int i = 0; i < 600 && form.GameForm.tiyokoPoint_ < 5; i++) p.Frame(p.fm_.GetFormsNum() > 1 && i % 40 == 39 ? Play.DECIDE : 0);
+		Assert.True(form.GameForm.tiyokoPoint_ >= 5);
+		v[4] = form.GameForm.CLOSE_MINUTE - form.GameForm.MINUTE;
+		DecideUntil(p, 1);
+		p.Frame(); p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(3, form.GameForm.GetMakePointNow());
+		Assert.True(form.GameForm.sugorokuNow_);
+		DecideUntil(p, form.SubForm.TYPE_KYOUKA_RECIPE);
+		Assert.False(form.GameForm.sugorokuNow_);
+		p.Frame(1 << 19); p.Frame();
+		p.Frame(0, 40); p.Frame();
+		p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_OK, Top(p).type_);
+		data.Sweets recipe = form.GameForm.GetSelectRecipe(1);
+		Assert.Equal(1, recipe.GetKyoukaAmount());
+		Assert.Equal(1, recipe.kyoukaAmountVolume_);
+	}
+
+	// Refused, the robot explodes (type 102) and the recipe in the labo is gone.
+	[Fact]
+	public void LaboEnergyRefusedLosesTheRecipe()
+	{
+		using Play p = new Play();
+		AcceptCourse(p);
+		p.apdat_.save_.ints[4] = form.GameForm.CLOSE_MINUTE - form.GameForm.MINUTE;
+		DecideUntil(p, 1);
+		p.Frame(1 << 18); p.Frame(Play.DECIDE); p.Frame();
+		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_NG, Top(p).type_);
+		Assert.False(form.GameForm.sugorokuNow_);
+		Assert.Equal(1, form.GameForm.GetHaveRecipeAmount());
+		Assert.Equal(4, form.GameForm.GetMakePointNow());
+	}
 }
