@@ -139,7 +139,8 @@ namespace form
 
 		// ---------------- sugoroku, menus, friends ----------------
 		public static int nowSugorokuLoop_, sugorokuLoopExtendEffect_, sugorokuNeedMakePoint_, sugorokuRewardPoint_, sugorokuTimeEla_, tiyokoPointNorma_;
-		public static bool sugorokuNow_, sugorokuStartRealtime_;
+		public static bool sugorokuNow_;
+		public static bool sugorokuStartRealtime_ = true;	// the recipe robot sets out as soon as a course is accepted (GameForm.Labo.cs)
 		public static int nowAndroidMenuSelect_;
 		public static int myself_head = -1, myself_upper, myself_lower, myselfDendouPoint;
 		public static int friend1_head, friend2_head, friend3_head, friend4_head, friend5_head, friend6_head, friend7_head, friend8_head, friend9_head, friend10_head;
@@ -251,6 +252,7 @@ namespace form
 			dendouSuspend_ = false;
 			first.CopySweets(concour_sweets);
 			SubForm.InitConcourSweets();	// no entry yet: recipeId_ -1 (as after judging), else recipe 0 reads as entered
+			EndSugoroku();
 			first.CopySweets(myselfSweets);
 			CheckAvailableOkashi();
 			SortAvailDish();
@@ -289,6 +291,7 @@ namespace form
 			moveOkashi1_recipeId = Renumber(moveOkashi1_recipeId, no);
 			moveOkashi2_recipeId = Renumber(moveOkashi2_recipeId, no);
 			moveOkashi3_recipeId = Renumber(moveOkashi3_recipeId, no);
+			SubForm.tempKyoukaSweets.recipeId_ = Renumber(SubForm.tempKyoukaSweets.recipeId_, no);	// the recipe in the labo
 		}
 		static int Renumber(int id, int erased) { return id == erased ? -1 : (id > erased ? id - 1 : id); }
 		public static void SetMyShopOsusumeSweets(Sweets s) { s.CopySweets(myselfSweets); }
@@ -1047,6 +1050,7 @@ namespace form
 			// a sweet or a challenge under way: the next start tells of it (GameForm.Shop.cs)
 			WB(os, new bool[] { makingSuspend_, dendouSuspend_ });
 			StreamUtil.WriteBoolean(os, reformReserved_);
+			WriteSugoroku(os);
 		}
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
@@ -1105,6 +1109,7 @@ namespace form
 			makingSuspend_ = su[0];
 			dendouSuspend_ = su[1];
 			reformReserved_ = StreamUtil.ReadBoolean(s);
+			ReadSugoroku(s);
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}
