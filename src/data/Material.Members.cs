@@ -48,13 +48,19 @@ namespace data
 		private static readonly string[] CAPTION = { "" , "お菓子を彩るﾃﾞｺﾚｰｼｮﾝ" , "上からかけるｿｰｽ" , "お菓子の土台になる生地" , "商品を置くお皿" } ;
 		private int G4() { return genre_ >= 1 && genre_ <= 4 ? genre_ : 0 ; }
 		private Image Img() {
-			if ( AppData.resMaterial_ == null || AppData.resMaterial_.img == null || imgId_ < 0 || imgId_ >= AppData.resMaterial_.img.Length ) return null ;
+			if ( imgId_ < 0 || imgId_ >= AppData.resMaterial_.img.Length ) return null ;
 			return AppData.resMaterial_.img[ imgId_ ] ;
 		}
-		private int ImgH() { Image i = Img() ; return i != null ? i.GetHeight() : height_ ; }
+		private int ImgH() {
+			Image i = Img() ;
+			return i != null ? i.GetHeight() : height_ ;
+		}
 		// 影響範囲内に収める
 		public void AdjustOffset() {
-			if ( y_ > groundNow_ ) { y_ = groundNow_ ; vy_ = 0 ; }
+			if ( y_ > groundNow_ ) {
+				y_ = groundNow_ ;
+				vy_ = 0 ;
+			}
 			if ( x_ < -50 ) x_ = -50 ;
 		}
 		public int appearance_;
@@ -66,7 +72,10 @@ namespace data
 		public bool checkedComp_;
 		// アイテムで貯めた経験値でレベルを上げる
 		public void CheckLvUseItem() {
-			while ( lv_ < 999 && exp_ >= NextLvNeedExp() ) { exp_ -= NextLvNeedExp() ; LevelUp() ; }
+			while ( lv_ < 999 && exp_ >= NextLvNeedExp() ) {
+				exp_ -= NextLvNeedExp() ;
+				LevelUp() ;
+			}
 		}
 		public int chocolate_;
 		public int cost_;
@@ -94,7 +103,7 @@ namespace data
 			if ( i == null ) return ;
 			int x = ( int )x_ + ( ( flash_ > 0 && flash_ % 4 < 2 ) ? 1 : 0 ) ;
 			p0.DrawImage( i , x , drawY_ ) ;
-			if ( state_ == 2 && AppData.resEffect_ != null ) AppData.resEffect_.DrawSeb( p0 , x + 20 , drawY_ - 10 , 0 , frame_ / 4 % 2 ) ;
+			if ( state_ == 2 ) AppData.resEffect_.DrawSeb( p0 , x + 20 , drawY_ - 10 , 0 , frame_ / 4 % 2 ) ;
 		}
 		public void DrawEffect(kairo.unity.ui.Graphics p0) {
 			for ( int i = 0 ; i < effect_.Size() ; i++ ) ( ( Effect )effect_.ElementAt( i ) ).Draw( p0 ) ;
@@ -214,7 +223,7 @@ namespace data
 		// 素材一覧の元データ(強化されたもの)
 		public data.Material OriginMaterial() {
 			java.util.Vector all = form.GameForm.materialAll_ ;
-			if ( all != null && id_ >= 0 && id_ < all.Size() ) return ( Material )all.ElementAt( id_ ) ;
+			if ( id_ >= 0 && id_ < all.Size() ) return ( Material )all.ElementAt( id_ ) ;
 			return this ;
 		}
 		public int price_;
@@ -235,7 +244,11 @@ namespace data
 		public int type_;
 		// 落下、位置補正、効果の更新: landing ends the making screen's placement wait (okashiSetWait_, set by SetOkashi)
 		public void Update() {
-			if ( huttobiNow_ ) { Move() ; CulcDrawPos() ; return ; }
+			if ( huttobiNow_ ) {
+				Move() ;
+				CulcDrawPos() ;
+				return ;
+			}
 			bool landed = emitEffect_ ;
 			FallWithoutEffect() ;
 			if ( !landed && emitEffect_ ) form.MakingForm.okashiSetWait_ = false ;

@@ -37,7 +37,12 @@ namespace data
 		private static data.Sweets inst_;
 		// 作成中のお菓子(初めて使う時に作る)
 		public static data.Sweets instance_ {
-			get { if ( inst_ == null ) { inst_ = new Sweets(); } return inst_; }
+			get {
+				if ( inst_ == null ) {
+					inst_ = new Sweets();
+				}
+				return inst_;
+			}
 			set { inst_ = value; }
 		}
 		public static java.util.Random random_ = new java.util.Random();

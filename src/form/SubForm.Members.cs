@@ -25,7 +25,10 @@ namespace form
 				new int[]{71, 34}, new int[]{90, 7}, new int[]{98, 40}, new int[]{106, 42}, new int[]{107, 45}, new int[]{110, 23}, new int[]{15, 47},
 			};
 			foreach (int[] l in left) c[l[0]][0] = l[1];
-			c[0][1] = 0; c[8][1] = 0; c[9][1] = 0; c[106][1] = 2;
+			c[0][1] = 0;
+			c[8][1] = 0;
+			c[9][1] = 0;
+			c[106][1] = 2;
 			return c;
 		}
 		public static int TYPE_SHOP_RANKING = 61;
@@ -52,7 +55,11 @@ namespace form
 			get {
 				int id = clerkSelectNow_ >= 0 && clerkSelectNow_ < GameForm.clerkManage_.Length ? GameForm.clerkManage_[clerkSelectNow_] : -1;
 				game.Human h = id > 0 ? GameForm.SeekClerkFromId(id) : null;
-				if (h != null && id != educateHumanId_) { h.CopyHuman(educateHuman); educateHumanId_ = id; }
+				if (h != null && id != educateHumanId_)
+				{
+					h.CopyHuman(educateHuman);
+					educateHumanId_ = id;
+				}
 				return educateHuman;
 			}
 		}
@@ -70,7 +77,9 @@ namespace form
 			for (int r = 10; r >= 0; r--)
 			{
 				int i = (10 - r) * 3, up = step == 0 ? r / 2 : r * step;
-				t[i] = a + up; t[i + 1] = b + up * 2; t[i + 2] = c + up * 4;
+				t[i] = a + up;
+				t[i + 1] = b + up * 2;
+				t[i + 2] = c + up * 4;
 			}
 			return t;
 		}
@@ -91,9 +100,14 @@ namespace form
 		static SubForm()
 		{
 			ARROR_WIDTH = 100;
-			ONE = 1.0; HALF = 0.5; ROOT_3 = System.Math.Sqrt(3.0);
-			effExplode_ = new int[30]; effExplodeFrame_ = new int[30]; effExplodeDir_ = new int[30];
-			effExplodeX_ = new double[30]; effExplodeY_ = new double[30];
+			ONE = 1.0;
+			HALF = 0.5;
+			ROOT_3 = System.Math.Sqrt(3.0);
+			effExplode_ = new int[30];
+			effExplodeFrame_ = new int[30];
+			effExplodeDir_ = new int[30];
+			effExplodeX_ = new double[30];
+			effExplodeY_ = new double[30];
 			// the lottery's five squares: type, kind, slot, prize id (GetNewSlotItem)
 			slotItem1_ = new int[4];
 			slotItem2_ = new int[4];
@@ -104,7 +118,12 @@ namespace form
 
 		public SubForm() : base(4)
 		{
-			x_ = 0; y_ = 0; select_ = 0; humanCharaIndex_ = -1; textIdx_ = 0; result_ = -1;
+			x_ = 0;
+			y_ = 0;
+			select_ = 0;
+			humanCharaIndex_ = -1;
+			textIdx_ = 0;
+			result_ = -1;
 			textLay_ = new kairo.unity.ui.TextLayout();
 			textLay_.SetSize(172f, 60f);
 			textLay_.SetSpeed(3000);
@@ -112,25 +131,36 @@ namespace form
 			textLay_.SetLineSpace(4);
 			selectButtons_ = new string[0];
 			pad_ = new TouchPad();
-			LABO_CHALLENGE_END_FRAME = 60; LABO_OK_END_FRAME = 100; LABO_NG_END_FRAME = 95;
+			LABO_CHALLENGE_END_FRAME = 60;
+			LABO_OK_END_FRAME = 100;
+			LABO_NG_END_FRAME = 95;
 			// a lottery square is 30 high: a reel stops at scroll % slotStep == 21, as its start scroll 111 does
 			slotStep = 30;
 			slotRankUp_ = new bool[5];
 			slotEffectFrame_ = new int[5];
 			skillNameRet = new string[2];
-			drawWindow_tmp = new int[8]; eventAnim_ = new int[4];
-			itemExpUp_ = new bool[10]; itemMowa_ = new bool[10];
-			nowItemEff = new int[10]; nowItemEffClerk = new int[6]; nowMaterialEffected = new int[5]; nowClerkEffected = new int[3];
+			drawWindow_tmp = new int[8];
+			eventAnim_ = new int[4];
+			itemExpUp_ = new bool[10];
+			itemMowa_ = new bool[10];
+			nowItemEff = new int[10];
+			nowItemEffClerk = new int[6];
+			nowMaterialEffected = new int[5];
+			nowClerkEffected = new int[3];
 			nowUseItemChangeKind_ = new int[5];
-			UP_EFFECT_X = new int[10]; UP_EFFECT_Y = new int[10];
+			UP_EFFECT_X = new int[10];
+			UP_EFFECT_Y = new int[10];
 			// the contest spotlights sweep in and out (20..60) over the 100 frames 880..979 that index this
 			spotLight1_x = new int[100];
 			for (int i = 0; i < spotLight1_x.Length; i++) spotLight1_x[i] = 20 + 4 * (i % 20 < 10 ? i % 20 : 20 - i % 20);
-			logStrString_ = new string[LOG_STR_MAX]; logStrX_ = new int[LOG_STR_MAX]; logStrY_ = new int[LOG_STR_MAX];
+			logStrString_ = new string[LOG_STR_MAX];
+			logStrX_ = new int[LOG_STR_MAX];
+			logStrY_ = new int[LOG_STR_MAX];
 			// the labo courses' reward: 1, 3 and 5 strengthening points (TalkString: 1/3/5ポイントコース)
 			pointReward_ = new int[] { 1, 3, 5 };
 			POINT_MUL = new float[] { 0.001f, 1f, 1f, 1f, 1f, 10f, 100f, 10f, 50f, 1f };
-			POINT_ADD = new long[10]; POINT_PAGE = new int[] { 0, 5 };
+			POINT_ADD = new long[10];
+			POINT_PAGE = new int[] { 0, 5 };
 			POINT_STR = new string[][] {
 				new string[]{ "所持金", "<0>" }, new string[]{ "売上ﾒﾀﾞﾙ", "<0>" }, new string[]{ "満足ﾒﾀﾞﾙ", "<0>" }, new string[]{ "ﾌﾟﾚﾐｱﾁｹｯﾄ", "<0>" },
 				new string[]{ "小計", "<0>" }, new string[]{ "お客様", "<0>人" }, new string[]{ "お店ﾗﾝｸ", "<0>" }, new string[]{ "食材", "<0>種" },
@@ -180,11 +210,22 @@ namespace form
 		{
 			int t = type_;
 			if (t == 13) DrawConcours(g);
-			else if (t == 14) { if (charaLevelResultFlag_) DrawClerkLevelResultWindow(g); else if (charaLevelFlag_) DrawClerkLevelWindow(g); else if (selectClerkFlag_) DrawClerkSelectWindow(g); else if (charaStatusDrawFlag_) DrawClerkDataWindow(g); else DrawClerkWindow(g); }
+			else if (t == 14)
+			{
+				if (charaLevelResultFlag_) DrawClerkLevelResultWindow(g);
+				else if (charaLevelFlag_) DrawClerkLevelWindow(g);
+				else if (selectClerkFlag_) DrawClerkSelectWindow(g);
+				else if (charaStatusDrawFlag_) DrawClerkDataWindow(g);
+				else DrawClerkWindow(g);
+			}
 			else if (t == 19) DrawMailOrderResult(g);
 			else if (t == 20) DrawMoveOrderSelect(g, true);
 			else if (t == 28) DrawHaveItem(g);
-			else if (t == 29) { DrawUseItemBack(g); DrawUseItem(g); }
+			else if (t == 29)
+			{
+				DrawUseItemBack(g);
+				DrawUseItem(g);
+			}
 			else if (t == 31) DrawShelfInfo(g);
 			else if (t == 32) DrawCustomerData(g);
 			else if (t == 34) DrawDevelopWindow(g);
@@ -236,9 +277,20 @@ namespace form
 			{
 				// these are talk windows with a different follow-up: drawn as the talk of type 0
 				type_ = 0;
-				try { _draw(g); } finally { type_ = t; }
+				try
+				{
+					_draw(g);
+				}
+				finally
+				{
+					type_ = t;
+				}
 			}
-			else if (t == 11 || t == 16) { DrawMenu(g, 1); surface.GameView.AddTouch(4, 11, kairo.unity.surface.TouchOption.Create(2)); }
+			else if (t == 11 || t == 16)
+			{
+				DrawMenu(g, 1);
+				surface.GameView.AddTouch(4, 11, kairo.unity.surface.TouchOption.Create(2));
+			}
 			else if (t == 17 || t == 33 || t == 37 || t == 66 || t == 110)
 			{
 				string[] names = RecipeNames();
@@ -250,15 +302,14 @@ namespace form
 			}
 			else if (t == 27 || t == 93)
 			{
-				java.util.Vector v = mateList != null ? mateList : form.GameForm.materialList_;
-				string[] names = new string[v == null ? 0 : v.Size()];
-				for (int i = 0; i < names.Length; i++) names[i] = ((data.Material)v.ElementAt(i)).name_;
+				string[] names = new string[mateList.Size()];
+				for (int i = 0; i < names.Length; i++) names[i] = ((data.Material)mateList.ElementAt(i)).name_;
 				DrawListWindow(g, "食材情報", names);
 			}
 			else if (t == 88 || t == 89 || t == 96 || t == 107 || t == 118 || t == TYPE_SPECIAL_MINI_USE_ITEM_BONUS)
 			{
-				MyFormBase.apdat_.DrawWindow(g, 204, 110, 60, header_ ?? string.Empty);
-				if (text_ != null) kairo.unity.ui.TextLayout.Draw(g, text_, 30, 100, 180, 60, kairo.unity.ui.Graphics.GetColorOfRGB(6, 6, 6), 6, 34);
+				MyFormBase.apdat_.DrawWindow(g, 204, 110, 60, header_);
+				kairo.unity.ui.TextLayout.Draw(g, text_, 30, 100, 180, 60, kairo.unity.ui.Graphics.GetColorOfRGB(6, 6, 6), 6, 34);
 				surface.GameView.AddTouch(2);
 			}
 			else if (t == 5 || t == 12 || t == 15 || t == 18 || t == 21 || t == 46 || t == 90 || t == 91)
@@ -266,9 +317,13 @@ namespace form
 				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
 				if (t == 21) select_ = charaRoleChangeSelect_;	// 0 kitchen, 1 hall; the text is a placeholder
 				else if (t == 12) select_ = sortSelectNow_;	// the update moves sortSelectNow_; its text is a placeholder
-				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : t == 90 ? SYSTEM_ROWS : t == 5 ? SoundRows() : t == 12 ? SORT_ROWS : textAry_ ?? new string[0]);
-				if (t == 15) { g.SetColor(7, 7, 7); g.DrawString(shopExplain_ ?? string.Empty, 30, 190, 0); }
-				else if (textLay_ != null && t != 21 && t != 12) textLay_.Draw(g, 36, 200);
+				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : t == 90 ? SYSTEM_ROWS : t == 5 ? SoundRows() : t == 12 ? SORT_ROWS : textAry_);
+				if (t == 15)
+				{
+					g.SetColor(7, 7, 7);
+					g.DrawString(shopExplain_, 30, 190, 0);
+				}
+				else if (t != 21 && t != 12) textLay_.Draw(g, 36, 200);
 			}
 			else _draw6(g);
 		}
@@ -284,7 +339,11 @@ namespace form
 		string[] InvestRows()
 		{
 			string[] rows = new string[System.Math.Max(0, GameForm.nowInvestAmount_ - scrollPageNow_)];
-			for (int i = 0; i < rows.Length; i++) { data.Invest v = new data.Invest(GameForm.nowInvestIdOrder_[i + scrollPageNow_]); rows[i] = v.name_ + " " + main.AppData.CommaSeparate(v.cost_) + MyFormBase.apdat_.GetCurrncy(); }
+			for (int i = 0; i < rows.Length; i++)
+			{
+				data.Invest v = new data.Invest(GameForm.nowInvestIdOrder_[i + scrollPageNow_]);
+				rows[i] = v.name_ + " " + main.AppData.CommaSeparate(v.cost_) + MyFormBase.apdat_.GetCurrncy();
+			}
 			return rows;
 		}
 		// type 15: the items on sale from the scroll row on (name and price, tickets for ticket items); the selected one's explanation below
@@ -295,7 +354,8 @@ namespace form
 			string[] rows = new string[System.Math.Max(0, ids.Length - scrollPageNow_)];
 			for (int i = 0; i < rows.Length; i++)
 			{
-				data.ItemData d = new data.ItemData(ids[i + scrollPageNow_]); int tk = data.ItemData.TicketItem(d.id_);
+				data.ItemData d = new data.ItemData(ids[i + scrollPageNow_]);
+				int tk = data.ItemData.TicketItem(d.id_);
 				rows[i] = d.name_ + " " + (tk != -1 ? main.AppData.TicketRate(tk) + "枚" : main.AppData.CommaSeparate(d.price_) + MyFormBase.apdat_.GetCurrncy());
 				if (i == select_) shopExplain_ = d.explain_;
 			}
@@ -331,7 +391,7 @@ namespace form
 					g.FillRect(24, y - 2, 192, rowH - 2);
 				}
 				g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
-				g.DrawString(rows[i] ?? string.Empty, 30, y, 0);
+				g.DrawString(rows[i], 30, y, 0);
 				surface.GameView.AddTouch(g, 2, 24, y - 2, 192, rowH - 2, 131072 | (i - first));
 			}
 		}
@@ -379,8 +439,8 @@ namespace form
 			{
 				if (id <= 0) continue;
 				game.Human h = GameForm.SeekClerkFromId(id);
-				if (h == null) continue;
-				if (h.role_ == 1) kitchen++; else if (h.role_ == 2) hall++;
+				if (h.role_ == 1) kitchen++;
+				else if (h.role_ == 2) hall++;
 			}
 			if (hall == 0 || kitchen == 0) return 1;
 			if (hall > 4 || kitchen > 3) return 2;
@@ -475,7 +535,7 @@ namespace form
 		{
 			MyFormBase.apdat_.DrawWindow(g, 200, 80, 150, "流行ﾎﾞｰﾅｽ");
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
-			g.DrawString(sw.name_ ?? string.Empty, 120, 190, 2);
+			g.DrawString(sw.name_, 120, 190, 2);
 		}
 		// Bold text: drawn twice, one pixel apart.
 		public void DrawBoldString(kairo.unity.ui.Graphics g, int x, int y, string s)
@@ -483,11 +543,10 @@ namespace form
 			g.DrawString(s, x, y, 0);
 			g.DrawString(s, x + 1, y, 0);
 		}
-		// Clear point sheet: item name and its points, a page of POINT_PAGE rows.
+		// Clear point sheet: each row's label, its value and its points.
 		public void DrawClearPoint(kairo.unity.ui.Graphics g)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 200, 10, "ｸﾘｱﾎﾟｲﾝﾄ");
-			if (edItems_ == null) return;
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
 			for (int i = 0; i < edItems_.Length; i++)
 			{
@@ -504,7 +563,7 @@ namespace form
 			int[] max = { judge1_maxHp, judge2_maxHp, judge3_maxHp };
 			for (int i = 0; i < 3; i++)
 			{
-				if (j[i] == null || max[i] <= 0) continue;
+				if (max[i] <= 0) continue;
 				int w = 60 * System.Math.Max(0, j[i].hp_) / max[i];
 				g.SetColor(255, 90, 90);
 				g.FillRect(10 + i * 76, 58 - offY, w, 4);
@@ -535,7 +594,7 @@ namespace form
 		public void DrawOrder(kairo.unity.ui.Graphics g, data.Sweets sw, int x, int y)
 		{
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
-			g.DrawString(sw == null ? string.Empty : sw.name_ ?? string.Empty, x, y, 0);
+			g.DrawString(sw.name_, x, y, 0);
 		}
 		// Fireworks over the production window for a few frames after a special level up.
 		public void DrawProductionLvUpSpecialHanabi(kairo.unity.ui.Graphics g)
@@ -694,7 +753,8 @@ namespace form
 			f.textLay_.SetText(p0);
 			itemAmountSelect_ = false;
 			useItemEffectFrame_ = 0;
-			equipSelect_ = 0; SortShowMoveItem();	// the held items the window lists and feeds (haveEquipItemTemp_)
+			equipSelect_ = 0;
+			SortShowMoveItem();	// the held items the window lists and feeds (haveEquipItemTemp_)
 			return f;
 		}
 		// Item use on material p1 of mateList (-1: the one the detail window shows).
@@ -755,7 +815,12 @@ namespace form
 			nowSelectRecipeNo_ = recipeNo;
 			return f;
 		}
-		public static form.SubForm MakeSetDishWindow(string p0) { SubForm f = new SubForm(22); f.textLay_.SetText(p0); return f; }
+		public static form.SubForm MakeSetDishWindow(string p0)
+		{
+			SubForm f = new SubForm(22);
+			f.textLay_.SetText(p0);
+			return f;
+		}
 		public form.SubForm MakeOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(23, p0, p1, selected_); }
 		// The region's power-up (type 95): the exp this form worked out, drained over about 30 frames,
 		// for region avails[save 38]; quality and level before it, for the gain and the skill popup.
@@ -766,9 +831,12 @@ namespace form
 			f.nowProExpId_ = id;
 			f.beforeQuality_ = f.nowQuality_ = GameForm.GetProductionQuality(id);
 			f.beforeProductionLv_ = GameForm.productionLv_[id] + 1;
-			f.productUpExpRest_App = productUpExpRest_App; f.productUpExpRest_App_PerFrame = System.Math.Max(1, productUpExpRest_App / 30);
-			f.productUpExpRest_Tas = productUpExpRest_Tas; f.productUpExpRest_Tas_PerFrame = System.Math.Max(1, productUpExpRest_Tas / 30);
-			f.productUpExpRest_Fla = productUpExpRest_Fla; f.productUpExpRest_Fla_PerFrame = System.Math.Max(1, productUpExpRest_Fla / 30);
+			f.productUpExpRest_App = productUpExpRest_App;
+			f.productUpExpRest_App_PerFrame = System.Math.Max(1, productUpExpRest_App / 30);
+			f.productUpExpRest_Tas = productUpExpRest_Tas;
+			f.productUpExpRest_Tas_PerFrame = System.Math.Max(1, productUpExpRest_Tas / 30);
+			f.productUpExpRest_Fla = productUpExpRest_Fla;
+			f.productUpExpRest_Fla_PerFrame = System.Math.Max(1, productUpExpRest_Fla / 30);
 			return f;
 		}
 		public form.SubForm MakeRecipeLaboOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(100, p0, p1, selected_); }
@@ -785,9 +853,18 @@ namespace form
 			playSoundRest_++;
 			return f;
 		}
-		public form.SubForm MakeSelectConcoursOkashiForm() { scrollPageNow_ = 0; return new SubForm(33); }
+		public form.SubForm MakeSelectConcoursOkashiForm()
+		{
+			scrollPageNow_ = 0;
+			return new SubForm(33);
+		}
 		public form.SubForm MakeSelectOsusumeMyshopDetailWindow(string p0, data.Sweets p1) { return MakeInfo(111, p0, p1, selected_); }
-		public form.SubForm MakeSelectPlaceForm() { SubForm f = new SubForm(TYPE_SELECT_PLACE); f.SetNowAppearCustomer(); return f; }
+		public form.SubForm MakeSelectPlaceForm()
+		{
+			SubForm f = new SubForm(TYPE_SELECT_PLACE);
+			f.SetNowAppearCustomer();
+			return f;
+		}
 		public form.SubForm MakeSetMoveSaleOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(TYPE_OKASHI_MOVESALE_INFO_SET, p0, p1, selected_); }
 		public form.SubForm MakeSetOkashiInfoWindow(string p0, data.Sweets p1) { return MakeInfo(42, p0, p1, selected_); }
 		public form.SubForm MakeSetOkashiOsusumeInfoWindow(string p0, data.Sweets p1) { return MakeInfo(TYPE_OKASHI_OSUSUME_INFO, p0, p1, selected_); }
@@ -961,7 +1038,13 @@ namespace form
 		public void SetSmokeConc(int p0, int p1)
 		{
 			for (int i = 0; i < SMOKE_MAX; i++)
-				if (smokeFrame_[i] < 0) { smokeX_[i] = p0; smokeY_[i] = p1; smokeFrame_[i] = 0; return; }
+				if (smokeFrame_[i] < 0)
+				{
+					smokeX_[i] = p0;
+					smokeY_[i] = p1;
+					smokeFrame_[i] = 0;
+					return;
+				}
 		}
 		public bool showEquipAmountLimit_;
 		public string showEquipAmountLimitName_;
