@@ -70,17 +70,16 @@ namespace form
 		// the font of a size key "size,percent,...": size empty = the default size, percent scales
 		// it (",+10" = 110%, "9,-2" = 9 at 98%); further fields are spacing and are not kept.
 		public static Font LF(string p0) {
-			string key = p0 ?? "";
 			Font f;
-			if (fonts_.TryGetValue(key, out f)) return f;
-			string[] s = key.Split(',');
+			if (fonts_.TryGetValue(p0, out f)) return f;
+			string[] s = p0.Split(',');
 			int size = Font.DEFAULT_SIZE;
 			int n;
 			if (s.Length > 0 && int.TryParse(s[0], out n) && n > 0) size = n;
 			if (s.Length > 1 && int.TryParse(s[1], out n)) size = (size * (100 + n) + 50) / 100;
 			f = new Font();
 			f.SetSize(size);
-			fonts_[key] = f;
+			fonts_[p0] = f;
 			return f;
 		}
 
