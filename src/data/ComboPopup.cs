@@ -5,7 +5,9 @@ namespace data
 	// コンボ成立時に出す吹き出し(コンボ名とアイコン)
 	public class ComboPopup {
 		public ComboPopup(string p0, int p1, int p2) {
-			text_ = p0 ; id_ = p1 ; iconId_ = p2 ;
+			text_ = p0 ;
+			id_ = p1 ;
+			iconId_ = p2 ;
 			exist_ = true ;
 			maxDrawFrame_ = 60 ;
 		}
@@ -15,7 +17,7 @@ namespace data
 		public void Draw(kairo.unity.ui.Graphics p0, int p1) {
 			if ( !exist_ || frame_ < id_ * 20 ) return ;
 			int y = 60 + id_ * 18 + p1 - ( frame_ - id_ * 20 < 6 ? 6 - ( frame_ - id_ * 20 ) : 0 ) ;
-			if ( AppData.resCom_ != null ) AppData.resCom_.DrawSeb( p0 , 8 , y , 115 , iconId_ ) ;
+			AppData.resCom_.DrawSeb( p0 , 8 , y , 115 , iconId_ ) ;
 			p0.SetColor( AppData.COLOR_TEXT_BLACK ) ;
 			p0.DrawString( text_ , 26 , y + 2 ) ;
 		}

@@ -6,18 +6,31 @@ namespace data
 	public class Effect {
 		// 素材の数値アップ: 種類(0:見た目 1:味 10:香り)、大きさ(1～3)、位置
 		public Effect(int p0, int p1, int p2, int p3) {
-			id_ = p0 ; size_ = p1 ; x_ = p2 ; y_ = p3 ;
+			id_ = p0 ;
+			size_ = p1 ;
+			x_ = p2 ;
+			y_ = p3 ;
 			vy_ = -2 - p1 ;
 			addThisParam_ = ( int )ADD_THIS_PARAM.POWER ;
 		}
 		// コンボ: 種類、コンボ番号、演出(1:通常 2:チャンス)、位置
 		public Effect(int p0, int p1, int p2, int p3, int p4) {
-			id_ = p0 ; combo_ = p1 ; size_ = p2 ; x_ = p3 ; y_ = p4 ;
+			id_ = p0 ;
+			combo_ = p1 ;
+			size_ = p2 ;
+			x_ = p3 ;
+			y_ = p4 ;
 			vy_ = -1 ;
 		}
 		// 殿堂のメダル/宝箱: 種類、大きさ、位置、落下の下限、着地済み、横の速さ
 		public Effect(int p0, int p1, int p2, int p3, int p4, bool p5, int p6) {
-			id_ = p0 ; size_ = p1 ; x_ = p2 ; y_ = p3 ; limitY_ = p4 ; landed_ = p5 ; vx_ = p6 ;
+			id_ = p0 ;
+			size_ = p1 ;
+			x_ = p2 ;
+			y_ = p3 ;
+			limitY_ = p4 ;
+			landed_ = p5 ;
+			vx_ = p6 ;
 			vy_ = -6 ;
 		}
 		public int addThisParam_;
@@ -28,12 +41,11 @@ namespace data
 		private int limitY_ ;
 		private bool landed_ ;
 		public void Draw(kairo.unity.ui.Graphics p0) {
-			if ( frame_ > 60 || AppData.resEffect_ == null ) return ;
+			if ( frame_ > 60 ) return ;
 			if ( id_ == 2 ) AppData.resEffect_.DrawSeb( p0 , x_ , y_ , 10 + size_ , combo_ ) ;
 			else AppData.resEffect_.DrawSeb( p0 , x_ , y_ , ( id_ == 10 ? 2 : id_ ) * 3 + size_ - 1 , frame_ / 3 % 4 ) ;
 		}
 		public void DrawDendouMedal(kairo.unity.ui.Graphics p0) {
-			if ( AppData.resEffect_ == null ) return ;
 			AppData.resEffect_.DrawSeb( p0 , x_ , y_ , 20 + id_ , ( id_ == 3 ? size_ - 1 : 0 ) * 4 + frame_ / 2 % 4 ) ;
 		}
 		public int frame_;

@@ -104,10 +104,24 @@ namespace data
 			int[] r = new int[ 10 ] ;
 			int lvCap = 3 + p1 / 20 ;
 			switch ( p0 ) {
-				case 59 : r[ 6 ] = 5 ; r[ 7 ] = 50 + p1 ; break ;
-				case 60 : r[ 0 ] = 1 ; r[ 1 ] = lvCap ; break ;
-				case 61 : r[ 2 ] = 1 ; r[ 3 ] = lvCap ; r[ 8 ] = -5 ; r[ 9 ] = -50 ; break ;
-				case 62 : r[ 4 ] = -1 ; r[ 5 ] = -lvCap ; break ;
+				case 59 :
+					r[ 6 ] = 5 ;
+					r[ 7 ] = 50 + p1 ;
+					break ;
+				case 60 :
+					r[ 0 ] = 1 ;
+					r[ 1 ] = lvCap ;
+					break ;
+				case 61 :
+					r[ 2 ] = 1 ;
+					r[ 3 ] = lvCap ;
+					r[ 8 ] = -5 ;
+					r[ 9 ] = -50 ;
+					break ;
+				case 62 :
+					r[ 4 ] = -1 ;
+					r[ 5 ] = -lvCap ;
+					break ;
 			}
 			return r ;
 		}
@@ -131,7 +145,13 @@ namespace data
 		public void Update() {
 			int b = id_ < 0 ? 0 : id_ ;
 			int s = ( b * 7 % 11 ) - 3 , c = ( b * 5 % 9 ) - 2 , k = ( b * 3 % 7 ) - 1 ;
-			if ( b >= COMP_START ) { int[] m = GetComposition( b ) ; MoveItem x = new MoveItem( m[ 0 ] ) , y = new MoveItem( m[ 2 ] ) ; s = x.stamina_ + y.stamina_ ; c = x.charm_ + y.charm_ ; k = x.kutikomi_ + y.kutikomi_ ; }
+			if ( b >= COMP_START ) {
+				int[] m = GetComposition( b ) ;
+				MoveItem x = new MoveItem( m[ 0 ] ) , y = new MoveItem( m[ 2 ] ) ;
+				s = x.stamina_ + y.stamina_ ;
+				c = x.charm_ + y.charm_ ;
+				k = x.kutikomi_ + y.kutikomi_ ;
+			}
 			else if ( CheckCompItemKind( b ) != 0 ) { s = c = k = 0 ; }
 			int am = amount_ < 1 ? 1 : amount_ ;
 			stamina_ = s + s * ( am - 1 ) / 20 ;

@@ -25,7 +25,6 @@ namespace game
 		private int dendouLikeLevel_ ;
 		private int eatLimit_ ;
 		private bool goHome_ ;
-		private bool aura_ ;
 		private int skillPower_ ;
 		private static readonly string[] LIKE_COMMENT = { "う～ん…" , "まあまあね" , "好きです!!" , "大好き!!" } ;
 		private static readonly string[] SKILL_PARAM = { "見た目" , "味" , "香り" , "全部" } ;
@@ -50,7 +49,7 @@ namespace game
 		public int charge_;
 		public bool CheckBurstEffectExist() { return effectBurst_.Size() > 0 ; }
 		// 殿堂審査員の好み: 素材を載せると成立する、好きなコンボの数(0:普通 1～3:好き)
-		public int CheckDendouMaterialLike(data.Material p0) { return p0 == null ? 0 : LikeLevel( p0 ) ; }
+		public int CheckDendouMaterialLike(data.Material p0) { return LikeLevel( p0 ) ; }
 		// 今の審査員の好きなコンボ4つ(-1は無し)
 		private static int[] NowLike() {
 			switch ( form.MakingForm.dendouJudgeNowStage_ ) {
@@ -63,7 +62,6 @@ namespace game
 		}
 		private static int LikeLevel(data.Material m) {
 			int[] like = NowLike() ;
-			if ( like == null ) return 0 ;
 			java.util.Vector have = Sweets.GetInstance().haveMaterial_ ;
 			data.Material last = have.Size() > 0 ? ( data.Material )have.ElementAt( have.Size() - 1 ) : null ;
 			// 選んだ直後は載ったばかり(未着地)の一番上がその素材
@@ -76,7 +74,8 @@ namespace game
 		private static Sweets saiten_ ;
 		// お菓子の写し(p0:着地した素材だけ、p1を上に載せる)でコンボp2が成立するか(p3:一番上の素材のコンボだけ)
 		private static bool MakesCombo(bool p0, data.Material p1, int p2, bool p3) {
-			Sweets t = saiten_ ?? ( saiten_ = new Sweets() ) ;
+			if ( saiten_ == null ) saiten_ = new Sweets() ;
+			Sweets t = saiten_ ;
 			java.util.Vector have = Sweets.GetInstance().haveMaterial_ ;
 			t.haveMaterial_.RemoveAllElements() ;
 			for ( int i = 0 ; i <= have.Size() ; i++ ) {
@@ -91,7 +90,10 @@ namespace game
 			if ( n < 2 ) return false ;
 			if ( t.CheckTargetDecolateComp( true , false , ( data.Material )t.haveMaterial_.ElementAt( p3 ? n - 1 : 0 ) , p2 ) > 0 ) return true ;
 			if ( p3 ) return false ;
-			for ( int i = 0 ; i < n ; i++ ) { data.Material c = ( data.Material )t.haveMaterial_.ElementAt( i ) ; if ( c.appearanceMag_ + c.tasteMag_ + c.flavorMag_ > 0 ) return true ; }
+			for ( int i = 0 ; i < n ; i++ ) {
+				data.Material c = ( data.Material )t.haveMaterial_.ElementAt( i ) ;
+				if ( c.appearanceMag_ + c.tasteMag_ + c.flavorMag_ > 0 ) return true ;
+			}
 			return false ;
 		}
 		// 好きでも成立させる決まりのないコンボ(ｺﾝﾎﾞ名が「未使用です」のものと連続ﾃﾞｺ)
@@ -99,7 +101,7 @@ namespace game
 		// 好みの枠kの点: 好きなコンボが(p0:着地した素材で)成立していれば、成立しうる好みの数で396点を分けた点
 		private static int LikePoint(int k, bool p0) {
 			int[] like = NowLike() ;
-			if ( like == null || k >= like.Length || like[ k ] < 0 || UnusedCombo( like[ k ] ) ) return 0 ;
+			if ( like[ k ] < 0 || UnusedCombo( like[ k ] ) ) return 0 ;
 			int n = 0 ;
 			foreach ( int c in like ) if ( c >= 0 && !UnusedCombo( c ) ) n++ ;
 			return MakesCombo( p0 , null , like[ k ] , false ) ? form.MakingForm.DENDOU_GAUGE_MAX / n : 0 ;
@@ -113,14 +115,38 @@ namespace game
 		public int contract_;
 		// 自分を指定の人物にコピー
 		public void CopyHuman(game.Human p0) {
-			p0.id_ = id_ ; p0.name_ = name_ ; p0.male_ = male_ ; p0.head_ = head_ ; p0.bodyUpper_ = bodyUpper_ ; p0.bodyLower_ = bodyLower_ ;
-			p0.hand_ = hand_ ; p0.type_ = type_ ; p0.flagClerk_ = flagClerk_ ; p0.role_ = role_ ;
-			p0.makingSpeed_ = makingSpeed_ ; p0.speed_ = speed_ ; p0.charge_ = charge_ ; p0.money_lv_ = money_lv_ ;
-			p0.salary_ = salary_ ; p0.contract_ = contract_ ; p0.lvUpCost_ = lvUpCost_ ; p0.notice_ = notice_ ;
-			p0.item_boost_make = item_boost_make ; p0.item_boost_speed = item_boost_speed ; p0.item_boost_charge = item_boost_charge ;
-			p0.x_ = x_ ; p0.y_ = y_ ; p0.direction_ = direction_ ; p0.state_ = state_ ; p0.exist_ = exist_ ;
-			p0.defaultMoney_ = defaultMoney_ ; p0.satisfaction_ = satisfaction_ ; p0.friendId_ = friendId_ ; p0.likeSweets_ = likeSweets_ ;
-			p0.hp_ = hp_ ; p0.greatSuccessAmount_ = greatSuccessAmount_ ;
+			p0.id_ = id_ ;
+			p0.name_ = name_ ;
+			p0.male_ = male_ ;
+			p0.head_ = head_ ;
+			p0.bodyUpper_ = bodyUpper_ ;
+			p0.bodyLower_ = bodyLower_ ;
+			p0.hand_ = hand_ ;
+			p0.type_ = type_ ;
+			p0.flagClerk_ = flagClerk_ ;
+			p0.role_ = role_ ;
+			p0.makingSpeed_ = makingSpeed_ ;
+			p0.speed_ = speed_ ;
+			p0.charge_ = charge_ ;
+			p0.money_lv_ = money_lv_ ;
+			p0.salary_ = salary_ ;
+			p0.contract_ = contract_ ;
+			p0.lvUpCost_ = lvUpCost_ ;
+			p0.notice_ = notice_ ;
+			p0.item_boost_make = item_boost_make ;
+			p0.item_boost_speed = item_boost_speed ;
+			p0.item_boost_charge = item_boost_charge ;
+			p0.x_ = x_ ;
+			p0.y_ = y_ ;
+			p0.direction_ = direction_ ;
+			p0.state_ = state_ ;
+			p0.exist_ = exist_ ;
+			p0.defaultMoney_ = defaultMoney_ ;
+			p0.satisfaction_ = satisfaction_ ;
+			p0.friendId_ = friendId_ ;
+			p0.likeSweets_ = likeSweets_ ;
+			p0.hp_ = hp_ ;
+			p0.greatSuccessAmount_ = greatSuccessAmount_ ;
 		}
 		// 好みの素材を言い終えた枠の数(0～4)
 		public int CulcLikeFireAmount() {
@@ -148,7 +174,6 @@ namespace game
 			int lower = flagClerk_ && !p5 ? Character.PARTS_AMOUNT - 1 : bodyLower_ ;
 			int upper = flagClerk_ && !p5 ? Character.PARTS_AMOUNT - 1 : bodyUpper_ ;
 			DrawParts( p0 , p1 , p2 , lower , upper , head_ , step ) ;
-			if ( aura_ && AppData.resEffect_ != null ) AppData.resEffect_.DrawSeb( p0 , p1 , p2 , 18 , p3 / 4 % 2 ) ;
 		}
 		private void DrawParts(Graphics g, int x, int y, int lower, int upper, int head, int step) {
 			int dir = direction_ & 3 ;
@@ -160,24 +185,20 @@ namespace game
 		}
 		// 好み枠の炎
 		public void DrawDendouFire(kairo.unity.ui.Graphics p0, int p1) {
-			if ( AppData.resEffect_ == null ) return ;
 			for ( int i = 0 ; i < p1 ; i++ ) AppData.resEffect_.DrawSeb( p0 , 10 + i * 26 , 60 , 30 , ( frame_ / 3 + i ) % 4 ) ;
 		}
 		// 殿堂審査員の吹き出し(素材と感想)
 		public void DrawDendouFukidashiAll(kairo.unity.ui.Graphics p0) {
-			if ( dendouFukidashiFrame_ <= 0 || AppData.GetInstance() == null ) return ;
+			if ( dendouFukidashiFrame_ <= 0 ) return ;
 			int x = ( int )x_ - 30 , y = ( int )y_ - 80 ;
 			AppData.GetInstance().DrawFukidashi( p0 , x , y , 72 ) ;
-			if ( dendouFukidashiMaterialId_ >= 0 && AppData.resMaterial_ != null && AppData.resMaterial_.img != null ) {
-				int img = data.Material.GetImgId( dendouFukidashiMaterialId_ ) ;
-				if ( img >= 0 && img < AppData.resMaterial_.img.Length && AppData.resMaterial_.img[ img ] != null ) p0.DrawImage( AppData.resMaterial_.img[ img ] , x + 2 , y + 2 ) ;
-			}
+			if ( dendouFukidashiMaterialId_ >= 0 ) p0.DrawImage( AppData.resMaterial_.img[ data.Material.GetImgId( dendouFukidashiMaterialId_ ) ] , x + 2 , y + 2 ) ;
 			p0.SetColor( AppData.COLOR_TEXT_BLACK ) ;
 			p0.DrawString( likeCombo_ >= 0 ? form.SubForm.GetRecipeCaptionId( likeCombo_ ) + "が好き" : LIKE_COMMENT[ dendouLikeLevel_ & 3 ] , x + 26 , y + 6 ) ;
 		}
 		// 加点の花火(ボーナス分だけ上に昇る)
 		public void DrawDendouUpHanabi(kairo.unity.ui.Graphics p0) {
-			if ( dendou_bonus_amount_ <= 0 || AppData.resEffect_ == null ) return ;
+			if ( dendou_bonus_amount_ <= 0 ) return ;
 			upHanabi_++ ;
 			AppData.resEffect_.DrawSeb( p0 , ( int )x_ , ( int )y_ - 40 - upHanabi_ % 40 , 32 , upHanabi_ / 4 % 4 ) ;
 		}
@@ -188,10 +209,15 @@ namespace game
 				e.UpdateDendouMedal() ;
 				e.DrawDendouMedal( p0 ) ;
 				if ( e.frame_ >= 40 ) {
-					effectBurst_.RemoveElementAt( i ) ; sousouCount_++ ; dendou_bonus_amount_++ ;
+					effectBurst_.RemoveElementAt( i ) ;
+					sousouCount_++ ;
+					dendou_bonus_amount_++ ;
 					// the gauge rises to the points of the like slots fired so far
 					int pt = 0 , k = 0 ;
-					foreach ( int f in new int[] { like_1_attack_frame , like_2_attack_frame , like_3_attack_frame , like_4_attack_frame } ) { if ( f == 0 ) pt += LikePoint( k , true ) ; k++ ; }
+					foreach ( int f in new int[] { like_1_attack_frame , like_2_attack_frame , like_3_attack_frame , like_4_attack_frame } ) {
+						if ( f == 0 ) pt += LikePoint( k , true ) ;
+						k++ ;
+					}
 					int add = pt - form.MakingForm.dendou_manzoku_gauge ;
 					if ( add > 0 ) form.MakingForm.AddDendouManzokuGauge( add ) ;
 				}
@@ -200,18 +226,17 @@ namespace game
 		public void DrawHanabi(kairo.unity.ui.Graphics p0) {
 			for ( int i = hanabi_.Count - 1 ; i >= 0 ; i-- ) {
 				int[] h = hanabi_[ i ] ;
-				if ( AppData.resEffect_ != null ) AppData.resEffect_.DrawSeb( p0 , h[ 0 ] , h[ 1 ] , 31 , h[ 2 ] / 3 % 6 ) ;
+				AppData.resEffect_.DrawSeb( p0 , h[ 0 ] , h[ 1 ] , 31 , h[ 2 ] / 3 % 6 ) ;
 				if ( ++h[ 2 ] >= 18 ) hanabi_.RemoveAt( i ) ;
 			}
 		}
 		public void DrawSpecialHanabi(kairo.unity.ui.Graphics p0) {
 			if ( specialHanabi_ <= 0 ) return ;
 			specialHanabi_-- ;
-			if ( AppData.resEffect_ != null ) AppData.resEffect_.DrawSeb( p0 , 60 , 100 , 33 , specialHanabi_ / 3 % 8 ) ;
+			AppData.resEffect_.DrawSeb( p0 , 60 , 100 , 33 , specialHanabi_ / 3 % 8 ) ;
 		}
 		// 得点の吹き出し(コンクール): p1 点数、p2 縦のずれ
 		public void DrawTempFukidashi(kairo.unity.ui.Graphics p0, int p1, int p2) {
-			if ( AppData.GetInstance() == null ) return ;
 			int x = ( int )x_ - 20 , y = ( int )y_ - 62 + p2 ;
 			AppData.GetInstance().DrawFukidashi( p0 , x , y , 40 ) ;
 			AppData.GetInstance().DrawNumImage( p0 , ( int )Define.COM_SEB.NUM_MONEY , p1 , x + 20 , y + 8 , 2 ) ;
@@ -222,7 +247,8 @@ namespace game
 		}
 		public int eatReaction_;
 		public java.util.Vector effectBurst_;
-		public void EraseAura() { aura_ = false ; }
+		// 審査員のオーラ: この版では誰にも付かないので消すものはない
+		public void EraseAura() { }
 		public bool exist_;
 		public bool fireNowJumbo_;
 		public bool fireNowRainbow_;
@@ -249,13 +275,15 @@ namespace game
 			Sweets best = null ;
 			int bestScore = int.MinValue ;
 			java.util.Vector all = form.GameForm.allRecipe_ ;
-			for ( int i = 0 ; all != null && i < form.GameForm.GetHaveRecipeAmount() ; i++ ) {
+			for ( int i = 0 ; i < form.GameForm.GetHaveRecipeAmount() ; i++ ) {
 				Sweets s = ( Sweets )all.ElementAt( i ) ;
 				int sc = s.appearance_ + s.taste_ + s.flavor_ ;
-				if ( likeSweets_ != null ) sc -= System.Math.Abs( s.sweet_ - likeSweets_.sweet_ ) * 20 + System.Math.Abs( s.tex_ - likeSweets_.tex_ ) * 20 - ( s.okashiKind_ == likeSweets_.okashiKind_ ? 100 : 0 ) ;
+				sc -= System.Math.Abs( s.sweet_ - likeSweets_.sweet_ ) * 20 + System.Math.Abs( s.tex_ - likeSweets_.tex_ ) * 20 - ( s.okashiKind_ == likeSweets_.okashiKind_ ? 100 : 0 ) ;
 				if ( sc > bestScore ) { bestScore = sc ; best = s ; }
 			}
-			return best ?? likeSweets_ ?? new Sweets() ;
+			// no recipe: the liked sweet itself
+			if ( best == null ) return likeSweets_ ;
+			return best ;
 		}
 		public int greatSuccessAmount_;
 		public int hand_;
@@ -265,11 +293,22 @@ namespace game
 		public void InitAllLikeFrame() {
 			like_1_attack_frame = like_2_attack_frame = like_3_attack_frame = like_4_attack_frame = -1 ;
 			like_1_frame = like_2_frame = like_3_frame = like_4_frame = -1 ;
-			like_1_x = LIKE_SLOT_1_X ; like_1_y = LIKE_SLOT_1_Y ; like_2_x = LIKE_SLOT_2_X ; like_2_y = LIKE_SLOT_2_Y ;
-			like_3_x = LIKE_SLOT_3_X ; like_3_y = LIKE_SLOT_3_Y ; like_4_x = LIKE_SLOT_4_X ; like_4_y = LIKE_SLOT_4_Y ;
+			like_1_x = LIKE_SLOT_1_X ;
+			like_1_y = LIKE_SLOT_1_Y ;
+			like_2_x = LIKE_SLOT_2_X ;
+			like_2_y = LIKE_SLOT_2_Y ;
+			like_3_x = LIKE_SLOT_3_X ;
+			like_3_y = LIKE_SLOT_3_Y ;
+			like_4_x = LIKE_SLOT_4_X ;
+			like_4_y = LIKE_SLOT_4_Y ;
 			likeQueue_.Clear() ;
 		}
-		public void InitDendouUpHanabi() { upHanabi_ = 0 ; hanabi_.Clear() ; specialHanabi_ = 0 ; effectBurst_.RemoveAllElements() ; }
+		public void InitDendouUpHanabi() {
+			upHanabi_ = 0 ;
+			hanabi_.Clear() ;
+			specialHanabi_ = 0 ;
+			effectBurst_.RemoveAllElements() ;
+		}
 		// 出口へ歩いて帰る(着いたら消える)
 		public void InitGoHome() {
 			ClearScript() ;
@@ -332,7 +371,9 @@ namespace game
 		// 審査の前の状態に戻す
 		public void Reset() {
 			ClearScript() ;
-			state_ = 0 ; frame_ = 0 ; eatReaction_ = 0 ;
+			state_ = 0 ;
+			frame_ = 0 ;
+			eatReaction_ = 0 ;
 			smilePrepare_ = badPrepare_ = 0 ;
 			SetFukidashi( -1 , -1 , -1 ) ;
 			beated_ = damaged_org = damaged_myshop_com = damaged_rival1_com = damaged_rival2_com = false ;
@@ -359,7 +400,10 @@ namespace game
 			notice_ = Character.GetSkillCaption( id_ ) ;
 			if ( role_ == 0 ) role_ = 1 ;
 			// 好みのお菓子(お客情報の好きなタイプ): 種類、甘さ、食感
-			likeSweets_ = new data.Sweets() ; likeSweets_.okashiKind_ = Character.GetCharaLikeType( id_ ) ; likeSweets_.sweet_ = id_ * 5 % 7 ; likeSweets_.tex_ = id_ * 3 % 7 ;
+			likeSweets_ = new data.Sweets() ;
+			likeSweets_.okashiKind_ = Character.GetCharaLikeType( id_ ) ;
+			likeSweets_.sweet_ = id_ * 5 % 7 ;
+			likeSweets_.tex_ = id_ * 3 % 7 ;
 		}
 		// 殿堂挑戦の制限時間
 		public void SetDendouEatLimit() { eatLimit_ = 60 * 30 ; notBeHurry_ = false ; }
@@ -399,25 +443,43 @@ namespace game
 			RunScript() ;
 		}
 		private void RunScript() {
-			if ( script_.Count == 0 ) { if ( goHome_ ) { exist_ = false ; goHome_ = false ; } return ; }
+			if ( script_.Count == 0 ) {
+				if ( goHome_ ) {
+					exist_ = false ;
+					goHome_ = false ;
+				}
+				return ;
+			}
 			HumanScript s = script_[ 0 ] ;
 			switch ( s.type_ ) {
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO :
 					float sp = ( s.c_ > 0 ? s.c_ : 100 + speed_ ) / 100f ;
 					float dx = s.a_ - x_ , dy = s.b_ - y_ ;
 					float d = ( float )System.Math.Sqrt( dx * dx + dy * dy ) ;
-					if ( d <= sp ) { x_ = s.a_ ; y_ = s.b_ ; script_.RemoveAt( 0 ) ; break ; }
-					x_ += dx * sp / d ; y_ += dy * sp / d ;
+					if ( d <= sp ) {
+						x_ = s.a_ ;
+						y_ = s.b_ ;
+						script_.RemoveAt( 0 ) ;
+						break ;
+					}
+					x_ += dx * sp / d ;
+					y_ += dy * sp / d ;
 					if ( System.Math.Abs( dx ) >= System.Math.Abs( dy ) ) direction_ = ( int )( dx < 0 ? DIRECTION.DIRECTION_LEFT : DIRECTION.DIRECTION_RIGHT ) ;
 					else direction_ = ( int )( dy < 0 ? DIRECTION.DIRECTION_UP : DIRECTION.DIRECTION_DOWN ) ;
 					break ;
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_WAIT :
 					// no length: the dendou judge tastes until its four like slots have fired, then waits for the verdict (state 19)
-					if ( s.a_ < 0 ) { if ( CulcLikeFireAmount() == 4 && !CheckBurstEffectExist() ) { state_ = 19 ; script_.RemoveAt( 0 ) ; } break ; }
+					if ( s.a_ < 0 ) {
+						if ( CulcLikeFireAmount() == 4 && !CheckBurstEffectExist() ) {
+							state_ = 19 ;
+							script_.RemoveAt( 0 ) ;
+						}
+						break ;
+					}
 					if ( --s.a_ <= 0 ) script_.RemoveAt( 0 ) ;
 					break ;
 				case ( int )HumanScript.SCRIPT_TYPE.SCRIPT_PLAY_SE_ONCE :
-					if ( AppData.GetInstance() != null ) AppData.GetInstance().PlaySe( ( int )Define.SE.KAMI ) ;
+					AppData.GetInstance().PlaySe( ( int )Define.SE.KAMI ) ;
 					// 好きなコンボを言う(話IDが負: -1-コンボ)
 					if ( s.a_ >= 0 && !UnusedCombo( s.a_ ) ) AddNewLikeFrame( -1 , 40 , -1 - s.a_ , false ) ;
 					s.type_ = ( int )HumanScript.SCRIPT_TYPE.SCRIPT_WAIT ;
@@ -437,8 +499,16 @@ namespace game
 			if ( likeQueue_.Count > 0 && dendouFukidashiFrame_ <= 0 ) {
 				int[] q = likeQueue_[ 0 ] ;
 				if ( q[ 3 ] > 0 ) q[ 3 ]-- ;
-				else if ( q[ 2 ] < 0 ) { likeQueue_.RemoveAt( 0 ) ; SetDendouFukidashi( -1 , q[ 1 ] , 2 ) ; likeCombo_ = -1 - q[ 2 ] ; }
-				else { likeQueue_.RemoveAt( 0 ) ; SetDendouFukidashi( q[ 2 ] / 4 - 1 , q[ 1 ] , q[ 2 ] % 4 ) ; if ( q[ 2 ] % 4 > 0 ) smilePrepare_ = q[ 1 ] ; }
+				else if ( q[ 2 ] < 0 ) {
+					likeQueue_.RemoveAt( 0 ) ;
+					SetDendouFukidashi( -1 , q[ 1 ] , 2 ) ;
+					likeCombo_ = -1 - q[ 2 ] ;
+				}
+				else {
+					likeQueue_.RemoveAt( 0 ) ;
+					SetDendouFukidashi( q[ 2 ] / 4 - 1 , q[ 1 ] , q[ 2 ] % 4 ) ;
+					if ( q[ 2 ] % 4 > 0 ) smilePrepare_ = q[ 1 ] ;
+				}
 			}
 			if ( !notBeHurry_ && eatLimit_ > 0 && --eatLimit_ == 0 ) { notBeHurry_ = true ; badPrepare_ = 60 ; }
 		}
@@ -462,7 +532,7 @@ namespace game
 		}
 		public float x_;
 		public float y_;
-		public enum ANIM_MODE { ANIM_MODE_STAND = 0 , ANIM_MODE_WALK = 1 , ANIM_MODE_EAT = 14 , ANIM_MODE_DENDOU_SAITEN = 16 }
+		public enum ANIM_MODE { ANIM_MODE_WALK = 1 , ANIM_MODE_EAT = 14 , ANIM_MODE_DENDOU_SAITEN = 16 }
 		public enum DIRECTION { DIRECTION_UP = 0 , DIRECTION_LEFT = 1 , DIRECTION_DOWN = 2 , DIRECTION_RIGHT = 3 }
 	}
 }

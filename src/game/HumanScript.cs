@@ -2,7 +2,12 @@ namespace game
 {
 	// 人物の行動スクリプト1つ分(種類と引数)
 	public class HumanScript {
-		public HumanScript(int type, int a, int b, int c) { type_ = type ; a_ = a ; b_ = b ; c_ = c ; }
+		public HumanScript(int type, int a, int b, int c) {
+			type_ = type ;
+			a_ = a ;
+			b_ = b ;
+			c_ = c ;
+		}
 		public int type_ ;
 		public int a_ ;
 		public int b_ ;

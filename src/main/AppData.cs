@@ -126,9 +126,18 @@ namespace main
 		public static main.AppData GetInstance() { return instance_; }
 
 		void InitResources() {
-			resCom_ = Res("com"); resEffect_ = Res("effect"); resBox_ = Res("box"); resBack_ = Res("back");
-			resMaterial_ = Res("material"); resShelf_ = Res("shelf"); resFurniture_ = Res("furniture"); resEvent_ = Res("event");
-			resCombo_ = Res("combo"); resHead_ = Res("head"); resBodyUpper_ = Res("bodyupper"); resBodyLower_ = Res("bodylower");
+			resCom_ = Res("com");
+			resEffect_ = Res("effect");
+			resBox_ = Res("box");
+			resBack_ = Res("back");
+			resMaterial_ = Res("material");
+			resShelf_ = Res("shelf");
+			resFurniture_ = Res("furniture");
+			resEvent_ = Res("event");
+			resCombo_ = Res("combo");
+			resHead_ = Res("head");
+			resBodyUpper_ = Res("bodyupper");
+			resBodyLower_ = Res("bodylower");
 			resSound_ = new SoundResource { sound = new object[32] };
 			for (int i = 0; i < resSound_.sound.Length; i++) {
 				resSound_.sound[i] = "se_" + i.ToString("00");
@@ -237,11 +246,29 @@ namespace main
 		}
 
 		void SetGameValues(int[] v) {
-			medal_ = v[0]; recyclePoint_ = v[1]; dendouPoint_ = v[2]; paramLimit_ = v[3]; expVolume_ = v[4]; expTaste_ = v[5];
-			expFlavor_ = v[6]; evolveGetTicket_ = v[7]; gyousyouAmount_ = v[8]; allCookAmount_ = v[9]; getMedalEstimate_ = v[10];
-			gatyaGetSousakuAmount_ = v[11]; nowGatyaCampaignID_ = v[12]; flagGatyaGetSousakuPointUp_ = v[13] != 0;
-			reserveProduction_ = v[14]; beforeSelectDish_ = v[15]; waitMakingEnd_ = v[16]; medalFrame_ = v[17];
-			platinumMedalFrame_ = v[18]; myselfHead_ = v[19]; myselfUpper_ = v[20]; myselfLower_ = v[21]; lastBootTime_ = v[22];
+			medal_ = v[0];
+			recyclePoint_ = v[1];
+			dendouPoint_ = v[2];
+			paramLimit_ = v[3];
+			expVolume_ = v[4];
+			expTaste_ = v[5];
+			expFlavor_ = v[6];
+			evolveGetTicket_ = v[7];
+			gyousyouAmount_ = v[8];
+			allCookAmount_ = v[9];
+			getMedalEstimate_ = v[10];
+			gatyaGetSousakuAmount_ = v[11];
+			nowGatyaCampaignID_ = v[12];
+			flagGatyaGetSousakuPointUp_ = v[13] != 0;
+			reserveProduction_ = v[14];
+			beforeSelectDish_ = v[15];
+			waitMakingEnd_ = v[16];
+			medalFrame_ = v[17];
+			platinumMedalFrame_ = v[18];
+			myselfHead_ = v[19];
+			myselfUpper_ = v[20];
+			myselfLower_ = v[21];
+			lastBootTime_ = v[22];
 			accessCounter_ = v[23];
 			loginDay_ = v[24];
 		}
@@ -478,8 +505,22 @@ namespace main
 		// kind from the select form's type (78 yane .. 87 inner shop) or 0..7
 		static int InteriorKind(int type) {
 			switch (type) {
-			case 78: return 0; case 79: return 1; case 84: return 2; case 80: return 3;
-			case 87: return 4; case 81: return 5; case 86: return 6; case 85: return 7;
+			case 78:
+				return 0;
+			case 79:
+				return 1;
+			case 84:
+				return 2;
+			case 80:
+				return 3;
+			case 87:
+				return 4;
+			case 81:
+				return 5;
+			case 86:
+				return 6;
+			case 85:
+				return 7;
 			}
 			return type;
 		}
@@ -555,7 +596,9 @@ namespace main
 				if (d1 != null) {
 					try {
 						ByteArrayInputStream s = new ByteArrayInputStream(d1);
-						int h = StreamUtil.ReadShort(s); upper = StreamUtil.ReadShort(s); lower = StreamUtil.ReadShort(s);
+						int h = StreamUtil.ReadShort(s);
+						upper = StreamUtil.ReadShort(s);
+						lower = StreamUtil.ReadShort(s);
 						dendou = StreamUtil.ReadInt(s);
 						sw.Deserialize(s);
 						for (int k = 0; k < 8; k++) interior[k] = StreamUtil.ReadByte(s);
@@ -567,22 +610,96 @@ namespace main
 				if (GameForm.humans_ != null && 75 + i < GameForm.humans_.Size()) {
 					game.Human hm = (game.Human) GameForm.humans_.ElementAt(75 + i);
 					hm.friendId_ = r == null || head < 0 ? 0 : r.GetFriendId();
-					if (head >= 0) { hm.head_ = head; hm.bodyUpper_ = upper; hm.bodyLower_ = lower; }
+					if (head >= 0) {
+						hm.head_ = head;
+						hm.bodyUpper_ = upper;
+						hm.bodyLower_ = lower;
+					}
 				}
 			}
 		}
 		static void SetFriendSlot(int i, int h, string n, string sn, int dp, data.Sweets s, object it) {
 			switch (i) {
-			case 0: GameForm.friend1_head = h; GameForm.friend1_name = n; GameForm.friend1_shopName = sn; GameForm.friendDendouPoint_1 = dp; GameForm.friendSweets_1 = s; GameForm.friend1_interior = it; break;
-			case 1: GameForm.friend2_head = h; GameForm.friend2_name = n; GameForm.friend2_shopName = sn; GameForm.friendDendouPoint_2 = dp; GameForm.friendSweets_2 = s; GameForm.friend2_interior = it; break;
-			case 2: GameForm.friend3_head = h; GameForm.friend3_name = n; GameForm.friend3_shopName = sn; GameForm.friendDendouPoint_3 = dp; GameForm.friendSweets_3 = s; GameForm.friend3_interior = it; break;
-			case 3: GameForm.friend4_head = h; GameForm.friend4_name = n; GameForm.friend4_shopName = sn; GameForm.friendDendouPoint_4 = dp; GameForm.friendSweets_4 = s; GameForm.friend4_interior = it; break;
-			case 4: GameForm.friend5_head = h; GameForm.friend5_name = n; GameForm.friend5_shopName = sn; GameForm.friendDendouPoint_5 = dp; GameForm.friendSweets_5 = s; GameForm.friend5_interior = it; break;
-			case 5: GameForm.friend6_head = h; GameForm.friend6_name = n; GameForm.friend6_shopName = sn; GameForm.friendDendouPoint_6 = dp; GameForm.friendSweets_6 = s; GameForm.friend6_interior = it; break;
-			case 6: GameForm.friend7_head = h; GameForm.friend7_name = n; GameForm.friend7_shopName = sn; GameForm.friendDendouPoint_7 = dp; GameForm.friendSweets_7 = s; GameForm.friend7_interior = it; break;
-			case 7: GameForm.friend8_head = h; GameForm.friend8_name = n; GameForm.friend8_shopName = sn; GameForm.friendDendouPoint_8 = dp; GameForm.friendSweets_8 = s; GameForm.friend8_interior = it; break;
-			case 8: GameForm.friend9_head = h; GameForm.friend9_name = n; GameForm.friend9_shopName = sn; GameForm.friendDendouPoint_9 = dp; GameForm.friendSweets_9 = s; GameForm.friend9_interior = it; break;
-			default: GameForm.friend10_head = h; GameForm.friend10_name = n; GameForm.friend10_shopName = sn; GameForm.friendDendouPoint_10 = dp; GameForm.friendSweets_10 = s; GameForm.friend10_interior = it; break;
+			case 0:
+				GameForm.friend1_head = h;
+				GameForm.friend1_name = n;
+				GameForm.friend1_shopName = sn;
+				GameForm.friendDendouPoint_1 = dp;
+				GameForm.friendSweets_1 = s;
+				GameForm.friend1_interior = it;
+				break;
+			case 1:
+				GameForm.friend2_head = h;
+				GameForm.friend2_name = n;
+				GameForm.friend2_shopName = sn;
+				GameForm.friendDendouPoint_2 = dp;
+				GameForm.friendSweets_2 = s;
+				GameForm.friend2_interior = it;
+				break;
+			case 2:
+				GameForm.friend3_head = h;
+				GameForm.friend3_name = n;
+				GameForm.friend3_shopName = sn;
+				GameForm.friendDendouPoint_3 = dp;
+				GameForm.friendSweets_3 = s;
+				GameForm.friend3_interior = it;
+				break;
+			case 3:
+				GameForm.friend4_head = h;
+				GameForm.friend4_name = n;
+				GameForm.friend4_shopName = sn;
+				GameForm.friendDendouPoint_4 = dp;
+				GameForm.friendSweets_4 = s;
+				GameForm.friend4_interior = it;
+				break;
+			case 4:
+				GameForm.friend5_head = h;
+				GameForm.friend5_name = n;
+				GameForm.friend5_shopName = sn;
+				GameForm.friendDendouPoint_5 = dp;
+				GameForm.friendSweets_5 = s;
+				GameForm.friend5_interior = it;
+				break;
+			case 5:
+				GameForm.friend6_head = h;
+				GameForm.friend6_name = n;
+				GameForm.friend6_shopName = sn;
+				GameForm.friendDendouPoint_6 = dp;
+				GameForm.friendSweets_6 = s;
+				GameForm.friend6_interior = it;
+				break;
+			case 6:
+				GameForm.friend7_head = h;
+				GameForm.friend7_name = n;
+				GameForm.friend7_shopName = sn;
+				GameForm.friendDendouPoint_7 = dp;
+				GameForm.friendSweets_7 = s;
+				GameForm.friend7_interior = it;
+				break;
+			case 7:
+				GameForm.friend8_head = h;
+				GameForm.friend8_name = n;
+				GameForm.friend8_shopName = sn;
+				GameForm.friendDendouPoint_8 = dp;
+				GameForm.friendSweets_8 = s;
+				GameForm.friend8_interior = it;
+				break;
+			case 8:
+				GameForm.friend9_head = h;
+				GameForm.friend9_name = n;
+				GameForm.friend9_shopName = sn;
+				GameForm.friendDendouPoint_9 = dp;
+				GameForm.friendSweets_9 = s;
+				GameForm.friend9_interior = it;
+				break;
+			default:
+				GameForm.friend10_head = h;
+				GameForm.friend10_name = n;
+				GameForm.friend10_shopName = sn;
+				GameForm.friendDendouPoint_10 = dp;
+				GameForm.friendSweets_10 = s;
+				GameForm.friend10_interior = it;
+				break;
 			}
 		}
 		// the slot 0..9 of a friend id among the fetched records, -1 if absent
@@ -596,7 +713,6 @@ namespace main
 		// ---------------- forms ----------------
 
 		public bool IsTopForm(kairo.unity.form.FormBase f) { return FormManager.GetInstance().GetTopForm() == f; }
-		// takes every form above the shop off the stack
 		// takes the command menus off the stack; the screens a menu opened stay
 		public bool RemoveAllMenuForms() {
 			FormManager fm = FormManager.GetInstance();
@@ -743,20 +859,37 @@ namespace main
 		}
 		// debug: the money and tickets in a corner
 		public void DebugDraw(Graphics g) {
-			if (!kairo.common.cfg.Config.DEBUG) return;
 			g.SetColor(COLOR_TEXT_RED);
 			g.DrawString("M:" + GetNowMoney() + " T:" + GetPlatinumMedal(), 2f, 2f);
 		}
 		public void DrawMemory(Graphics g, int x, int y) {
-			if (!kairo.common.cfg.Config.DEBUG) return;
 			g.SetColor(COLOR_TEXT_RED);
 			g.DrawString(GC.GetTotalMemory(false) / 1024 + "KB", x, y, 4);
 		}
 		public double[] HSV2RGB(double h, double s, double v) {
-			s /= 255.0; v /= 255.0; h = ((h % 360) + 360) % 360;
+			s /= 255.0;
+			v /= 255.0;
+			h = ((h % 360) + 360) % 360;
 			double c = v * s, x = c * (1 - Math.Abs(h / 60 % 2 - 1)), m = v - c, r = 0, gg = 0, b = 0;
-			if (h < 60) { r = c; gg = x; } else if (h < 120) { r = x; gg = c; } else if (h < 180) { gg = c; b = x; }
-			else if (h < 240) { gg = x; b = c; } else if (h < 300) { r = x; b = c; } else { r = c; b = x; }
+			if (h < 60) {
+				r = c;
+				gg = x;
+			} else if (h < 120) {
+				r = x;
+				gg = c;
+			} else if (h < 180) {
+				gg = c;
+				b = x;
+			} else if (h < 240) {
+				gg = x;
+				b = c;
+			} else if (h < 300) {
+				r = x;
+				b = c;
+			} else {
+				r = c;
+				b = x;
+			}
 			return new double[] { (r + m) * 255, (gg + m) * 255, (b + m) * 255 };
 		}
 	}

@@ -9,12 +9,10 @@ namespace panel
 		private static MainPanel showing_;
 		private static string pending_;
 		private static bool hasPending_;
-		private string text_;
 		private int maxLength_;
 		private Action<string> done_;
 
 		public MainPanel(string p0, string p1, int p2) {
-			text_ = p1;
 			maxLength_ = p2;
 		}
 
@@ -25,9 +23,6 @@ namespace panel
 			showing_ = this;
 			if (hasPending_) Enter(pending_);
 		}
-
-		// the text the panel opened with
-		public string GetText() { return text_; }
 
 		// host: the text entered (null cancels)
 		public static void Enter(string text) {
@@ -45,7 +40,6 @@ namespace panel
 				if (text.Length == 0) text = null;
 				else if (p.maxLength_ > 0 && text.Length > p.maxLength_) text = text.Substring(0, p.maxLength_);
 			}
-			if (text != null) p.text_ = text;
 			if (p.done_ != null) p.done_(text);
 		}
 	}

@@ -5,8 +5,8 @@ using kairo.unity.ui;
 
 namespace surface
 {
-	// The game's view: its size, and the touch areas the forms register while drawing. The host
-	// hands touches in (Touch, TouchDown/TouchMove/TouchUp); an area passes what it carries to the
+	// The game's view: its size, and the touch areas the forms register while drawing. GameMain
+	// hands touches in (TouchDown/TouchUp); an area passes what it carries to the
 	// top form: kind 1/5 a key (value = key bit), 2 the decide key (a value id is set first),
 	// 4 a soft label (no value: decide; 16-20: the debug pad's keys), 17/37 only OnTouchEvent,
 	// any other kind a value id (high 16 bits = field): the first tap sets it, a tap on the
@@ -20,7 +20,7 @@ namespace surface
 		public const int KEY_ENT = 1 << 20;
 		public const int GAME_WIDTH = 240;
 		// event types handed to OnTouchEvent
-		public const int EV_DOWN = 0, EV_CLICK = 1, EV_MOVE = 8, EV_UP = 10;
+		public const int EV_DOWN = 0, EV_CLICK = 1, EV_UP = 10;
 
 		private class Area {
 			public int kind_, x_, y_, w_, h_, value_, layer_;
@@ -39,8 +39,6 @@ namespace surface
 		private static int layer_;
 		private static FormBase drawing_;
 		private Area held_;
-		private int lastX_, lastY_;
-		private bool moved_;
 		private Graphics winG_;
 		private int winX_, winY_;
 
@@ -50,7 +48,7 @@ namespace surface
 		}
 
 		public int GetGameWidth() { return GAME_WIDTH; }
-		public int GetGameHeight() { Canvas c = Canvas.GetInstance(); return c == null ? 320 : c.GetHeight(); }
+		public int GetGameHeight() { return Canvas.GetInstance().GetHeight(); }
 		// the view is drawn 1:1
 		public int GetScaleRatio() { return 1; }
 
@@ -141,13 +139,13 @@ namespace surface
 		}
 
 		private static FormBase TopForm() {
-			FormManager fm = form.MyFormBase.formMan_ ?? FormManager.GetInstance();
-			return fm == null || fm.GetFormsNum() == 0 ? null : fm.GetTopForm();
+			FormManager fm = form.MyFormBase.formMan_;
+			return fm.GetFormsNum() == 0 ? null : fm.GetTopForm();
 		}
 
-		private static void KeyClick(int key) { (form.MyFormBase.canvas_ ?? Canvas.GetInstance()).KeyClick(key); }
+		private static void KeyClick(int key) { form.MyFormBase.canvas_.KeyClick(key); }
 
-		private void Event(Area a, int type, int x, int y, float dx, float dy) {
+		private void Event(Area a, int type, int x, int y) {
 			FormBase top = TopForm();
 			if (top == null || a == null) return;
 			TouchEvent e = new TouchEvent();
@@ -157,40 +155,21 @@ namespace surface
 			e.type = type;
 			e.x = x;
 			e.y = y;
-			e.dx = dx;
-			e.dy = dy;
 			top.OnTouchEvent(e);
-		}
-
-		// host: a tap at x,y (view coordinates)
-		public void Touch(int x, int y) {
-			TouchDown(x, y);
-			TouchUp(x, y);
 		}
 
 		public void TouchDown(int x, int y) {
 			held_ = Find(x, y);
-			lastX_ = x;
-			lastY_ = y;
-			moved_ = false;
-			Event(held_, EV_DOWN, x, y, 0, 0);
-		}
-
-		public void TouchMove(int x, int y) {
-			if (held_ == null) return;
-			if (x != lastX_ || y != lastY_) moved_ = true;
-			Event(held_, EV_MOVE, x, y, x - lastX_, y - lastY_);
-			lastX_ = x;
-			lastY_ = y;
+			Event(held_, EV_DOWN, x, y);
 		}
 
 		public void TouchUp(int x, int y) {
 			Area a = held_;
 			held_ = null;
 			if (a == null) return;
-			bool tap = !moved_ && a.Hit(x, y);
-			if (tap) Event(a, EV_CLICK, x, y, 0, 0);
-			Event(a, EV_UP, x, y, 0, 0);
+			bool tap = a.Hit(x, y);
+			if (tap) Event(a, EV_CLICK, x, y);
+			Event(a, EV_UP, x, y);
 			if (tap) Deliver(a);
 		}
 

@@ -7,9 +7,8 @@ namespace system.form
 	// program, so it says so; back (or decide) closes it.
 	public class InstallForm : MyFormBase {
 		public const int FORMID_INSTALL = 906;
-		private int type_;
 
-		public InstallForm(int p0) : base(FORMID_INSTALL) { type_ = p0; }
+		public InstallForm(int p0) : base(FORMID_INSTALL) { }
 
 		public override bool Init() {
 			base.Init();
