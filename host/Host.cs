@@ -48,11 +48,19 @@ static class Host
 			{
 			case "key":
 				if (!Keys.TryGetValue(arg.ToUpperInvariant(), out int mask)) { Console.WriteLine("unknown key " + arg); break; }
-				game_.keys_ = mask; Frames(2); break;
-			case "soft": game_.softLabel_ = int.Parse(arg); Frames(2); break;
+				game_.keys_ = mask;
+				Frames(2);
+				break;
+			case "soft":
+				game_.softLabel_ = int.Parse(arg);
+				Frames(2);
+				break;
 			case "touch":
 				string[] xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-				game_.touchX_ = int.Parse(xy[0]); game_.touchY_ = int.Parse(xy[1]); Frames(2); break;
+				game_.touchX_ = int.Parse(xy[0]);
+				game_.touchY_ = int.Parse(xy[1]);
+				Frames(2);
+				break;
 			case "frames": Frames(int.Parse(arg)); break;
 			case "text": panel.MainPanel.Enter(arg); break;
 			case "screen": Console.Write(kairo.unity.ui.FormManager.GetInstance().GetGraphics().FormatTexts(arg == "all")); break;

@@ -16,7 +16,6 @@ namespace system
 	public class KairoService {
 		private static KairoService instance_;
 		private bool login_;
-		private int usedMoney_;
 		private readonly object lock_ = new object();
 		private Dictionary<long, Dictionary<string, object>> rows_;
 
@@ -35,12 +34,7 @@ namespace system
 		public bool CheckAppliVersion() { return false; }
 
 		// Reports used goods; the stand-in takes them all.
-		public bool UsePaymentMoney(List<kairo.unity.system.payment.PaymentDataRecord> p0, bool p1) {
-			foreach (kairo.unity.system.payment.PaymentDataRecord r in p0) {
-				usedMoney_ += r.value_;
-			}
-			return true;
-		}
+		public bool UsePaymentMoney(List<kairo.unity.system.payment.PaymentDataRecord> p0, bool p1) { return true; }
 
 		/// <summary>
 		/// Writes the record's columns to its row (creating the row when asked) and answers with

@@ -1,4 +1,4 @@
-// Replacement for the framework's kairo.common.cfg.Config: build settings (the trial, non-debug build; links are only recorded by Canvas.OpenBrowser).
+// Replacement for the framework's kairo.common.cfg.Config: build settings (the trial, non-debug build; Canvas.OpenBrowser opens none of the links).
 namespace kairo.common.cfg
 {
 	public class Config {

@@ -6,10 +6,9 @@ namespace kairo.unity.form
 {
 	public class Dialog {
 		public static List<string> shown_ = new List<string>();
-		private int type_;
 		private string title_, text_ = "";
 
-		public Dialog(int type, string title) { type_ = type; title_ = title ?? ""; }
+		public Dialog(int type, string title) { title_ = title ?? ""; }
 		public void SetText(string text) { text_ = text ?? ""; }
 		public void Show() {
 			string s = title_ + ": " + text_;

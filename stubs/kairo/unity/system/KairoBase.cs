@@ -1,5 +1,5 @@
-// Stand-in for the framework's kairo.unity.system.KairoBase (account and payment service): a local account whose friend id,
-// payment total and access counts live in memory and in the save folder (RecordStore store 9, record 1); no server is called.
+// Stand-in for the framework's kairo.unity.system.KairoBase (account and payment service): a local account whose friend id
+// and payment total live in memory and in the save folder (RecordStore store 9, record 1); no server is called.
 // Save() also writes the billing state (BillingManager.Write) to RecordStore store 9, record 2.
 namespace kairo.unity.system
 {
@@ -7,8 +7,6 @@ namespace kairo.unity.system
 		private static KairoBase instance_;
 		private long friendId_;
 		private int paymentMoney_;
-		private bool reserveSave_ = true;
-		private System.Collections.Generic.Dictionary<string, int> counters_ = new System.Collections.Generic.Dictionary<string, int>();
 
 		public static kairo.unity.system.KairoBase GetInstance() {
 			if (instance_ == null) {
@@ -18,12 +16,8 @@ namespace kairo.unity.system
 			return instance_;
 		}
 
-		// Counts an event (e.g. "purchase") under its name.
-		public void AccessCounter(int p0, string p1) {
-			string key = p0 + ":" + p1;
-			counters_.TryGetValue(key, out int n);
-			counters_[key] = n + 1;
-		}
+		// An event (e.g. "purchase") for the server's counters: no server here, nothing is counted.
+		public void AccessCounter(int p0, string p1) { }
 
 		// productId, orderId, token, value, count, test: adds value * count to the paid total.
 		public void AddPaymentMoney(string p0, string p1, string p2, int p3, int p4, bool p5) {
@@ -41,8 +35,8 @@ namespace kairo.unity.system
 			}
 		}
 
-		// While false, only explicit Save calls write (no reserved saves are made by this stand-in).
-		public void SetReserveSaveEnable(bool p0) { reserveSave_ = p0; }
+		// This stand-in makes no reserved saves: only explicit Save calls write.
+		public void SetReserveSaveEnable(bool p0) { }
 
 		// The account: friend id (made once, 9 digits), paid total.
 		private void LoadAccount() {

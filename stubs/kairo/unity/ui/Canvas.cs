@@ -8,7 +8,6 @@ namespace kairo.unity.ui
 		// a held key repeats after REPEAT_DELAY frames, every REPEAT_STEP frames
 		public const int REPEAT_DELAY = 8, REPEAT_STEP = 2;
 		private static Canvas instance_;
-		public static string lastBrowserUrl_;
 
 		private int held_, locked_, state_, pulse_, repeat_;
 		private int[] count_ = new int[32];
@@ -43,10 +42,14 @@ namespace kairo.unity.ui
 		// settles the keys: the ones held now count as not held until they are let go
 		public void DecideKeyState() { locked_ = held_; state_ = pulse_ = repeat_ = 0; }
 		// a key pressed as if by hand this frame (a touch standing in for it)
-		public void KeyClick(int mask) { state_ |= mask; pulse_ |= mask; repeat_ |= mask; }
+		public void KeyClick(int mask) {
+			state_ |= mask;
+			pulse_ |= mask;
+			repeat_ |= mask;
+		}
 		public int GetWidth() { return WIDTH; }
 		public int GetHeight() { return HEIGHT; }
-		// no browser here: keeps the address
-		public static bool OpenBrowser(string url) { lastBrowserUrl_ = url; return true; }
+		// no browser here: nothing opens
+		public static bool OpenBrowser(string url) { return true; }
 	}
 }

@@ -12,7 +12,6 @@ namespace kairo.unity.ui
 		private bool drawing_;
 
 		public FormManager() { instance_ = this; }
-		public FormManager(Graphics g) : this() { g_ = g; }
 		public static FormManager GetInstance() { return instance_ ?? new FormManager(); }
 
 		// the screen the forms draw into

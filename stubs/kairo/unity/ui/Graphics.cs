@@ -35,11 +35,13 @@ namespace kairo.unity.ui
 		private int ox_, oy_;
 		private bool clip_;
 		private int cx_, cy_, cw_, ch_;
-		private int mode_, blend_ = 255;
-		private bool sharp_, gl_;
 
 		// starts a new frame: forgets the records, origin and clip
-		public void BeginFrame() { records_.Clear(); ox_ = oy_ = 0; clip_ = false; mode_ = 0; blend_ = 255; }
+		public void BeginFrame() {
+			records_.Clear();
+			ox_ = oy_ = 0;
+			clip_ = false;
+		}
 
 		// the drawn texts, one a line, top to bottom then left to right; all = sprites and shapes too.
 		// A text drawn again within 1 px (outlines, shadows) is shown once.
@@ -83,18 +85,26 @@ namespace kairo.unity.ui
 			color_ = old;
 		}
 
-		public void BeginGLRender(bool p0) { gl_ = true; }
-		public void EndGLRender(bool p0) { gl_ = false; }
+		// no GL drawing here: what comes between is recorded as any other
+		public void BeginGLRender(bool p0) { }
+		public void EndGLRender(bool p0) { }
 		public void ClearClip() { clip_ = false; }
 		public void SetClip(float x, float y, float w, float h) {
-			clip_ = true; cx_ = (int)x + ox_; cy_ = (int)y + oy_; cw_ = (int)w; ch_ = (int)h;
+			clip_ = true;
+			cx_ = (int)x + ox_;
+			cy_ = (int)y + oy_;
+			cw_ = (int)w;
+			ch_ = (int)h;
 		}
 		// narrows the clip to its overlap with this rectangle
 		public void ClipRect(int x, int y, int w, int h, bool p4) {
 			if (!clip_) { SetClip(x, y, w, h); return; }
 			int x0 = System.Math.Max(cx_, x + ox_), y0 = System.Math.Max(cy_, y + oy_);
 			int x1 = System.Math.Min(cx_ + cw_, x + ox_ + w), y1 = System.Math.Min(cy_ + ch_, y + oy_ + h);
-			cx_ = x0; cy_ = y0; cw_ = System.Math.Max(0, x1 - x0); ch_ = System.Math.Max(0, y1 - y0);
+			cx_ = x0;
+			cy_ = y0;
+			cw_ = System.Math.Max(0, x1 - x0);
+			ch_ = System.Math.Max(0, y1 - y0);
 		}
 		public void DrawImage(Image img, float x, float y) {
 			if (img != null) Add("image", x, y, img.GetWidth(), img.GetHeight(), null, img.GetName(), 0, 0);
@@ -139,10 +149,10 @@ namespace kairo.unity.ui
 		public int GetOriginX() { return ox_; }
 		public int GetOriginY() { return oy_; }
 		public void SetOrigin(float x, float y) { ox_ = (int)x; oy_ = (int)y; }
-		// mode 1 blends with the given alpha; mode 0 / no arguments is plain drawing
-		public void SetRenderMode(int mode, int src, int dst) { mode_ = mode; blend_ = src; }
-		public void SetRenderMode() { mode_ = 0; blend_ = 255; }
-		public void SetSharpnessEnable(bool on, int p1, int p2, int p3) { sharp_ = on; }
-		public void SetSharpnessEnable(bool on) { sharp_ = on; }
+		// blending and sharpness change no pixels here: the records stay as drawn
+		public void SetRenderMode(int mode, int src, int dst) { }
+		public void SetRenderMode() { }
+		public void SetSharpnessEnable(bool on, int p1, int p2, int p3) { }
+		public void SetSharpnessEnable(bool on) { }
 	}
 }

@@ -7,7 +7,11 @@ namespace kairo.unity.ui
 		private string name_;
 		private int w_, h_;
 
-		public Image(string name, int w, int h) { name_ = name ?? ""; w_ = w; h_ = h; }
+		public Image(string name, int w, int h) {
+			name_ = name ?? "";
+			w_ = w;
+			h_ = h;
+		}
 		public Image(string name) : this(name, PLACEHOLDER_SIZE, PLACEHOLDER_SIZE) { }
 
 		public int GetHeight() { return h_; }

@@ -3,10 +3,7 @@ namespace kairo.unity.ui
 {
 	public class ImageAtlas {
 		private string hint_;
-		public int width_, height_;
-		public Image.Format format_;
 
-		public ImageAtlas(int w, int h, Image.Format format) { width_ = w; height_ = h; format_ = format; }
 		public object GetHint() { return hint_; }
 		public void SetHint(string hint) { hint_ = hint; }
 	}

@@ -11,7 +11,7 @@ namespace kairo.unity.ui
 
 		public void CreateImageAtlas(int index, int w, int h, Image.Format format) {
 			while (atlases_.Count <= index) atlases_.Add(null);
-			atlases_[index] = new ImageAtlas(w, h, format);
+			atlases_[index] = new ImageAtlas();
 		}
 		// null where no atlas was made
 		public ImageAtlas GetAtlas(int index) { return index >= 0 && index < atlases_.Count ? atlases_[index] : null; }

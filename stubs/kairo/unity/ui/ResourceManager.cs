@@ -12,8 +12,6 @@ namespace kairo.unity.ui
 		// the framework's loader form (sources, sizes...): only a name given first is kept; Load fills it
 		public ResourceManager(object p0, object p1, object p2, object p3, object p4, object p5, object p6) : this(p0 as string ?? "res", DEFAULT_COUNT) { }
 
-		public string GetName() { return name_; }
-
 		private void Make(int count) {
 			img = new Image[count];
 			seb = new Seb[count];

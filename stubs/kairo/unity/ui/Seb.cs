@@ -6,7 +6,11 @@ namespace kairo.unity.ui
 		private string sheet_;
 		private int no_, frames_, cur_;
 
-		public Seb(string sheet, int no, int frames) { sheet_ = sheet; no_ = no; frames_ = System.Math.Max(1, frames); }
+		public Seb(string sheet, int no, int frames) {
+			sheet_ = sheet;
+			no_ = no;
+			frames_ = System.Math.Max(1, frames);
+		}
 		public Seb(string sheet, int no) : this(sheet, no, 1) { }
 
 		// frame < 0: the frame that Frame() has reached

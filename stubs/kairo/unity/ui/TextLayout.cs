@@ -7,10 +7,9 @@ namespace kairo.unity.ui
 {
 	public class TextLayout {
 		private float w_, h_;
-		private int speed_ = 3000, color_, lineSpace_, checkSize_ = -1;
+		private int speed_ = 3000, color_, lineSpace_;
 		private string text_ = "";
 		private int len_, shown_, acc_;
-		private Font font_ = new Font();
 
 		public TextLayout() { }
 
@@ -23,7 +22,6 @@ namespace kairo.unity.ui
 			List<Run> line = new List<Run>();
 			StringBuilder run = new StringBuilder();
 			int lineW = 0, cur = color;
-			System.Action flush = () => { if (run.Length > 0) { line.Add(new Run { text_ = run.ToString(), color_ = cur }); run.Clear(); } };
 			text = text ?? "";
 			for (int i = 0; i < text.Length; i++) {
 				char c = text[i];
@@ -31,24 +29,49 @@ namespace kairo.unity.ui
 				if (end > i) {
 					string tag = text.Substring(i + 1, end - i - 1).ToLowerInvariant();
 					{
-						flush();
-						if (tag.StartsWith("br")) { lines.Add(line); line = new List<Run>(); lineW = 0; }
-						else if (tag == "/co") cur = color;
-						else cur = ParseColor(tag.Substring(3), color);
+						EndRun(line, run, cur);
+						if (tag.StartsWith("br")) {
+							lines.Add(line);
+							line = new List<Run>();
+							lineW = 0;
+						} else if (tag == "/co") {
+							cur = color;
+						} else {
+							cur = ParseColor(tag.Substring(3), color);
+						}
 						i = end;
 						continue;
 					}
 				}
-				if (c == '\n') { flush(); lines.Add(line); line = new List<Run>(); lineW = 0; continue; }
+				if (c == '\n') {
+					EndRun(line, run, cur);
+					lines.Add(line);
+					line = new List<Run>();
+					lineW = 0;
+					continue;
+				}
 				if (c == '\r') continue;
 				int cw = f.CharWidth(c);
-				if (width > 0 && lineW + cw > width && lineW > 0) { flush(); lines.Add(line); line = new List<Run>(); lineW = 0; }
+				if (width > 0 && lineW + cw > width && lineW > 0) {
+					EndRun(line, run, cur);
+					lines.Add(line);
+					line = new List<Run>();
+					lineW = 0;
+				}
 				run.Append(c);
 				lineW += cw;
 			}
-			flush();
+			EndRun(line, run, cur);
 			lines.Add(line);
 			return lines;
+		}
+
+		// ends the run: what it holds goes to the line in colour cur
+		private static void EndRun(List<Run> line, StringBuilder run, int cur) {
+			if (run.Length > 0) {
+				line.Add(new Run { text_ = run.ToString(), color_ = cur });
+				run.Clear();
+			}
 		}
 
 		// the index of the '>' closing a <br>, <co=..> or </co> tag at i, else -1
@@ -137,7 +160,7 @@ namespace kairo.unity.ui
 			len_ = Plain(text_).Replace("\n", "").Length;
 			shown_ = 0; acc_ = 0;
 		}
-		// -1: no check of the text against the box size
-		public void SetTextCheckSize(int n) { checkSize_ = n; }
+		// the text is not checked against the box size here
+		public void SetTextCheckSize(int n) { }
 	}
 }

@@ -4,6 +4,7 @@
 namespace kairo.unity.system.payment
 {
 	public class BillingManager {
+		// set by MyBilling; the store stand-in checks no signature, so nothing reads it
 		public static kairo.unity.util.SecureString BASE64_PUBLIC_KEY;
 		public static kairo.unity.system.payment.BillingManager instance_;
 		public static int PURCHASE_LOG_STATE_0 = 0;
@@ -175,14 +176,8 @@ namespace kairo.unity.system.payment
 			}
 		}
 
-		public virtual bool ExecuteApplyTask(kairo.unity.system.payment.ApplyTask task) {
-			if (task.type_ == 1) {
-				Cancel(task);
-			} else {
-				Provisioning(task);
-			}
-			return true;
-		}
+		// MyBilling applies the tasks
+		public virtual bool ExecuteApplyTask(kairo.unity.system.payment.ApplyTask task) { return false; }
 
 		// Marks the item provided; a consumable is used up at the store and goes back to state 0.
 		public virtual void Provisioning(kairo.unity.system.payment.ApplyTask task) {
@@ -213,19 +208,8 @@ namespace kairo.unity.system.payment
 		// True while a task is running, so a consumable is not used twice at once.
 		public virtual bool CheckPlayingGame() { return updating_; }
 
-		public virtual void UpdateBillingItems(bool detail) {
-			java.util.Vector all = GetItemListAll();
-			System.Collections.Generic.List<string> skus = new System.Collections.Generic.List<string>();
-			for (int i = 0; i < all.Size(); i++) {
-				skus.Add(((BillingItem)all.ElementAt(i)).GetProductId());
-			}
-			global::system.billing.util.Inventory inv = QueryInventory(detail, skus, false);
-			for (int i = 0; i < all.Size(); i++) {
-				BillingItem item = (BillingItem)all.ElementAt(i);
-				item.SetPurchase(inv.GetPurchase(item.GetProductId()));
-				item.ChangeState(inv.HasPurchase(item.GetProductId()) ? 1 : 0);
-			}
-		}
+		// MyBilling reads the inventory and checks it
+		public virtual void UpdateBillingItems(bool detail) { }
 
 		// The base part of the save: the consumed order ids.
 		public void Save(java.io.ByteArrayOutputStream p0) {
@@ -246,14 +230,10 @@ namespace kairo.unity.system.payment
 			}
 		}
 
-		public virtual byte[] Write() {
-			java.io.ByteArrayOutputStream os = new java.io.ByteArrayOutputStream();
-			Save(os);
-			return os.ToByteArray();
-		}
+		// MyBilling writes its save (with the base part through Save)
+		public virtual byte[] Write() { return new byte[0]; }
 
-		public virtual void Load(byte[] data) {
-			Load(new java.io.ByteArrayInputStream(data));
-		}
+		// MyBilling reads its save
+		public virtual void Load(byte[] data) { }
 	}
 }
