@@ -491,6 +491,11 @@ namespace form
 			DrawPeople(g, humans_);
 			DrawSugoroku(g);
 			DrawTopBar(g);
+			// the make points stay a second after a screen that showed them (SetShowMakePointTime)
+			if (showMakePointTime_ > 0)
+			{
+				DrawMakePoint(g, 4, 3);
+			}
 			if (nowReformMode_)
 			{
 				DrawReform(g);

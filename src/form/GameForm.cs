@@ -150,8 +150,16 @@ namespace form
 		public static int friendDendouPoint_1, friendDendouPoint_2, friendDendouPoint_3, friendDendouPoint_4, friendDendouPoint_5, friendDendouPoint_6, friendDendouPoint_7, friendDendouPoint_8, friendDendouPoint_9, friendDendouPoint_10;
 		public static Sweets friendSweets_1, friendSweets_2, friendSweets_3, friendSweets_4, friendSweets_5, friendSweets_6, friendSweets_7, friendSweets_8, friendSweets_9, friendSweets_10;
 
-		static int[] NewFilled(int n, int v) { int[] a = new int[n]; for (int i = 0; i < n; i++) a[i] = v; return a; }
-		static bool[][] NewBool2(int n, int m) { bool[][] a = new bool[n][]; for (int i = 0; i < n; i++) a[i] = new bool[m]; return a; }
+		static int[] NewFilled(int n, int v) {
+			int[] a = new int[n];
+			for (int i = 0; i < n; i++) a[i] = v;
+			return a;
+		}
+		static bool[][] NewBool2(int n, int m) {
+			bool[][] a = new bool[n][];
+			for (int i = 0; i < n; i++) a[i] = new bool[m];
+			return a;
+		}
 		static AppData Ap() { return AppData.GetInstance(); }
 
 		// ================================================================
@@ -175,7 +183,9 @@ namespace form
 			for (int i = 0; i < RECIPE_TABLE; i++) allRecipe_.AddElement(new Sweets());
 			Sweets first = new Sweets();
 			first.name_ = "さくら餅";
-			first.AddMaterial(3); first.AddMaterial(4); first.AddMaterial(5);
+			first.AddMaterial(3);
+			first.AddMaterial(4);
+			first.AddMaterial(5);
 			first.okashiKind_ = Sweets.GetShelfMaterialDrawID(first.GetMainMaterialID());
 			for (int i = 0; i < first.haveMaterial_.Size(); i++) {	// its stats: what its materials add when they land (Sweets.Update)
 				Material m = (Material)first.haveMaterial_.ElementAt(i);
@@ -194,12 +204,18 @@ namespace form
 			for (int i = 0; i < SHELF_AMOUNT; i++) {
 				Shelf s = new Shelf(i, 16 + (i % 4) * 52, 120 + (i / 4) * 60, 1);
 				s.available_ = i == 0;
-				if (i == 0) { first.CopySweets(s.goods_); s.goods_.recipeId_ = 0; } else s.goods_.recipeId_ = 100;	// 100: no recipe (SubForm.12/14)
+				if (i == 0) {
+					first.CopySweets(s.goods_);
+					s.goods_.recipeId_ = 0;
+				}
+				else s.goods_.recipeId_ = 100;	// 100: no recipe (SubForm.12/14)
 				shelf_.AddElement(s);
 				shelfReserve_[i] = 0;
 			}
 			for (int i = 0; i < availShelfKind_.Length; i++) availShelfKind_[i] = i == 1;
-			humans_.RemoveAllElements(); charas_.RemoveAllElements(); clerk_.RemoveAllElements();
+			humans_.RemoveAllElements();
+			charas_.RemoveAllElements();
+			clerk_.RemoveAllElements();
 			System.Array.Clear(newKyaku_, 0, HUMAN_AMOUNT);	// no customer of an earlier game waits to be greeted
 			for (int i = 0; i < HUMAN_AMOUNT; i++) {
 				Character c = new Character(i);
@@ -222,31 +238,49 @@ namespace form
 			SetClerkAvailable(1);
 			EmployeeClerk(0, 1);
 			SetClerkAvailable(2);	// the clerk screen is left only with a kitchen and a hall clerk (CheckClerkRoleOK)
-			EmployeeClerk(1, 2); SeekClerkFromId(2).role_ = 2;
+			EmployeeClerk(1, 2);
+			SeekClerkFromId(2).role_ = 2;
 			SetClerkAvailable(3);	// one candidate to hire: the clerk screens scan availableClerkList_ for a non-negative entry
-			haveItem_.RemoveAllElements(); showHaveItem.RemoveAllElements(); haveEquipItemTemp_.RemoveAllElements();
+			haveItem_.RemoveAllElements();
+			showHaveItem.RemoveAllElements();
+			haveEquipItemTemp_.RemoveAllElements();
 			System.Array.Clear(shop_item_stock, 0, ITEM_AMOUNT);
 			System.Array.Clear(haveEquipItemAll_, 0, MOVE_ITEM_AMOUNT);
 			System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT);
 			for (int i = ItemData.ITEM_STOCK_TOREI; i <= ItemData.ITEM_KANBAN; i++) shop_item_stock[i] = 1;
 			Ap().save_.ints[77] = 1;	// the shop has stock: 行動 offers ｼｮｯﾌﾟ (SubForm.4.cs type 30)
-			flag_list = new bool[200]; delay_time_list = new int[20];
-			makePointLimit_ = 5; makePointNow_ = 5; healFrame_ = 0;
+			flag_list = new bool[200];
+			delay_time_list = new int[20];
+			makePointLimit_ = 5;
+			makePointNow_ = 5;
+			healFrame_ = 0;
 			productionLv_ = new int[PRODUCTION_AMOUNT];
-			productionNeedExpVolume_ = new int[PRODUCTION_AMOUNT]; productionNeedExpTaste_ = new int[PRODUCTION_AMOUNT]; productionNeedExpFlavor_ = new int[PRODUCTION_AMOUNT];
-			productionAvail_ = new bool[PRODUCTION_AMOUNT]; newProduction_ = new bool[PRODUCTION_AMOUNT];
+			productionNeedExpVolume_ = new int[PRODUCTION_AMOUNT];
+			productionNeedExpTaste_ = new int[PRODUCTION_AMOUNT];
+			productionNeedExpFlavor_ = new int[PRODUCTION_AMOUNT];
+			productionAvail_ = new bool[PRODUCTION_AMOUNT];
+			newProduction_ = new bool[PRODUCTION_AMOUNT];
 			productionAvail_[0] = true;
-			investAvail_ = new bool[INVEST_AMOUNT]; newInvest_ = new bool[INVEST_AMOUNT]; nowInvestAmount_ = 0; investDoing_ = -1;
+			investAvail_ = new bool[INVEST_AMOUNT];
+			newInvest_ = new bool[INVEST_AMOUNT];
+			nowInvestAmount_ = 0;
+			investDoing_ = -1;
 			nowReformMode_ = false;
 			reformReserved_ = false;
 			SetInvestAvailable_(0);	// the first plan (経営計画) is offered from the start
-			availConcours_ = new int[CONCOUR_AMOUNT]; newFlagConcour_ = new bool[CONCOUR_AMOUNT];
+			availConcours_ = new int[CONCOUR_AMOUNT];
+			newFlagConcour_ = new bool[CONCOUR_AMOUNT];
 			AddAvailConcour(0);
 			availDendouAll_.RemoveAllElements();
 			allMoveSellOccurenece_.RemoveAllElements();
-			movePastLog1_.RemoveAllElements(); movePastLog2_.RemoveAllElements(); movePastLog3_.RemoveAllElements(); movePastLog4_.RemoveAllElements();
+			movePastLog1_.RemoveAllElements();
+			movePastLog2_.RemoveAllElements();
+			movePastLog3_.RemoveAllElements();
+			movePastLog4_.RemoveAllElements();
 			moveOkashi1_recipeId = moveOkashi2_recipeId = moveOkashi3_recipeId = -1;
-			moveSaleExp_ = 0; expandRecipeMaxAmount_ = 0; myself_head = -1;
+			moveSaleExp_ = 0;
+			expandRecipeMaxAmount_ = 0;
+			myself_head = -1;
 			myself_upper = myself_lower = -1;	// no avatar yet (the avatar event opens the maker)
 			makingSuspend_ = false;
 			dendouSuspend_ = false;
@@ -261,7 +295,11 @@ namespace form
 		// ================================================================
 		// Recipes
 		// ================================================================
-		public static int GetHaveRecipeAmount() { int n = 0; while (n < allRecipe_.Size() && GetSelectRecipe(n).recipeAvailable_) n++; return n; }
+		public static int GetHaveRecipeAmount() {
+			int n = 0;
+			while (n < allRecipe_.Size() && GetSelectRecipe(n).recipeAvailable_) n++;
+			return n;
+		}
 		public static Sweets GetSelectRecipe(int no) { return (Sweets)allRecipe_.ElementAt(no); }
 		public static int GetNowStockRecipeLimit() { return RECIPE_LIMIT_BASE + expandRecipeMaxAmount_ * 6; }
 		public static void AddNewRecipe(Sweets s, bool copy) { AddNewRecipe(s, copy, false, null, null); }
@@ -269,12 +307,19 @@ namespace form
 		public static void AddNewRecipe(Sweets s, bool copy, bool friend, string friendName, string friendShopName) {
 			s.SetTrendBoostYear();	// its trend in each month (shelves and the info window read it)
 			Sweets r = s;
-			if (copy) { r = new Sweets(); s.CopySweets(r); }
+			if (copy) {
+				r = new Sweets();
+				s.CopySweets(r);
+			}
 			r.recipeId_ = GetHaveRecipeAmount();
 			if (r.recipeId_ >= RECIPE_TABLE) return;
 			r.recipeAvailable_ = true;
 			r.sellingNow_ = false;
-			if (friend) { r.friendSweets_ = true; r.friendName_ = friendName; r.friendShopName_ = friendShopName; }
+			if (friend) {
+				r.friendSweets_ = true;
+				r.friendName_ = friendName;
+				r.friendShopName_ = friendShopName;
+			}
 			if (r.recipeId_ < allRecipe_.Size()) allRecipe_.SetElementAt(r, r.recipeId_); else allRecipe_.AddElement(r);
 		}
 		/// <summary>Removes recipe no and renumbers the later ones (and what points at them).</summary>
@@ -314,7 +359,10 @@ namespace form
 		public static void EraseAllTargetStock(int okashiKind) {
 			for (int i = 0; i < shelf_.Size(); i++) {
 				Shelf s = (Shelf)shelf_.ElementAt(i);
-				if (s.goods_.okashiKind_ == okashiKind) { s.amountsOfGoods_ = 0; shelfReserve_[i] = 0; }
+				if (s.goods_.okashiKind_ == okashiKind) {
+					s.amountsOfGoods_ = 0;
+					shelfReserve_[i] = 0;
+				}
 			}
 		}
 		public static void EraseAllCustomerRootToShelf(int shelf) {
@@ -330,22 +378,35 @@ namespace form
 		static Material Mat(int id) { return (Material)materialAll_.ElementAt(id); }
 		static bool IsDish(int id) { return Material.GetDishMakePoint(id) > 0; }
 		static bool Usable(int id) { return id < materialAll_.Size() && !Material.CheckDammyData(id) && Material.GetGenre(id) >= 0; }
-		static Material CopyOf(int id) { Material m = new Material(); Mat(id).CopyMaterial(m); m.used_ = false; return m; }
+		static Material CopyOf(int id) {
+			Material m = new Material();
+			Mat(id).CopyMaterial(m);
+			m.used_ = false;
+			return m;
+		}
 		public static bool CheckMaterialHave(int id) { return id >= 0 && id < MATERIAL_AMOUNT && availList_[id]; }
 		public static void AddAvailMaterial(int id) {
 			if (id < 0 || id >= MATERIAL_AMOUNT || availList_[id]) return;
-			availList_[id] = true; newList_[id] = true; newMaterialFlag_[id] = true;
+			availList_[id] = true;
+			newList_[id] = true;
+			newMaterialFlag_[id] = true;
 			if (id < materialAll_.Size()) Mat(id).available_ = true;
 		}
 		public static void AllMaterialNewToFalse() { for (int i = 0; i < MATERIAL_AMOUNT; i++) newList_[i] = false; }
 		/// <summary>Rebuilds the four making lists (main, sauce, topping, dish) from the owned materials.</summary>
 		public static void CheckAvailableOkashi() { BuildAvail(false); }
 		static void BuildAvail(bool dendouOnly) {
-			availMain_.RemoveAllElements(); availSauce_.RemoveAllElements(); availDeco_.RemoveAllElements(); availDish_.RemoveAllElements();
+			availMain_.RemoveAllElements();
+			availSauce_.RemoveAllElements();
+			availDeco_.RemoveAllElements();
+			availDish_.RemoveAllElements();
 			foreach (int id in SortedIds()) {
 				if (!Usable(id)) continue;
 				if (dendouOnly ? !Material.GetOkashiDendouAvailable(id) : !availList_[id]) continue;
-				if (IsDish(id)) { if (!dendouOnly) availDish_.AddElement(CopyOf(id)); continue; }
+				if (IsDish(id)) {
+					if (!dendouOnly) availDish_.AddElement(CopyOf(id));
+					continue;
+				}
 				int g = Material.GetGenre(id);
 				if (g == 1) availDeco_.AddElement(CopyOf(id));
 				else if (g == 2) availSauce_.AddElement(CopyOf(id));
@@ -369,31 +430,60 @@ namespace form
 			materialList_.RemoveAllElements();
 			foreach (int id in SortedIds()) if (Usable(id) && availList_[id] && (withDish || !IsDish(id))) materialList_.AddElement(Mat(id));
 		}
-		public static int GetHaveMaterialAmount() { int n = 0; for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i)) n++; return n; }
-		public static int GetHaveMaterialWithoutDishAmount() { int n = 0; for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i) && !IsDish(i)) n++; return n; }
+		public static int GetHaveMaterialAmount() {
+			int n = 0;
+			for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i)) n++;
+			return n;
+		}
+		public static int GetHaveMaterialWithoutDishAmount() {
+			int n = 0;
+			for (int i = 0; i < MATERIAL_AMOUNT; i++) if (availList_[i] && Usable(i) && !IsDish(i)) n++;
+			return n;
+		}
 		/// <summary>Sort order of the material lists: 0 id, 1 level, 2 price, 3 sweetness.</summary>
-		public static void SortMaterial(int mode) { sortMode_ = mode; SortOkashiAll(); }
+		public static void SortMaterial(int mode) {
+			sortMode_ = mode;
+			SortOkashiAll();
+		}
 		public static void SortOkashiAll() {
 			CheckAvailableOkashi();
 			SortAvailDish();
 		}
-		static System.Collections.Generic.List<int> SortedIds() {
-			var ids = new System.Collections.Generic.List<int>();
-			for (int i = 0; i < System.Math.Min(MATERIAL_AMOUNT, materialAll_.Size()); i++) ids.Add(i);
-			System.Comparison<int> key = (a, b) => a - b;
-			if (sortMode_ == 1) key = (a, b) => Mat(b).lv_ != Mat(a).lv_ ? Mat(b).lv_ - Mat(a).lv_ : a - b;
-			else if (sortMode_ == 2) key = (a, b) => Mat(a).price_ != Mat(b).price_ ? Mat(a).price_ - Mat(b).price_ : a - b;
-			else if (sortMode_ == 3) key = (a, b) => Mat(b).sweet_ != Mat(a).sweet_ ? Mat(b).sweet_ - Mat(a).sweet_ : a - b;
-			ids.Sort(key);
+		// the material ids in list order (insertion sort by CompareMaterial)
+		static int[] SortedIds() {
+			int n = System.Math.Min(MATERIAL_AMOUNT, materialAll_.Size());
+			int[] ids = new int[n];
+			for (int i = 0; i < n; i++) {
+				int j = i;
+				while (j > 0 && CompareMaterial(ids[j - 1], i) > 0) {
+					ids[j] = ids[j - 1];
+					j--;
+				}
+				ids[j] = i;
+			}
 			return ids;
 		}
-		/// <summary>Dishes by make points needed, then by id.</summary>
+		// above 0 when material b comes before a: by level or sweetness (high first) or price (low first), then by id
+		static int CompareMaterial(int a, int b) {
+			int d = 0;
+			if (sortMode_ == 1) d = Mat(b).lv_ - Mat(a).lv_;
+			else if (sortMode_ == 2) d = Mat(a).price_ - Mat(b).price_;
+			else if (sortMode_ == 3) d = Mat(b).sweet_ - Mat(a).sweet_;
+			return d != 0 ? d : a - b;
+		}
+		/// <summary>Dishes by make points needed, then by id (insertion sort).</summary>
 		public static void SortAvailDish() {
-			var l = new System.Collections.Generic.List<Material>();
-			for (int i = 0; i < availDish_.Size(); i++) l.Add((Material)availDish_.ElementAt(i));
-			l.Sort((a, b) => Material.GetDishMakePoint(a.id_) != Material.GetDishMakePoint(b.id_) ? Material.GetDishMakePoint(a.id_) - Material.GetDishMakePoint(b.id_) : a.id_ - b.id_);
-			availDish_.RemoveAllElements();
-			foreach (Material m in l) availDish_.AddElement(m);
+			for (int i = 1; i < availDish_.Size(); i++) {
+				Material m = (Material)availDish_.ElementAt(i);
+				int j = i;
+				while (j > 0 && CompareDish((Material)availDish_.ElementAt(j - 1), m) > 0) j--;
+				availDish_.RemoveElementAt(i);
+				availDish_.InsertElementAt(m, j);
+			}
+		}
+		static int CompareDish(Material a, Material b) {
+			int d = Material.GetDishMakePoint(a.id_) - Material.GetDishMakePoint(b.id_);
+			return d != 0 ? d : a.id_ - b.id_;
 		}
 		/// <summary>Puts every material the current sweet needs back into the making lists.</summary>
 		public static void SetAllNeedMaterial() {
@@ -429,8 +519,15 @@ namespace form
 			for (int i = 0; i < haveItem_.Size(); i++) if (((ItemData)haveItem_.ElementAt(i)).id_ == id) { haveItem_.RemoveElementAt(i); return; }
 		}
 		public static int GetHaveItemKind() {
-			bool[] seen = new bool[256]; int n = 0;
-			for (int i = 0; i < haveItem_.Size(); i++) { int id = ((ItemData)haveItem_.ElementAt(i)).id_; if (!seen[id & 255]) { seen[id & 255] = true; n++; } }
+			bool[] seen = new bool[256];
+			int n = 0;
+			for (int i = 0; i < haveItem_.Size(); i++) {
+				int id = ((ItemData)haveItem_.ElementAt(i)).id_;
+				if (!seen[id & 255]) {
+					seen[id & 255] = true;
+					n++;
+				}
+			}
 			return n;
 		}
 		/// <summary>Effect of a used item (the caller then erases it).</summary>
@@ -442,12 +539,17 @@ namespace form
 		public static void AddItemStock(int id, int amount) { if (id >= 0 && id < ITEM_AMOUNT) { shop_item_stock[id] += amount; newShop_[id] = true; } }
 		public static void AddItemStock(int id) { AddItemStock(id, 1); }
 		public static int[] GetAvailShopAmountList() {
-			int[] list = new int[CheckSellKind()]; int n = 0;
+			int[] list = new int[CheckSellKind()];
+			int n = 0;
 			for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) list[n++] = i;
 			return list;
 		}
 		/// <summary>Number of items the shop still has in stock.</summary>
-		public static int CheckSellKind() { int n = 0; for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) n++; return n; }
+		public static int CheckSellKind() {
+			int n = 0;
+			for (int i = 0; i < ITEM_AMOUNT; i++) if (shop_item_stock[i] > 0) n++;
+			return n;
+		}
 		/// <summary>Buys with money; the caller lowers the stock. A ticket item only checks the tickets:
 		/// the caller's dialog takes them and gives the item. The drink and the reform are not kept as items.</summary>
 		public static bool PurchaseItem(int id) {
@@ -490,7 +592,7 @@ namespace form
 			AddMakePoint((int)System.Math.Min(int.MaxValue, total / (MAKE_POINT_HEAL_SEC * FPS)));
 			healFrame_ = makePointNow_ >= makePointLimit_ ? 0 : (int)(total % (MAKE_POINT_HEAL_SEC * FPS));
 		}
-		public static void SetShowMakePointTime(int frames) { showMakePointTime_ = frames * FPS; }
+		public static void SetShowMakePointTime(int sec) { showMakePointTime_ = sec * FPS; }
 		/// <summary>Per frame: heals one point every MAKE_POINT_HEAL_SEC and counts the display time down.</summary>
 		public static void UpdateShowMakePointTime() {
 			if (showMakePointTime_ > 0) showMakePointTime_--;
@@ -537,13 +639,22 @@ namespace form
 			Human h = SeekClerkFromId(id);
 			if (h != null) h.exist_ = true;
 		}
-		public static int GetAvailableClerkNum() { int n = 0; foreach (int a in availableClerkList_) if (a > 0) n++; return n; }
-		public static int GetEmployeeClerkAmount() { int n = 0; foreach (int c in clerkManage_) if (c > 0) n++; return n; }
+		public static int GetAvailableClerkNum() {
+			int n = 0;
+			foreach (int a in availableClerkList_) if (a > 0) n++;
+			return n;
+		}
+		public static int GetEmployeeClerkAmount() {
+			int n = 0;
+			foreach (int c in clerkManage_) if (c > 0) n++;
+			return n;
+		}
 		public static int GetNowEmployeeAmount() { return GetEmployeeClerkAmount(); }
 		public static int GetNowDiscoverClerk() { return availableClerkList_.Length; }
 		/// <summary>Employed clerks first, in slot order.</summary>
 		public static void PrepareClerkSort() {
-			int n = 0; int[] s = NewFilled(clerkManage_.Length, -1);
+			int n = 0;
+			int[] s = NewFilled(clerkManage_.Length, -1);
 			foreach (int c in clerkManage_) if (c > 0) s[n++] = c;
 			clerkManage_ = s;
 		}
@@ -557,29 +668,49 @@ namespace form
 		public static void SetNewCustomer(int id) { if (id >= 0 && id < HUMAN_AMOUNT && !customerAvail_[id]) newKyaku_[id] = true; }
 		// the next customer marked new and not yet greeted (-1: none); it comes from now on
 		public static int TakeNewCustomer() {
-			for (int i = 0; i < HUMAN_AMOUNT; i++) if (newKyaku_[i] && !customerAvail_[i]) { customerAvail_[i] = true; return i; }
+			for (int i = 0; i < HUMAN_AMOUNT; i++) {
+				if (newKyaku_[i] && !customerAvail_[i]) {
+					customerAvail_[i] = true;
+					return i;
+				}
+			}
 			return -1;
 		}
-		public static int GetAvailableCustomerAmount() { int n = 0; foreach (bool b in customerAvail_) if (b) n++; return n; }
+		public static int GetAvailableCustomerAmount() {
+			int n = 0;
+			foreach (bool b in customerAvail_) if (b) n++;
+			return n;
+		}
 		public static int[] GetAvailableCustomerList() {
-			int[] l = new int[GetAvailableCustomerAmount()]; int n = 0;
+			int[] l = new int[GetAvailableCustomerAmount()];
+			int n = 0;
 			for (int i = 0; i < HUMAN_AMOUNT; i++) if (customerAvail_[i]) l[n++] = i;
 			return l;
 		}
-		public static int GetAvailableShelfAmount() { int n = 0; for (int i = 0; i < shelf_.Size(); i++) if (((Shelf)shelf_.ElementAt(i)).available_) n++; return n; }
+		public static int GetAvailableShelfAmount() {
+			int n = 0;
+			for (int i = 0; i < shelf_.Size(); i++) if (((Shelf)shelf_.ElementAt(i)).available_) n++;
+			return n;
+		}
 		public static void AddAvailShelfKind(int kind) { if (kind >= 0 && kind < availShelfKind_.Length) availShelfKind_[kind] = true; }
 		public static void SetSelectChelfFlag(bool f) { selectChelfFlag_ = f; }
 		/// <summary>Whether another friend sweet may go on a shelf (one per ITEM_FRIEND_USE item, plus one).</summary>
 		public static bool CheckSetFriendSetable() {
 			int n = 0;
-			for (int i = 0; i < shelf_.Size(); i++) { Shelf s = (Shelf)shelf_.ElementAt(i); if (s.available_ && s.goods_.friendSweets_) n++; }
+			for (int i = 0; i < shelf_.Size(); i++) {
+				Shelf s = (Shelf)shelf_.ElementAt(i);
+				if (s.available_ && s.goods_.friendSweets_) n++;
+			}
 			return n < 1 + GetKindItem(ItemData.ITEM_FRIEND_USE);
 		}
 
 		// ================================================================
 		// "new" marks of the menus
 		// ================================================================
-		static bool Any(bool[] a) { foreach (bool b in a) if (b) return true; return false; }
+		static bool Any(bool[] a) {
+			foreach (bool b in a) if (b) return true;
+			return false;
+		}
 		static bool At(bool[] a, int i) { return i >= 0 && i < a.Length && a[i]; }
 		static void Off(bool[] a, int i) { if (i >= 0 && i < a.Length) a[i] = false; }
 		public static bool CheckNewClerkExist() { return Any(newClerk_); }
@@ -612,10 +743,20 @@ namespace form
 		// Production regions
 		// ================================================================
 		static readonly string[] SKILL_NAME = { "ふんわり", "しっとり", "さくさく", "とろける", "香ばしい" };
-		public static void SetProductionAvail(int id) { if (id >= 0 && id < PRODUCTION_AMOUNT && !productionAvail_[id]) { productionAvail_[id] = true; newProduction_[id] = true; } }
-		public static int GetAvailProductAmount() { int n = 0; foreach (bool b in productionAvail_) if (b) n++; return n; }
+		public static void SetProductionAvail(int id) {
+			if (id >= 0 && id < PRODUCTION_AMOUNT && !productionAvail_[id]) {
+				productionAvail_[id] = true;
+				newProduction_[id] = true;
+			}
+		}
+		public static int GetAvailProductAmount() {
+			int n = 0;
+			foreach (bool b in productionAvail_) if (b) n++;
+			return n;
+		}
 		public static int[] GetAvailProductAmountList() {
-			int[] l = new int[GetAvailProductAmount()]; int n = 0;
+			int[] l = new int[GetAvailProductAmount()];
+			int n = 0;
 			for (int i = 0; i < PRODUCTION_AMOUNT; i++) if (productionAvail_[i]) l[n++] = i;
 			return l;
 		}
@@ -629,7 +770,9 @@ namespace form
 		public static bool CheckProductionLevelUp(int id) {
 			int need = GetProductionNeedExp(id);
 			if (productionLv_[id] >= 9 || productionNeedExpVolume_[id] < need || productionNeedExpTaste_[id] < need || productionNeedExpFlavor_[id] < need) return false;
-			productionNeedExpVolume_[id] -= need; productionNeedExpTaste_[id] -= need; productionNeedExpFlavor_[id] -= need;
+			productionNeedExpVolume_[id] -= need;
+			productionNeedExpTaste_[id] -= need;
+			productionNeedExpFlavor_[id] -= need;
 			productionLv_[id]++;
 			return productionLv_[id] == 1 && id + 1 < PRODUCTION_AMOUNT && !productionAvail_[id + 1];
 		}
@@ -642,7 +785,10 @@ namespace form
 		public static string GetProductionSkill_B_String(int id) { return SkillStr(id, 1, 5); }
 		public static string GetProductionSkill_C_String(int id) { return SkillStr(id, 2, 10); }
 		public static double GetProductionBoostParam(int id) { return id < 0 || id >= PRODUCTION_AMOUNT ? 1.0 : 1.0 + productionLv_[id] * 0.05 + id * 0.02; }
-		static int NowProduction() { var a = Ap(); return a != null && a.save_ != null && a.save_.ints != null && a.save_.ints.Length > 38 ? a.save_.ints[38] : 0; }
+		static int NowProduction() {
+			var a = Ap();
+			return a != null && a.save_ != null && a.save_.ints != null && a.save_.ints.Length > 38 ? a.save_.ints[38] : 0;
+		}
 		public static double GetNowProductionAppearance() { return GetProductionBoostParam(NowProduction()); }
 		public static double GetNowProductionTaste() { return GetProductionBoostParam(NowProduction()) + (productionLv_[NowProduction()] >= 4 ? 0.1 : 0); }
 		public static double GetNowProductionFlavor() { return GetProductionBoostParam(NowProduction()) + (productionLv_[NowProduction()] >= 9 ? 0.1 : 0); }
@@ -658,23 +804,45 @@ namespace form
 		// Contests, hall of fame, investment, suspends
 		// ================================================================
 		// a contest on offer opens 行動's ｺﾝｸｰﾙ entry (flag_list[17], as DebugForm sets it beside its contests)
-		public static void AddAvailConcour(int id) { if (id >= 0 && id < CONCOUR_AMOUNT && availConcours_[id] == 0) { availConcours_[id] = 1; newFlagConcour_[id] = true; flag_list[17] = true; } }
-		public static int GetAvailableConcoursAmount() { int n = 0; foreach (int c in availConcours_) if (c > 0 && c <= 4) n++; return n; }
+		public static void AddAvailConcour(int id) {
+			if (id >= 0 && id < CONCOUR_AMOUNT && availConcours_[id] == 0) {
+				availConcours_[id] = 1;
+				newFlagConcour_[id] = true;
+				flag_list[17] = true;
+			}
+		}
+		public static int GetAvailableConcoursAmount() {
+			int n = 0;
+			foreach (int c in availConcours_) if (c > 0 && c <= 4) n++;
+			return n;
+		}
 		public static int GetNowAvailDendouAmount() { return availDendouAll_.Size(); }
-		public static bool CheckDendouWeeklyExist() { for (int i = 0; i < availDendouAll_.Size(); i++) if (((Dendou)availDendouAll_.ElementAt(i)).endTerm_ > 0) return true; return false; }
+		public static bool CheckDendouWeeklyExist() {
+			for (int i = 0; i < availDendouAll_.Size(); i++) if (((Dendou)availDendouAll_.ElementAt(i)).endTerm_ > 0) return true;
+			return false;
+		}
 		public static void SetDendouSuspend(bool b) { dendouSuspend_ = b; }
 		// Drops the challenges whose (real-time) term is over and tops the list up to three, a day long each:
 		// 3-5 judges (what dendouJudgeMax_ reads), difficulty 1-5, one make point a judge.
 		public static void RefreshDendou(long now) {
 			for (int i = availDendouAll_.Size() - 1; i >= 0; i--) if (((Dendou)availDendouAll_.ElementAt(i)).EraseMySelf(now)) availDendouAll_.RemoveElementAt(i);
-			while (availDendouAll_.Size() < 3) { int n = 3 + AppData.Random(3); availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_NORMAL, now + 86400, n, 1 + AppData.Random(5), n)); }
+			while (availDendouAll_.Size() < 3) {
+				int n = 3 + AppData.Random(3);
+				availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_NORMAL, now + 86400, n, 1 + AppData.Random(5), n));
+			}
 			// and the survival challenge (MakingForm mode 2) as an entry of its own: one judge, one make point
 			bool survival = false;
 			for (int i = 0; i < availDendouAll_.Size(); i++) survival |= ((Dendou)availDendouAll_.ElementAt(i)).id_ == Dendou.DENDOU_ID_SURVIVAL;
 			if (!survival) availDendouAll_.AddElement(new Dendou(Dendou.DENDOU_ID_SURVIVAL, now + 86400, 1, 1 + AppData.Random(5), 1));
 		}
 		public static void SetMakingSuspend(bool b) { makingSuspend_ = b; }
-		public static void SetInvestAvailable_(int id) { if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) { investAvail_[id] = true; newInvest_[id] = true; nowInvestIdOrder_[nowInvestAmount_++] = id; } }
+		public static void SetInvestAvailable_(int id) {
+			if (id >= 0 && id < INVEST_AMOUNT && !investAvail_[id]) {
+				investAvail_[id] = true;
+				newInvest_[id] = true;
+				nowInvestIdOrder_[nowInvestAmount_++] = id;
+			}
+		}
 		public static int GetAvailableInvestAmount() { return nowInvestAmount_; }
 		public static bool CheckInvestDoing() { return investDoing_ >= 0; }
 		// a paid renovation waits for the next opening (a held one, AppData.GetReserveNow, may still be unpaid)
@@ -690,10 +858,15 @@ namespace form
 		static readonly int[] SALE_LV_EXP = { 0, 100, 300, 600, 1000, 1500, 2100, 2800, 3600, 4500, 5500, 6600, 7800, 9100, 10500, 12000, 13600, 15300, 17100, 19000 };
 		public static int GetMoveSaleExp() { return moveSaleExp_; }
 		public static void AddMoveSaleExp(int v) { moveSaleExp_ = System.Math.Max(0, moveSaleExp_ + v); }
-		public static int GetMoveSaleLv() { int lv = 0; while (lv + 1 < SALE_LV_EXP.Length && moveSaleExp_ >= SALE_LV_EXP[lv + 1]) lv++; return lv; }
+		public static int GetMoveSaleLv() {
+			int lv = 0;
+			while (lv + 1 < SALE_LV_EXP.Length && moveSaleExp_ >= SALE_LV_EXP[lv + 1]) lv++;
+			return lv;
+		}
 		/// <summary>Percent of the way from the level of exp to the next one.</summary>
 		public static int GetNextSaleLevelPercent(int exp) {
-			int lv = 0; while (lv + 1 < SALE_LV_EXP.Length && exp >= SALE_LV_EXP[lv + 1]) lv++;
+			int lv = 0;
+			while (lv + 1 < SALE_LV_EXP.Length && exp >= SALE_LV_EXP[lv + 1]) lv++;
 			if (lv + 1 >= SALE_LV_EXP.Length) return 100;
 			return (exp - SALE_LV_EXP[lv]) * 100 / (SALE_LV_EXP[lv + 1] - SALE_LV_EXP[lv]);
 		}
@@ -735,8 +908,16 @@ namespace form
 		public static int GetNowItemSlotAmount() { return System.Math.Min(5, 3 + GetMoveSaleLv() / 7); }
 		public static int GetNowDefaultHp() { return 100 + GetMoveSaleLv() * 10; }
 		public static int GetNowMaxCargo() { return 10 + GetMoveSaleLv() * 2; }
-		public static long GetNowTresureAmount() { long n = 0; foreach (int a in haveStockItemAll_) n += a; return n; }
-		static int RareAmount(int rare) { int n = 0; for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) if (haveStockItemAll_[i] > 0 && MoveItem.GetRare(i) == rare) n += haveStockItemAll_[i]; return n; }
+		public static long GetNowTresureAmount() {
+			long n = 0;
+			foreach (int a in haveStockItemAll_) n += a;
+			return n;
+		}
+		static int RareAmount(int rare) {
+			int n = 0;
+			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) if (haveStockItemAll_[i] > 0 && MoveItem.GetRare(i) == rare) n += haveStockItemAll_[i];
+			return n;
+		}
 		public static int GetRare1Amount() { return RareAmount(1); }
 		public static int GetRare2Amount() { return RareAmount(2); }
 		public static int GetRare3Amount() { return RareAmount(3); }
@@ -749,17 +930,23 @@ namespace form
 		static MoveSellOccurence Occ(int i) { return (MoveSellOccurence)allMoveSellOccurenece_.ElementAt(i); }
 		/// <summary>Occurrences whose time has come (releaseTime_ up to now).</summary>
 		public static int GetReleasedEvent() {
-			int now = Ap().GetNowTime(), n = 0;
+			int now = Ap().GetNowTime();
+			int n = 0;
 			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (event_minute_to_second || Occ(i).releaseTime_ <= now) n++;
 			return n;
 		}
 		/// <summary>Released occurrences of the log on view (SubForm.nowLogVector_: this trip or a past one).</summary>
 		public static int GetNowLogReleasedEvent() {
-			int now = Ap().GetAppliTime(), n = 0;
+			int now = Ap().GetAppliTime();
+			int n = 0;
 			for (int i = 0; i < SubForm.nowLogVector_.Size(); i++) if (event_minute_to_second || ((MoveSellOccurence)SubForm.nowLogVector_.ElementAt(i)).releaseTime_ <= now) n++;
 			return n;
 		}
-		static int SoldOf(int no) { int n = 0; for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (Occ(i).buySweetId_ == no) n += Occ(i).buySweetsAmount_; return n; }
+		static int SoldOf(int no) {
+			int n = 0;
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (Occ(i).buySweetId_ == no) n += Occ(i).buySweetsAmount_;
+			return n;
+		}
 		public static int GetMoveSellOkashi1Amount() { return SoldOf(1); }
 		public static int GetMoveSellOkashi2Amount() { return SoldOf(2); }
 		public static int GetMoveSellOkashi3Amount() { return SoldOf(3); }
@@ -780,13 +967,31 @@ namespace form
 		public static void SetMoveSalesEndTime(int t) { moveSalesEndTime_ = t; }
 		public static void SetMoveSalesStamina(int v) { moveSalesStamina_ = v; }
 		public static void SetMoveTrackReturn() { trackX = 0; }
-		public static void InitMoveSalesTime() { moveSalesEndTime_ = 0; nowMoveStartFrame_ = 0; }
-		public static void InitAllMovaSalesParam() { moveSalesFailed_ = false; moveSalesSuccessed_ = false; moveSalesStamina_ = 0; InitTresureGetBuf(); }
+		public static void InitMoveSalesTime() {
+			moveSalesEndTime_ = 0;
+			nowMoveStartFrame_ = 0;
+		}
+		public static void InitAllMovaSalesParam() {
+			moveSalesFailed_ = false;
+			moveSalesSuccessed_ = false;
+			moveSalesStamina_ = 0;
+			InitTresureGetBuf();
+		}
 		public static void InitTresureGetBuf() { System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT); }
-		public static void InitTresureEvent() { showTresureEventNow_ = false; tresureEventRare_ = new int[3]; tresureMedalDone_ = false; }
+		public static void InitTresureEvent() {
+			showTresureEventNow_ = false;
+			tresureEventRare_ = new int[3];
+			tresureMedalDone_ = false;
+		}
 		/// <summary>A treasure medal: one medal per rare level of the first treasure, once (the result screen calls this every frame).</summary>
 		static bool tresureMedalDone_;
-		public static void DoTresureMedal() { int r = tresureEventRare_[0]; if (r >= 1 && r <= 3 && !tresureMedalDone_) { tresureMedalDone_ = true; Ap().AddMedal(r); } }
+		public static void DoTresureMedal() {
+			int r = tresureEventRare_[0];
+			if (r >= 1 && r <= 3 && !tresureMedalDone_) {
+				tresureMedalDone_ = true;
+				Ap().AddMedal(r);
+			}
+		}
 		// The finds become items; the stock stays for the treasure result (type 73, which clears it), opened after 60 frames.
 		public static void SwapStockItemToEventItem() {
 			for (int i = 0; i < MOVE_ITEM_AMOUNT; i++) haveEquipItemAll_[i] += haveStockItemAll_[i];
@@ -797,7 +1002,12 @@ namespace form
 			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) for (int k = 0; k < 3; k++) if (discoverTempItem_[i][k]) moveSellDiscoverItem_[i][k] = true;
 			InitDiscoverTempItem();
 		}
-		public static void DiscoverAllMoveSellCustomer() { for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) { moveSellDiscoverCustomer_[i] = true; for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true; } }
+		public static void DiscoverAllMoveSellCustomer() {
+			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) {
+				moveSellDiscoverCustomer_[i] = true;
+				for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true;
+			}
+		}
 		/// <summary>Works out the trip at its start, from now to moveSalesEndTime_: a call-out and the
 		/// customers of the place buying the three sweets, each taking stamina from the order's total
 		/// (moveSalesStamina_); a customer who drops a find (MoveSalesCustomer.GetNowDropItem) while the
@@ -805,37 +1015,56 @@ namespace form
 		/// sale prices, main materials and cargo limit. How the trip ends is seen as it runs (UpdateMoveSales).</summary>
 		public static void CulcMoveSaleAll() {
 			allMoveSellOccurenece_.RemoveAllElements();
-			int place = SubForm.thisPlaceId_, start = Ap().GetAppliTime(), span = System.Math.Max(1, moveSalesEndTime_ - start);
+			int place = SubForm.thisPlaceId_;
+			int start = Ap().GetAppliTime();
+			int span = System.Math.Max(1, moveSalesEndTime_ - start);
 			int[] flags = MoveSalesCustomer.GetPlaceCustomerAll(place);
 			Vector ids = new Vector();
 			for (int i = 1; i < flags.Length; i++) if (flags[i] != 0) ids.AddElement(i);
 			moveSalesStamina_ = moveEquipItemStaminaSum_;	// the order's total: base HP and the items' (SubForm.3.cs)
-			int stamina = moveSalesStamina_, charm = moveEquipItemCharmSum_, kuti = moveEquipItemKutikomiSum_, money = 0;
-			int steps = System.Math.Max(3, span / 300), finds = 0;
+			int stamina = moveSalesStamina_;
+			int charm = moveEquipItemCharmSum_;
+			int kuti = moveEquipItemKutikomiSum_;
+			int money = 0;
+			int steps = System.Math.Max(3, span / 300);
+			int finds = 0;
 			MoveSellOccurence o = NewOcc(30, place, start, stamina, charm, kuti, money);
 			o.haveTresureLimit_ = GetNowMaxCargo();
 			for (int k = 1; k < steps && ids.Size() > 0; k++) {
 				int id = (int)ids.ElementAt(AppData.Random(ids.Size()));
-				int t = start + span * k / steps, no = 1 + AppData.Random(3);
+				int t = start + span * k / steps;
+				int no = 1 + AppData.Random(3);
 				stamina -= MoveSalesCustomer.GetBuyDamage(id);
 				Sweets sw = no == 1 ? moveSaleSweets_1 : no == 2 ? moveSaleSweets_2 : moveSaleSweets_3;
 				int amount = MoveSalesCustomer.GetBuyMinAmount(id, 0) + AppData.Random(System.Math.Max(1, MoveSalesCustomer.GetBuyLimit(id, 0) / 5));
-				charm += MoveSalesCustomer.GetUpCharm(id); kuti += MoveSalesCustomer.GetUpKutikomi(id); money += amount * sw.sellPrice_;
+				charm += MoveSalesCustomer.GetUpCharm(id);
+				kuti += MoveSalesCustomer.GetUpKutikomi(id);
+				money += amount * sw.sellPrice_;
 				MoveSellOccurence c = NewOcc(32, place, t, stamina, charm, kuti, money);
-				c.comeCustomerId_ = id; c.buySweetId_ = no; c.buySweetsAmount_ = amount;
+				c.comeCustomerId_ = id;
+				c.buySweetId_ = no;
+				c.buySweetsAmount_ = amount;
 				int[] drop = finds < o.haveTresureLimit_ ? new MoveSalesCustomer(id).GetNowDropItem(0) : new int[] { -1, -1 };
 				if (drop[1] < 0) continue;
 				MoveSellOccurence f = NewOcc(new int[] { 36, 39, 40 }[drop[0]], place, t, stamina, charm, kuti, money);
 				f.comeCustomerId_ = id;
 				f.nowHaveAmount_ = ++finds;
 			}
-			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_; o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_; o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
-			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1); o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2); o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
+			o.okashiSellPrice_1 = moveSaleSweets_1.sellPrice_;
+			o.okashiSellPrice_2 = moveSaleSweets_2.sellPrice_;
+			o.okashiSellPrice_3 = moveSaleSweets_3.sellPrice_;
+			o.okashiMainMaterial_1 = MainOf(moveSaleSweets_1);
+			o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2);
+			o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
 			CulcTresure();
 		}
 		static MoveSellOccurence NewOcc(int kind, int place, int t, int st, int ch, int ku, int mo) {
 			MoveSellOccurence o = new MoveSellOccurence(kind, kind, place, false);
-			o.releaseTime_ = t; o.nowStamina_ = st; o.nowCharm_ = ch; o.nowKutikomi_ = ku; o.nowMoney_ = mo;
+			o.releaseTime_ = t;
+			o.nowStamina_ = st;
+			o.nowCharm_ = ch;
+			o.nowKutikomi_ = ku;
+			o.nowMoney_ = mo;
 			allMoveSellOccurenece_.AddElement(o);
 			return o;
 		}
@@ -851,7 +1080,8 @@ namespace form
 				if (Occ(i).kind_ != 32) continue;
 				moveSalesStamina_ = Occ(i).nowStamina_;
 				if (moveSalesStamina_ > 0) continue;
-				MoveSellOccurence f = Occ(i), b = Occ(i - 1);
+				MoveSellOccurence f = Occ(i);
+				MoveSellOccurence b = Occ(i - 1);
 				EndMoveSales(i);
 				NewOcc(37, f.placeID_, f.releaseTime_, 0, b.nowCharm_, b.nowKutikomi_, b.nowMoney_);
 				moveSalesFailed_ = true;
@@ -862,7 +1092,10 @@ namespace form
 		static int MainOf(Sweets s) { return s.haveMaterial_.Size() > 0 ? s.GetMainMaterialId() : -1; }
 		/// <summary>Marks the customers who come during the trip as discovered.</summary>
 		public static void CulcMoveSaleAllCustomerId() {
-			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) { int c = Occ(i).comeCustomerId_; if (c > 0 && c < MOVE_CUSTOMER_AMOUNT) moveSellDiscoverCustomer_[c] = true; }
+			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) {
+				int c = Occ(i).comeCustomerId_;
+				if (c > 0 && c < MOVE_CUSTOMER_AMOUNT) moveSellDiscoverCustomer_[c] = true;
+			}
 		}
 		/// <summary>New event occurrences are released at once (debug).</summary>
 		public static void MoveSellCheckNewEvent() { for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) Occ(i).releaseTime_ = 0; }
@@ -947,15 +1180,36 @@ namespace form
 		// ================================================================
 		static void WB(OutputStream os, bool[] a) { StreamUtil.WriteInt(os, a.Length); foreach (bool b in a) StreamUtil.WriteBoolean(os, b); }
 		static void WI(OutputStream os, int[] a) { StreamUtil.WriteInt(os, a.Length); foreach (int v in a) StreamUtil.WriteInt(os, v); }
-		static bool[] RB(InputStream s) { bool[] a = new bool[StreamUtil.ReadInt(s)]; for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadBoolean(s); return a; }
-		static int[] RI(InputStream s) { int[] a = new int[StreamUtil.ReadInt(s)]; for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadInt(s); return a; }
+		static bool[] RB(InputStream s) {
+			bool[] a = new bool[StreamUtil.ReadInt(s)];
+			for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadBoolean(s);
+			return a;
+		}
+		static int[] RI(InputStream s) {
+			int[] a = new int[StreamUtil.ReadInt(s)];
+			for (int i = 0; i < a.Length; i++) a[i] = StreamUtil.ReadInt(s);
+			return a;
+		}
 		static void RB(InputStream s, bool[] dst) { bool[] a = RB(s); System.Array.Copy(a, dst, System.Math.Min(a.Length, dst.Length)); }
 		static void RI(InputStream s, int[] dst) { int[] a = RI(s); System.Array.Copy(a, dst, System.Math.Min(a.Length, dst.Length)); }
 		static void WS(OutputStream os, string v) { StreamUtil.WriteString(os, v ?? ""); }
 		static void WSw(OutputStream os, Sweets s) { StreamUtil.WriteBoolean(os, s != null); if (s != null) s.Serialize(os); }
-		static Sweets RSw(InputStream s) { if (!StreamUtil.ReadBoolean(s)) return null; Sweets w = new Sweets(); w.Deserialize(s); return w; }
+		static Sweets RSw(InputStream s) {
+			if (!StreamUtil.ReadBoolean(s)) return null;
+			Sweets w = new Sweets();
+			w.Deserialize(s);
+			return w;
+		}
 		static void WSwV(OutputStream os, Vector v) { StreamUtil.WriteInt(os, v.Size()); for (int i = 0; i < v.Size(); i++) ((Sweets)v.ElementAt(i)).Serialize(os); }
-		static void RSwV(InputStream s, Vector v) { v.RemoveAllElements(); int n = StreamUtil.ReadInt(s); for (int i = 0; i < n; i++) { Sweets w = new Sweets(); w.Deserialize(s); v.AddElement(w); } }
+		static void RSwV(InputStream s, Vector v) {
+			v.RemoveAllElements();
+			int n = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) {
+				Sweets w = new Sweets();
+				w.Deserialize(s);
+				v.AddElement(w);
+			}
+		}
 		static void WOcc(OutputStream os, Vector v) {
 			StreamUtil.WriteInt(os, v.Size());
 			for (int i = 0; i < v.Size(); i++) {
@@ -966,33 +1220,80 @@ namespace form
 			}
 		}
 		static void ROcc(InputStream s, Vector v) {
-			v.RemoveAllElements(); int n = StreamUtil.ReadInt(s);
+			v.RemoveAllElements();
+			int n = StreamUtil.ReadInt(s);
 			for (int i = 0; i < n; i++) {
-				int[] x = new int[24]; for (int k = 0; k < 24; k++) x[k] = StreamUtil.ReadInt(s);
+				int[] x = new int[24];
+				for (int k = 0; k < 24; k++) x[k] = StreamUtil.ReadInt(s);
 				MoveSellOccurence o = new MoveSellOccurence(x[0], x[1], x[2], false);
-				o.kind_ = x[0]; o.textId_ = x[1]; o.placeID_ = x[2]; o.releaseTime_ = x[3]; o.sellTime_ = x[4]; o.buySweetId_ = x[5]; o.buySweetsAmount_ = x[6]; o.comeCustomerId_ = x[7];
-				o.nowMoney_ = x[8]; o.nowStamina_ = x[9]; o.nowCharm_ = x[10]; o.nowKutikomi_ = x[11]; o.nowHaveAmount_ = x[12]; o.stageLv_ = x[13]; o.likeSweetsPoint_ = x[14];
-				o.haveTresureLimit_ = x[15]; o.boostItemDrop_ = x[16]; o.boostTitleCustomer_ = x[17]; o.okashiSellPrice_1 = x[18]; o.okashiSellPrice_2 = x[19]; o.okashiSellPrice_3 = x[20];
-				o.okashiMainMaterial_1 = x[21]; o.okashiMainMaterial_2 = x[22]; o.okashiMainMaterial_3 = x[23];
+				o.kind_ = x[0];
+				o.textId_ = x[1];
+				o.placeID_ = x[2];
+				o.releaseTime_ = x[3];
+				o.sellTime_ = x[4];
+				o.buySweetId_ = x[5];
+				o.buySweetsAmount_ = x[6];
+				o.comeCustomerId_ = x[7];
+				o.nowMoney_ = x[8];
+				o.nowStamina_ = x[9];
+				o.nowCharm_ = x[10];
+				o.nowKutikomi_ = x[11];
+				o.nowHaveAmount_ = x[12];
+				o.stageLv_ = x[13];
+				o.likeSweetsPoint_ = x[14];
+				o.haveTresureLimit_ = x[15];
+				o.boostItemDrop_ = x[16];
+				o.boostTitleCustomer_ = x[17];
+				o.okashiSellPrice_1 = x[18];
+				o.okashiSellPrice_2 = x[19];
+				o.okashiSellPrice_3 = x[20];
+				o.okashiMainMaterial_1 = x[21];
+				o.okashiMainMaterial_2 = x[22];
+				o.okashiMainMaterial_3 = x[23];
 				v.AddElement(o);
 			}
 		}
 		static void WH(OutputStream os, Human h) {
 			foreach (int x in new int[] { h.id_, h.charge_, h.speed_, h.makingSpeed_, h.role_, h.money_lv_, h.contract_, h.requestLvC_, h.satisfaction_, h.nowLookOkashiUpSatisfaction, h.comeAmountCount_, h.comeAmountLimit_ }) StreamUtil.WriteInt(os, x);
-			StreamUtil.WriteLong(os, h.lvUpCost_); StreamUtil.WriteLong(os, h.salary_);
+			StreamUtil.WriteLong(os, h.lvUpCost_);
+			StreamUtil.WriteLong(os, h.salary_);
 			foreach (bool b in new bool[] { h.exist_, h.firstComeInShop_, h.requestDoneA_, h.requestDoneB_, h.requestDoneC_, h.requestDoneD_ }) StreamUtil.WriteBoolean(os, b);
 		}
 		static void RH(InputStream s, Human h) {
-			h.id_ = StreamUtil.ReadInt(s); h.charge_ = StreamUtil.ReadInt(s); h.speed_ = StreamUtil.ReadInt(s); h.makingSpeed_ = StreamUtil.ReadInt(s); h.role_ = StreamUtil.ReadInt(s);
-			h.money_lv_ = StreamUtil.ReadInt(s); h.contract_ = StreamUtil.ReadInt(s); h.requestLvC_ = StreamUtil.ReadInt(s); h.satisfaction_ = StreamUtil.ReadInt(s); h.nowLookOkashiUpSatisfaction = StreamUtil.ReadInt(s);
-			h.comeAmountCount_ = StreamUtil.ReadInt(s); h.comeAmountLimit_ = StreamUtil.ReadInt(s);
-			h.lvUpCost_ = StreamUtil.ReadLong(s); h.salary_ = StreamUtil.ReadLong(s);
-			h.exist_ = StreamUtil.ReadBoolean(s); h.firstComeInShop_ = StreamUtil.ReadBoolean(s);
-			h.requestDoneA_ = StreamUtil.ReadBoolean(s); h.requestDoneB_ = StreamUtil.ReadBoolean(s); h.requestDoneC_ = StreamUtil.ReadBoolean(s); h.requestDoneD_ = StreamUtil.ReadBoolean(s);
+			h.id_ = StreamUtil.ReadInt(s);
+			h.charge_ = StreamUtil.ReadInt(s);
+			h.speed_ = StreamUtil.ReadInt(s);
+			h.makingSpeed_ = StreamUtil.ReadInt(s);
+			h.role_ = StreamUtil.ReadInt(s);
+			h.money_lv_ = StreamUtil.ReadInt(s);
+			h.contract_ = StreamUtil.ReadInt(s);
+			h.requestLvC_ = StreamUtil.ReadInt(s);
+			h.satisfaction_ = StreamUtil.ReadInt(s);
+			h.nowLookOkashiUpSatisfaction = StreamUtil.ReadInt(s);
+			h.comeAmountCount_ = StreamUtil.ReadInt(s);
+			h.comeAmountLimit_ = StreamUtil.ReadInt(s);
+			h.lvUpCost_ = StreamUtil.ReadLong(s);
+			h.salary_ = StreamUtil.ReadLong(s);
+			h.exist_ = StreamUtil.ReadBoolean(s);
+			h.firstComeInShop_ = StreamUtil.ReadBoolean(s);
+			h.requestDoneA_ = StreamUtil.ReadBoolean(s);
+			h.requestDoneB_ = StreamUtil.ReadBoolean(s);
+			h.requestDoneC_ = StreamUtil.ReadBoolean(s);
+			h.requestDoneD_ = StreamUtil.ReadBoolean(s);
 		}
-		static void WF(OutputStream os, int head, string name, string shop, int point, Sweets sw) { StreamUtil.WriteInt(os, head); WS(os, name); WS(os, shop); StreamUtil.WriteInt(os, point); WSw(os, sw); }
+		static void WF(OutputStream os, int head, string name, string shop, int point, Sweets sw) {
+			StreamUtil.WriteInt(os, head);
+			WS(os, name);
+			WS(os, shop);
+			StreamUtil.WriteInt(os, point);
+			WSw(os, sw);
+		}
 		static void RF(InputStream s, ref int head, ref string name, ref string shop, ref int point, ref Sweets sw) {
-			head = StreamUtil.ReadInt(s); name = StreamUtil.ReadString(s); shop = StreamUtil.ReadString(s); point = StreamUtil.ReadInt(s); sw = RSw(s);
+			head = StreamUtil.ReadInt(s);
+			name = StreamUtil.ReadString(s);
+			shop = StreamUtil.ReadString(s);
+			point = StreamUtil.ReadInt(s);
+			sw = RSw(s);
 		}
 
 		/// <summary>Writes the whole game state (AppData's save calls it).</summary>
@@ -1001,36 +1302,73 @@ namespace form
 			WSwV(os, allRecipe_);
 			StreamUtil.WriteInt(os, materialAll_.Size());
 			for (int i = 0; i < materialAll_.Size(); i++) ((Material)materialAll_.ElementAt(i)).Serialize(os);
-			WB(os, availList_); WB(os, newList_); WB(os, newMaterialFlag_); WI(os, materialInterest_); WI(os, newRecipeDiscover);
-			StreamUtil.WriteInt(os, expandRecipeMaxAmount_); StreamUtil.WriteInt(os, sortMode_);
-			WSw(os, concour_sweets); WSw(os, myselfSweets); WSw(os, tempSetSweet_);
+			WB(os, availList_);
+			WB(os, newList_);
+			WB(os, newMaterialFlag_);
+			WI(os, materialInterest_);
+			WI(os, newRecipeDiscover);
+			StreamUtil.WriteInt(os, expandRecipeMaxAmount_);
+			StreamUtil.WriteInt(os, sortMode_);
+			WSw(os, concour_sweets);
+			WSw(os, myselfSweets);
+			WSw(os, tempSetSweet_);
 			// items
 			StreamUtil.WriteInt(os, haveItem_.Size());
 			for (int i = 0; i < haveItem_.Size(); i++) ((ItemData)haveItem_.ElementAt(i)).Serialize(os);
-			WI(os, shop_item_stock); WB(os, newShop_); WI(os, haveEquipItemAll_); WI(os, haveStockItemAll_);
+			WI(os, shop_item_stock);
+			WB(os, newShop_);
+			WI(os, haveEquipItemAll_);
+			WI(os, haveStockItemAll_);
 			// shelves, clerks, customers
 			StreamUtil.WriteInt(os, shelf_.Size());
 			for (int i = 0; i < shelf_.Size(); i++) ((Shelf)shelf_.ElementAt(i)).Serialize(os);
-			WI(os, shelfReserve_); WB(os, availShelfKind_); StreamUtil.WriteInt(os, selectShelf_);
-			StreamUtil.WriteInt(os, clerk_.Size()); for (int i = 0; i < clerk_.Size(); i++) WH(os, (Human)clerk_.ElementAt(i));
-			StreamUtil.WriteInt(os, humans_.Size()); for (int i = 0; i < humans_.Size(); i++) WH(os, (Human)humans_.ElementAt(i));
-			WI(os, clerkManage_); WI(os, availableClerkList_); WI(os, checkFirstComeInCustomer_);
-			WB(os, newClerk_); WB(os, newKyaku_); WB(os, customerAvail_);
+			WI(os, shelfReserve_);
+			WB(os, availShelfKind_);
+			StreamUtil.WriteInt(os, selectShelf_);
+			StreamUtil.WriteInt(os, clerk_.Size());
+			for (int i = 0; i < clerk_.Size(); i++) WH(os, (Human)clerk_.ElementAt(i));
+			StreamUtil.WriteInt(os, humans_.Size());
+			for (int i = 0; i < humans_.Size(); i++) WH(os, (Human)humans_.ElementAt(i));
+			WI(os, clerkManage_);
+			WI(os, availableClerkList_);
+			WI(os, checkFirstComeInCustomer_);
+			WB(os, newClerk_);
+			WB(os, newKyaku_);
+			WB(os, customerAvail_);
 			// flags, make points
-			WB(os, flag_list); WI(os, delay_time_list);
+			WB(os, flag_list);
+			WI(os, delay_time_list);
 			WI(os, new int[] { makePointNow_, makePointLimit_, healFrame_, continueMakePoint });
 			// production
-			WI(os, productionLv_); WI(os, productionNeedExpVolume_); WI(os, productionNeedExpTaste_); WI(os, productionNeedExpFlavor_);
-			WB(os, productionAvail_); WB(os, newProduction_); StreamUtil.WriteInt(os, newProductionMessage_);
+			WI(os, productionLv_);
+			WI(os, productionNeedExpVolume_);
+			WI(os, productionNeedExpTaste_);
+			WI(os, productionNeedExpFlavor_);
+			WB(os, productionAvail_);
+			WB(os, newProduction_);
+			StreamUtil.WriteInt(os, newProductionMessage_);
 			// contests, hall of fame, investment, interiors
-			WI(os, availConcours_); WB(os, newFlagConcour_); StreamUtil.WriteInt(os, nowConcourId_); StreamUtil.WriteInt(os, nowConcourLv_);
+			WI(os, availConcours_);
+			WB(os, newFlagConcour_);
+			StreamUtil.WriteInt(os, nowConcourId_);
+			StreamUtil.WriteInt(os, nowConcourLv_);
 			StreamUtil.WriteInt(os, availDendouAll_.Size());
 			for (int i = 0; i < availDendouAll_.Size(); i++) ((Dendou)availDendouAll_.ElementAt(i)).Serialize(os);
-			WB(os, investAvail_); WB(os, newInvest_); WI(os, nowInvestIdOrder_); StreamUtil.WriteInt(os, nowInvestAmount_); StreamUtil.WriteInt(os, investDoing_);
+			WB(os, investAvail_);
+			WB(os, newInvest_);
+			WI(os, nowInvestIdOrder_);
+			StreamUtil.WriteInt(os, nowInvestAmount_);
+			StreamUtil.WriteInt(os, investDoing_);
 			foreach (bool[] a in new bool[][] { newFlagInteriorGenkan_, newFlagInteriorHashira_, newFlagInteriorHisashi_, newFlagInteriorInnerShop_, newFlagInteriorKadan_, newFlagInteriorShutter_, newFlagInteriorTable_, newFlagInteriorYane_, discoverComboList_ }) WB(os, a);
 			// travelling sales
-			WOcc(os, allMoveSellOccurenece_); WOcc(os, movePastLog1_); WOcc(os, movePastLog2_); WOcc(os, movePastLog3_); WOcc(os, movePastLog4_);
-			WSw(os, moveSaleSweets_1); WSw(os, moveSaleSweets_2); WSw(os, moveSaleSweets_3);
+			WOcc(os, allMoveSellOccurenece_);
+			WOcc(os, movePastLog1_);
+			WOcc(os, movePastLog2_);
+			WOcc(os, movePastLog3_);
+			WOcc(os, movePastLog4_);
+			WSw(os, moveSaleSweets_1);
+			WSw(os, moveSaleSweets_2);
+			WSw(os, moveSaleSweets_3);
 			WI(os, new int[] { moveOkashi1_recipeId, moveOkashi2_recipeId, moveOkashi3_recipeId, moveSaleExp_, moveSalesEndTime_, moveSalesStamina_, countNotTresureRare_, countNotTresureUncommon_, moveSalesFailedBefore_ });
 			WB(os, moveSellDiscoverCustomer_);
 			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) WB(os, moveSellDiscoverItem_[i]);
@@ -1055,46 +1393,131 @@ namespace form
 
 		/// <summary>Reads what WriteSaveData wrote, in the same order.</summary>
 		public static void ReadSaveData(InputStream s) {
-			RSwV(s, allRecipe_); while (allRecipe_.Size() < RECIPE_TABLE) allRecipe_.AddElement(new Sweets());
+			RSwV(s, allRecipe_);
+			while (allRecipe_.Size() < RECIPE_TABLE) allRecipe_.AddElement(new Sweets());
 			materialAll_.RemoveAllElements();
 			int n = StreamUtil.ReadInt(s);
-			for (int i = 0; i < n; i++) { Material m = new Material(); m.Deserialize(s); materialAll_.AddElement(m); }
-			RB(s, availList_); RB(s, newList_); RB(s, newMaterialFlag_); RI(s, materialInterest_); RI(s, newRecipeDiscover);
-			expandRecipeMaxAmount_ = StreamUtil.ReadInt(s); sortMode_ = StreamUtil.ReadInt(s);
-			concour_sweets = RSw(s) ?? new Sweets(); myselfSweets = RSw(s) ?? new Sweets(); tempSetSweet_ = RSw(s) ?? new Sweets();
+			for (int i = 0; i < n; i++) {
+				Material m = new Material();
+				m.Deserialize(s);
+				materialAll_.AddElement(m);
+			}
+			RB(s, availList_);
+			RB(s, newList_);
+			RB(s, newMaterialFlag_);
+			RI(s, materialInterest_);
+			RI(s, newRecipeDiscover);
+			expandRecipeMaxAmount_ = StreamUtil.ReadInt(s);
+			sortMode_ = StreamUtil.ReadInt(s);
+			concour_sweets = RSw(s) ?? new Sweets();
+			myselfSweets = RSw(s) ?? new Sweets();
+			tempSetSweet_ = RSw(s) ?? new Sweets();
 			haveItem_.RemoveAllElements();
 			n = StreamUtil.ReadInt(s);
-			for (int i = 0; i < n; i++) { ItemData d = new ItemData(0); d.Deserialize(s); haveItem_.AddElement(d); }
-			RI(s, shop_item_stock); RB(s, newShop_); RI(s, haveEquipItemAll_); RI(s, haveStockItemAll_);
+			for (int i = 0; i < n; i++) {
+				ItemData d = new ItemData(0);
+				d.Deserialize(s);
+				haveItem_.AddElement(d);
+			}
+			RI(s, shop_item_stock);
+			RB(s, newShop_);
+			RI(s, haveEquipItemAll_);
+			RI(s, haveStockItemAll_);
 			shelf_.RemoveAllElements();
 			n = StreamUtil.ReadInt(s);
-			for (int i = 0; i < n; i++) { Shelf sh = new Shelf(i, 0, 0, 0); sh.goods_ = new Sweets(); sh.Deserialize(s); shelf_.AddElement(sh); }
-			RI(s, shelfReserve_); RB(s, availShelfKind_); selectShelf_ = StreamUtil.ReadInt(s);
-			n = StreamUtil.ReadInt(s); clerk_.RemoveAllElements(); for (int i = 0; i < n; i++) { Human h = new Human(); h.SetCharacter(new Character(i + 1)); h.flagClerk_ = true; RH(s, h); clerk_.AddElement(h); }
-			n = StreamUtil.ReadInt(s); humans_.RemoveAllElements(); charas_.RemoveAllElements();
-			for (int i = 0; i < n; i++) { Character c = new Character(i); charas_.AddElement(c); Human h = new Human(); h.SetCharacter(c); RH(s, h); humans_.AddElement(h); }
+			for (int i = 0; i < n; i++) {
+				Shelf sh = new Shelf(i, 0, 0, 0);
+				sh.goods_ = new Sweets();
+				sh.Deserialize(s);
+				shelf_.AddElement(sh);
+			}
+			RI(s, shelfReserve_);
+			RB(s, availShelfKind_);
+			selectShelf_ = StreamUtil.ReadInt(s);
+			n = StreamUtil.ReadInt(s);
+			clerk_.RemoveAllElements();
+			for (int i = 0; i < n; i++) {
+				Human h = new Human();
+				h.SetCharacter(new Character(i + 1));
+				h.flagClerk_ = true;
+				RH(s, h);
+				clerk_.AddElement(h);
+			}
+			n = StreamUtil.ReadInt(s);
+			humans_.RemoveAllElements();
+			charas_.RemoveAllElements();
+			for (int i = 0; i < n; i++) {
+				Character c = new Character(i);
+				charas_.AddElement(c);
+				Human h = new Human();
+				h.SetCharacter(c);
+				RH(s, h);
+				humans_.AddElement(h);
+			}
 			FillCharas();
-			clerkManage_ = RI(s); availableClerkList_ = RI(s); RI(s, checkFirstComeInCustomer_);
-			RB(s, newClerk_); RB(s, newKyaku_); RB(s, customerAvail_);
-			RB(s, flag_list); RI(s, delay_time_list);
-			int[] mp = RI(s); makePointNow_ = mp[0]; makePointLimit_ = mp[1]; healFrame_ = mp[2]; continueMakePoint = mp[3];
-			RI(s, productionLv_); RI(s, productionNeedExpVolume_); RI(s, productionNeedExpTaste_); RI(s, productionNeedExpFlavor_);
-			RB(s, productionAvail_); RB(s, newProduction_); newProductionMessage_ = StreamUtil.ReadInt(s);
-			RI(s, availConcours_); RB(s, newFlagConcour_); nowConcourId_ = StreamUtil.ReadInt(s); nowConcourLv_ = StreamUtil.ReadInt(s);
+			clerkManage_ = RI(s);
+			availableClerkList_ = RI(s);
+			RI(s, checkFirstComeInCustomer_);
+			RB(s, newClerk_);
+			RB(s, newKyaku_);
+			RB(s, customerAvail_);
+			RB(s, flag_list);
+			RI(s, delay_time_list);
+			int[] mp = RI(s);
+			makePointNow_ = mp[0];
+			makePointLimit_ = mp[1];
+			healFrame_ = mp[2];
+			continueMakePoint = mp[3];
+			RI(s, productionLv_);
+			RI(s, productionNeedExpVolume_);
+			RI(s, productionNeedExpTaste_);
+			RI(s, productionNeedExpFlavor_);
+			RB(s, productionAvail_);
+			RB(s, newProduction_);
+			newProductionMessage_ = StreamUtil.ReadInt(s);
+			RI(s, availConcours_);
+			RB(s, newFlagConcour_);
+			nowConcourId_ = StreamUtil.ReadInt(s);
+			nowConcourLv_ = StreamUtil.ReadInt(s);
 			availDendouAll_.RemoveAllElements();
 			n = StreamUtil.ReadInt(s);
-			for (int i = 0; i < n; i++) { Dendou d = new Dendou(); d.Deserialize(s); availDendouAll_.AddElement(d); }
-			RB(s, investAvail_); RB(s, newInvest_); RI(s, nowInvestIdOrder_); nowInvestAmount_ = StreamUtil.ReadInt(s); investDoing_ = StreamUtil.ReadInt(s);
+			for (int i = 0; i < n; i++) {
+				Dendou d = new Dendou();
+				d.Deserialize(s);
+				availDendouAll_.AddElement(d);
+			}
+			RB(s, investAvail_);
+			RB(s, newInvest_);
+			RI(s, nowInvestIdOrder_);
+			nowInvestAmount_ = StreamUtil.ReadInt(s);
+			investDoing_ = StreamUtil.ReadInt(s);
 			foreach (bool[] a in new bool[][] { newFlagInteriorGenkan_, newFlagInteriorHashira_, newFlagInteriorHisashi_, newFlagInteriorInnerShop_, newFlagInteriorKadan_, newFlagInteriorShutter_, newFlagInteriorTable_, newFlagInteriorYane_, discoverComboList_ }) RB(s, a);
-			ROcc(s, allMoveSellOccurenece_); ROcc(s, movePastLog1_); ROcc(s, movePastLog2_); ROcc(s, movePastLog3_); ROcc(s, movePastLog4_);
-			moveSaleSweets_1 = RSw(s) ?? new Sweets(); moveSaleSweets_2 = RSw(s) ?? new Sweets(); moveSaleSweets_3 = RSw(s) ?? new Sweets();
+			ROcc(s, allMoveSellOccurenece_);
+			ROcc(s, movePastLog1_);
+			ROcc(s, movePastLog2_);
+			ROcc(s, movePastLog3_);
+			ROcc(s, movePastLog4_);
+			moveSaleSweets_1 = RSw(s) ?? new Sweets();
+			moveSaleSweets_2 = RSw(s) ?? new Sweets();
+			moveSaleSweets_3 = RSw(s) ?? new Sweets();
 			int[] mv = RI(s);
-			moveOkashi1_recipeId = mv[0]; moveOkashi2_recipeId = mv[1]; moveOkashi3_recipeId = mv[2]; moveSaleExp_ = mv[3]; moveSalesEndTime_ = mv[4];
-			moveSalesStamina_ = mv[5]; countNotTresureRare_ = mv[6]; countNotTresureUncommon_ = mv[7]; moveSalesFailedBefore_ = mv[8];
+			moveOkashi1_recipeId = mv[0];
+			moveOkashi2_recipeId = mv[1];
+			moveOkashi3_recipeId = mv[2];
+			moveSaleExp_ = mv[3];
+			moveSalesEndTime_ = mv[4];
+			moveSalesStamina_ = mv[5];
+			countNotTresureRare_ = mv[6];
+			countNotTresureUncommon_ = mv[7];
+			moveSalesFailedBefore_ = mv[8];
 			RB(s, moveSellDiscoverCustomer_);
 			for (int i = 0; i < MOVE_CUSTOMER_AMOUNT; i++) RB(s, moveSellDiscoverItem_[i]);
 			RI(s, tresureEventRare_);
-			int[] me = RI(s); myself_head = me[0]; myself_upper = me[1]; myself_lower = me[2]; myselfDendouPoint = me[3];
+			int[] me = RI(s);
+			myself_head = me[0];
+			myself_upper = me[1];
+			myself_lower = me[2];
+			myselfDendouPoint = me[3];
 			RF(s, ref friend1_head, ref friend1_name, ref friend1_shopName, ref friendDendouPoint_1, ref friendSweets_1);
 			RF(s, ref friend2_head, ref friend2_name, ref friend2_shopName, ref friendDendouPoint_2, ref friendSweets_2);
 			RF(s, ref friend3_head, ref friend3_name, ref friend3_shopName, ref friendDendouPoint_3, ref friendSweets_3);
