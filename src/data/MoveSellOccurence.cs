@@ -3,7 +3,7 @@ using main ;
 namespace data
 {
 	// 移動販売(行商)で起きた出来事1件: 種類、場所、時刻、その時の体力・魅力・口コミ・所持金
-	// 種類: 26～29 店員がｱｲﾃﾑを使用 30,31 呼び込み 32 お客さん 35 帰還 36,39,40 お客さん(ｸﾞﾚｰﾄﾞ1～3) 37 体力切れで帰還 41～45 寄り道 69～71 個展 90 あきらめ
+	// 種類: 26～29 お客さんの購入(好みの度合い順) 30,31 呼び込み 32 お客さんの来店 35 帰還 36,39,40 お客さんのお宝(ｸﾞﾚｰﾄﾞ1～3) 37 体力切れで帰還 41～45 寄り道 69～71 個展 90 あきらめ
 	public class MoveSellOccurence {
 		private static readonly string[] PLACE_NAME = { "公園" , "ｽｰﾊﾟｰ" , "小学校" , "ｼｮｯﾋﾟﾝｸﾞﾓｰﾙ" , "ｹﾞｰﾑｾﾝﾀｰ" , "ｵﾌｨｽ街" , "大学" , "ｲﾍﾞﾝﾄ会場" , "住宅街" , "豪華客船" , "宇宙ｽﾃｰｼｮﾝ" } ;
 		private static readonly string[] PLACE_CAPTION = {
@@ -76,9 +76,10 @@ namespace data
 			if ( p0 == 37 ) return "行商をあきらめて帰宅しました" ;
 			if ( p0 == 83 ) return "ﾌﾟﾚﾐｱﾁｹｯﾄで今すぐ帰還しました" ;
 			if ( kind_ == 35 ) return GetPlaceName( place ) + "から帰還しました" ;
-			if ( kind_ >= 26 && kind_ <= 29 ) return "店員がｱｲﾃﾑを使いました" ;
+			if ( kind_ >= 26 && kind_ <= 29 ) return cus + "さんがお菓子を" + buySweetsAmount_ + "個買いました" ;
 			if ( CheckYobikomiEvent( kind_ ) ) return "元気に呼び込みをしました!!" ;
-			if ( kind_ == 32 || Grade( kind_ ) >= 0 ) return buySweetsAmount_ > 0 ? cus + "さんがお菓子を" + buySweetsAmount_ + "個買いました" : cus + "さんが来ました" ;
+			if ( kind_ == 32 ) return cus + "さんが来ました" ;
+			if ( Grade( kind_ ) >= 0 ) return cus + "さんからお宝をもらいました" ;
 			if ( CheckIdTreeWarikomi( kind_ ) ) return "寄り道をしました" ;
 			if ( kind_ >= 69 && kind_ <= 71 ) return "個展を開きました" ;
 			return GetPlaceName( place ) + "で販売中…" ;

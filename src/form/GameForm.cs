@@ -942,6 +942,7 @@ namespace form
 			for (int i = 0; i < SubForm.nowLogVector_.Size(); i++) if (event_minute_to_second || ((MoveSellOccurence)SubForm.nowLogVector_.ElementAt(i)).releaseTime_ <= now) n++;
 			return n;
 		}
+		// the amount of sweet no (1..3) the trip's purchase rows (26..29) sold
 		static int SoldOf(int no) {
 			int n = 0;
 			for (int i = 0; i < allMoveSellOccurenece_.Size(); i++) if (Occ(i).buySweetId_ == no) n += Occ(i).buySweetsAmount_;
@@ -1008,11 +1009,13 @@ namespace form
 				for (int k = 0; k < 3; k++) moveSellDiscoverItem_[i][k] = true;
 			}
 		}
-		/// <summary>Works out the trip at its start, from now to moveSalesEndTime_: a call-out and the
-		/// customers of the place buying the three sweets, each taking stamina from the order's total
-		/// (moveSalesStamina_); a customer who drops a find (MoveSalesCustomer.GetNowDropItem) while the
-		/// cargo has room adds its grade row. Each occurrence is released at its time; the first holds the
-		/// sale prices, main materials and cargo limit. How the trip ends is seen as it runs (UpdateMoveSales).</summary>
+		/// <summary>Works out the trip at its start, from now to moveSalesEndTime_: a call-out, then the
+		/// customers of the place, each a chain the log reads: its arrival (32: the stamina it takes from
+		/// the order's total, moveSalesStamina_, and the charm and word of mouth it brings), its purchase
+		/// of one of the three sweets (26..29 by how well the sweet suits it, LikePoint) and, if it drops
+		/// a find (MoveSalesCustomer.GetNowDropItem) while the cargo has room, the find's grade row. A
+		/// chain is released at one time; the first occurrence holds the sale prices, main materials and
+		/// cargo limit. How the trip ends is seen as it runs (UpdateMoveSales).</summary>
 		public static void CulcMoveSaleAll() {
 			allMoveSellOccurenece_.RemoveAllElements();
 			int place = SubForm.thisPlaceId_;
@@ -1039,11 +1042,15 @@ namespace form
 				int amount = MoveSalesCustomer.GetBuyMinAmount(id, 0) + AppData.Random(System.Math.Max(1, MoveSalesCustomer.GetBuyLimit(id, 0) / 5));
 				charm += MoveSalesCustomer.GetUpCharm(id);
 				kuti += MoveSalesCustomer.GetUpKutikomi(id);
-				money += amount * sw.sellPrice_;
 				MoveSellOccurence c = NewOcc(32, place, t, stamina, charm, kuti, money);
 				c.comeCustomerId_ = id;
-				c.buySweetId_ = no;
-				c.buySweetsAmount_ = amount;
+				money += amount * sw.sellPrice_;
+				int like = LikePoint(id, sw);
+				MoveSellOccurence b = NewOcc(26 + (like + 1) / 2, place, t, stamina, charm, kuti, money);
+				b.comeCustomerId_ = id;
+				b.buySweetId_ = no;
+				b.buySweetsAmount_ = amount;
+				b.likeSweetsPoint_ = like;
 				int[] drop = finds < o.haveTresureLimit_ ? new MoveSalesCustomer(id).GetNowDropItem(0) : new int[] { -1, -1 };
 				if (drop[1] < 0) continue;
 				MoveSellOccurence f = NewOcc(new int[] { 36, 39, 40 }[drop[0]], place, t, stamina, charm, kuti, money);
@@ -1057,6 +1064,17 @@ namespace form
 			o.okashiMainMaterial_2 = MainOf(moveSaleSweets_2);
 			o.okashiMainMaterial_3 = MainOf(moveSaleSweets_3);
 			CulcTresure();
+		}
+		// the hearts (0..5) travelling-sale customer id gives sweet s, by what its page shows it likes
+		// (SubForm.32.cs): the kind two, the sweetness and the texture (by band) and the taste it asks for one each
+		static int LikePoint(int id, Sweets s) {
+			int p = 0;
+			if (s.okashiKind_ == MoveSalesCustomer.GetCharaLikeType(id)) p += 2;
+			Sweets like = MoveSalesCustomer.GetLikeSweets(id);
+			if (Sweets.GetSweetSeb(s.sweet_) == Sweets.GetSweetSeb(like.sweet_)) p++;
+			if (Sweets.GetTexSeb(s.tex_) == Sweets.GetTexSeb(like.tex_)) p++;
+			if (s.finalTaste_ >= like.finalTaste_) p++;
+			return p;
 		}
 		static MoveSellOccurence NewOcc(int kind, int place, int t, int st, int ch, int ku, int mo) {
 			MoveSellOccurence o = new MoveSellOccurence(kind, kind, place, false);
