@@ -7,27 +7,19 @@ public class HubTests
 {
 	const int DOWN = 1 << 19;
 
-	static SubForm Top(Play p) { return p.fm_.GetTopForm() as SubForm; }
-
-	static void Touch(Play p, int x, int y) { p.Frame(0, -1, x, y); p.Frame(); }
-
-	static void Key(Play p, int key) { p.Frame(key); p.Frame(); }
-
-	// decide (every other frame) until the shop is on top again
+	// decide until the shop is on top again
 	static void DecideToShop(Play p)
 	{
-		for (int i = 0; i < 60 && p.fm_.GetTopForm() != p.apdat_.frmGame_; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		p.DecideUntil(-1);
 		Assert.Same(p.apdat_.frmGame_, p.fm_.GetTopForm());
 	}
 
-	// menu, the bar's 店員 then 行動 (twice: open), its ｼｮｯﾌﾟ (twice): the Pumpkin shop, and its first item
+	// menu, 行動, its ｼｮｯﾌﾟ: the Pumpkin shop, and its first item
 	static void OpenFirstShopItem(Play p)
 	{
-		p.Frame(0, GameForm.MENU_LABEL); p.Frame();
-		Touch(p, 168, 290); Touch(p, 72, 290); Touch(p, 72, 290);
-		Touch(p, 70, 226); Touch(p, 70, 226);
-		Assert.Equal(15, Top(p).type_);
-		Key(p, Play.DECIDE);
+		p.OpenMenu(72, 70, 226);
+		Assert.Equal(15, p.Top().type_);
+		p.Key(Play.DECIDE);
 	}
 
 	// A touch on a shelf opens its window; down goes to the next place, where a shelf is bought for
@@ -43,32 +35,38 @@ public class HubTests
 		GameForm.GetSelectRecipe(0).CopySweets(second);
 		second.name_ = "ﾃｽﾄ餅";
 		GameForm.AddNewRecipe(second, true);
-		Touch(p, 40, 130);
-		Assert.Equal(36, Top(p).type_);
+		p.Tap(40, 130);
+		Assert.Equal(36, p.Top().type_);
 		Assert.Equal(0, GameForm.selectShelf_);
-		Key(p, DOWN);
+		p.Key(DOWN);
 		Assert.Equal(1, GameForm.selectShelf_);
-		Key(p, Play.DECIDE);
-		Assert.Equal(43, Top(p).type_);
-		Key(p, Play.DECIDE);
-		Assert.Equal(37, Top(p).type_);
-		Touch(p, 100, 110);
-		Assert.Equal(42, Top(p).type_);
-		Key(p, Play.DECIDE);
+		p.Key(Play.DECIDE);
+		Assert.Equal(43, p.Top().type_);
+		p.Key(Play.DECIDE);
+		Assert.Equal(37, p.Top().type_);
+		p.Tap(100, 110);
+		Assert.Equal(42, p.Top().type_);
+		p.Key(Play.DECIDE);
 		DecideToShop(p);
-		data.Shelf s0 = (data.Shelf)GameForm.shelf_.ElementAt(0), s1 = (data.Shelf)GameForm.shelf_.ElementAt(1);
+		data.Shelf s0 = (data.Shelf)GameForm.shelf_.ElementAt(0);
+		data.Shelf s1 = (data.Shelf)GameForm.shelf_.ElementAt(1);
 		Assert.True(s1.available_);
 		Assert.Equal("ﾃｽﾄ餅", s1.goods_.name_);
 		Assert.True(p.apdat_.GetMedal() < 10);
-		for (int f = 0; f < 3000 && (s0.salesMonthAmount_ == 0 || s1.salesMonthAmount_ == 0); f++) p.Frame();
+		for (int f = 0; f < 3000 && (s0.salesMonthAmount_ == 0 || s1.salesMonthAmount_ == 0); f++)
+		{
+			p.Frame();
+		}
 		Assert.True(s0.salesMonthAmount_ > 0 && s1.salesMonthAmount_ > 0);
 		foreach (int x in new[] { 90, 40 })
 		{
-			Touch(p, x, 130);
-			p.Frame(0, 21); p.Frame();
-			Assert.Equal(31, Top(p).type_);
-			p.Frame(0, 26); p.Frame();
-			Key(p, Play.DECIDE);
+			p.Tap(x, 130);
+			p.Frame(0, 21);
+			p.Frame();
+			Assert.Equal(31, p.Top().type_);
+			p.Frame(0, 26);
+			p.Frame();
+			p.Key(Play.DECIDE);
 			DecideToShop(p);
 		}
 		Assert.False(s1.available_);
@@ -91,26 +89,30 @@ public class HubTests
 		OpenFirstShopItem(p);
 		DecideToShop(p);
 		Assert.True(GameForm.nowReformMode_);
-		Touch(p, 100, 48);
-		Assert.Equal(SubForm.TYPE_INTERIOR_SELECT_YANE, Top(p).type_);
-		Key(p, DOWN);
-		Key(p, Play.DECIDE);
-		Touch(p, 120, 180);
+		p.Tap(100, 48);
+		Assert.Equal(SubForm.TYPE_INTERIOR_SELECT_YANE, p.Top().type_);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
+		p.Tap(120, 180);
 		Assert.Equal(1, apdat.GetReserveNow());
 		Assert.False(GameForm.CheckReformReservedNow());
 		DecideToShop(p);
-		p.Frame(0, 3); p.Frame();
+		p.Frame(0, 3);
+		p.Frame();
 		Assert.False(GameForm.nowReformMode_);
 		apdat.AddMedal(100);
 		OpenFirstShopItem(p);
 		DecideToShop(p);
 		Assert.Equal(1, SubForm.tempReserveSelectYane_);
-		Touch(p, 120, 180);
+		p.Tap(120, 180);
 		Assert.True(GameForm.CheckReformReservedNow());
 		Assert.Equal(100 - main.AppData.GetInteriorCostYane(1), apdat.GetMedal());
 		DecideToShop(p);
 		apdat.save_.ints[4] = GameForm.CLOSE_MINUTE - GameForm.MINUTE;
-		for (int f = 0; f < 20 && apdat.GetInteriorYane() == 0; f++) p.Frame();
+		for (int f = 0; f < 20 && apdat.GetInteriorYane() == 0; f++)
+		{
+			p.Frame();
+		}
 		Assert.Equal(1, apdat.GetInteriorYane());
 		Assert.Equal(0, apdat.GetReserveNow());
 		Assert.False(GameForm.CheckReformReservedNow());
@@ -126,12 +128,15 @@ public class HubTests
 		p.ToShop();
 		Assert.Equal(1, apdat.GetTotalLoginAmount());
 		int days = 1;
-		while (System.DateTime.Now.AddMilliseconds(GameForm.timeChangeValue_).AddDays(days).Day != 22) days++;
+		while (System.DateTime.Now.AddMilliseconds(GameForm.timeChangeValue_).AddDays(days).Day != 22)
+		{
+			days++;
+		}
 		GameForm.timeChangeValue_ += days * 86400000;
 		int tickets = apdat.GetPlatinumMedal();
 		p.Frame();
 		Assert.Equal(2, apdat.GetTotalLoginAmount());
-		Assert.Contains("2日目", Top(p).textAry_[0]);
+		Assert.Contains("2日目", p.Top().textAry_[0]);
 		DecideToShop(p);
 		Assert.Equal(tickets + 3, apdat.GetPlatinumMedal());
 		main.AppData saved = new main.AppData();

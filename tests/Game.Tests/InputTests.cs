@@ -5,9 +5,13 @@ using Xunit;
 [Collection("RecordStore")]
 public class InputTests
 {
-	const int DOWN = 1 << 19, RIGHT = 1 << 18;
+	const int DOWN = 1 << 19;
+	const int RIGHT = 1 << 18;
 
-	static int TypeOf(FormManager fm, int i) { return ((form.SubForm)fm.GetForm(i)).type_; }
+	static int TypeOf(FormManager fm, int i)
+	{
+		return ((form.SubForm)fm.GetForm(i)).type_;
+	}
 
 	// A submenu just opened has nothing chosen (select_ -1): decide and right confirm nothing; once down
 	// has picked an entry (食材情報), decide opens it and the menus close.
@@ -17,14 +21,17 @@ public class InputTests
 		using Play p = new Play();
 		FormManager fm = p.fm_;
 		p.ToShop();
-		p.Frame(0, form.GameForm.MENU_LABEL); p.Frame();
-		p.Frame(0, -1, 24, 290); p.Frame();
+		p.Frame(0, form.GameForm.MENU_LABEL);
+		p.Frame();
+		p.Tap(24, 290);
 		Assert.Equal(25, TypeOf(fm, 2));
-		p.Frame(Play.DECIDE); p.Frame();
-		p.Frame(RIGHT); p.Frame();
+		p.Key(Play.DECIDE);
+		p.Key(RIGHT);
 		Assert.Equal(3, fm.GetFormsNum());
 		Assert.Equal(25, TypeOf(fm, 2));
-		p.Frame(DOWN); p.Frame(); p.Frame(DOWN); p.Frame(); p.Frame(Play.DECIDE); p.Frame();
+		p.Key(DOWN);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
 		Assert.Equal(2, fm.GetFormsNum());
 		Assert.Equal(27, TypeOf(fm, 1));
 	}
@@ -41,16 +48,22 @@ public class InputTests
 		form.GameForm.GetSelectRecipe(0).CopySweets(second);
 		second.name_ = "ﾃｽﾄ餅";
 		form.GameForm.AddNewRecipe(second, true);
-		p.Frame(0, form.GameForm.MENU_LABEL); p.Frame();
-		p.Frame(0, -1, 216, 290); p.Frame(0, -1, 216, 290); p.Frame();
-		p.Frame(DOWN); p.Frame(Play.DECIDE); p.Frame();
-		p.Frame(Play.DECIDE); p.Frame();
-		p.Frame(0, 21); p.Frame();
+		p.Frame(0, form.GameForm.MENU_LABEL);
+		p.Frame();
+		p.Frame(0, -1, 216, 290);
+		p.Tap(216, 290);
+		p.Frame(DOWN);
+		p.Key(Play.DECIDE);
+		p.Key(Play.DECIDE);
+		p.Frame(0, 21);
+		p.Frame();
 		Assert.Equal(31, TypeOf(fm, fm.GetFormsNum() - 1));
-		p.Frame(RIGHT); p.Frame(Play.DECIDE); p.Frame();
-		p.Frame(DOWN); p.Frame(Play.DECIDE); p.Frame();
+		p.Frame(RIGHT);
+		p.Key(Play.DECIDE);
+		p.Frame(DOWN);
+		p.Key(Play.DECIDE);
 		Assert.Equal(42, TypeOf(fm, fm.GetFormsNum() - 1));
-		p.Frame(Play.DECIDE); p.Frame();
+		p.Key(Play.DECIDE);
 		Assert.Equal(2, fm.GetFormsNum());
 		Assert.Same(p.apdat_.frmGame_, fm.GetForm(0));
 		Assert.Equal(0, TypeOf(fm, 1));

@@ -5,22 +5,13 @@ using Xunit;
 [Collection("RecordStore")]
 public class LaboTests
 {
-	static form.SubForm Top(Play p) { return p.fm_.GetTopForm() as form.SubForm; }
-
-	// main menu, 行動 (two taps), then an entry of its submenu (two taps)
-	static void OpenAction(Play p, int y)
-	{
-		p.Frame(0, form.GameForm.MENU_LABEL); p.Frame();
-		p.Frame(0, -1, 72, 290); p.Frame();
-		p.Frame(0, -1, 72, 290); p.Frame();
-		p.Frame(0, -1, 58, y); p.Frame();
-		p.Frame(0, -1, 58, y); p.Frame();
-	}
-
 	static int Prizes(main.AppData apdat)
 	{
 		int n = apdat.GetMedal();
-		foreach (int a in form.GameForm.haveEquipItemAll_) n += a;
+		foreach (int a in form.GameForm.haveEquipItemAll_)
+		{
+			n += a;
+		}
 		return n;
 	}
 
@@ -33,26 +24,30 @@ public class LaboTests
 		main.AppData apdat = p.apdat_;
 		p.ToShop();
 		apdat.AddRecyclePoint(400);
-		OpenAction(p, 222);
-		Assert.Equal(15, Top(p).type_);
-		p.Frame(0, 47); p.Frame();
-		Assert.Equal(form.SubForm.TYPE_GATYA_MENU, Top(p).type_);
+		p.OpenMenu(72, 58, 222);
+		Assert.Equal(15, p.Top().type_);
+		p.Frame(0, 47);
+		p.Frame();
+		Assert.Equal(form.SubForm.TYPE_GATYA_MENU, p.Top().type_);
 		// the SP lottery (selected at first) and its first-time talk
-		p.Frame(Play.DECIDE); p.Frame();
-		for (int i = 0; i < 200 && Top(p).type_ != form.SubForm.TYPE_GATYA; i++) p.Frame(i % 40 == 39 ? Play.DECIDE : 0);
-		Assert.Equal(form.SubForm.TYPE_GATYA, Top(p).type_);
-		for (int spin = 1; spin <= 2; spin++) {
+		p.Key(Play.DECIDE);
+		p.DecideUntil(form.SubForm.TYPE_GATYA);
+		Assert.Equal(form.SubForm.TYPE_GATYA, p.Top().type_);
+		for (int spin = 1; spin <= 2; spin++)
+		{
 			int prizes = Prizes(apdat);
 			p.Frame();
 			p.Frame(Play.DECIDE);
 			Assert.Equal(400 - 200 * spin, apdat.GetRecyclePoint());
 			Assert.False(form.SubForm.slotStop_);
-			for (int i = 0; i < 70; i++) p.Frame();
+			p.Frames(70);
 			p.Frame(Play.DECIDE);
 			Assert.True(form.SubForm.slotStop_);
 			// the result runs; a talk or prize window over it is closed with decides 40 frames apart
-			for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && Top(p).type_ == form.SubForm.TYPE_GATYA); i++)
-				p.Frame(Top(p).type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
+			for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && p.Top().type_ == form.SubForm.TYPE_GATYA); i++)
+			{
+				p.Frame(p.Top().type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
+			}
 			Assert.True(form.SubForm.slotStartAvailbale_);
 			Assert.True(Prizes(apdat) > prizes);
 		}
@@ -60,12 +55,6 @@ public class LaboTests
 		p.Frame(Play.DECIDE);
 		Assert.True(form.SubForm.slotStop_);
 		Assert.Equal(0, apdat.GetRecyclePoint());
-	}
-
-	// decides 40 frames apart (a talk page types out in that time) until the top form is of the type
-	static void DecideUntil(Play p, int type)
-	{
-		for (int i = 0; i < 8000 && !(Top(p) != null ? Top(p).type_ == type : type < 0); i++) p.Frame(i % 40 == 39 ? Play.DECIDE : 0);
 	}
 
 	// A second recipe (not on a shelf), 20 days of login: 行動 -> ﾚｼﾋﾟﾗﾎﾞ, its talks, the recipe, its
@@ -79,17 +68,18 @@ public class LaboTests
 		second.name_ = "ﾃｽﾄ餅";
 		second.sellingNow_ = false;
 		form.GameForm.AddNewRecipe(second, true);
-		OpenAction(p, 247);
-		DecideUntil(p, form.SubForm.TYPE_RECIPE_LABO);
-		p.Frame(1 << 19); p.Frame(Play.DECIDE); p.Frame();
-		Assert.Equal(100, Top(p).type_);
-		p.Frame(Play.DECIDE); p.Frame();
-		Assert.Equal(form.SubForm.TYPE_SELECT_KYOUKA_COURSE, Top(p).type_);
-		p.Frame(0, -1, 120, 230); p.Frame();
-		p.Frame(Play.DECIDE); p.Frame();
-		Assert.Equal(1, Top(p).type_);
-		p.Frame(Play.DECIDE); p.Frame();
-		DecideUntil(p, -1);
+		p.OpenMenu(72, 58, 247);
+		p.DecideUntil(form.SubForm.TYPE_RECIPE_LABO);
+		p.Frame(1 << 19);
+		p.Key(Play.DECIDE);
+		Assert.Equal(100, p.Top().type_);
+		p.Key(Play.DECIDE);
+		Assert.Equal(form.SubForm.TYPE_SELECT_KYOUKA_COURSE, p.Top().type_);
+		p.Tap(120, 230);
+		p.Key(Play.DECIDE);
+		Assert.Equal(1, p.Top().type_);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(-1);
 		Assert.True(form.GameForm.sugorokuNow_);
 		Assert.Equal(30, form.GameForm.tiyokoPointNorma_);
 		Assert.Equal(4, form.GameForm.GetMakePointNow());
@@ -103,19 +93,24 @@ public class LaboTests
 		using Play p = new Play();
 		AcceptCourse(p);
 		int[] v = p.apdat_.save_.ints;
-		for (int i = 0; i < 600 && form.GameForm.tiyokoPoint_ < 5; i++) p.Frame(p.fm_.GetFormsNum() > 1 && i % 40 == 39 ? Play.DECIDE : 0);
+		for (int i = 0; i < 600 && form.GameForm.tiyokoPoint_ < 5; i++)
+		{
+			p.Frame(p.fm_.GetFormsNum() > 1 && i % 40 == 39 ? Play.DECIDE : 0);
+		}
 		Assert.True(form.GameForm.tiyokoPoint_ >= 5);
 		v[4] = form.GameForm.CLOSE_MINUTE - form.GameForm.MINUTE;
-		DecideUntil(p, 1);
-		p.Frame(); p.Frame(Play.DECIDE); p.Frame();
+		p.DecideUntil(1);
+		p.Frame();
+		p.Key(Play.DECIDE);
 		Assert.Equal(3, form.GameForm.GetMakePointNow());
 		Assert.True(form.GameForm.sugorokuNow_);
-		DecideUntil(p, form.SubForm.TYPE_KYOUKA_RECIPE);
+		p.DecideUntil(form.SubForm.TYPE_KYOUKA_RECIPE);
 		Assert.False(form.GameForm.sugorokuNow_);
-		p.Frame(1 << 19); p.Frame();
-		p.Frame(0, 40); p.Frame();
-		p.Frame(Play.DECIDE); p.Frame();
-		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_OK, Top(p).type_);
+		p.Key(1 << 19);
+		p.Frame(0, 40);
+		p.Frame();
+		p.Key(Play.DECIDE);
+		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_OK, p.Top().type_);
 		data.Sweets recipe = form.GameForm.GetSelectRecipe(1);
 		Assert.Equal(1, recipe.GetKyoukaAmount());
 		Assert.Equal(1, recipe.kyoukaAmountVolume_);
@@ -128,9 +123,10 @@ public class LaboTests
 		using Play p = new Play();
 		AcceptCourse(p);
 		p.apdat_.save_.ints[4] = form.GameForm.CLOSE_MINUTE - form.GameForm.MINUTE;
-		DecideUntil(p, 1);
-		p.Frame(1 << 18); p.Frame(Play.DECIDE); p.Frame();
-		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_NG, Top(p).type_);
+		p.DecideUntil(1);
+		p.Frame(1 << 18);
+		p.Key(Play.DECIDE);
+		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_NG, p.Top().type_);
 		Assert.False(form.GameForm.sugorokuNow_);
 		Assert.Equal(1, form.GameForm.GetHaveRecipeAmount());
 		Assert.Equal(4, form.GameForm.GetMakePointNow());

@@ -1,10 +1,14 @@
 using kairo.unity.ui;
+using form;
 using Xunit;
 
-// 創作 end to end: dish, main, finish, clerk, taste test; the sweet becomes a recipe.
+// 創作 end to end: dish, main, toppings, clerk, taste test; the sweet becomes a recipe.
 [Collection("RecordStore")]
 public class MakingTests
 {
+	// Decides through the talks, the dish (a cake dish) and the main (a cream puff); on the topping list
+	// RIGHT switches to the sauces, and strawberry sauce twice fills the plate. The sauce makes combos,
+	// whose medals are paid; the combos and the finishing clerk's skill raise the stats the new recipe keeps.
 	[Fact]
 	public void FinishingASweetAddsItAsARecipe()
 	{
@@ -12,25 +16,29 @@ public class MakingTests
 		FormManager fm = p.fm_;
 		main.AppData apdat = p.apdat_;
 		p.ToShop();
-		int recipes = form.GameForm.GetHaveRecipeAmount();
-		// menu, 菓子, 創作
-		p.Frame(0, form.GameForm.MENU_LABEL); p.Frame();
-		p.Frame(0, -1, 24, 290); p.Frame();
-		p.Frame(1 << 19); p.Frame(Play.DECIDE);
-		for (int i = 0; i < 10 && fm.GetForm(0) != apdat.frmMaking_; i++) p.Frame();
+		int recipes = GameForm.GetHaveRecipeAmount();
+		int medal = apdat.GetMedal();
+		p.OpenMenu(24, 25, 200);
+		for (int i = 0; i < 10 && fm.GetForm(0) != apdat.frmMaking_; i++)
+		{
+			p.Frame();
+		}
 		Assert.Same(apdat.frmMaking_, fm.GetForm(0));
-		// decide through the dish, the talks and the main; finish once a main sits on the dish
-		bool finished = false;
-		for (int i = 0; i < 4000 && fm.GetForm(0) == apdat.frmMaking_; i++) {
-			bool ready = fm.GetTopForm() == apdat.frmMaking_ && data.Sweets.GetInstance().haveMaterial_.Size() >= 2
-				&& form.MakingForm.mainOkashiUse && !form.MakingForm.resultNow_ && !((form.MakingForm)apdat.frmMaking_).CantSelectNowIs();
-			if (ready && !finished) { finished = true; p.Frame(0, 12); continue; }
-			p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		for (int i = 0; i < 4000 && fm.GetForm(0) == apdat.frmMaking_; i++)
+		{
+			bool deco = MakingForm.selectCategory_ == MakingForm.CATEGORY_DECO && fm.GetTopForm() == apdat.frmMaking_;
+			p.Frame(i % 2 == 1 ? 0 : deco ? 1 << 18 : Play.DECIDE);
 		}
 		Assert.Same(apdat.frmGame_, fm.GetForm(0));
-		Assert.Equal(recipes + 1, form.GameForm.GetHaveRecipeAmount());
-		data.Sweets made = form.GameForm.GetSelectRecipe(recipes);
-		Assert.True(made.haveMaterial_.Size() >= 2);
-		Assert.True(made.finalTaste_ > made.taste_ && made.taste_ > 0);	// its stats, raised by the finishing clerk
+		Assert.Equal(recipes + 1, GameForm.GetHaveRecipeAmount());
+		data.Sweets made = GameForm.GetSelectRecipe(recipes);
+		Assert.True(made.haveMaterial_.Size() >= 3);
+		Assert.Contains(true, GameForm.discoverComboList_);
+		Assert.True(apdat.GetMedal() > medal);
+		Assert.True(made.taste_ > 0);
+		Assert.True(made.appearanceBoost_ > 0 && made.tasteBoost_ > 0 && made.flavorBoost_ > 0);
+		Assert.Equal(made.appearance_ + made.appearanceBoost_, made.finalAppearance_);
+		Assert.Equal(made.taste_ + made.tasteBoost_, made.finalTaste_);
+		Assert.Equal(made.flavor_ + made.flavorBoost_, made.finalFlavor_);
 	}
 }

@@ -5,8 +5,12 @@ using Xunit;
 [Collection("RecordStore")]
 public class MoveSaleTests
 {
-	// A travelling sale started as the plan screen starts it runs until its end time; then the shop
-	// shows its result, and closing that brings the takings home and keeps the trip as the newest past log.
+	const int DOWN = 1 << 19;
+
+	// 行商 → 行商計画 (type 20): three recipes set in the sweets slots (the one already set is refused for
+	// another slot), the place, time and plan left as offered, 出発する, はい. The trip runs until its end
+	// time, its live log (行商 → 行商ﾛｸﾞ) showing the trip's stamina; then the shop shows its result, and
+	// closing that brings the takings home and keeps the trip as the newest past log.
 	[Fact]
 	public void PlannedSaleRunsToItsEndAndBringsItsTakingsBack()
 	{
@@ -14,36 +18,89 @@ public class MoveSaleTests
 		FormManager fm = p.fm_;
 		main.AppData apdat = p.apdat_;
 		p.ToShop();
-		Assert.Equal(1, fm.GetFormsNum());
-		// three sweets, a place and 30 minutes, started as SubForm type 20 starts it
-		data.Sweets[] goods = { GameForm.moveSaleSweets_1, GameForm.moveSaleSweets_2, GameForm.moveSaleSweets_3 };
-		for (int i = 0; i < 3; i++) { ((data.Sweets)GameForm.allRecipe_.ElementAt(0)).CopySweets(goods[i]); goods[i].sellPrice_ = 100 + i; }
-		SubForm.thisPlaceId_ = 0;
-		SubForm.thisPlanTime_ = 30;
-		SubForm.planNow_[0] = 0;
-		GameForm.moveEquipItemStaminaSum_ = GameForm.GetNowDefaultHp() + 100;	// the order's total stamina (base HP and items), set by the order form
-		GameForm.SetMoveSalesEndTime(apdat.GetAppliTime() + SubForm.GetAllPlanTimeHour() * 60 + SubForm.GetAllPlanTimeMinute());
-		GameForm.InitAllMovaSalesParam();
-		GameForm.CulcMoveSaleAll();
-		GameForm.CulcMoveSaleAllCustomerId();
-		((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).sellTime_ = SubForm.thisPlanTime_;
+		foreach (string name in new string[] { "ﾃｽﾄ餅", "ﾃｽﾄ団子" })
+		{
+			data.Sweets s = new data.Sweets();
+			GameForm.GetSelectRecipe(0).CopySweets(s);
+			s.name_ = name;
+			s.sellPrice_ += GameForm.GetHaveRecipeAmount();
+			GameForm.AddNewRecipe(s, true);
+		}
+		// menu, 行商 and its first-time talk, 行商計画 and its talk
+		p.Frame(0, GameForm.MENU_LABEL);
+		p.Frame();
+		p.Tap(120, 290);
+		p.Tap(120, 290);
+		p.Frame();
+		p.DecideUntil(59);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(20);
+		// the first sweets slot: the recipe list (its talk first), the first recipe, its info window sets it
+		p.Tap(151, 176);
+		p.DecideUntil(SubForm.TYPE_RECIPE_MOVESALE_SET);
+		p.Key(Play.DECIDE);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(20);
+		Assert.Equal(0, GameForm.moveOkashi1_recipeId);
+		// the second slot: the same recipe is refused, the next one is set
+		p.Tap(176, 176);
+		p.Key(Play.DECIDE);
+		Assert.Equal(0, p.Top().type_);
+		Assert.Contains("そのお菓子は設定されています", p.Top().textAry_[0]);
+		p.DecideUntil(SubForm.TYPE_RECIPE_MOVESALE_SET);
+		Assert.Equal(-1, GameForm.moveOkashi2_recipeId);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(20);
+		// the third slot, the third recipe
+		p.Tap(201, 176);
+		p.DecideUntil(SubForm.TYPE_RECIPE_MOVESALE_SET);
+		p.Key(DOWN);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(20);
+		Assert.Equal(1, GameForm.moveOkashi2_recipeId);
+		Assert.Equal(2, GameForm.moveOkashi3_recipeId);
+		// 出発する, はい, the advice talk
+		p.Tap(120, 213);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(-1);
+		Assert.Same(apdat.frmGame_, fm.GetTopForm());
 		int n = GameForm.allMoveSellOccurenece_.Size();
 		Assert.True(n >= 3);
-		Assert.Equal(GameForm.GetNowDefaultHp() + 100, ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0)).nowStamina_);	// the trip starts from the order's stamina
 		Assert.True(GameForm.GetReleasedEvent() < n);
-		long sold = GameForm.GetMoveSellOkashi1Amount() * 100L + GameForm.GetMoveSellOkashi2Amount() * 101L + GameForm.GetMoveSellOkashi3Amount() * 102L;
+		data.MoveSellOccurence start = (data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0);
+		Assert.Equal(30, start.sellTime_);
+		Assert.Equal(GameForm.moveEquipItemStaminaSum_, start.nowStamina_);	// the trip starts from the order's stamina
+		long sold = GameForm.GetMoveSellOkashi1Amount() * (long)GameForm.moveSaleSweets_1.sellPrice_;
+		sold += GameForm.GetMoveSellOkashi2Amount() * (long)GameForm.moveSaleSweets_2.sellPrice_;
+		sold += GameForm.GetMoveSellOkashi3Amount() * (long)GameForm.moveSaleSweets_3.sellPrice_;
 		Assert.True(sold > 0);
-		// before its end the shop runs on; 31 minutes later it shows the result
-		for (int i = 0; i < 5; i++) p.Frame();
-		Assert.Equal(1, fm.GetFormsNum());
+		// 行商 → 行商ﾛｸﾞ: the live log's top bar holds the trip's stamina; back closes it
+		p.OpenMenu(120, 100, 175);
+		Assert.Equal(65, p.Top().type_);
+		Assert.Contains(fm.GetGraphics().records_, r => r.kind_ == "text" && r.text_ == "体力 " + GameForm.moveEquipItemStaminaSum_ && r.y_ >= 0 && r.y_ < 35);
+		p.Frame(0, main.SoftLabelStatus.B_ACTION_BACK);
+		p.Frame();
+		Assert.Same(apdat.frmGame_, fm.GetTopForm());
+		// 31 minutes later the shop shows the result
 		GameForm.timeChangeValue_ += 31 * 60 * 1000;
 		Assert.Equal(n, GameForm.GetReleasedEvent());
 		long money = apdat.GetNowMoney();
 		int[] items = (int[])GameForm.haveEquipItemAll_.Clone();	// the customers' finds, kept as items
-		for (int f = 1; GameForm.SeekRewardAt(f).kind_ >= 0; f++) items[GameForm.SeekRewardAt(f).rewardItem_]++;
+		for (int f = 1; GameForm.SeekRewardAt(f).kind_ >= 0; f++)
+		{
+			items[GameForm.SeekRewardAt(f).rewardItem_]++;
+		}
 		p.Frame();
 		Assert.Equal(SubForm.TYPE_MOVE_SALES_RESULT, Assert.IsType<SubForm>(fm.GetTopForm()).type_);
-		for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++) p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		for (int i = 0; i < 600 && GameForm.allMoveSellOccurenece_.Size() > 0; i++)
+		{
+			p.Frame(i % 2 == 0 ? Play.DECIDE : 0);
+		}
 		Assert.Equal(0, GameForm.allMoveSellOccurenece_.Size());
 		Assert.Equal(n + 1, GameForm.movePastLog1_.Size());	// and the return the shop added at its end time
 		Assert.Equal(35, ((data.MoveSellOccurence)GameForm.movePastLog1_.LastElement()).kind_);

@@ -10,13 +10,12 @@ sealed class Play : System.IDisposable
 	readonly string old_ = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
 	readonly int shift_ = form.GameForm.timeChangeValue_;
 
-	public Play(bool start = true)
+	public Play()
 	{
 		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir_);
 		// what a new process starts with: the main menu on its first button, no recipe-list cursor offset pending
 		form.GameForm.InitAndroidMenuSelect();
 		form.SubForm.recipeZureAmount = 0;
-		if (!start) return;
 		game_ = new main.GameMain();
 		game_.Start();
 	}
@@ -26,14 +25,76 @@ sealed class Play : System.IDisposable
 
 	public void Frame(int keys = 0, int soft = -1, int x = -1, int y = -1)
 	{
-		game_.keys_ = keys; game_.softLabel_ = soft; game_.touchX_ = x; game_.touchY_ = y;
+		game_.keys_ = keys;
+		game_.softLabel_ = soft;
+		game_.touchX_ = x;
+		game_.touchY_ = y;
 		game_.Update();
+	}
+
+	public void Frames(int n)
+	{
+		for (int i = 0; i < n; i++)
+		{
+			Frame();
+		}
+	}
+
+	// a key (or a tap) and the frame after it, which a tap's release and click need
+	public void Key(int keys)
+	{
+		Frame(keys);
+		Frame();
+	}
+
+	public void Tap(int x, int y)
+	{
+		Frame(0, -1, x, y);
+		Frame();
+	}
+
+	// the main menu (soft label ﾒﾆｭｰ), a button of its bottom bar (a tap selects it, a tap on the selected
+	// one opens its submenu) and an entry of that submenu (two taps)
+	public void OpenMenu(int barX, int entryX, int entryY)
+	{
+		Frame(0, form.GameForm.MENU_LABEL);
+		Frame();
+		Tap(barX, 290);
+		if (fm_.GetFormsNum() == 2)
+		{
+			Tap(barX, 290);
+		}
+		Tap(entryX, entryY);
+		Tap(entryX, entryY);
+	}
+
+	public form.SubForm Top()
+	{
+		return fm_.GetTopForm() as form.SubForm;
+	}
+
+	public string Texts()
+	{
+		return fm_.GetGraphics().FormatTexts();
+	}
+
+	// decides 40 frames apart (a talk page types out in that time) until the top form is of the type
+	// (the shop, for -1)
+	public void DecideUntil(int type)
+	{
+		for (int i = 0; i < 8000 && !(Top() != null ? Top().type_ == type : type < 0); i++)
+		{
+			Frame(i % 40 == 39 ? DECIDE : 0);
+		}
 	}
 
 	// decide (every other frame) through the title until the shop is form 0
 	public void ToGame()
 	{
-		for (int i = 0; i < 40 && fm_.GetForm(0) != apdat_.frmGame_; i++) Frame(i % 2 == 0 ? DECIDE : 0);
+		for (int i = 0; i < 40 && fm_.GetForm(0) != apdat_.frmGame_; i++)
+		{
+			Frame(i % 2 == 0 ? DECIDE : 0);
+		}
 	}
 
 	// then let the server-time fetch (a thread) go, a few frames at least, and decide through the day's
@@ -48,11 +109,30 @@ sealed class Play : System.IDisposable
 		}
 	}
 
+	// on a hall-of-fame challenge's making screen: ﾊﾞﾆﾗｱｲｽ (the first main), then 大ｲﾁｺﾞ (a decide shows
+	// the judge's word, a second one puts it on), served (soft label ﾚｼﾋﾟ, はい)
+	public void ServeStrawberryOnIce()
+	{
+		Frame(DECIDE);
+		Frames(60);
+		Key(1 << 19);
+		Frame(DECIDE);
+		Frames(30);
+		Frame(DECIDE);
+		Frames(60);
+		Frame(0, 12);
+		Frame();
+		Frame(DECIDE);
+	}
+
 	public void Dispose()
 	{
 		form.GameForm.timeChangeValue_ = shift_;
 		form.GameForm.winConcourForce_ = false;
 		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", old_);
-		if (System.IO.Directory.Exists(dir_)) System.IO.Directory.Delete(dir_, true);
+		if (System.IO.Directory.Exists(dir_))
+		{
+			System.IO.Directory.Delete(dir_, true);
+		}
 	}
 }

@@ -1,0 +1,39 @@
+using form;
+using Xunit;
+
+[Collection("RecordStore")]
+public class ClerkTests
+{
+	const int DOWN = 1 << 19;
+
+	// 店員 → 店員管理 (type 14): 募集する shows a candidate with its wage and contract fee; 雇用する, はい
+	// hires the candidate for the fee, who joins the list of clerks with the wage.
+	[Fact]
+	public void CandidateIsHiredForItsContractFee()
+	{
+		using Play p = new Play();
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		apdat.AddMoney(100000);
+		p.OpenMenu(168, 145, 250);
+		p.DecideUntil(14);
+		int hired = GameForm.GetEmployeeClerkAmount();
+		// 募集する (below the clerks), its talk, the candidate
+		p.Key(DOWN);
+		p.Key(DOWN);
+		Assert.Contains("新しい店員を探す", p.Texts());
+		p.Key(Play.DECIDE);
+		p.DecideUntil(14);
+		Assert.Contains("で雇用する", p.Texts());
+		// 雇用する, はい: the fee is paid, the new clerk's word, and the list holds the clerk with the wage
+		p.DecideUntil(1);
+		long money = apdat.GetNowMoney();
+		p.DecideUntil(0);
+		Assert.Equal(hired + 1, GameForm.GetEmployeeClerkAmount());
+		game.Human clerk = GameForm.SeekClerkFromId(GameForm.clerkManage_[hired]);
+		Assert.Equal(money - clerk.contract_, apdat.GetNowMoney());
+		p.DecideUntil(14);
+		Assert.Contains(clerk.name_, p.Texts());
+		Assert.Contains(clerk.salary_.ToString("N0", System.Globalization.CultureInfo.InvariantCulture) + "円", p.Texts());
+	}
+}
