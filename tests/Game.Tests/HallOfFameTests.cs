@@ -43,7 +43,11 @@ public class HallOfFameTests
 		Assert.Equal(SubForm.TYPE_GET_DENDOU_TRESURE_RESULT, p.Top().type_);
 		Assert.Equal(0, apdat.GetPlatinumMedal());
 		// what the boxes held, drawn from the drop tables (a box may hold the challenge's feature item instead)
-		int[][] tables = { data.Dendou.DROP_ITEM_TABLE_1, data.Dendou.DROP_ITEM_TABLE_2, data.Dendou.DROP_ITEM_TABLE_3, data.Dendou.DROP_ITEM_TABLE_4, data.Dendou.DROP_ITEM_TABLE_5, data.Dendou.DROP_ITEM_TABLE_6, data.Dendou.DROP_ITEM_TABLE_7, data.Dendou.DROP_ITEM_TABLE_8 };
+		int[][] tables =
+		{
+			data.Dendou.DROP_ITEM_TABLE_1, data.Dendou.DROP_ITEM_TABLE_2, data.Dendou.DROP_ITEM_TABLE_3, data.Dendou.DROP_ITEM_TABLE_4,
+			data.Dendou.DROP_ITEM_TABLE_5, data.Dendou.DROP_ITEM_TABLE_6, data.Dendou.DROP_ITEM_TABLE_7, data.Dendou.DROP_ITEM_TABLE_8
+		};
 		int[] items = (int[])GameForm.haveEquipItemAll_.Clone();
 		int medal = apdat.GetMedal();
 		int[] prizes = (int[])SubForm.nowGetDendouItem.Clone();
@@ -87,7 +91,6 @@ public class HallOfFameTests
 		p.Frame();
 		Assert.Contains("残り時間 : 時間切れ", p.Texts());
 		// back; the shop's new day (its login talk) drops the timed-out challenges and tops the list up
-		p.Key(0);
 		p.Frame(0, 3);
 		p.DecideUntil(-1);
 		p.OpenMenu(72, 61, 247);

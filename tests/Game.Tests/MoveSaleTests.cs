@@ -18,6 +18,7 @@ public class MoveSaleTests
 		FormManager fm = p.fm_;
 		main.AppData apdat = p.apdat_;
 		p.ToShop();
+		// two more recipes, priced one and two above the first so that each slot's takings count
 		foreach (string name in new string[] { "ﾃｽﾄ餅", "ﾃｽﾄ団子" })
 		{
 			data.Sweets s = new data.Sweets();
