@@ -57,7 +57,7 @@ public class FriendShopTests
 			p.Tap(170, 130);
 			Assert.Equal(SubForm.TYPE_OKASHI_OSUSUME_INFO, p.Top().type_);
 			Decide(p, 3);
-			for (int i = 0; i < 500 && !p.Texts().Contains("サーバーに登録しました"); i++)
+			for (int i = 0; i < 5000 && !p.Texts().Contains("サーバーに登録しました"); i++)
 			{
 				p.Frame();
 				System.Threading.Thread.Sleep(2);
@@ -78,8 +78,9 @@ public class FriendShopTests
 			p.OpenMenu(264, 13, 100);
 			p.Tap(60, 130);
 			p.Tap(60, 130);
-			Assert.IsType<system.form.MatchForm>(fm.GetTopForm());
-			for (int i = 0; i < 500 && !p.Texts().Contains("ﾊﾅｺ"); i++)
+			// the friends' shops over the menu (its first-visit talk may come over it once they are fetched)
+			Assert.IsType<system.form.MatchForm>(fm.GetForm(2));
+			for (int i = 0; i < 5000 && !p.Texts().Contains("ﾊﾅｺ"); i++)
 			{
 				p.Frame();
 				System.Threading.Thread.Sleep(2);

@@ -9,7 +9,7 @@ public class MoveSaleTests
 
 	// 行商 → 行商計画 (type 20): three recipes set in the sweets slots (the one already set is refused for
 	// another slot), the place, time and plan left as offered, 出発する, はい. The trip runs until its end
-	// time, its live log (行商 → 行商ﾛｸﾞ) showing the trip's stamina; then the shop shows its result, and
+	// time, its log holding each customer's arrival, purchase and find, its live log (行商 → 行商ﾛｸﾞ) showing the trip's stamina; then the shop shows its result, and
 	// closing that brings the takings home and keeps the trip as the newest past log.
 	[Fact]
 	public void PlannedSaleRunsToItsEndAndBringsItsTakingsBack()
@@ -75,6 +75,20 @@ public class MoveSaleTests
 		Assert.True(GameForm.GetReleasedEvent() < n);
 		data.MoveSellOccurence start = (data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0);
 		Assert.Equal(30, start.sellTime_);
+		// the log (SubForm.31.cs) reads each customer as its arrival (32), its purchase (26..29) and its find (36/39/40) if any
+		for (int i = 1; i < n; i++)
+		{
+			int kind = ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i)).kind_;
+			int before = ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i - 1)).kind_;
+			if (kind >= 26 && kind <= 29)
+			{
+				Assert.Equal(32, before);
+			}
+			else if (kind != 32)
+			{
+				Assert.InRange(before, 26, 29);
+			}
+		}
 		Assert.Equal(GameForm.moveEquipItemStaminaSum_, start.nowStamina_);	// the trip starts from the order's stamina
 		long sold = GameForm.GetMoveSellOkashi1Amount() * (long)GameForm.moveSaleSweets_1.sellPrice_;
 		sold += GameForm.GetMoveSellOkashi2Amount() * (long)GameForm.moveSaleSweets_2.sellPrice_;

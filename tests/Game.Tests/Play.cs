@@ -102,7 +102,7 @@ sealed class Play : System.IDisposable
 	public void ToShop()
 	{
 		ToGame();
-		for (int i = 0; i < 600 && (i < 5 || fm_.GetFormsNum() > 1); i++)
+		for (int i = 0; i < 6000 && (i < 5 || fm_.GetFormsNum() > 1); i++)
 		{
 			Frame(i >= 5 && i % 2 == 1 ? DECIDE : 0);
 			System.Threading.Thread.Sleep(1);

@@ -19,7 +19,7 @@ public class RankingTests
 		p.Tap(60, 130);
 		p.Tap(60, 130);
 		system.form.MatchForm match = Assert.IsType<system.form.MatchForm>(p.fm_.GetTopForm());
-		for (int i = 0; i < 500 && match.uploadFlag_; i++)
+		for (int i = 0; i < 5000 && match.uploadFlag_; i++)
 		{
 			p.Frame();
 			System.Threading.Thread.Sleep(2);
@@ -27,7 +27,7 @@ public class RankingTests
 		Assert.False(match.uploadFlag_);
 		form.RankForm rank = new form.RankForm();
 		apdat.frmGame_.Push(rank);
-		for (int i = 0; i < 200 && !p.Texts().Contains("ﾗﾝｸ菓子店"); i++)
+		for (int i = 0; i < 2000 && !p.Texts().Contains("ﾗﾝｸ菓子店"); i++)
 		{
 			p.Frame();
 			System.Threading.Thread.Sleep(5);

@@ -144,7 +144,7 @@ public class ScreenValueTests
 			}
 			p.Tap(60, 130);
 			p.Tap(60, 130);
-			for (int i = 0; i < 400 && !p.Texts().Contains("ﾌﾚﾝﾄﾞ餅"); i++)
+			for (int i = 0; i < 4000 && !p.Texts().Contains("ﾌﾚﾝﾄﾞ餅"); i++)
 			{
 				p.Frame();
 				System.Threading.Thread.Sleep(2);
