@@ -48,13 +48,13 @@ namespace form
 				jpGauge_++;
 				if (jpGauge_ == 1)
 				{
-					sugorokuTalk_ = "店長!!<br>ﾚｼﾋﾟﾗﾎﾞ挑戦中に<co=0066cc>JPマス</co>目に止まりました。\t私の左に表示されてるJPゲージが5つ満タンになると何やらすごいことが起きそうです!!";
+					sugorokuTalk_ = data.TalkString.TALK_LIST[112];
 				}
 				if (jpGauge_ >= JP_GAUGE_MAX)
 				{
 					jpGauge_ = 0;
 					tiyokoPoint_ += JP_METAL;
-					sugorokuTalk_ = "JPゲージが満タンになりましたよ!!ご覧のようにすごい勢いでレアメタルが湧き出てまいりました。\t目標数の達成も間もなく、と言っても過言ではありませんな。";
+					sugorokuTalk_ = data.TalkString.TALK_LIST[111];
 				}
 			}
 		}
@@ -71,12 +71,12 @@ namespace form
 				if (paid)
 				{
 					SubMakePoint(sugorokuNeedMakePoint_);
-					return Push(SubForm.MakeTalkForm(130, "助かりました!!<br>引き続き一カ月かけてレアメタルの採掘に励みます!!"));
+					return Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[285]));
 				}
 				EraseSelectRecipe(SubForm.tempKyoukaSweets.recipeId_);
 				SubForm.InitKyoukaSweets();
 				EndSugoroku();
-				return Push(SubForm.MakeLaboEventNGForm("レシピロボ、爆発します!!"));
+				return Push(SubForm.MakeLaboEventNGForm(data.TalkString.TALK_LIST[284]));
 			}
 			if (tiyokoPoint_ >= tiyokoPointNorma_)
 			{
@@ -84,18 +84,18 @@ namespace form
 				Push(SubForm.MakeKyoukaRecipeForm(string.Empty));
 				if (sugorokuRewardPoint_ == 1)
 				{
-					Push(SubForm.MakeTalkForm(130, "今回は１ポイントコースですので、最良の一手を考えて割り振って下さい。どうぞ!!"));
+					Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[386]));
 				}
 				else if (sugorokuRewardPoint_ == 3)
 				{
-					Push(SubForm.MakeTalkForm(130, "今回は３ポイントコースですので、バランス良く割り振れると良いですね。どうぞ!!"));
+					Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[387]));
 				}
 				else
 				{
-					Push(SubForm.MakeTalkForm(130, "今回はたっぷり５ポイントコースですので、お好きな部分にご利用下さい。どうぞ!!"));
+					Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[388]));
 				}
-				Push(SubForm.MakeTalkForm(130, "ひぃ、ふー、みぃ…<br>これだけあれば十分です。<br>いよいよ完成レシピを改造できます…"));
-				return Push(SubForm.MakeTalkForm(130, "レシピラボに必要なレアメタル採掘に成功しました!!"));
+				Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[385]));
+				return Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[110]));
 			}
 			if (sugorokuTalk_ != null)
 			{
@@ -110,7 +110,7 @@ namespace form
 			nowSugorokuLoop_ = 0;
 			sugorokuDialog_ = SubForm.MakeDialog(StringUtil.Replace(LT("創作Pが<co=0000ff><0>ﾎﾟｲﾝﾄ</co>必要です。<br>よろしいですか？"), "<0>", string.Empty + sugorokuNeedMakePoint_), BUTTONSTR_HAI_IIE);
 			Push(sugorokuDialog_);
-			return Push(SubForm.MakeTalkForm(130, "レシピロボのエネルギーが切れてしまいました。提出したレシピが消去されてしまう危機です…\t創作ポイントを消費すると、来月までエネルギーを補充できますがどうしましょう。"));
+			return Push(SubForm.MakeTalkForm(130, data.TalkString.TALK_LIST[389]));
 		}
 
 		// the board at the foot of the shop: the JP gauges, the squares (the last the JP square) with the
