@@ -1145,14 +1145,23 @@ namespace form
 		/// <summary>Popularity gauge 0..100 (small).</summary>
 		public static void DrawPopGauge(Graphics g, int x, int y, int value) { Gauge(g, x, y, 40, 4, value, 100); }
 		public static void DrawLargePopGauge(Graphics g, int x, int y, int value) { Gauge(g, x, y, 80, 6, value, 100); }
-		/// <summary>Trend gauge 0..100 with its number.</summary>
-		public static void DrawTrendGauge2(Graphics g, int x, int y, int value) { Gauge(g, x, y, 60, 5, value, 100); g.DrawString("" + value, x + 64, y - 4); }
+		/// <summary>Trend gauge: the trend level 1..5 (Sweets.GetTrendBoost) with its number.</summary>
+		public static void DrawTrendGauge2(Graphics g, int x, int y, int value) {
+			Gauge(g, x, y, 30, 5, value, 5);
+			g.DrawString("" + value, x + 34, y - 4);
+		}
 		static readonly string[] YOUBI = { "日", "月", "火", "水", "木", "金", "土" };
-		/// <summary>The day of the week and the weekly bonus of that day.</summary>
-		public static void DrawYoubiInfo2(Graphics g, int x, int y, int week) {
+		// the day of each weekly bonus the callers pass (each inside WeeklyBonusNow of that day: kind 6 Thursday, 0 Saturday...)
+		static readonly int[] BONUS_DAY = { 6, 1, 0, 2, 3, 5, 4 };
+		/// <summary>The day of the weekly bonus of this kind and, on that day, the bonus.</summary>
+		public static void DrawYoubiInfo2(Graphics g, int x, int y, int kind) {
+			int day = BONUS_DAY[kind];
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
-			g.DrawString(YOUBI[((week % 7) + 7) % 7] + "曜日", x, y);
-			if (AppData.WeeklyBonusNow(week)) { g.SetColor(AppData.COLOR_TEXT_RED); g.DrawString("ボーナス", x + 40, y); }
+			g.DrawString(YOUBI[day] + "曜日", x, y);
+			if (AppData.WeeklyBonusNow(day)) {
+				g.SetColor(AppData.COLOR_TEXT_RED);
+				g.DrawString("ボーナス", x + 40, y);
+			}
 		}
 		// laid out at the foot of the 240 screen (y 207); the live log passes -207 to put it in its top bar
 		public static void DrawMoveSalesParam(Graphics g, int offY) {
