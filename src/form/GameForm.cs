@@ -1154,13 +1154,15 @@ namespace form
 			g.DrawString(YOUBI[((week % 7) + 7) % 7] + "曜日", x, y);
 			if (AppData.WeeklyBonusNow(week)) { g.SetColor(AppData.COLOR_TEXT_RED); g.DrawString("ボーナス", x + 40, y); }
 		}
-		// laid out at the foot of the 240 screen (y 207); the live log passes -207 to put it in its top bar
+		// the running trip as its last released occurrence left it (a ticket's heal included), laid out at the
+		// foot of the 240 screen (y 207); the live log passes -207 to put it in its top bar
 		public static void DrawMoveSalesParam(Graphics g, int offY) {
 			int y = 207 + offY + 12;
+			MoveSellOccurence o = Occ(GetReleasedEvent() - 1);
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
-			g.DrawString(LT("体力") + " " + moveEquipItemStaminaSum_, 20, y);
-			g.DrawString(LT("魅力") + " " + moveEquipItemCharmSum_, 90, y);
-			g.DrawString(LT("口コミ") + " " + moveEquipItemKutikomiSum_, 160, y);
+			g.DrawString(LT("体力") + " " + o.nowStamina_, 20, y);
+			g.DrawString(LT("魅力") + " " + o.nowCharm_, 90, y);
+			g.DrawString(LT("口コミ") + " " + o.nowKutikomi_, 160, y);
 		}
 		/// <summary>The treasure medals DoTresureMedal paid, blinking at height y of the result.</summary>
 		public static void DrawBurstMedal(Graphics g, int y) {

@@ -94,15 +94,18 @@ public class MoveSaleTests
 		sold += GameForm.GetMoveSellOkashi2Amount() * (long)GameForm.moveSaleSweets_2.sellPrice_;
 		sold += GameForm.GetMoveSellOkashi3Amount() * (long)GameForm.moveSaleSweets_3.sellPrice_;
 		Assert.True(sold > 0);
-		// 行商 → 行商ﾛｸﾞ: the live log's top bar holds the trip's stamina; back closes it
+		// 10 minutes on, 行商 → 行商ﾛｸﾞ: the live log's top bar holds the trip's stamina as its customers left it; back closes it
+		GameForm.timeChangeValue_ += 10 * 60 * 1000;
+		int stamina = ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(GameForm.GetReleasedEvent() - 1)).nowStamina_;
+		Assert.True(stamina < GameForm.moveEquipItemStaminaSum_);
 		p.OpenMenu(120, 100, 175);
 		Assert.Equal(65, p.Top().type_);
-		Assert.Contains(fm.GetGraphics().records_, r => r.kind_ == "text" && r.text_ == "体力 " + GameForm.moveEquipItemStaminaSum_ && r.y_ >= 0 && r.y_ < 35);
+		Assert.Contains(fm.GetGraphics().records_, r => r.kind_ == "text" && r.text_ == "体力 " + stamina && r.y_ >= 0 && r.y_ < 35);
 		p.Frame(0, main.SoftLabelStatus.B_ACTION_BACK);
 		p.Frame();
 		Assert.Same(apdat.frmGame_, fm.GetTopForm());
-		// 31 minutes later the shop shows the result
-		GameForm.timeChangeValue_ += 31 * 60 * 1000;
+		// 31 minutes after the start the shop shows the result
+		GameForm.timeChangeValue_ += 21 * 60 * 1000;
 		Assert.Equal(n, GameForm.GetReleasedEvent());
 		long money = apdat.GetNowMoney();
 		int[] items = (int[])GameForm.haveEquipItemAll_.Clone();	// the customers' finds, kept as items
