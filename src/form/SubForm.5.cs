@@ -189,6 +189,9 @@ namespace form
 						DrawMoveSalesLog (g);
 					}
 					DrawMoveSalesLogStringOnly (g);	// the rows' texts (as types 0/1 draw them over the log)
+					if (SubForm.moveMenuNow_) {
+						DrawMoveSalesMenu (g);	// the menu soft label 43 opens, over the rows (its choices: SubForm.13.cs)
+					}
 					g = back_g;
 					VIEW_W = back_VIEW_W;
 					VIEW_H = back_VIEW_H;
