@@ -1179,9 +1179,10 @@ namespace form
 			g.SetColor(AppData.COLOR_TEXT_RED);
 			g.DrawString("+" + tresureEventRare_[0], 120, y, Graphics.HCENTER);
 		}
+		// the finds by rarity, on the bar the result draws under its window (its sprite at 21,181)
 		public static void DrawTresureEventBottom(Graphics g) {
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
-			g.DrawString(LT("お宝") + " " + GetRare1Amount() + "/" + GetRare2Amount() + "/" + GetRare3Amount(), 120, 300, Graphics.HCENTER);
+			g.DrawString(LT("お宝") + " " + GetRare1Amount() + "/" + GetRare2Amount() + "/" + GetRare3Amount(), 120, 185, Graphics.HCENTER);
 		}
 		// furniture sheets of the uploaded interior parts, in MatchForm's upload order (genkan, hashira, hisashi,
 		// inner shop, kadan, shutter, table, yane), as the interior pickers draw them (SubForm.33.cs)
