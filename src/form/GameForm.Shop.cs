@@ -105,6 +105,8 @@ namespace form
 			}
 			if (apdat_.IsPushSoftLabel(MENU_LABEL))
 			{
+				// the bar shows the button a decide opens (the back label puts it on the first, InitAndroidMenuSelect)
+				menu_.SetTouchValue(19 << 16, nowAndroidMenuSelect_);
 				return Push(menu_);
 			}
 			if (apdat_.IsPushSoftLabel(SYSTEM_LABEL))
