@@ -118,21 +118,23 @@ public class HubTests
 		Assert.False(GameForm.CheckReformReservedNow());
 	}
 
-	// The clock moves to the next 22nd: the shop's first frame of the day counts the second login day
-	// (saved), shows its talk with the count, then the shortcake day's talk and its three tickets.
+	// A game started at noon of a 21st (the nearest to today) and the clock moved a day on: the shop's
+	// first frame of the 22nd counts the second login day (saved), shows its talk with the count, then the
+	// shortcake day's talk and its three tickets.
 	[Fact]
 	public void NewDayCountsALoginDayAndTheTwentySecondGivesTickets()
 	{
 		using Play p = new Play();
 		main.AppData apdat = p.apdat_;
+		System.DateTime day = System.DateTime.Today.AddDays(-15);
+		while (day.Day != 21)
+		{
+			day = day.AddDays(1);
+		}
+		GameForm.timeChangeValue_ = (int)(day.AddHours(12) - System.DateTime.Now).TotalMilliseconds;
 		p.ToShop();
 		Assert.Equal(1, apdat.GetTotalLoginAmount());
-		int days = 1;
-		while (System.DateTime.Now.AddMilliseconds(GameForm.timeChangeValue_).AddDays(days).Day != 22)
-		{
-			days++;
-		}
-		GameForm.timeChangeValue_ += days * 86400000;
+		GameForm.timeChangeValue_ += 86400000;
 		int tickets = apdat.GetPlatinumMedal();
 		p.Frame();
 		Assert.Equal(2, apdat.GetTotalLoginAmount());

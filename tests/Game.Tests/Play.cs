@@ -13,11 +13,24 @@ sealed class Play : System.IDisposable
 	public Play()
 	{
 		System.Environment.SetEnvironmentVariable("SWEETS_SAVE_DIR", dir_);
+		form.GameForm.timeChangeValue_ = MondayNoon();
 		// what a new process starts with: the main menu on its first button, no recipe-list cursor offset pending
 		form.GameForm.InitAndroidMenuSelect();
 		form.SubForm.recipeZureAmount = 0;
 		game_ = new main.GameMain();
 		game_.Start();
+	}
+
+	// the shift that puts the game's clock at noon of the last Monday that isn't the 22nd (the tickets'
+	// day): each run has the same weekly bonus, and a test's shift crosses midnight only where it means to
+	static int MondayNoon()
+	{
+		System.DateTime day = System.DateTime.Today;
+		while (day.DayOfWeek != System.DayOfWeek.Monday || day.Day == 22)
+		{
+			day = day.AddDays(-1);
+		}
+		return (int)(day.AddHours(12) - System.DateTime.Now).TotalMilliseconds;
 	}
 
 	public FormManager fm_ => FormManager.GetInstance();
