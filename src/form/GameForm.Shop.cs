@@ -453,7 +453,7 @@ namespace form
 		private bool PushLogin()
 		{
 			int n = apdat_.GetTotalLoginAmount();
-			apdat_.SaveGame(true);
+			SetAutoSave();	// saved when the shop is back on top, after the 22nd's window has granted its tickets
 			if (AppData.appliTimeDay_ == 22)
 			{
 				Push(SubForm.MakeSpecialMiniWindowGetTicketForm(LT("ﾌﾟﾚﾐｱﾁｹｯﾄ"), LT("<co=0066cc>ﾌﾟﾚﾐｱﾁｹｯﾄ</co>を<0>枚<br>もらいました", 3), 3));

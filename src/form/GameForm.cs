@@ -31,7 +31,7 @@ namespace form
 		public static bool admobOff_, allMenuOpen_, allWeekly_, changeConcourLv, checkLogin_, debugDraw_, debugDrawLikeIcon_, debugFPS_, debugKey_;
 		public static bool drawDebugInfo_, drawDebugMemory_, drawMenuBlack, drawRealTimeData_, padDebugShow_, invalidFriendLoad_, event_minute_to_second;
 		public static bool enableAllUpdate_ = true, enableDoughUpdate_ = true, enableDrawAll = true, enableDrawTable = true, enableDrawZSort = true;
-		public static bool enableHumanUpdate_ = true, enableShelfUpdate_ = true, enableSweetsUpdate_ = true, frameSkipEnable_;
+		public static bool enableHumanUpdate_ = true, enableShelfUpdate_ = true, enableSweetsUpdate_, frameSkipEnable_;
 		public static bool winConcourForce_, titleNow_, infoViewNow_, showLikeIcon_ = true, showMoveSellInfo_, showTresureEventNow_;
 		public static int timeChangeValue_, slowFrame_, slowStep_;
 
@@ -1430,6 +1430,14 @@ namespace form
 			for (int i = 0; i < n; i++) {
 				Material m = new Material();
 				m.Deserialize(s);
+				// what Deserialize leaves unread comes from the id, as a new game's Material(id) sets it
+				Material d = new Material(m.id_);
+				m.name_ = d.name_;
+				m.cost_ = d.cost_;
+				m.caption_ = d.caption_;
+				m.chocolate_ = d.chocolate_;
+				m.namePrefix_ = d.namePrefix_;
+				m.nameSuffix_ = d.nameSuffix_;
 				materialAll_.AddElement(m);
 			}
 			RB(s, availList_);

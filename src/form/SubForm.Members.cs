@@ -604,11 +604,21 @@ namespace form
 			productionLvUpSpecialHanabi_--;
 		}
 		public bool drawRankNewRecord_;
+		// お店情報's 殿堂 page: the best rank the year-end awards gave the shop, and that award's points
 		public void DrawShopAwardInfo(kairo.unity.ui.Graphics g)
 		{
+			int[] rank = main.AppData.allAwardResult_;
+			int best = 0;
+			for (int i = 1; i < rank.Length; i++)
+			{
+				if (rank[i] > 0 && (best == 0 || rank[i] < rank[best]))
+				{
+					best = i;
+				}
+			}
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
-			g.DrawString(LT("<0>位", nowRank), 120, 150, 2);
-			g.DrawString(main.AppData.CommaSeparate(award_point), 120, 166, 2);
+			g.DrawString(LT("<0>位", rank[best]), 120, 150, 2);
+			g.DrawString(main.AppData.CommaSeparate(main.AppData.allAwardResultScore_[best]), 120, 166, 2);
 		}
 		public void DrawSmokeConc(kairo.unity.ui.Graphics g)
 		{
@@ -992,7 +1002,7 @@ namespace form
 		public static int resultNowLevelUpSum;
 		public static bool resultOpenTresure_;
 		public static int resultOpenTresureFrame_;
-		public bool returnNow_;
+		public static bool returnNow_;
 		public int rightOn_;
 		public static int rival_1_com_a;
 		public static int rival_1_com_b;

@@ -57,8 +57,9 @@ namespace main
 		int totalLoginAmount_;
 		static bool newGatya_;
 
-		public static int[] allAwardResult_ = new int[12];
-		public static int[] allAwardResultScore_ = new int[12];
+		// by award entry 1..12 (SubForm.11/18): the rank and the points of its results
+		public static int[] allAwardResult_ = new int[13];
+		public static int[] allAwardResultScore_ = new int[13];
 		public static bool alphaRectPossible_ = true;
 		public static int nowWeek_;
 		public static int offlineAppliTime;
@@ -467,8 +468,8 @@ namespace main
 		public long GetNowRealTime() { return NowMillis() / 1000; }
 		// app time in seconds (travelling sales: end = now + plan hours*60 + minutes of GetAllPlanTimeHour/Minute, which count seconds)
 		public int GetAppliTime() { return (int) (NowMillis() / 1000); }
-		// seconds since midnight
-		public int GetTime() { DateTime t = NowLocal(); return t.Hour * 3600 + t.Minute * 60 + t.Second; }
+		// the game's time of day (save_.ints[4]) in seconds since midnight
+		public int GetTime() { return save_.ints[4] * 3600 / form.GameForm.HOUR; }
 		// the unix seconds of the last save, -1 before the first
 		public int GetLastBootTime() { return lastBootTime_; }
 		public void SetTodayWeek() { nowWeek_ = (int) NowLocal().DayOfWeek; }

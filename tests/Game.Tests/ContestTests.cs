@@ -6,8 +6,10 @@ using Xunit;
 public class ContestTests
 {
 	// 行動 → ｺﾝｸｰﾙ (type 13): the first contest, here at level 3, is entered for its fee with the first
-	// recipe (33 → 47, はい). The shop judges it at 14:00; a forced win pays its prize money, moves the
-	// contest on a level and greets its new customer (type 56).
+	// recipe (33 → 47, はい) in the game's morning of a real afternoon: the talk says it leaves this
+	// afternoon, and the list closes without the notice of an entry already made. The shop judges it at
+	// 14:00; a forced win pays its prize money, moves the contest on a level and greets its new customer
+	// (type 56).
 	[Fact]
 	public void EnteredContestIsJudgedAndAWinPaysAndBringsACustomer()
 	{
@@ -16,6 +18,7 @@ public class ContestTests
 		main.AppData apdat = p.apdat_;
 		Assert.True(GameForm.GetAvailableConcoursAmount() > 0 && GameForm.flag_list[17]);
 		p.ToShop();
+		GameForm.timeChangeValue_ += 3 * 3600000;
 		apdat.AddMoney(100000);
 		GameForm.availConcours_[0] = 3;
 		// the menu, its first-time talk, the contest, the recipe list, the first recipe's window, はい
@@ -28,7 +31,15 @@ public class ContestTests
 		p.Key(Play.DECIDE);
 		p.Key(Play.DECIDE);
 		p.Key(Play.DECIDE);
-		p.DecideUntil(-1);
+		p.Key(Play.DECIDE);
+		Assert.Contains("いよいよ午後から", p.Top().textAry_[0]);
+		string said = "";
+		for (int i = 0; i < 8000 && fm.GetFormsNum() > 1; i++)
+		{
+			p.Frame(i % 40 == 39 ? Play.DECIDE : 0);
+			said += p.Texts();
+		}
+		Assert.DoesNotContain("既に応募", said);
 		Assert.Equal(1, fm.GetFormsNum());
 		Assert.True(GameForm.flag_list[51]);
 		Assert.Equal(0, GameForm.nowConcourId_);

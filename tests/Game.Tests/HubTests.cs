@@ -119,8 +119,8 @@ public class HubTests
 	}
 
 	// A game started at noon of a 21st (the nearest to today) and the clock moved a day on: the shop's
-	// first frame of the 22nd counts the second login day (saved), shows its talk with the count, then the
-	// shortcake day's talk and its three tickets.
+	// first frame of the 22nd counts the second login day, shows its talk with the count, then the
+	// shortcake day's talk and its three tickets; the shop's next frame saves both.
 	[Fact]
 	public void NewDayCountsALoginDayAndTheTwentySecondGivesTickets()
 	{
@@ -141,8 +141,10 @@ public class HubTests
 		Assert.Contains("2日目", p.Top().textAry_[0]);
 		DecideToShop(p);
 		Assert.Equal(tickets + 3, apdat.GetPlatinumMedal());
+		p.Frame();
 		main.AppData saved = new main.AppData();
 		saved.LoadSystem();
 		Assert.Equal(2, saved.GetTotalLoginAmount());
+		Assert.Equal(tickets + 3, saved.GetPlatinumMedal());
 	}
 }

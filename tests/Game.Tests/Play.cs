@@ -5,7 +5,7 @@ using kairo.unity.ui;
 sealed class Play : System.IDisposable
 {
 	public const int DECIDE = 1 << 20;
-	public readonly main.GameMain game_;
+	public main.GameMain game_;
 	readonly string dir_ = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "play_" + System.Guid.NewGuid().ToString("N"));
 	readonly string old_ = System.Environment.GetEnvironmentVariable("SWEETS_SAVE_DIR");
 	readonly int shift_ = form.GameForm.timeChangeValue_;
@@ -31,6 +31,13 @@ sealed class Play : System.IDisposable
 			day = day.AddDays(-1);
 		}
 		return (int)(day.AddHours(12) - System.DateTime.Now).TotalMilliseconds;
+	}
+
+	// a new process on the same save folder: the start class again, which loads the save, and its title
+	public void Restart()
+	{
+		game_ = new main.GameMain();
+		game_.Start();
 	}
 
 	public FormManager fm_ => FormManager.GetInstance();
