@@ -22,8 +22,13 @@ namespace data
 			a.AddThisMonth( AppData.AC_INVEST , ( int )cost_ ) ;
 			GameForm.investDoing_ = id_ ;
 		}
-		// 計画の結果: この計画の客層(お客さん2人)が来るようになり、次の計画が選べる
+		// 計画の結果: この計画の客層(お客さん2人)が来るようになり、この計画は一覧から外れ、次の計画が選べる
 		public static void Finish(int id) {
+			int n = 0 ;
+			for ( int i = 0 ; i < GameForm.nowInvestAmount_ ; i++ ) {
+				if ( GameForm.nowInvestIdOrder_[ i ] != id ) GameForm.nowInvestIdOrder_[ n++ ] = GameForm.nowInvestIdOrder_[ i ] ;
+			}
+			GameForm.nowInvestAmount_ = n ;
 			GameForm.SetNewCustomer( 20 + id * 3 ) ;
 			GameForm.SetNewCustomer( 21 + id * 3 ) ;
 			GameForm.SetInvestAvailable_( id + 1 ) ;

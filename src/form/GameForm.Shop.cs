@@ -201,6 +201,8 @@ namespace form
 			return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[286]));
 		}
 
+		// the furniture sheet of each part in GetInteriorNow's order, as the interior pickers draw them (SubForm.33.cs)
+		static readonly int[] INTERIOR_SHEET = { 6, 8, 7, 5, 12, 9, 11, 10 };
 		// the parts by AppData's kind (0 roof, 1 eaves, 2 pillars, 3 entrance, 4 inside, 5 flower bed, 6 tables, 7 shutter)
 		private int[] GetInteriorNow()
 		{
@@ -473,12 +475,12 @@ namespace form
 		public override void Draw(Graphics g)
 		{
 			base.Draw(g);
-			int h = view_.GetGameHeight();
-			// wall and floor
-			g.SetColor(Graphics.GetColorOfRGB(250, 236, 214));
-			g.FillRect(0, 0, 240, h);
-			g.SetColor(Graphics.GetColorOfRGB(206, 168, 120));
-			g.FillRect(0, 90, 240, h - 90);
+			// the shop's interior: each part it has, on the part's furniture sheet (as DrawFriendShopInterior draws a friend's)
+			int[] parts = GetInteriorNow();
+			for (int i = 0; i < parts.Length; i++)
+			{
+				AppData.resFurniture_.DrawSeb(g, 0, 0, INTERIOR_SHEET[i], parts[i]);
+			}
 			for (int i = 0; shelf_ != null && i < shelf_.Size(); i++)
 			{
 				data.Shelf s = (data.Shelf)shelf_.ElementAt(i);

@@ -214,7 +214,7 @@ namespace form
                         }
                     }
                 }
-                if ((((((canvas_.CheckKeyPulse(1048576) && educateNow_ == 0)
+                else if ((((((canvas_.CheckKeyPulse(1048576) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0))))
                 {

@@ -122,7 +122,7 @@ namespace form
 				frame_++;
 				frame_ = frame_ % int.MaxValue;
 
-				if (canvas_.CheckKeyRepeat ((int)KEY.UP)) 
+				if (canvas_.CheckKeyRepeat ((int)KEY.UP) || canvas_.CheckKeyRepeat ((int)KEY.LEFT)) 
 				{
 					switch (select_)
 					{
@@ -185,7 +185,7 @@ namespace form
 						recipeKyoukaGaugeTemper_ = -5 - firstKyoukaTemper_;
 					}
 				}
-				else if (canvas_.CheckKeyRepeat ((int)KEY.DOWN)) 
+				else if (canvas_.CheckKeyRepeat ((int)KEY.DOWN) || canvas_.CheckKeyRepeat ((int)KEY.RIGHT)) 
 				{
 					switch (select_)
 					{

@@ -69,7 +69,7 @@ namespace form
 			g.SetClip(0, 34, 240, GetLogViewHeight());
 
 
-			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE + (int)gy_hh);
+			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE - (int)gy_hh);
 			AdjustLogMin(g);
 
 
@@ -932,7 +932,7 @@ namespace form
 
 			double gy_hh = logCameraY - (int)logCameraY / 35 * 35;
 
-			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE + (int)gy_hh);
+			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE - (int)gy_hh);
 			AdjustLogMin(g);
 
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);

@@ -34,6 +34,15 @@ namespace form
 			if (!canvas_.CheckKeyPulse(surface.GameView.KEY_ENT)) return true;
 			canvas_.ClearKeyBuffer();
 			if (reload_) apdat_.LoadGame();
+			// a new game has no shop name yet: the rename's panel (SubForm.11.cs) asks for it before the shop opens
+			if (apdat_.save_.strs[0].Length == 0) {
+				new panel.MainPanel("名前", apdat_.save_.strs[0]).Show(canvas_,
+					(string name) => {
+						if (name == null) return;
+						apdat_.save_.strs[0] = name;
+					}
+				);
+			}
 			return formMan_.ChangeCurrentForm(apdat_.frmGame_, false);
 		}
 

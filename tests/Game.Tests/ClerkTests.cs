@@ -36,4 +36,28 @@ public class ClerkTests
 		Assert.Contains(clerk.name_, p.Texts());
 		Assert.Contains(clerk.salary_.ToString("N0", System.Globalization.CultureInfo.InvariantCulture) + "円", p.Texts());
 	}
+
+	// 店員 → 店員教育 (type 52): the first course is paid in medals once; the decide that closes its result
+	// balloon starts no course again, and the list waits for the next choice.
+	[Fact]
+	public void EducationCourseIsChargedOnce()
+	{
+		using Play p = new Play();
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		apdat.AddMedal(50);
+		p.OpenMenu(168, 145, 197);
+		p.DecideUntil(52);
+		SubForm list = p.Top();
+		int cost = list.GetEducateMedal(0);
+		p.Key(Play.DECIDE);
+		Assert.Equal(50 - cost, apdat.GetMedal());
+		p.Frames(200);
+		Assert.True(list.educateDrawFukidashi_ > 0);
+		p.Key(Play.DECIDE);
+		p.Frames(60);
+		Assert.Equal(0, list.educateDrawFukidashi_);
+		Assert.Equal(0, list.educateNow_);
+		Assert.Equal(50 - cost, apdat.GetMedal());
+	}
 }

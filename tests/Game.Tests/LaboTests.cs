@@ -86,7 +86,8 @@ public class LaboTests
 	}
 
 	// The robot mines with each sweet sold; at the month's end it asks for a make point, which is paid;
-	// at 30 rare metal the recipe is strengthened with the course's point.
+	// at 30 rare metal the recipe is strengthened with the course's point, put by a tap on the taste row's
+	// right arrow (its left arrow takes it off again).
 	[Fact]
 	public void LaboCourseRunsOnSalesAndStrengthensTheRecipe()
 	{
@@ -106,14 +107,19 @@ public class LaboTests
 		Assert.True(form.GameForm.sugorokuNow_);
 		p.DecideUntil(form.SubForm.TYPE_KYOUKA_RECIPE);
 		Assert.False(form.GameForm.sugorokuNow_);
-		p.Key(1 << 19);
+		p.Tap(210, 165);
+		Assert.Equal(1, form.SubForm.recipeKyoukaGaugeTaste_);
+		p.Tap(130, 165);
+		Assert.Equal(0, form.SubForm.recipeKyoukaGaugeTaste_);
+		p.Tap(210, 165);
 		p.Frame(0, 40);
 		p.Frame();
 		p.Key(Play.DECIDE);
 		Assert.Equal(form.SubForm.TYPE_LABO_EVENT_OK, p.Top().type_);
 		data.Sweets recipe = form.GameForm.GetSelectRecipe(1);
 		Assert.Equal(1, recipe.GetKyoukaAmount());
-		Assert.Equal(1, recipe.kyoukaAmountVolume_);
+		Assert.Equal(0, recipe.kyoukaAmountVolume_);
+		Assert.Equal(1, recipe.kyoukaAmountTaste_);
 	}
 
 	// Refused, the robot explodes (type 102) and the recipe in the labo is gone.

@@ -17,6 +17,8 @@ sealed class Play : System.IDisposable
 		// what a new process starts with: the main menu on its first button, no recipe-list cursor offset pending
 		form.GameForm.InitAndroidMenuSelect();
 		form.SubForm.recipeZureAmount = 0;
+		// the shop's name, which the new game asks for at the title
+		panel.MainPanel.Enter("ﾃｽﾄ菓子店");
 		game_ = new main.GameMain();
 		game_.Start();
 	}

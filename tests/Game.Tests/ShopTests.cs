@@ -97,7 +97,8 @@ public class ShopTests
 	}
 
 	// 行動 → 経営計画 (type 46): the first plan is offered from the start; chosen, it is paid and runs (the
-	// menu refuses another) until the month closes, then its two customers come and the next plan is offered.
+	// menu refuses another) until the month closes, then its two customers come and the next plan is offered
+	// in its place.
 	[Fact]
 	public void InvestPlanRunsUntilTheMonthEndsThenItsCustomersCome()
 	{
@@ -125,7 +126,8 @@ public class ShopTests
 		}
 		Assert.Contains(20, GameForm.GetAvailableCustomerList());
 		Assert.Contains(21, GameForm.GetAvailableCustomerList());
-		Assert.Equal(2, GameForm.GetAvailableInvestAmount());
+		Assert.Equal(1, GameForm.GetAvailableInvestAmount());
+		Assert.Equal(1, GameForm.nowInvestIdOrder_[0]);
 	}
 
 	// With a later recipe on the shelf, erasing the first recipe (情報 → ﾚｼﾋﾟ → 消去) sells it for SP: the
