@@ -957,11 +957,14 @@ namespace form
 			if (m > 0) Ap().AddMoney(m);
 			for (int n = 1; SeekRewardAt(n).kind_ >= 0; n++) Ap().AddMedal(SeekRewardAt(n).rewardMedal_);	// the customers' medal finds
 		}
-		/// <summary>Cuts the trip after the released occurrences (and their finds).</summary>
+		/// <summary>Cuts the trip after the released occurrences (and their finds) and appends its return (35), which
+		/// the early return retags (SubForm.13.cs).</summary>
 		public static void EndMoveSales(int released) {
 			for (int j = allMoveSellOccurenece_.Size() - 1; j >= System.Math.Max(1, released); j--) allMoveSellOccurenece_.RemoveElementAt(j);
 			moveSalesEndTime_ = Ap().GetNowTime();
 			CulcTresure();
+			MoveSellOccurence l = Occ(allMoveSellOccurenece_.Size() - 1);
+			NewOcc(35, l.placeID_, moveSalesEndTime_, moveSalesStamina_, l.nowCharm_, l.nowKutikomi_, l.nowMoney_);
 		}
 		public static void EndAllMoveSaleLog() { event_minute_to_second = true; }
 		public static void SeeMoveSaleLog() { showMoveSellInfo_ = true; }
@@ -1101,6 +1104,7 @@ namespace form
 				MoveSellOccurence f = Occ(i);
 				MoveSellOccurence b = Occ(i - 1);
 				EndMoveSales(i);
+				allMoveSellOccurenece_.RemoveElementAt(allMoveSellOccurenece_.Size() - 1);	// not returned: out of stamina there
 				NewOcc(37, f.placeID_, f.releaseTime_, 0, b.nowCharm_, b.nowKutikomi_, b.nowMoney_);
 				moveSalesFailed_ = true;
 				return;
