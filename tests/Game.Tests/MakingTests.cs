@@ -7,8 +7,8 @@ using Xunit;
 public class MakingTests
 {
 	// From the shop, menu → 菓子 → 創作; decides through the talks, the dish (a cake dish) and the main (a
-	// cream puff); on the topping list RIGHT switches to the sauces, strawberry sauce is put on until the
-	// sweet holds the materials, then decides on through the clerk and the taste test (or until it ends).
+	// cream puff); on the topping list RIGHT switches to the sauces, and strawberry sauce is put on until the
+	// sweet holds the materials or the making ends (a full plate goes on by itself).
 	static void Make(Play p, int materials)
 	{
 		FormManager fm = p.fm_;
@@ -26,6 +26,7 @@ public class MakingTests
 		}
 	}
 
+	// decides through the clerk and the taste test until the shop is back
 	static void FinishMaking(Play p)
 	{
 		for (int i = 0; i < 4000 && p.fm_.GetForm(0) == p.apdat_.frmMaking_; i++)
