@@ -436,7 +436,7 @@ namespace form
 							moveScroll = 3;
 						}				
 			
-						if (useScro == select_)
+						if (i == select_)
 						{
 
 							g.SetColor(main.AppData.COLOR_SELECT_FILL);
@@ -482,9 +482,9 @@ namespace form
 
 					if (educateDrawUpStatus_ == 0)
 					{
-						// Growth pips are for the selected course (select_), not the row being
-						// drawn, so the same pips are redrawn once per visible row.
-						int[] parm = GetEducateParamGrowth(select_);
+						// Growth pips are for the selected course (select_ + scrollValue_), not the
+						// row being drawn, so the same pips are redrawn once per visible row.
+						int[] parm = GetEducateParamGrowth(select_ + scrollValue_);
 		    
 
 						int up_make = parm[0];
@@ -509,10 +509,10 @@ namespace form
 
 
 
-					// The touch id carries the list index in the low bits, flagged with 131072
-					// (bit 17). Index values must stay below that bit.
-					surface.GameView.AddTouch(g, 11, 123 + moveX - 5, 118 + 17 * i - 1 + MOVEX, 85, 14, 131072 | scrollValue_ + i, kairo.unity.surface.TouchOption.Create(16).Margin(20, 0, 2, 2));
-					if (educateNow_ == 0 && educateDrawUpStatus_ == 0 && educateDrawFukidashi_ == 0 && useScro == select_)
+					// The touch id carries the row index (select_) in the low bits, flagged with
+					// 131072 (bit 17).
+					surface.GameView.AddTouch(g, 11, 123 + moveX - 5, 118 + 17 * i - 1 + MOVEX, 85, 14, 131072 | i, kairo.unity.surface.TouchOption.Create(16).Margin(20, 0, 2, 2));
+					if (educateNow_ == 0 && educateDrawUpStatus_ == 0 && educateDrawFukidashi_ == 0 && i == select_)
 					{
 						main.AppData.resCom_.seb[6].Draw(g, 215 + moveX, i * 17 + 124 + MOVEX,
 						                                 main.AppData.resCom_.img);

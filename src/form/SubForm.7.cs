@@ -346,6 +346,7 @@ namespace form
 				{
 					this.DrawMoveOrderSelect(g, false);
 				}
+				scrollValue_ = scrollPageNow_;	// the update turns scrollPageNow_, the drawer reads scrollValue_
 				this.DrawOkashiInfo(g);
 			}
 			else if (this.type_ == 43)

@@ -236,7 +236,11 @@ namespace form
 				scrollValue_ = page_;	// the update turns page_, the drawer reads scrollValue_
 				DrawShopInfoWindow(g);
 			}
-			else if (t == 52) DrawEducateWindow(g);
+			else if (t == 52)
+			{
+				scrollValue_ = scrollPageNow_;	// the update scrolls the courses in scrollPageNow_, select_ is the row
+				DrawEducateWindow(g);
+			}
 			else if (t == 53) DrawEducateResultWindow(g);
 			else if (t == 57) DrawClerkDataWindow(g);	// 仕上げる店員選択 (its type 0x39 title)
 			else if (t == 94) DrawClerkWindow(g);	// clerk list paged 2, as type 14
@@ -244,7 +248,11 @@ namespace form
 			else if (t == 62) DrawShopRankingInvitationWindow(g);
 			else if (t == 63) DrawSelectEquipWindow(g);
 			else if (t == 64) DrawSelectPlanWindow(g);
-			else if (t == 68) DrawSelectPlaceWindow(g);
+			else if (t == 68)
+			{
+				scrollValue_ = scrollPageNow_;	// the update turns scrollPageNow_ (0 the place, then its customers)
+				DrawSelectPlaceWindow(g);
+			}
 			else if (t == TYPE_SELECT_TIME) DrawSelectTimeWindow(g);
 			else if (t == 71) DrawMoveSalesResult(g);
 			else if (t == 72) DrawMoveSalesPastLog(g);
@@ -604,7 +612,7 @@ namespace form
 			productionLvUpSpecialHanabi_--;
 		}
 		public bool drawRankNewRecord_;
-		// お店情報's 殿堂 page: the best rank the year-end awards gave the shop, and that award's points
+		// お店情報's 殿堂 page: the best rank the year-end awards gave the shop, and that award's points (none before an award)
 		public void DrawShopAwardInfo(kairo.unity.ui.Graphics g)
 		{
 			int[] rank = main.AppData.allAwardResult_;
@@ -616,6 +624,7 @@ namespace form
 					best = i;
 				}
 			}
+			if (best == 0) return;
 			g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
 			g.DrawString(LT("<0>位", rank[best]), 120, 150, 2);
 			g.DrawString(main.AppData.CommaSeparate(main.AppData.allAwardResultScore_[best]), 120, 166, 2);
@@ -1044,6 +1053,7 @@ namespace form
 				if (flags[id] != 0) v.AddElement(id);
 			nowPlaceAppearCustomer_ = new int[v.Size()];
 			for (int i = 0; i < v.Size(); i++) nowPlaceAppearCustomer_[i] = (int)v.ElementAt(i);
+			scrollMax_ = v.Size();	// the place window's pages after the place's own
 		}
 		public void SetSmokeConc(int p0, int p1)
 		{

@@ -2,7 +2,7 @@ using System.Linq;
 using form;
 using Xunit;
 
-// Screens that show what the play set: sound rows, sort orders, shop-info pages, a new ingredient's name,
+// Screens that show what the play set: sound rows, sort orders, shop-info and recipe-info pages, a new ingredient's name,
 // a friend's shop, the notice of a sweet cut short.
 [Collection("RecordStore")]
 public class ScreenValueTests
@@ -71,6 +71,23 @@ public class ScreenValueTests
 		Assert.Contains("全世代合計人気", p.Texts());
 		p.Key(DOWN);
 		Assert.Contains("殿堂ﾎﾟｲﾝﾄ", p.Texts());
+	}
+
+	// 情報 → ﾚｼﾋﾟ, the first recipe's info window (type 23): a tap on its right arrow turns to the details page
+	[Fact]
+	public void RecipeInfoArrowTurnsToItsDetailsPage()
+	{
+		using Play p = new Play();
+		p.ToShop();
+		p.OpenMenu(216, 192, 200);
+		p.Key(Play.DECIDE);
+		Assert.Equal(23, p.Top().type_);
+		Assert.Contains("名前を変える", p.Texts());
+		p.Tap(230, 80);
+		p.Frame();
+		Assert.Contains("詳細情報", p.Texts());
+		Assert.Contains("見た目", p.Texts());
+		Assert.DoesNotContain("名前を変える", p.Texts());
 	}
 
 	// 行動 → ｼｮｯﾌﾟ (ﾊﾟﾝﾌﾟｷﾝ商会, type 15): a material bought is paid for and opens the new-ingredient
