@@ -2,8 +2,8 @@ using System.Linq;
 using form;
 using Xunit;
 
-// Screens that show what the play set: sound rows, sort orders, shop-info and recipe-info pages, a new ingredient's name,
-// a friend's shop, the notice of a sweet cut short.
+// Screens that show what the play set: sound rows, sort orders, shop-info and recipe-info pages, a new
+// ingredient's name, a friend's shop, the notice of a sweet cut short.
 [Collection("RecordStore")]
 public class ScreenValueTests
 {
