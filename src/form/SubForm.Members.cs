@@ -257,7 +257,17 @@ namespace form
 			else if (t == 71) DrawMoveSalesResult(g);
 			else if (t == 72) DrawMoveSalesPastLog(g);
 			else if (t == 73) DrawMoveSalesTresureResult(g);
-			else if (t == 75 || t == TYPE_ITEM_COMPOTISION_INFO) DrawSelectCompositionWindow(g);
+			else if (t == 75 || t == TYPE_ITEM_COMPOTISION_INFO)
+			{
+				if (t == TYPE_ITEM_COMPOTISION_INFO)
+				{
+					// its keys and row taps turn equipSelect_: the drawer's page_ and the item made (compInfoItemId_) follow it
+					int[] list = data.MoveItem.GetCompositionEstimateList();
+					page_ = equipSelect_ / 6;
+					if (list[equipSelect_] != -1) compInfoItemId_ = list[equipSelect_];
+				}
+				DrawSelectCompositionWindow(g);
+			}
 			else if (t == 77) DrawUseItemClerk(g);
 			else if (t >= 78 && t <= 87) DrawSelectInterior(g, t);
 			else if (t == 95) DrawProductionGetExpWindow(g);
@@ -324,7 +334,6 @@ namespace form
 			{
 				string title = t == 5 ? "サウンド" : t == 12 ? "並び替え" : t == 15 ? "ﾊﾟﾝﾌﾟｷﾝ商会" : t == 18 ? "試験" : t == 21 ? "役割変更" : t == 46 ? "経営計画" : "ｼｽﾃﾑ";
 				if (t == 21) select_ = charaRoleChangeSelect_;	// 0 kitchen, 1 hall; the text is a placeholder
-				else if (t == 12) select_ = sortSelectNow_;	// the update moves sortSelectNow_; its text is a placeholder
 				DrawListWindow(g, title, t == 21 ? new string[] { "ｷｯﾁﾝ", "ﾎｰﾙ" } : t == 15 ? ShopRows() : t == 46 ? InvestRows() : t == 90 ? SYSTEM_ROWS : t == 5 ? SoundRows() : t == 12 ? SORT_ROWS : textAry_);
 				if (t == 15)
 				{
@@ -400,7 +409,7 @@ namespace form
 				}
 				g.SetColor(kairo.unity.ui.Graphics.GetColorOfRGB(7, 7, 7));
 				g.DrawString(rows[i], 30, y, 0);
-				surface.GameView.AddTouch(g, 2, 24, y - 2, 192, rowH - 2, 131072 | (i - first));
+				surface.GameView.AddTouch(g, 2, 24, y - 2, 192, rowH - 2, (type_ == 21 ? 0x170000 : 131072) | (i - first));	// the role change's update reads charaRoleChangeSelect_ (0x170000)
 			}
 		}
 		public static int addExpPerTime_;
@@ -1070,7 +1079,7 @@ namespace form
 		public string showEquipAmountLimitName_;
 		public int showRankUpTutMessage_;
 		public bool slotUseCost_;
-		public int sortSelectNow_;
+		public int sortSelectNow_ { get { return select_; } set { select_ = value; } }	// the sort window's row (type 12): its keys turn it, its rows are drawn and tapped by select_
 		public bool speedChanged_;
 		public int[] spotLight1_x;
 		public int submenuIndex_;

@@ -60,4 +60,23 @@ public class ClerkTests
 		Assert.Equal(0, list.educateNow_);
 		Assert.Equal(50 - cost, apdat.GetMedal());
 	}
+
+	// 店員 → 店員管理, the first clerk (a kitchen clerk) → 担当変更 (type 21): a tap on ﾎｰﾙ makes the clerk a hall clerk
+	[Fact]
+	public void RoleIsChangedByATapOnItsRow()
+	{
+		using Play p = new Play();
+		p.ToShop();
+		p.OpenMenu(168, 145, 250);
+		p.DecideUntil(14);
+		game.Human clerk = GameForm.SeekClerkFromId(GameForm.clerkManage_[0]);
+		Assert.Equal(1, clerk.role_);
+		p.Frames(5);
+		p.Key(Play.DECIDE);
+		p.Key(DOWN);
+		p.Key(Play.DECIDE);
+		Assert.Equal(21, p.Top().type_);
+		p.Tap(60, 110);
+		Assert.Equal(2, clerk.role_);
+	}
 }

@@ -125,4 +125,40 @@ public class MoveSaleTests
 		Assert.Equal(money + sold, apdat.GetNowMoney());
 		Assert.Equal(items, GameForm.haveEquipItemAll_);
 	}
+
+	// 行商 → ｱｲﾃﾑ合成 (type 75), decide on the first item (type 76): RIGHT past the sixth item turns to the
+	// page holding it; a row tapped there, tapped again, is the item made
+	[Fact]
+	public void CompositionTurnsToTheChosenItemAndMakesTheRowTapped()
+	{
+		using Play p = new Play();
+		p.ToShop();
+		for (int id = 0; id < 59; id++)
+		{
+			GameForm.AddNewMoveItem(id, 2);
+		}
+		int[] list = data.MoveItem.GetCompositionEstimateList();
+		p.Frame(0, GameForm.MENU_LABEL);
+		p.Frame();
+		p.Tap(120, 290);
+		p.Tap(120, 290);
+		p.Frame();
+		p.DecideUntil(59);
+		p.Tap(120, 224);
+		p.Tap(120, 224);
+		p.DecideUntil(75);
+		p.Frames(5);
+		p.Key(Play.DECIDE);
+		Assert.Equal(SubForm.TYPE_ITEM_COMPOTISION_INFO, p.Top().type_);
+		for (int i = 0; i < 7; i++)
+		{
+			p.Key(1 << 18);
+		}
+		Assert.Contains(data.MoveItem.GetCompName(list[7]), p.Texts());
+		// the third row of that page (item 8)
+		p.Tap(60, 158);
+		p.Tap(60, 158);
+		Assert.Equal(1, GameForm.haveEquipItemAll_[list[8]]);
+		Assert.Equal(0, GameForm.haveEquipItemAll_[list[7]]);
+	}
 }
