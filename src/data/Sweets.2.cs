@@ -663,10 +663,10 @@ namespace data {
 							cakeFlag2 = true;
 							cakePosition = j;
 							for (int k = cakePosition - 1; k > 0; k--) {
-								if (CheckFallToMain(((Material)haveMaterial_.ElementAt(j)).id_)) {
+								if (CheckFallToMain(((Material)haveMaterial_.ElementAt(k)).id_)) {
 									continue;
 								} else {
-									if (((Material)haveMaterial_.ElementAt(j)).genre_ != 3) { // ケーキは下げない
+									if (((Material)haveMaterial_.ElementAt(k)).genre_ != 3) { // ケーキは下げない
 										hoho += ((Material)haveMaterial_.ElementAt(k)).height_;
 									}
 								}
@@ -702,10 +702,10 @@ namespace data {
 							cakeFlag2 = true;
 							cakePosition = j;
 							for (int k = cakePosition - 1; k > 0; k--) {
-								if (((Material)haveMaterial_.ElementAt(j)).imgDepth_ == 0 || ((Material)haveMaterial_.ElementAt(j)).imgDepth_ == 3) {
+								if (((Material)haveMaterial_.ElementAt(k)).imgDepth_ == 0 || ((Material)haveMaterial_.ElementAt(k)).imgDepth_ == 3) {
 									continue;
 								} else {
-									if (((Material)haveMaterial_.ElementAt(j)).genre_ != 3) { // ケーキは下げない
+									if (((Material)haveMaterial_.ElementAt(k)).genre_ != 3) { // ケーキは下げない
 										hoho += ((Material)haveMaterial_.ElementAt(k)).height_;
 									}
 								}
@@ -729,10 +729,10 @@ namespace data {
 							cakeFlag2 = true;
 							cakePosition = j;
 							for (int k = cakePosition - 1; k > 0; k--) {
-								if (((Material)haveMaterial_.ElementAt(j)).imgDepth_ == 1) {
+								if (((Material)haveMaterial_.ElementAt(k)).imgDepth_ == 1) {
 									continue;
 								} else {
-									if (((Material)haveMaterial_.ElementAt(j)).genre_ != 3) { // ケーキは下げない
+									if (((Material)haveMaterial_.ElementAt(k)).genre_ != 3) { // ケーキは下げない
 										hoho += ((Material)haveMaterial_.ElementAt(k)).height_;
 									}
 								}
@@ -803,6 +803,7 @@ namespace data {
 					} else if (m.imgDepth_ == 2 && m.genre_ == 1) {
 						m.groundNow_ -= 40;
 					}
+					decoSiroHeight2 = 0;
 					for (int j = i; j > 0; j--) {
 						if (CheckBigCircleDeco(((Material)haveMaterial_.ElementAt(j)).id_)) {
 							decoSiroHeight2 += ((Material)haveMaterial_.ElementAt(j)).height_;
