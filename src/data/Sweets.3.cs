@@ -90,6 +90,7 @@ namespace data
 								w_--;
 								if (w_ < 0)
 								{
+									w_ = 0;
 									break;
 								}
 							}
@@ -232,6 +233,7 @@ namespace data
 								u_--;
 								if (u_ < 0)
 								{
+									u_ = 0;
 									break;
 								}
 							}
