@@ -50,7 +50,7 @@ namespace data
 					}
 					// A layer with the same image as the sized layer beneath it earns nothing. Its
 					// magnitudes are cleared and the rest of the rules are not tried for it.
-					if (wmat.imgId_ == ((Material) haveMaterial_.ElementAt(targetNum)).imgId_)
+					if (targetNum >= 0 && wmat.imgId_ == ((Material) haveMaterial_.ElementAt(targetNum)).imgId_)
 					{
 						wmat.appearanceMag_ = 0;
 						wmat.tasteMag_ = 0;
@@ -199,11 +199,11 @@ namespace data
 								}
 							}
 						}
-						if (wmat.size_ == 1 && ((Material) haveMaterial_.ElementAt(targetNum)).size_ == 2)
+						if (wmat.size_ == 1 && targetNum >= 0 && ((Material) haveMaterial_.ElementAt(targetNum)).size_ == 2)
 						{
 							// This scans down from that layer for a size-3 layer, stopping at the
-							// first size-1 layer. Index 0 is not visited because k stays above 0.
-							for (int k = targetNum; k > 0; k--)
+							// first size-1 layer. The scan runs down to and includes index 0.
+							for (int k = targetNum; k >= 0; k--)
 							{
 								if (((Material) haveMaterial_.ElementAt(k)).size_ == 3)
 								{
