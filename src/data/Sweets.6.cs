@@ -829,7 +829,6 @@ namespace data
             g.FillRect(x - 1, y - 1, w + 2, h + 2);
 
             // 色
-            imageColor_ = GameForm.selectShelf_;
             switch (imageColor_)
             {
                 // red
