@@ -1159,9 +1159,9 @@ namespace form
         {
             int sh = 23;
             // C# % keeps the sign, so -50 snaps to -46, toward zero. scrollValue_ is then set from
-            // the signed value, giving -2 in that case.
+            // the negated value, giving 2 in that case.
             logCameraY -= logCameraY % sh;
-            scrollValue_ = (int)(logCameraY / sh);
+            scrollValue_ = (int)((-1 * logCameraY) / sh);
         }
     }
 }
