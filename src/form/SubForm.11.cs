@@ -195,6 +195,9 @@ namespace form {
 						if(res == 0) {
 							//解雇する
 							charaStatusDrawFlag_ = false;
+							if(humanId_ != -1) {
+								clerkSelectNow_ = GetClerkSelectNowFromHumanId(humanId_);
+							}
 							GameForm.SeekClerkFromId(GameForm.clerkManage_[clerkSelectNow_]).SetFukidashi(-1, -1, -1);
 							GameForm.SeekClerkFromId(GameForm.clerkManage_[clerkSelectNow_]).exist_ = false;
 							var _str = string.Empty;
