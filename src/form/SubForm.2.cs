@@ -317,8 +317,8 @@ namespace form
 			int availCount = 0;
 			for (int i = 0; i < SubForm.interiorSelectNow_; i++)
 			{
-				// This loop checks interiorAvailTable_ against the roof index.
-				if (AppData.interiorAvailTable_[i])
+				// This loop checks interiorAvailYane_ against the roof index.
+				if (AppData.interiorAvailYane_[i])
 				{
 					availCount++;
 				}
