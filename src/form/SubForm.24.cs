@@ -750,16 +750,20 @@ namespace form
 					int rival2Attack = rival_2_org_sum * 7;
 					int myAttack = myOrgSum * 7;
 					int totalAttack = rival1Attack + rival2Attack + myAttack;
-					// targetCount is a field that is incremented here on every frame, not reset
-					// locally. The share each judge receives depends on its value when the judge's
-					// damaged_org flag is first set.
-					if (Judge_1.hp_ > 0)
+					// targetCount is counted on the frame the attack lands, before any judge is hit:
+					// judge 2 always counts, and judges 1 and 3 count while their hp is above 0. Each
+					// judge's share and its damage bubble use that count.
+					if (!Judge_2.damaged_org)
 					{
-						targetCount++;
-					}
-					if (Judge_3.hp_ > 0)
-					{
-						targetCount++;
+						targetCount = 1;
+						if (Judge_1.hp_ > 0)
+						{
+							targetCount++;
+						}
+						if (Judge_3.hp_ > 0)
+						{
+							targetCount++;
+						}
 					}
 					if (Judge_1.hp_ > 0)
 					{
@@ -1194,7 +1198,7 @@ namespace form
 						// In the final, a win forces winnerIs_ to 3 (own shop).
 						winnerIs_ = 3;
 						g.SetClip(0f, (float)(24 - windowOffsetY), 240f, 216f);
-						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ / 4);
+						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ % 40 / 4);
 						// (frame_ + 60) % 40 equals (frame_ + 20) % 40. The second confetti layer
 						// runs half a 40-frame cycle behind the first, and /4 selects cels 0 to 9.
 						int confettiFrame = (frame_ + 20 + 40) % 40;
@@ -1216,7 +1220,7 @@ namespace form
 						jiglePlayed = true;
 					}
 					g.SetClip(0f, (float)(24 - windowOffsetY), 240f, 216f);
-					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ / 4);
+					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ % 40 / 4);
 					int confettiFrame = (frame_ + 20 + 40) % 40;
 					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, confettiFrame / 4);
 					g.ClearClip();
