@@ -38,10 +38,10 @@ namespace form
                 kutikomi = moveSelloOccurence.nowKutikomi_;
                 okane = moveSelloOccurence.nowMoney_;
             }
-            else if (scrollLog_ - 1 > GameForm.allMoveSellOccurenece_.Size())
+            else if (scrollLog_ - 1 >= GameForm.allMoveSellOccurenece_.Size())
             {
                 int logNum = GameForm.GetNowLogReleasedEvent();
-                var moveSelloOccurence = (data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(5);
+                var moveSelloOccurence = (data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(logNum - 1);
                 sutamina = moveSelloOccurence.nowStamina_;
                 katyarisuma = moveSelloOccurence.nowCharm_;
                 kutikomi = moveSelloOccurence.nowKutikomi_;
