@@ -555,8 +555,8 @@ namespace form
 			    }
 			    // Starts one before the count of released entries, so the last already-released
 			    // sale (index num6-1) is healed along with every later one; if num6 is 0 the start
-			    // is -1.
-			    for (int index_10 = num6 - 1; index_10 < nowLogVector_.Size(); ++index_10)
+			    // is 0.
+			    for (int index_10 = Math.Max(num6 - 1, 0); index_10 < nowLogVector_.Size(); ++index_10)
 			    {
 			        ((MoveSellOccurence) nowLogVector_.ElementAt(index_10)).nowStamina_ += healVal;
 			        // Only the entry at num6-1 pushes its stamina into the shared move-sales
@@ -920,6 +920,7 @@ namespace form
 			g.SetColor(0, 0, 0);
 			g.SetRenderMode(0, 172, 0);
 			g.ClearClip();
+			g.FillRect(0,  0,  view_.GetGameWidth(),  view_.GetGameHeight());
 			g.SetRenderMode(0,  255,  0);
 			g.SetColor(thisColor);
 			g.SetOrigin(thisOriginX4, thisOriginY4);
