@@ -195,6 +195,9 @@ AppData.GetInstance().DrawNumImage(     g, 120, frest, dx, dy+44, 2);
 			hp_per_volume = GameForm.productionNeedExpVolume_[nowId] * 100 / tneed;
 			hp_per_taste  = GameForm.productionNeedExpTaste_[nowId]  * 100 / tneed;
 			hp_per_flavor = GameForm.productionNeedExpFlavor_[nowId] * 100 / tneed;
+			if ( hp_per_volume > 100 ) { hp_per_volume = 100; }
+			if ( hp_per_taste  > 100 ) { hp_per_taste  = 100; }
+			if ( hp_per_flavor > 100 ) { hp_per_flavor = 100; }
 
 			// Bar width in pixels out of gwid (108). It reaches the full 108 only at exactly 100
 			// percent.
