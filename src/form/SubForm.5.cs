@@ -180,9 +180,9 @@ namespace form
 					int oo_x = g.GetOriginX ();
 					int oo_y = g.GetOriginY ();
 					int tly = (view_.GetGameHeight() - 240) / 2;
-					// Here the origin is set negative (-tly), unlike the other panels, which shift
+					// Here the origin is set positive (tly), like the other panels, which shift
 					// it positive by the same kind of centring offset.
-					g.SetOrigin (0f, -tly);
+					g.SetOrigin (0f, tly);
 					if (SubForm.moveMenuNow_) {
 						DrawMoveSalesLog (g);
 					} else {
@@ -358,7 +358,7 @@ namespace form
 					int aaa = font.StringWidth ("ﾌﾚﾝﾄﾞから見た自分");
 					g.DrawString ("ﾌﾚﾝﾄﾞから見た自分", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 130) { // レシピラボ受付
-					AppData.resCom_.DrawSeb (g, 186, 155, 356, this.loopCounter_ / 10 % AppData.resCom_.seb [3].GetMaxFrame ());
+					AppData.resCom_.DrawSeb (g, 186, 155, 356, this.loopCounter_ / 10 % AppData.resCom_.seb [356].GetMaxFrame ());
 					int lWidth = font.StringWidth ("レシピラボ受付");
 					g.DrawString ("レシピラボ受付", 98, 166, 2);
 				} else if (this.humanCharaIndex_ >= 100 && this.humanCharaIndex_ <= SubForm.TYPE_TAP_JOY) { // 企業
