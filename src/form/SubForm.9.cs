@@ -302,7 +302,7 @@ namespace form
                             form.SubForm.Judge_3.Update();
                         }
                     }
-                    else if (concourTurbo_)
+                    else
                     {
                         // A winnerIs_ of 3 is treated as a player win; every other value takes the
                         // loss branch. The win rewards, talks and save counters below are pushed

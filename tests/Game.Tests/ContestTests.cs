@@ -8,8 +8,8 @@ public class ContestTests
 	// 行動 → ｺﾝｸｰﾙ (type 13): the first contest, here at level 3, is entered for its fee with the first
 	// recipe (33 → 47, はい) in the game's morning of a real afternoon: the talk says it leaves this
 	// afternoon, and the list closes without the notice of an entry already made. The shop judges it at
-	// 14:00; a forced win pays its prize money, moves the contest on a level and greets its new customer
-	// (type 56).
+	// 14:00, watched at normal speed (no touch); a forced win pays its prize money, moves the contest on a
+	// level and greets its new customer (type 56).
 	[Fact]
 	public void EnteredContestIsJudgedAndAWinPaysAndBringsACustomer()
 	{
@@ -59,10 +59,6 @@ public class ContestTests
 		for (int i = 0; i < 3000 && (fm.GetFormsNum() > 1 || greeted == null); i++)
 		{
 			SubForm top = fm.GetTopForm() as SubForm;
-			if (top != null && top.type_ == 44)
-			{
-				SubForm.concourTurbo_ = true;
-			}
 			if (top != null && top.type_ == SubForm.TYPE_NEW_CUSTOMER)
 			{
 				greeted = top.textAry_[0];
