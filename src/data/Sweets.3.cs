@@ -242,9 +242,8 @@ namespace data
 						// before another small does.
 						if (material_.size_ == 1 && ((Material) haveMaterial_.ElementAt(u_)).size_ == 2)
 						{
-							// The scan stops at i_ > 0, so the bottom layer is never examined as
-							// the large one.
-							for (int i_ = u_; i_ > 0; i_--)
+							// The scan runs down to and includes the bottom layer.
+							for (int i_ = u_; i_ >= 0; i_--)
 							{
 								if (((Material) haveMaterial_.ElementAt(i_)).size_ == 3)
 								{

@@ -48,6 +48,7 @@ namespace data
 								down--;
 								if (down < 0)
 								{
+									down = 0;
 									break;
 								}
 							}
@@ -185,16 +186,17 @@ namespace data
 								uuda--;
 								if (uuda < 0)
 								{
+									uuda = 0;
 									break;
 								}
 							}
 						}
 						// A small piece on top of a middle piece forms the combo only if a size-3
-						// piece sits further down before the next size-1 piece. The scan stops at
-						// u2 > 0, so index 0 is never tested here.
+						// piece sits further down before the next size-1 piece, down to and including
+						// index 0.
 						if (m.size_ == 1 && ((data.Material) this.haveMaterial_.ElementAt(uuda)).size_ == 2)
 						{
-							for (int u2 = uuda; u2 > 0; u2--)
+							for (int u2 = uuda; u2 >= 0; u2--)
 							{
 								if (((data.Material) this.haveMaterial_.ElementAt(u2)).size_ == 3)
 								{
