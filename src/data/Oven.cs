@@ -98,7 +98,7 @@ namespace data
 		{
 			if (inNow_)
 			{
-				AppData.resCom_.DrawSeb(g, (float) x_, (float) y_, COMPLETE_MAKE_GAUGE, inNowFrameAnim2_[openNowFrame_]);
+				AppData.resCom_.DrawSeb(g, (float) x_, (float) y_, 80, inNowFrameAnim2_[openNowFrame_]);
 			}
 			else if (makingNow_)
 			{
@@ -141,11 +141,11 @@ namespace data
 					// the open pose holds until emitting ends.
 					if (openNowFrame_ == 2)
 					{
-						openNowFrame_ = (int) (openNowFrame_ + 1);
+						openNowFrame_ = openNowFrame_ + 1;
 					}
 					else if (openNowFrame_ == 3)
 					{
-						openNowFrame_ = (int) (openNowFrame_ + 1);
+						openNowFrame_ = openNowFrame_ + 1;
 					}
 					
 					// With makingAmount_ 0 this ends emitting at once. Clearing makingNow_ lets
@@ -158,13 +158,13 @@ namespace data
 					}
 					else
 					{
-						emitOkashiCount_ = (int) (emitOkashiCount_ + 1);
+						emitOkashiCount_ = emitOkashiCount_ + 1;
 						
 						// With EMIT_TIME 5 one sweet leaves every 6 ticks, because the counter
 						// must pass 5 and then restarts at 0.
 						if (emitOkashiCount_ > EMIT_TIME)
 						{
-							emitOkashiAmount_ = (int) (emitOkashiAmount_ + 1);
+							emitOkashiAmount_ = emitOkashiAmount_ + 1;
 
 							MakeOkashi(GetMakeOkashiKind(), rare_);
 
@@ -183,7 +183,7 @@ namespace data
 				}
 				else
 				{
-					openNowFrame_ = (int) (openNowFrame_ + 1);
+					openNowFrame_ = openNowFrame_ + 1;
 					// Reaching the end of the table wraps to frame 0 and ends the cycle before the
 					// emit check below, so frame 0 never starts emitting.
 					if (openNowFrame_ > openNowFrameAnim_.Length - 1)
@@ -200,7 +200,7 @@ namespace data
 						if (makingAmount_ > 0)
 						{
 							MakeOkashi(GetMakeOkashiKind(), rare_);
-							emitOkashiAmount_ = (int) (emitOkashiAmount_ + 1);
+							emitOkashiAmount_ = emitOkashiAmount_ + 1;
 							makingNow_ = false;
 						}
 					}
@@ -219,7 +219,7 @@ namespace data
 			}
 			else if (!emitOkashiNow_)
 			{
-				enableCount_ = (int) (enableCount_ + 1);
+				enableCount_ = enableCount_ + 1;
 				available_ = false;
 			}
 			// Init zeroes makingAmount_ and the smoke as well, so a stalled batch is dropped
@@ -239,7 +239,7 @@ namespace data
 		/// </summary>
 		public void  AddGauge(int add)
 		{
-			makeGauge_ = (int) (makeGauge_ + add);
+			makeGauge_ = makeGauge_ + add;
 			if (makeGauge_ >= COMPLETE_MAKE_GAUGE)
 			{
 				openNow_ = true;

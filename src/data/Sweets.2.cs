@@ -28,7 +28,7 @@ namespace data {
 
 			bool decoFlag = false;
 			for (int i = 0; i < haveMaterial_.Size(); i++) {
-				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == COMBO_DECOSIRO || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
+				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 21 || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
 					decoFlag = true;
 				}
 			}
@@ -147,7 +147,7 @@ namespace data {
 			AppData.resCom_.DrawSeb(g, x-8, 103, 72);
 			bool decoFlag = false;
 			for (int i = 0; i < haveMaterial_.Size(); i++) {
-				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == COMBO_DECOSIRO || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
+				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 21 || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
 					decoFlag = true;
 				}
 			}
@@ -252,7 +252,7 @@ namespace data {
 
 			bool decoFlag = false;
 			for (int i = 0; i < haveMaterial_.Size(); i++) {
-				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == COMBO_DECOSIRO || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
+				if (((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 21 || ((Material)haveMaterial_.ElementAt(i)).id_ == 49 || ((Material)haveMaterial_.ElementAt(i)).id_ == 35 || ((Material)haveMaterial_.ElementAt(i)).id_ == 44 || ((Material)haveMaterial_.ElementAt(i)).id_ == 51) {
 					decoFlag = true;
 				}
 			}
@@ -432,11 +432,11 @@ namespace data {
 					appearance_ += m.appearance_;
 					taste_ += m.taste_;
 					flavor_ += m.flavor_;
-					int ew = m.foodCost_;
+					int addCost = m.foodCost_;
 					// The cost is increased by AppData.RoundNum of itself before it is added to
 					// the total.
-					ew += AppData.RoundNum(ew);
-					foodCost_ += ew;
+					addCost += AppData.RoundNum(addCost);
+					foodCost_ += addCost;
 					m.havePara_ = false;
 				}
 				m.Update();                             //移動 + 画像の高さ計算  

@@ -79,8 +79,7 @@ namespace data
 					for (int k_ = j_; k_ > 0; k_--)
 					{
 						// w_ depends only on j_, so it is the same on every pass of the k_ loop.
-						int w_ = 0;
-						w_ = j_ - 1;
+						int w_ = j_ - 1;
 						// Steps down past layers whose size_ is 0, so the repeat check compares
 						// against the nearest sized layer below.
 						if (((Material) haveMaterial_.ElementAt(w_)).size_ == 0)
@@ -223,8 +222,7 @@ namespace data
 						
 						// Like w_, u_ skips size-0 layers so the size ordering looks at the
 						// nearest sized layer.
-						int u_ = 0;
-						u_ = j_ - 1;
+						int u_ = j_ - 1;
 						bool commCheck_ = false;
 						if (((Material) haveMaterial_.ElementAt(u_)).size_ == 0)
 						{
@@ -393,7 +391,7 @@ namespace data
 						
 						// キントキ補正
 						// きんつばの上に金時
-						if (material_.id_ == COMBO_ALL && (((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == 84 || ((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == 83))
+						if (material_.id_ == 23 && (((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == 84 || ((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == 83))
 						{
 							material_.appearanceMag_ += COMBO_PARA[COMBO_KINTOKI][0] * chanceBonus;
 							material_.tasteMag_ += COMBO_PARA[COMBO_KINTOKI][1] * chanceBonus;
@@ -406,7 +404,7 @@ namespace data
 							}
 						}
 						// 金時の上にきんつば
-						else if (((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == COMBO_ALL && (material_.id_ == 84 || material_.id_ == 83))
+						else if (((Material) haveMaterial_.ElementAt(k_ - 1)).id_ == 23 && (material_.id_ == 84 || material_.id_ == 83))
 						{
 							material_.appearanceMag_ += COMBO_PARA[COMBO_KINTOKI][0] * chanceBonus;
 							material_.tasteMag_ += COMBO_PARA[COMBO_KINTOKI][1] * chanceBonus;
@@ -494,7 +492,7 @@ namespace data
 					
 					// This is overwritten for each newly checked layer, so only the last unchecked
 					// layer's total is returned.
-					addPara = (int) (material_.appearanceMag_ + material_.tasteMag_ + material_.flavorMag_);
+					addPara = material_.appearanceMag_ + material_.tasteMag_ + material_.flavorMag_;
 				}
 			}
 			

@@ -182,7 +182,7 @@ namespace data
 							form.GameForm.discoverComboList_[8] = true;
 						}
 					}
-					bool hasLargeCake = false;
+					bool largeBelow = false;
 					if (targetComp == 10)
 					{
 						// This recomputes the nearest sized layer below, as above, so combo 10
@@ -207,7 +207,7 @@ namespace data
 							{
 								if (((Material) haveMaterial_.ElementAt(k)).size_ == 3)
 								{
-									hasLargeCake = true;
+									largeBelow = true;
 									continue;
 								}
 								else if (((Material) haveMaterial_.ElementAt(k)).size_ == 1)
@@ -218,7 +218,7 @@ namespace data
 							// A size-1 layer on a size-2 layer scores only with a size-3 layer
 							// further down. Only the layer itself flashes. The icon goes on the
 							// layer directly beneath.
-							if (hasLargeCake)
+							if (largeBelow)
 							{
 								wmat.appearanceMag_ += COMBO_PARA[10][0] * chanceBonus;
 								wmat.tasteMag_ += COMBO_PARA[10][1] * chanceBonus;

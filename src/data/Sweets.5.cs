@@ -37,8 +37,7 @@ namespace data
 					for (int u = i; u > 0; u--)
 					{
 							
-						int down = 0;
-						down = i - 1;
+						int down = i - 1;
 						// This skips back over size-0 entries to find the nearest sized material
 						// beneath. For example, with sizes [3, 0, 0, 2] and i = 3, down ends at 0.
 						if (((data.Material) this.haveMaterial_.ElementAt(down)).size_ == 0)
@@ -174,19 +173,19 @@ namespace data
 							this.comboCount++;
 						}
 							
-						bool uekiName_flag = false;
+						bool largeBelow = false;
 							
 						// This is the same size-0 skip as down, repeated for the
 						// large-middle-small check.
-						int uuda = i - 1;
-						if (((data.Material) this.haveMaterial_.ElementAt(uuda)).size_ == 0)
+						int belowSized = i - 1;
+						if (((data.Material) this.haveMaterial_.ElementAt(belowSized)).size_ == 0)
 						{
-							while (((data.Material) this.haveMaterial_.ElementAt(uuda)).size_ == 0)
+							while (((data.Material) this.haveMaterial_.ElementAt(belowSized)).size_ == 0)
 							{
-								uuda--;
-								if (uuda < 0)
+								belowSized--;
+								if (belowSized < 0)
 								{
-									uuda = 0;
+									belowSized = 0;
 									break;
 								}
 							}
@@ -194,20 +193,20 @@ namespace data
 						// A small piece on top of a middle piece forms the combo only if a size-3
 						// piece sits further down before the next size-1 piece, down to and including
 						// index 0.
-						if (m.size_ == 1 && ((data.Material) this.haveMaterial_.ElementAt(uuda)).size_ == 2)
+						if (m.size_ == 1 && ((data.Material) this.haveMaterial_.ElementAt(belowSized)).size_ == 2)
 						{
-							for (int u2 = uuda; u2 >= 0; u2--)
+							for (int u2 = belowSized; u2 >= 0; u2--)
 							{
 								if (((data.Material) this.haveMaterial_.ElementAt(u2)).size_ == 3)
 								{
-									uekiName_flag = true;
+									largeBelow = true;
 								}
 								else if (((data.Material) this.haveMaterial_.ElementAt(u2)).size_ == 1)
 								{
 									break;
 								}
 							}
-							if (uekiName_flag)
+							if (largeBelow)
 							{
 								if (culkNow_ == false)
 								{
@@ -300,7 +299,7 @@ namespace data
 							
 						// Both branches use the same id list, so either the fruit or the matching
 						// id may be on top.
-						if (m.fruit_ > 0 && (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 1 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 37 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == data.Sweets.COMBO_LARGE_MIDDLE_SMALL || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 79 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 1))
+						if (m.fruit_ > 0 && (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 1 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 37 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 10 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 79 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 1))
 						{
 							if (culkNow_ == false)
 							{
@@ -311,7 +310,7 @@ namespace data
 							nowComboAll_[data.Sweets.COMBO_ALAMODE] = 1;
 							this.comboCount++;
 						}
-						else if (((data.Material) this.haveMaterial_.ElementAt(u - 1)).fruit_ > 0 && (m.id_ == 1 || m.id_ == 37 || m.id_ == data.Sweets.COMBO_LARGE_MIDDLE_SMALL || m.id_ == 79 || m.id_ == 1))
+						else if (((data.Material) this.haveMaterial_.ElementAt(u - 1)).fruit_ > 0 && (m.id_ == 1 || m.id_ == 37 || m.id_ == 10 || m.id_ == 79 || m.id_ == 1))
 						{
 							if (culkNow_ == false)
 							{
@@ -323,7 +322,7 @@ namespace data
 							this.comboCount++;
 						}
 							
-						if (m.id_ == data.Sweets.COMBO_ALL && (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 84 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 83))
+						if (m.id_ == 23 && (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 84 || ((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 83))
 						{
 							if (culkNow_ == false)
 							{
@@ -334,7 +333,7 @@ namespace data
 							nowComboAll_[data.Sweets.COMBO_KINTOKI] = 1;
 							this.comboCount++;
 						}
-						else if (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == data.Sweets.COMBO_ALL && (m.id_ == 84 || m.id_ == 83))
+						else if (((data.Material) this.haveMaterial_.ElementAt(u - 1)).id_ == 23 && (m.id_ == 84 || m.id_ == 83))
 						{
 							if (culkNow_ == false)
 							{
@@ -426,7 +425,7 @@ namespace data
 		/// <summary>
 		/// Each haveCombo_ entry of 1 is a combo found this frame. It spawns one medal and one
 		/// effect above the top material, then its counter climbs each frame until it reaches
-		/// GAUGE_END_COMMENT_RANK_E, so the spawn happens only once per combo.
+		/// 30, so the spawn happens only once per combo.
 		/// </summary>
 		internal void DrawComboIcon(kairo.unity.ui.Graphics g)
 		{
@@ -447,7 +446,7 @@ namespace data
 						this.effectCombo_.AddElement(new data.Effect(2, o, 1, (int) ((data.Material) data.Sweets.GetInstance().haveMaterial_.LastElement()).x_ + 50, (int) ((data.Material) data.Sweets.GetInstance().haveMaterial_.LastElement()).y_ - 32));
 					}
 				}
-				if (this.haveCombo_[o] < data.Sweets.GAUGE_END_COMMENT_RANK_E && this.haveCombo_[o] > 0)
+				if (this.haveCombo_[o] < 30 && this.haveCombo_[o] > 0)
 				{
 					this.haveCombo_[o]++;
 				}
@@ -458,7 +457,7 @@ namespace data
 			}
 			for (int si = 0; si < this.comboPop_.Size(); si++)
 			{
-				((data.ComboPopup) this.comboPop_.ElementAt(si)).maxDrawFrame_ = this.comboPop_.Size() * 20 + data.Sweets.COMBO_LARGE_MIDDLE_SMALL;
+				((data.ComboPopup) this.comboPop_.ElementAt(si)).maxDrawFrame_ = this.comboPop_.Size() * 20 + 10;
 			}
 			beforeChanceMode_ = beforeChanceMode2_;
 			this.DrawEffect(g);
@@ -483,8 +482,7 @@ namespace data
 		/// </summary>
 		public bool CheckAllEffectEnd()
 		{
-			bool flg;
-			flg = true;
+			bool flg = true;
 			for (int i = 0; i < this.haveMaterial_.Size(); i++)
 			{
 				if (((data.Material) this.haveMaterial_.ElementAt(i)).CheckEndEffect() == false)
@@ -510,11 +508,11 @@ namespace data
 				{
 					if (this.wayou_ > 0)
 					{
-						this.wayou_ -= data.Sweets.COMBO_LARGE_MIDDLE_SMALL;
+						this.wayou_ -= 10;
 					}
 					else if (this.wayou_ < 0)
 					{
-						this.wayou_ += data.Sweets.COMBO_LARGE_MIDDLE_SMALL;
+						this.wayou_ += 10;
 					}
 				}
 				else
@@ -532,19 +530,19 @@ namespace data
 				this.wayou_ = 100;
 			}
 				
-			// Below -30 sets okashi_ 0, up to GAUGE_END_COMMENT_RANK_E sets 2, and above that up
+			// Below -30 sets okashi_ 0, up to 30 sets 2, and above that up
 			// to 100 sets 1. The clamp ensures one branch always matches.
 			if (this.wayou_ >= - 100 && this.wayou_ < - 30)
 			{
-				this.okashi_ = 0;
+				this.okashi_ = data.Sweets.OKASHI_WAGASHI;
 			}
-			else if (this.wayou_ >= - 30 && this.wayou_ <= data.Sweets.GAUGE_END_COMMENT_RANK_E)
+			else if (this.wayou_ >= - 30 && this.wayou_ <= 30)
 			{
-				this.okashi_ = 2;
+				this.okashi_ = data.Sweets.OKASHI_DAGASHI;
 			}
-			else if (this.wayou_ > data.Sweets.GAUGE_END_COMMENT_RANK_E && this.wayou_ <= 100)
+			else if (this.wayou_ > 30 && this.wayou_ <= 100)
 			{
-				this.okashi_ = 1;
+				this.okashi_ = data.Sweets.OKASHI_YOUGASHI;
 			}
 		}
 		/// <summary>
@@ -559,9 +557,9 @@ namespace data
 			{
 				data.Material m = (data.Material) this.haveMaterial_.ElementAt(i);
 				this.defaultPrice_ += m.OriginMaterial().price_;
-				int sample = form.MakingForm.GetProductionSkillAffect(2);
+				int skillPrice = form.MakingForm.GetProductionSkillAffect(2);
 					
-				this.defaultPrice_ += sample;
+				this.defaultPrice_ += skillPrice;
 				form.MakingForm.nehudaTerminal_ = this.defaultPrice_;
 				// This is integer division, so the step truncates. For example, a difference of 95
 				// over 10 frames gives a step of 9. ChangeNehuda snaps to the exact price on its
@@ -593,7 +591,7 @@ namespace data
 		}
 		/// <summary>
 		/// On first boot, raw calories are summed. Otherwise each non-base material gets the skill
-		/// adjustment, and the result is floored at the same constant, so a negative skill effect
+		/// adjustment, and the result is floored at 10, so a negative skill effect
 		/// cannot push a single material below it. The base material at index 0 always adds its raw
 		/// calories.
 		/// </summary>
@@ -611,12 +609,12 @@ namespace data
 					}
 					else
 					{
-						int cay = m.calory_ + form.MakingForm.GetProductionSkillAffect(4);
-						if (cay < data.Sweets.COMBO_LARGE_MIDDLE_SMALL)
+						int materialCalory = m.calory_ + form.MakingForm.GetProductionSkillAffect(4);
+						if (materialCalory < 10)
 						{
-							cay = data.Sweets.COMBO_LARGE_MIDDLE_SMALL;
+							materialCalory = 10;
 						}
-						this.calory_ += cay;
+						this.calory_ += materialCalory;
 					}
 				}
 				else
@@ -687,9 +685,9 @@ namespace data
 			{
 				this.NowComboKindAll_[i] = - 1;
 			}
-			for (int i_4_ = 0; i_4_ < this.haveCombo_.Length; i_4_++)
+			for (int comboIndex = 0; comboIndex < this.haveCombo_.Length; comboIndex++)
 			{
-				this.haveCombo_[i_4_] = 0;
+				this.haveCombo_[comboIndex] = 0;
 			}
 			this.OverHeight_ = 0;
 			form.MakingForm.chance_ = 0;
@@ -759,9 +757,9 @@ namespace data
 			{
 				this.NowComboKindAll_[i] = - 1;
 			}
-			for (int i_5_ = 0; i_5_ < this.haveCombo_.Length; i_5_++)
+			for (int comboIndex = 0; comboIndex < this.haveCombo_.Length; comboIndex++)
 			{
-				this.haveCombo_[i_5_] = 0;
+				this.haveCombo_[comboIndex] = 0;
 			}
 			this.OverHeight_ = 0;
 			form.MakingForm.chance_ = 0;

@@ -797,7 +797,7 @@ namespace data
                 // The panel works asynchronously; name_ and the selected recipe's name change only
                 // when the callback gets a non-null name, and a null name leaves both as they
                 // were.
-                MainPanel panel = new MainPanel("名前", name_, COMBO_MITUMAME);
+                MainPanel panel = new MainPanel("名前", name_, 18);
                 panel.Show(canvas_, delegate (string newName) {				
                     if (newName == null) {
                         return;
@@ -920,8 +920,7 @@ namespace data
         /// <returns> The sweet info.</returns>
         public string GetSweetInfo()
         {
-            string temp = "";
-            temp = GetSweetInfo(sweet_);
+            string temp = GetSweetInfo(sweet_);
             return temp;
         }
 
@@ -973,8 +972,8 @@ namespace data
             // An unlisted trend kind always gives false.
             switch (nowTrendSweets.okashiKind_) {
                 case 4:
-                    if (okashiKind == Sweets.COMBO_MONBURAN || 
-                        okashiKind == Sweets.COMBO_MITUMAME ||
+                    if (okashiKind == 19 || 
+                        okashiKind == 18 ||
                         okashiKind == 4 ||
                         okashiKind == 24) {
                         trendFlag = true;
@@ -982,29 +981,29 @@ namespace data
                     break;
 
                 case 3:
-                    if (okashiKind == Sweets.COMBO_COLOR_ACCENT ||
-                        okashiKind == Sweets.COMBO_TEX_PLUS ||
+                    if (okashiKind == 13 ||
+                        okashiKind == 12 ||
                         okashiKind == 3 ||
-                        okashiKind == Sweets.COMBO_SAME_COLOR ||
+                        okashiKind == 11 ||
                         okashiKind == 9) {
                         trendFlag = true;
                     }
                     break;
 
                 case 1:
-                    if (okashiKind == Sweets.COMBO_COLOR_HOSYOKU ||
-                        okashiKind == Sweets.COMBO_ALAMODE ||
+                    if (okashiKind == 14 ||
+                        okashiKind == 16 ||
                         okashiKind == 1 ||
-                        okashiKind == Sweets.COMBO_JUICY) {
+                        okashiKind == 22) {
                         trendFlag = true;
                     }
                     break;
 
                 case 0:
                     if (okashiKind == 8 ||
-                        okashiKind == Sweets.COMBO_KINTOKI ||
+                        okashiKind == 17 ||
                         okashiKind == 0 ||
-                        okashiKind == Sweets.COMBO_ALL) {
+                        okashiKind == 23) {
                         trendFlag = true;
                     }
                     break;
@@ -1013,14 +1012,14 @@ namespace data
                     if (okashiKind == 7 ||
                         okashiKind == 15 ||
                         okashiKind == 2 ||
-                        okashiKind == Sweets.COMBO_LARGE_MIDDLE_SMALL) {
+                        okashiKind == 10) {
                         trendFlag = true;
                     }
                     break;
 
                 case 5:
                     if (okashiKind == 20 ||
-                        okashiKind == Sweets.COMBO_DECOSIRO ||
+                        okashiKind == 21 ||
                         okashiKind == 5 ||
                         okashiKind == 6) {
                         trendFlag = true;

@@ -16,12 +16,12 @@ namespace data
 			int num = 0;
 			for (int i = 0; i < this.haveMaterial_.Size(); i++)
 			{
-				int id_ = ((Material)this.haveMaterial_.ElementAt(i)).id_;
-				if (GameForm.materialInterest_[id_] <= 0)
+				int materialId = ((Material)this.haveMaterial_.ElementAt(i)).id_;
+				if (GameForm.materialInterest_[materialId] <= 0)
 				{
 					num++;
 				}
-				if (GameForm.materialInterest_[id_] >= 90)
+				if (GameForm.materialInterest_[materialId] >= 90)
 				{
 					num--;
 				}
@@ -90,137 +90,137 @@ namespace data
 		/// </summary>
 		public int GetTrendBoost(Sweets nowTrendSweets, int month)
 		{
-			int num = 1;
+			int trendScore = 1;
 			if (nowTrendSweets.sweet_ >= 6)
 			{
 				if (this.sweet_ >= 6)
 				{
-					num++;
+					trendScore++;
 				}
 			}
 			else if (nowTrendSweets.sweet_ >= 3)
 			{
 				if (this.sweet_ >= 3 && this.sweet_ < 6)
 				{
-					num++;
+					trendScore++;
 				}
 			}
 			else if (nowTrendSweets.sweet_ >= 0 && this.sweet_ >= 0 && this.sweet_ < 3)
 			{
-				num++;
+				trendScore++;
 			}
 			if (nowTrendSweets.tex_ >= 6)
 			{
 				if (this.tex_ >= 6)
 				{
-					num++;
+					trendScore++;
 				}
 			}
 			else if (nowTrendSweets.tex_ >= 3)
 			{
 				if (this.tex_ >= 3 && this.tex_ < 6)
 				{
-					num++;
+					trendScore++;
 				}
 			}
 			else if (nowTrendSweets.tex_ >= 0 && this.tex_ >= 0 && this.tex_ < 3)
 			{
-				num++;
+				trendScore++;
 			}
 			if (this.imageColor_ == nowTrendSweets.imageColor_)
 			{
-				num += 2;
+				trendScore += 2;
 			}
 			// Side effect: okashiKind_ is overwritten from the main material on every call.
 			this.okashiKind_ = GetShelfMaterialDrawID(this.GetMainMaterialID());
 			if (CheckTrendOkashiKind(this.okashiKind_, nowTrendSweets))
 			{
-				num += 3;
+				trendScore += 3;
 			}
 			switch (month)
 			{
 			case 1:
 				if (this.temperature_ >= 10)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 2:
 				if (this.chocolate_ >= 2)
 				{
-					num += 2;
+					trendScore += 2;
 				}
 				break;
 			case 3:
 				if (this.fruit_ > 3)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 4:
 				if (this.fruit_ > 3)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 5:
 				if (this.fruit_ > 3)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 6:
 				if (this.temperature_ < 0)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 7:
 				if (this.temperature_ <= 9)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 8:
 				if (this.temperature_ <= 9)
 				{
-					num++;
+					trendScore++;
 				}
 				if (this.fruit_ > 3)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 9:
 				if (this.temperature_ <= 9)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 10:
 				if (this.calory_ > 1000)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 11:
 				if (this.temperature_ >= 10)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			case 12:
 				if (this.temperature_ >= 10)
 				{
-					num++;
+					trendScore++;
 				}
 				break;
 			}
-			if (num > 5)
+			if (trendScore > 5)
 			{
-				num = 5;
+				trendScore = 5;
 			}
-			return num;
+			return trendScore;
 		}
 		public void AddComboPopup(string arg, int id, int iconId)
 		{
@@ -539,22 +539,21 @@ namespace data
 			{
 				return 255;
 			}
-			int num = 255;
-			num = ((Material)this.haveMaterial_.ElementAt(0)).GetDrawHeight();
+			int highestY = ((Material)this.haveMaterial_.ElementAt(0)).GetDrawHeight();
 			for (int i = 1; i < this.haveMaterial_.Size(); i++)
 			{
-				int id_ = ((Material)this.haveMaterial_.ElementAt(i)).id_;
-				int num2 = 0;
-				if (id_ >= 0 && id_ < 162)
+				int materialId = ((Material)this.haveMaterial_.ElementAt(i)).id_;
+				int imgHeight = 0;
+				if (materialId >= 0 && materialId < 162)
 				{
-					num2 = AppData.resMaterial_.img[Material.GetImgId(((Material)this.haveMaterial_.ElementAt(i)).id_)].GetHeight();
+					imgHeight = AppData.resMaterial_.img[Material.GetImgId(((Material)this.haveMaterial_.ElementAt(i)).id_)].GetHeight();
 				}
-				if (num > (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - num2)
+				if (highestY > (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - imgHeight)
 				{
-					num = (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - num2;
+					highestY = (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - imgHeight;
 				}
 			}
-			return num;
+			return highestY;
 		}
 		/// <summary>
 		/// Like GetMostHeight, but only materials with emitEffect_ set count, and there is no id
@@ -566,17 +565,16 @@ namespace data
 			{
 				return 255;
 			}
-			int num = 255;
-			num = ((Material)this.haveMaterial_.ElementAt(0)).GetDrawHeight();
+			int highestY = ((Material)this.haveMaterial_.ElementAt(0)).GetDrawHeight();
 			for (int i = 1; i < this.haveMaterial_.Size(); i++)
 			{
 				int height = AppData.resMaterial_.img[Material.GetImgId(((Material)this.haveMaterial_.ElementAt(i)).id_)].GetHeight();
-				if (((Material)this.haveMaterial_.ElementAt(i)).emitEffect_ && num > (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - height)
+				if (((Material)this.haveMaterial_.ElementAt(i)).emitEffect_ && highestY > (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - height)
 				{
-					num = (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - height;
+					highestY = (int)((Material)this.haveMaterial_.ElementAt(i)).y_ - height;
 				}
 			}
-			return num;
+			return highestY;
 		}
 		public void SetMostHeight()
 		{
@@ -602,7 +600,7 @@ namespace data
 		public bool AddUseItemAmount()
 		{
 			// At most 9 items can be used; returns false without counting once 9 is reached.
-			if (this.useItemAmount_ >= 9)
+			if (this.useItemAmount_ >= USE_AMOUNT_LIMIT)
 			{
 				return false;
 			}
@@ -611,8 +609,7 @@ namespace data
 		}
 		public int GetRestUseItemAmount()
 		{
-			int result = 0;
-			result = 9 - this.useItemAmount_;
+			int result = USE_AMOUNT_LIMIT - this.useItemAmount_;
 			return result;
 		}
 		public void SetTrendBoostYear()
@@ -778,7 +775,7 @@ namespace data
 			{
 				return;
 			}
-			bool flag = false;
+			bool evolveFound = false;
 			this.evolved_id = -1;
 			// Evolution needs at least three stacked materials; with two or fewer, evolved_id
 			// stays -1 and nothing changes.
@@ -796,25 +793,25 @@ namespace data
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 6;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 44;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 21;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 50;
 				// Only patterns 50 and 47 are stored in need_material; the others are checked
@@ -824,134 +821,134 @@ namespace data
 				if (this.CheckFulfillEvoled(this.need_material))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 47;
 				this.need_material = this.GetEvolvedPattern(num);
 				if (this.CheckFulfillEvoled(this.need_material))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 30;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 46;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 5;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 42;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 39;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 41;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 43;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 52;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 29;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 35;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 45;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 51;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 48;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 49;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 54;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 53;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 1;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 				num = 40;
 				if (this.CheckFulfillEvoled(this.GetEvolvedPattern(num)))
 				{
 					this.evolved_id = num;
-					flag = true;
+					evolveFound = true;
 				}
 			}
-			if (flag)
+			if (evolveFound)
 			{
-				bool flag2 = false;
+				bool baseTooSmall = false;
 				// When the evolved recipe has size 3 but the base (slot 0) does not, the evolution
 				// is found but not applied: no flags, no material rewrite, no effects.
 				if (((Material)GameForm.materialAll_.ElementAt(this.evolved_id)).size_ == 3 && ((Material)this.haveMaterial_.ElementAt(0)).size_ != 3)
 				{
-					flag2 = true;
+					baseTooSmall = true;
 				}
-				if (!flag2)
+				if (!baseTooSmall)
 				{
 					// Each evolved id sets its own entry in flag_list; an id without a case here
 					// sets no flag.
@@ -1030,46 +1027,46 @@ namespace data
 						GameForm.flag_list[42] = true;
 						break;
 					}
-					int num2 = 0;
+					int evolveSlot = 0;
 					// The slot that turns into the evolved material is slot 1 when its genre_ is
-					// 3, else slot 2. With fewer than three materials num2 would stay 0, but the
+					// 3, else slot 2. With fewer than three materials evolveSlot would stay 0, but the
 					// size check above already ensures there are at least three.
 					if (this.haveMaterial_.Size() > 2)
 					{
 						if (((Material)this.haveMaterial_.ElementAt(1)).genre_ == 3)
 						{
-							num2 = 1;
-							((Material)this.haveMaterial_.ElementAt(num2)).sauce_ = 0;
+							evolveSlot = 1;
+							((Material)this.haveMaterial_.ElementAt(evolveSlot)).sauce_ = 0;
 						}
 						else
 						{
-							num2 = 2;
-							((Material)this.haveMaterial_.ElementAt(num2)).sauce_ = 0;
+							evolveSlot = 2;
+							((Material)this.haveMaterial_.ElementAt(evolveSlot)).sauce_ = 0;
 						}
 					}
 					// CopyMaterial overwrites the whole slot, so the stacked y_ position is saved
 					// first and restored after, keeping the material where it sits in the stack.
-					int y_ = (int)((Material)this.haveMaterial_.ElementAt(num2)).y_;
-					((Material)GameForm.materialAll_.ElementAt(this.evolved_id)).CopyMaterial((Material)this.haveMaterial_.ElementAt(num2));
-					((Material)this.haveMaterial_.ElementAt(num2)).y_ = y_;
-					((Material)this.haveMaterial_.ElementAt(num2)).sauce_ = 0;
+					int savedY = (int)((Material)this.haveMaterial_.ElementAt(evolveSlot)).y_;
+					((Material)GameForm.materialAll_.ElementAt(this.evolved_id)).CopyMaterial((Material)this.haveMaterial_.ElementAt(evolveSlot));
+					((Material)this.haveMaterial_.ElementAt(evolveSlot)).y_ = savedY;
+					((Material)this.haveMaterial_.ElementAt(evolveSlot)).sauce_ = 0;
 					int[] evolutedParam = this.GetEvolutedParam(this.evolved_id);
-					((Material)this.haveMaterial_.ElementAt(num2)).appearanceMag_ = evolutedParam[0];
-					((Material)this.haveMaterial_.ElementAt(num2)).tasteMag_ = evolutedParam[1];
-					((Material)this.haveMaterial_.ElementAt(num2)).flavorMag_ = evolutedParam[2];
-					int num3 = 0;
-					if (num2 == 1)
+					((Material)this.haveMaterial_.ElementAt(evolveSlot)).appearanceMag_ = evolutedParam[0];
+					((Material)this.haveMaterial_.ElementAt(evolveSlot)).tasteMag_ = evolutedParam[1];
+					((Material)this.haveMaterial_.ElementAt(evolveSlot)).flavorMag_ = evolutedParam[2];
+					int clearFrom = 0;
+					if (evolveSlot == 1)
 					{
-						num3 = 2;
+						clearFrom = 2;
 					}
-					if (num2 == 2)
+					if (evolveSlot == 2)
 					{
-						num3 = 3;
+						clearFrom = 3;
 					}
-					// Slots from num3 upward are cleared so only the base (slot 0, plus slot 1
-					// when slot 2 evolved) and the evolved slot stay; e.g. num2 = 2 gives num3 =
+					// Slots from clearFrom upward are cleared so only the base (slot 0, plus slot 1
+					// when slot 2 evolved) and the evolved slot stay; e.g. evolveSlot = 2 gives clearFrom =
 					// 3, clearing slots 3 and up.
-					for (int i = num3; i < this.haveMaterial_.Size(); i++)
+					for (int i = clearFrom; i < this.haveMaterial_.Size(); i++)
 					{
 						((Material)this.haveMaterial_.ElementAt(i)).exist_ = false;
 						((Material)this.haveMaterial_.ElementAt(i)).height_ = 0;

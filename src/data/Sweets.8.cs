@@ -26,7 +26,7 @@ namespace data
 
             // Only recipes holding three or more materials are tested; with two or fewer,
             // evolved_id stays -1 and the method returns false.
-            if (((java.util.Vector)haveMaterial_).Size() > 2)
+            if (haveMaterial_.Size() > 2)
             {
                 need_material[0] = -1;
                 need_material[1] = -1;
@@ -189,8 +189,8 @@ namespace data
 			// is not size 3. The check runs only when evolved_id is set, so ElementAt is never
 			// called with -1 here.
 			if(evolved_id != -1 
-            &&  ((data.Material)((java.util.Vector)form.GameForm.materialAll_).ElementAt(this.evolved_id)).size_ == 3 
-			&& ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(0)).size_ != 3){
+            &&  ((data.Material)form.GameForm.materialAll_.ElementAt(this.evolved_id)).size_ == 3 
+			&& ((data.Material)this.haveMaterial_.ElementAt(0)).size_ != 3){
 				flag = false;
 			}
             if (flag)
@@ -451,8 +451,8 @@ namespace data
 				checkMate[i] = check[i];
 			}
 			// Starts at 1 because position 0 is read elsewhere as the dish (GetDishMaterialId).
-			for(int i=1; i<((java.util.Vector)this.haveMaterial_).Size(); ++i) {
-				data.Material material = (data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i);
+			for(int i=1; i<this.haveMaterial_.Size(); ++i) {
+				data.Material material = (data.Material)this.haveMaterial_.ElementAt(i);
                 int mate = -1;
 
 				// A material without emitEffect_ keeps mate at -1, so it cannot satisfy slot 0 or
@@ -487,8 +487,8 @@ namespace data
 				}
 
 				//************判定部分**************
-				if(((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).genre_ != 2 && ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).exist_ ||
-					((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).genre_ == 2 && !((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).CheckNothingColor())
+				if(((data.Material)this.haveMaterial_.ElementAt(i)).genre_ != 2 && ((data.Material)this.haveMaterial_.ElementAt(i)).exist_ ||
+					((data.Material)this.haveMaterial_.ElementAt(i)).genre_ == 2 && !((data.Material)this.haveMaterial_.ElementAt(i)).CheckNothingColor())
 				{
 					if(i >= 2+start)
 					{
@@ -532,14 +532,14 @@ namespace data
 			// first hit.
 			int mate = material.id_;
 
-			for(int i=1; i<((java.util.Vector)this.haveMaterial_).Size(); ++i) {
+			for(int i=1; i<this.haveMaterial_.Size(); ++i) {
 				int mate_return = -1;
-				if(((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).emitEffect_)
+				if(((data.Material)this.haveMaterial_.ElementAt(i)).emitEffect_)
 				{
-					mate_return = ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).id_;
+					mate_return = ((data.Material)this.haveMaterial_.ElementAt(i)).id_;
 				}
 
-				data.Material mament = (data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i);
+				data.Material mament = (data.Material)this.haveMaterial_.ElementAt(i);
 
 				if(i==1 && mament.genre_==2){
 					continue;
@@ -563,8 +563,8 @@ namespace data
 
 
 
-				if(((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).genre_ != 2 && ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).exist_ ||
-					((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).genre_ == 2 && !((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).CheckNothingColor())
+				if(((data.Material)this.haveMaterial_.ElementAt(i)).genre_ != 2 && ((data.Material)this.haveMaterial_.ElementAt(i)).exist_ ||
+					((data.Material)this.haveMaterial_.ElementAt(i)).genre_ == 2 && !((data.Material)this.haveMaterial_.ElementAt(i)).CheckNothingColor())
 				{
 					if(i >= 2+start)
 					{
@@ -761,7 +761,7 @@ namespace data
         /// <returns>上限カロリー</returns>
         public int GetCaloryLimit()
         {
-            if (((java.util.Vector)this.haveMaterial_).Size() < 2)
+            if (this.haveMaterial_.Size() < 2)
             {
                 return 0;
             }
@@ -769,12 +769,12 @@ namespace data
             int return_val = 0;
 
             //２個目がジャンルコントロールでなければ
-            if (((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(1)).genre_ != 3)
+            if (((data.Material)this.haveMaterial_.ElementAt(1)).genre_ != 3)
             {
                 //3つあれば3つめ
-                if (((java.util.Vector)this.haveMaterial_).Size() >= 3)
+                if (this.haveMaterial_.Size() >= 3)
                 {
-                    return_val = ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(2)).caloryLimit_;
+                    return_val = ((data.Material)this.haveMaterial_.ElementAt(2)).caloryLimit_;
                 }
                 else
                 {
@@ -784,7 +784,7 @@ namespace data
             }
             else
             {//２。ジャンルコントロールの場合は当然２個目 
-                return_val = ((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(1)).caloryLimit_;
+                return_val = ((data.Material)this.haveMaterial_.ElementAt(1)).caloryLimit_;
             }
 
             return return_val;
@@ -813,9 +813,9 @@ namespace data
         public int GetMainMaterialId()
         {
             // Returns the first genre-3 material in stack order, or -1 when there is none.
-            for (int i = 0; i < ((java.util.Vector)this.haveMaterial_).Size(); ++i)
+            for (int i = 0; i < this.haveMaterial_.Size(); ++i)
             {
-                data.Material mament = (data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i);
+                data.Material mament = (data.Material)this.haveMaterial_.ElementAt(i);
                 if (mament.genre_ == 3)
                 {
                     return mament.id_;
@@ -828,7 +828,7 @@ namespace data
         public int GetDishMaterialId()
         {
             // Assumes at least one material; an empty haveMaterial_ fails here.
-            return ((data.Material)((java.util.Vector)haveMaterial_).ElementAt(0)).id_;
+            return ((data.Material)haveMaterial_.ElementAt(0)).id_;
         }
 
 		public void DrawMiniIcon(kairo.unity.ui.Graphics g, int x, int y, bool dishOnly){
@@ -857,9 +857,9 @@ namespace data
             int calory = 0;
 
             //加算していく
-            for (int i = 0; i < ((java.util.Vector)this.haveMaterial_).Size(); ++i)
+            for (int i = 0; i < this.haveMaterial_.Size(); ++i)
             {
-                data.Material mament = (data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i);
+                data.Material mament = (data.Material)this.haveMaterial_.ElementAt(i);
                 calory += data.Material.GetOkashiCalory(mament.id_);
             }
 
@@ -871,9 +871,9 @@ namespace data
 		{
 			int emit_material_amount = 0;
 			//加算していく
-			for (int i = 0; i < ((java.util.Vector)this.haveMaterial_).Size(); ++i)
+			for (int i = 0; i < this.haveMaterial_.Size(); ++i)
 			{
-				if(((data.Material)((java.util.Vector)this.haveMaterial_).ElementAt(i)).emitEffect_) {
+				if(((data.Material)this.haveMaterial_.ElementAt(i)).emitEffect_) {
 					emit_material_amount = emit_material_amount + 1;
 				}
 			}
@@ -966,8 +966,7 @@ namespace data
         /// <returns>味:強化回数による倍率</returns>
         public double GetKyoukaMagTaste()
         {
-            double return_val = 0;
-            return_val = 1 + 0.03 * kyoukaAmountTaste_;
+            double return_val = 1 + 0.03 * kyoukaAmountTaste_;
             return return_val;
         }
         /// <summary>
@@ -976,8 +975,7 @@ namespace data
         /// <returns>香り:強化回数による倍率</returns>
         public double GetKyoukaMagFlavor()
         {
-            double return_val = 0;
-            return_val = 1 + 0.03 * kyoukaAmountFlavor_;
+            double return_val = 1 + 0.03 * kyoukaAmountFlavor_;
             return return_val;
         }
         /// <summary>
@@ -988,7 +986,7 @@ namespace data
         {
             int return_val = 0;
             //売却点数はレシピの行数×10
-            return_val = ((java.util.Vector)haveMaterial_).Size()*COMBO_LARGE_MIDDLE_SMALL;
+            return_val = haveMaterial_.Size()*10;
 
             return_val = (int)(return_val * NowBonusRecyclePoint());
             return return_val;
@@ -1020,7 +1018,7 @@ namespace data
 
             if (nowweek == 1)
             {
-                if (main_drawid == COMBO_MONBURAN || main_drawid == COMBO_MITUMAME || main_drawid == 4 || main_drawid == 24)
+                if (main_drawid == 19 || main_drawid == 18 || main_drawid == 4 || main_drawid == 24)
                 {
                     //２倍！
                     return_mag = 2;
@@ -1028,7 +1026,7 @@ namespace data
             }
             else if (nowweek == 2)
             {
-                if (main_drawid == COMBO_COLOR_ACCENT || main_drawid == COMBO_TEX_PLUS  || main_drawid == 3 || main_drawid == COMBO_SAME_COLOR || main_drawid == 9)
+                if (main_drawid == 13 || main_drawid == 12  || main_drawid == 3 || main_drawid == 11 || main_drawid == 9)
                 {
                     //２倍！
                     return_mag = 2;
@@ -1036,7 +1034,7 @@ namespace data
             }
             else if (nowweek == 3)
             {
-                if (main_drawid == COMBO_COLOR_HOSYOKU || main_drawid == COMBO_ALAMODE|| main_drawid == 1 || main_drawid == COMBO_JUICY)
+                if (main_drawid == 14 || main_drawid == 16|| main_drawid == 1 || main_drawid == 22)
                 {
                     //２倍！
                     return_mag = 2;
@@ -1044,7 +1042,7 @@ namespace data
             }
             else if (nowweek == 4)
             {
-                if (main_drawid == 8 || main_drawid == COMBO_KINTOKI || main_drawid == 0 || main_drawid == COMBO_ALL)
+                if (main_drawid == 8 || main_drawid == 17 || main_drawid == 0 || main_drawid == 23)
                 {
                     //２倍！
                     return_mag = 2;
@@ -1052,7 +1050,7 @@ namespace data
             }
             else if (nowweek == 5)
             {
-                if (main_drawid == 7 || main_drawid == 15 || main_drawid == 2 || main_drawid == COMBO_LARGE_MIDDLE_SMALL)
+                if (main_drawid == 7 || main_drawid == 15 || main_drawid == 2 || main_drawid == 10)
                 {
                     //２倍！
                     return_mag = 2;
@@ -1060,7 +1058,7 @@ namespace data
             }
             else if (nowweek == 6)
             {
-                if (main_drawid == 20 || main_drawid == COMBO_DECOSIRO || main_drawid == 5 || main_drawid == 6)
+                if (main_drawid == 20 || main_drawid == 21 || main_drawid == 5 || main_drawid == 6)
                 {
                     //２倍！
                     return_mag = 2;

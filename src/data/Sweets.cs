@@ -281,7 +281,7 @@ namespace data
 			name_ = "創作中のお菓子";
 			x_ = 0;
 			y_ = 0;
-			wayou_ = OKASHI_WAGASHI;
+			wayou_ = 0;
 			okashi_ = OKASHI_WAGASHI;
 			sweet_ = 0;
 			appearance_ = 0;
@@ -381,12 +381,11 @@ namespace data
 				g.SetOrigin(0f, 0f);
 			}
 			bool flag = false;
-			// Flag is set when any layer has id 35, 21 (COMBO_DECOSIRO's value, compared as a
-			// material id), 49, 44 or 51. Only then is the depth-1 pass reordered so big circle
-			// decorations come early.
+			// Flag is set when any layer has id 35, 21, 49, 44 or 51. Only then is the depth-1
+			// pass reordered so big circle decorations come early.
 			for (int t = 0; t < haveMaterial_.Size(); t++)
 			{
-				if (((((((((Material)haveMaterial_.ElementAt(t)).id_ == 35) || (((Material)haveMaterial_.ElementAt(t)).id_ == COMBO_DECOSIRO)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 51)))
+				if (((((((((Material)haveMaterial_.ElementAt(t)).id_ == 35) || (((Material)haveMaterial_.ElementAt(t)).id_ == 21)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 51)))
 				{
 					flag = true;
 				}
@@ -464,45 +463,45 @@ namespace data
 								if (mat.genre_ == 2)
 								{
 									// For these ids the clip runs from the top down to the ground
-									// height of the last layer. Example: groundNow_ 150 gives i =
+									// height of the last layer. Example: groundNow_ 150 gives clipRows =
 									// 98, so the clip height is 98 - 4 + 50 = 144. If groundNow_
-									// is below 52, i is clamped to 0 and the height is 46.
+									// is below 52, clipRows is clamped to 0 and the height is 46.
 									if ((((((mat.id_ == 31) || (mat.id_ == 33)) || (mat.id_ == 32)) || (mat.id_ == 76)) || (mat.id_ == 106)))
 									{
-										int h = 0;
+										int lastGround = 0;
 										if (haveMaterial_.Size() > 0)
 										{
 											// The ground height always comes from the last layer
 											// in haveMaterial_, not from mat. The Size() > 0 check
 											// can only be true here because of the Size() > 1 test
 											// above.
-											h = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
+											lastGround = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
 										}
-										int i = h - 52;
-										if (i < 0)
+										int clipRows = lastGround - 52;
+										if (clipRows < 0)
 										{
-											i = 0;
+											clipRows = 0;
 										}
-										g.SetClip(0, 0, 240, (i - 4 + 50));
+										g.SetClip(0, 0, 240, (clipRows - 4 + 50));
 									}
 									else
 									{
-										int j = 0;
+										int lastGround = 0;
 										if (haveMaterial_.Size() > 0)
 										{
-											j = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
+											lastGround = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
 										}
 										// Other genre-2 layers are clipped to a band that starts
 										// at y = 50. Example: groundNow_ 150 gives 150 - 52 - 4 =
 										// 94 rows. Anything at 56 or below clamps to a zero-height
 										// clip.
-										int k = j - 52;
-										k -= 4;
-										if (k < 0)
+										int clipRows = lastGround - 52;
+										clipRows -= 4;
+										if (clipRows < 0)
 										{
-											k = 0;
+											clipRows = 0;
 										}
-										g.SetClip(0, 50, 240, k);
+										g.SetClip(0, 50, 240, clipRows);
 									}
 								}
 							}
@@ -548,32 +547,32 @@ namespace data
 								// id 106 gets the y = 50 band here and the top-down clip there.
 								if ((((mat.id_ == 31) || (mat.id_ == 33)) || (mat.id_ == 32)) || (mat.id_ == 76))
 								{
-									int y = 0;
+									int lastGround = 0;
 									if (haveMaterial_.Size() > 0)
 									{
-										y = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
+										lastGround = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
 									}
-									int z = y - 52;
-									if (z < 0)
+									int clipRows = lastGround - 52;
+									if (clipRows < 0)
 									{
-										z = 0;
+										clipRows = 0;
 									}
-									g.SetClip(0, 0, 240, (z - 4 + 50));
+									g.SetClip(0, 0, 240, (clipRows - 4 + 50));
 								}
 								else
 								{
-									int aa = 0;
+									int lastGround = 0;
 									if (haveMaterial_.Size() > 0)
 									{
-										aa = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
+										lastGround = (int)((Material)haveMaterial_.ElementAt(haveMaterial_.Size() - 1)).groundNow_;
 									}
-									int ab = aa - 52;
-									ab -= 4;
-									if (ab < 0)
+									int clipRows = lastGround - 52;
+									clipRows -= 4;
+									if (clipRows < 0)
 									{
-										ab = 0;
+										clipRows = 0;
 									}
-									g.SetClip(0, 50, 240, ab);
+									g.SetClip(0, 50, 240, clipRows);
 								}
 							}
 						}
@@ -642,7 +641,7 @@ namespace data
 			bool flag = false;
 			for (int t = 0; t < haveMaterial_.Size(); t++)
 			{
-				if (((((((((Material)haveMaterial_.ElementAt(t)).id_ == 35) || (((Material)haveMaterial_.ElementAt(t)).id_ == COMBO_DECOSIRO)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 51)))
+				if (((((((((Material)haveMaterial_.ElementAt(t)).id_ == 35) || (((Material)haveMaterial_.ElementAt(t)).id_ == 21)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(t)).id_ == 51)))
 				{
 					flag = true;
 				}
@@ -764,7 +763,7 @@ namespace data
 			bool flag = false;
 			for (int n = 0; n < haveMaterial_.Size(); n++)
 			{
-				if (((((((((Material)haveMaterial_.ElementAt(n)).id_ == 35) || (((Material)haveMaterial_.ElementAt(n)).id_ == COMBO_DECOSIRO)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 51)))
+				if (((((((((Material)haveMaterial_.ElementAt(n)).id_ == 35) || (((Material)haveMaterial_.ElementAt(n)).id_ == 21)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 51)))
 				{
 					flag = true;
 				}
@@ -885,7 +884,7 @@ namespace data
 			bool flag = false;
 			for (int n = 0; n < haveMaterial_.Size(); n++)
 			{
-				if (((((((((Material)haveMaterial_.ElementAt(n)).id_ == 35) || (((Material)haveMaterial_.ElementAt(n)).id_ == COMBO_DECOSIRO)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 51)))
+				if (((((((((Material)haveMaterial_.ElementAt(n)).id_ == 35) || (((Material)haveMaterial_.ElementAt(n)).id_ == 21)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 49)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 35)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 44)) || (((Material)haveMaterial_.ElementAt(n)).id_ == 51)))
 				{
 					flag = true;
 				}
