@@ -375,15 +375,15 @@ namespace data
 			return flag;
 		}
 
-		public static int GetTresureId(int boxKind, int diff, int type_) {
+		public static int GetTresureId(int boxKind, int diff, int dendouType) {
 			int retId = 0;
 			int dropTableId = 0;
 			int bonusCalc = 0;
 			if(main.AppData.WeeklyBonusNow(6)) {
-				bonusCalc = FEATURE_11;
+				bonusCalc = 10;
 			}
 
-			if(type_ == 5) {
+			if(dendouType == 5) {
 				if(boxKind == DENDOU_BOX_KIND_BLOND) {
 					if(main.AppData.Random(2) == 1) {
 						if(main.AppData.Random(100) >= 30 + bonusCalc) {
@@ -394,7 +394,7 @@ namespace data
 						}
 					}
 					else {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 2;
 						}
 						else {
@@ -411,7 +411,7 @@ namespace data
 						}
 					}
 					else {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 4;
 						}
 						else {
@@ -428,7 +428,7 @@ namespace data
 						}
 					}
 					else {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 6;
 						}
 						else {
@@ -436,10 +436,10 @@ namespace data
 						}
 					}
 				}
-			}else if(type_ == 4) {
+			}else if(dendouType == 4) {
 				if(boxKind == DENDOU_BOX_KIND_BLOND) {
 					if(main.AppData.Random(2) == 1) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 0;
 						}
 						else {
@@ -456,7 +456,7 @@ namespace data
 					}
 				}else if(boxKind == DENDOU_BOX_KIND_SILVER) {
 					if(main.AppData.Random(2) == 1) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 2;
 						}
 						else {
@@ -473,7 +473,7 @@ namespace data
 					}
 				}else if(boxKind == DENDOU_BOX_KIND_GOLD) {
 					if(main.AppData.Random(2) == 1) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 4;
 						}
 						else {
@@ -516,7 +516,7 @@ namespace data
 					break;
 				case 3:
 					if(boxKind == DENDOU_BOX_KIND_BLOND) {
-						if(main.AppData.Random(FEATURE_11) >= 3) {
+						if(main.AppData.Random(10) >= 3) {
 							dropTableId = 1;
 						}
 						else {
@@ -542,14 +542,14 @@ namespace data
 							dropTableId = 2;
 						}
 					}else if(boxKind == DENDOU_BOX_KIND_SILVER) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 3;
 						}
 						else {
 							dropTableId = 4;
 						}
 					}else if(boxKind == DENDOU_BOX_KIND_GOLD) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 5;
 						}
 						else {
@@ -559,14 +559,14 @@ namespace data
 					break;
 				case 5:
 					if(boxKind == DENDOU_BOX_KIND_BLOND) {
-						if(main.AppData.Random(100) >= FEATURE_21 + bonusCalc) {
+						if(main.AppData.Random(100) >= 20 + bonusCalc) {
 							dropTableId = 2;
 						}
 						else {
 							dropTableId = 3;
 						}
 					}else if(boxKind == DENDOU_BOX_KIND_SILVER) {
-						if(main.AppData.Random(100) >= FEATURE_11 + bonusCalc) {
+						if(main.AppData.Random(100) >= 10 + bonusCalc) {
 							dropTableId = 4;
 						}
 						else {
@@ -620,7 +620,7 @@ namespace data
 				retId = dropTable[6];
 			}else if(rand <= 9) {
 				retId = dropTable[5];
-			}else if(rand <= FEATURE_20) {
+			}else if(rand <= 19) {
 				retId = dropTable[4];
 			}else if(rand <= 49) {
 				retId = dropTable[3];
@@ -638,7 +638,7 @@ namespace data
 					retId = dropTable[7];
 				}else if(rand <= 8) {
 					retId = dropTable[6];
-				}else if(rand <= FEATURE_19) {
+				}else if(rand <= 18) {
 					retId = dropTable[5];
 				}else if(rand <= 38) {
 					retId = dropTable[4];
@@ -655,9 +655,9 @@ namespace data
 			}else if(form.MakingForm.nowDendouType_ == 2) {
 				if(rand <= 3) {
 					retId = dropTable[7];
-				}else if(rand <= FEATURE_13) {
+				}else if(rand <= 12) {
 					retId = dropTable[6];
-				}else if(rand <= FEATURE_28) {
+				}else if(rand <= 27) {
 					retId = dropTable[5];
 				}else if(rand <= 57) {
 					retId = dropTable[4];
@@ -673,7 +673,7 @@ namespace data
 			}else if(form.MakingForm.nowDendouType_ == 3) {
 				if(rand <= 5) {
 					retId = dropTable[7];
-				}else if(rand <= FEATURE_21) {
+				}else if(rand <= 20) {
 					retId = dropTable[6];
 				}else if(rand <= 45) {
 					retId = dropTable[5];

@@ -387,8 +387,8 @@ namespace data
 
 		public int[] GetAction(int masuID)
 		{
-			int num = -1;
-			int num2 = -1;
+			int interiorKind = -1;
+			int interiorId = -1;
 			switch (this.id_)
 			{
 			case 1:
@@ -521,29 +521,29 @@ namespace data
 				form.GameForm.AddNewMoveItem(62);
 				break;
 			case 49:
-				num = this.GetNotGetInterior(1)[0];
-				num2 = this.GetNotGetInterior(1)[1];
-				main.AppData.EnableInterior(num, num2);
+				interiorKind = this.GetNotGetInterior(1)[0];
+				interiorId = this.GetNotGetInterior(1)[1];
+				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 50:
-				num = this.GetNotGetInterior(2)[0];
-				num2 = this.GetNotGetInterior(2)[1];
-				main.AppData.EnableInterior(num, num2);
+				interiorKind = this.GetNotGetInterior(2)[0];
+				interiorId = this.GetNotGetInterior(2)[1];
+				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 51:
-				num = this.GetNotGetInterior(3)[0];
-				num2 = this.GetNotGetInterior(3)[1];
-				main.AppData.EnableInterior(num, num2);
+				interiorKind = this.GetNotGetInterior(3)[0];
+				interiorId = this.GetNotGetInterior(3)[1];
+				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 52:
-				num = this.GetNotGetInterior(4)[0];
-				num2 = this.GetNotGetInterior(4)[1];
-				main.AppData.EnableInterior(num, num2);
+				interiorKind = this.GetNotGetInterior(4)[0];
+				interiorId = this.GetNotGetInterior(4)[1];
+				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 53:
-				num = this.GetNotGetInterior(5)[0];
-				num2 = this.GetNotGetInterior(5)[1];
-				main.AppData.EnableInterior(num, num2);
+				interiorKind = this.GetNotGetInterior(5)[0];
+				interiorId = this.GetNotGetInterior(5)[1];
+				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 54:
 				main.AppData.GetInstance().SetFlagGatyaGetSousakuPointUp(true);
@@ -582,8 +582,8 @@ namespace data
 				GatyaItem.addedCampaignRare_ = false;
 				GatyaItem.addedCampaignRareMasuID_ = -1;
 			}
-			this.getAction[0] = num;
-			this.getAction[1] = num2;
+			this.getAction[0] = interiorKind;
+			this.getAction[1] = interiorId;
 			return this.getAction;
 		}
 
@@ -593,14 +593,14 @@ namespace data
 			{
 			case 1:
 			{
-				int num = main.AppData.Random(GatyaItem.itemInteriorList_1.Length);
-				for (int i = num; i < num + GatyaItem.itemInteriorList_1.Length; i++)
+				int startIndex = main.AppData.Random(GatyaItem.itemInteriorList_1.Length);
+				for (int i = startIndex; i < startIndex + GatyaItem.itemInteriorList_1.Length; i++)
 				{
-					int num2 = i % GatyaItem.itemInteriorList_1.Length;
-					this.nowCheck = GatyaItem.itemInteriorList_1[num2];
+					int listIndex = i % GatyaItem.itemInteriorList_1.Length;
+					this.nowCheck = GatyaItem.itemInteriorList_1[listIndex];
 					if (!GatyaItem.CheckHaveInterior(this.nowCheck[0], this.nowCheck[1]))
 					{
-						this.notGet = GatyaItem.itemInteriorList_1[num2];
+						this.notGet = GatyaItem.itemInteriorList_1[listIndex];
 						break;
 					}
 				}
@@ -608,14 +608,14 @@ namespace data
 			}
 			case 2:
 			{
-				int j = main.AppData.Random(GatyaItem.itemInteriorList_2.Length);
-				for (int i = j; i < j + GatyaItem.itemInteriorList_2.Length; i++)
+				int startIndex = main.AppData.Random(GatyaItem.itemInteriorList_2.Length);
+				for (int i = startIndex; i < startIndex + GatyaItem.itemInteriorList_2.Length; i++)
 				{
-					int num3 = i % GatyaItem.itemInteriorList_2.Length;
-					this.nowCheck = GatyaItem.itemInteriorList_2[num3];
+					int listIndex = i % GatyaItem.itemInteriorList_2.Length;
+					this.nowCheck = GatyaItem.itemInteriorList_2[listIndex];
 					if (!GatyaItem.CheckHaveInterior(this.nowCheck[0], this.nowCheck[1]))
 					{
-						this.notGet = GatyaItem.itemInteriorList_2[num3];
+						this.notGet = GatyaItem.itemInteriorList_2[listIndex];
 						break;
 					}
 				}
@@ -623,14 +623,14 @@ namespace data
 			}
 			case 3:
 			{
-				int k = main.AppData.Random(GatyaItem.itemInteriorList_3.Length);
-				for (int i = k; i < k + GatyaItem.itemInteriorList_3.Length; i++)
+				int startIndex = main.AppData.Random(GatyaItem.itemInteriorList_3.Length);
+				for (int i = startIndex; i < startIndex + GatyaItem.itemInteriorList_3.Length; i++)
 				{
-					int num4 = i % GatyaItem.itemInteriorList_3.Length;
-					this.nowCheck = GatyaItem.itemInteriorList_3[num4];
+					int listIndex = i % GatyaItem.itemInteriorList_3.Length;
+					this.nowCheck = GatyaItem.itemInteriorList_3[listIndex];
 					if (!GatyaItem.CheckHaveInterior(this.nowCheck[0], this.nowCheck[1]))
 					{
-						this.notGet = GatyaItem.itemInteriorList_3[num4];
+						this.notGet = GatyaItem.itemInteriorList_3[listIndex];
 						break;
 					}
 				}
@@ -638,14 +638,14 @@ namespace data
 			}
 			case 4:
 			{
-				int l = main.AppData.Random(GatyaItem.itemInteriorList_4.Length);
-				for (int i = l; i < l + GatyaItem.itemInteriorList_4.Length; i++)
+				int startIndex = main.AppData.Random(GatyaItem.itemInteriorList_4.Length);
+				for (int i = startIndex; i < startIndex + GatyaItem.itemInteriorList_4.Length; i++)
 				{
-					int num5 = i % GatyaItem.itemInteriorList_4.Length;
-					this.nowCheck = GatyaItem.itemInteriorList_4[num5];
+					int listIndex = i % GatyaItem.itemInteriorList_4.Length;
+					this.nowCheck = GatyaItem.itemInteriorList_4[listIndex];
 					if (!GatyaItem.CheckHaveInterior(this.nowCheck[0], this.nowCheck[1]))
 					{
-						this.notGet = GatyaItem.itemInteriorList_4[num5];
+						this.notGet = GatyaItem.itemInteriorList_4[listIndex];
 						break;
 					}
 				}
@@ -653,14 +653,14 @@ namespace data
 			}
 			case 5:
 			{
-				int m = main.AppData.Random(GatyaItem.itemInteriorList_5.Length);
-				for (int i = m; i < m + GatyaItem.itemInteriorList_5.Length; i++)
+				int startIndex = main.AppData.Random(GatyaItem.itemInteriorList_5.Length);
+				for (int i = startIndex; i < startIndex + GatyaItem.itemInteriorList_5.Length; i++)
 				{
-					int num6 = i % GatyaItem.itemInteriorList_5.Length;
-					this.nowCheck = GatyaItem.itemInteriorList_5[num6];
+					int listIndex = i % GatyaItem.itemInteriorList_5.Length;
+					this.nowCheck = GatyaItem.itemInteriorList_5[listIndex];
 					if (!GatyaItem.CheckHaveInterior(this.nowCheck[0], this.nowCheck[1]))
 					{
-						this.notGet = GatyaItem.itemInteriorList_5[num6];
+						this.notGet = GatyaItem.itemInteriorList_5[listIndex];
 						break;
 					}
 				}
@@ -990,51 +990,51 @@ namespace data
 				case 1:
 					if (GatyaItem.CheckRestInteriorLevel_1())
 					{
-						num = 49;
+						num = GatyaItem.G_ID_INTERIOR_RARE_1;
 					}
 					break;
 				case 2:
 				case 3:
 					if (GatyaItem.CheckRestInteriorLevel_2())
 					{
-						num = 50;
+						num = GatyaItem.G_ID_INTERIOR_RARE_2;
 					}
 					break;
 				case 4:
 				case 5:
 					if (GatyaItem.CheckRestInteriorLevel_3())
 					{
-						num = 51;
+						num = GatyaItem.G_ID_INTERIOR_RARE_3;
 					}
 					break;
 				case 6:
 				case 7:
 					if (GatyaItem.CheckRestInteriorLevel_4())
 					{
-						num = 52;
+						num = GatyaItem.G_ID_INTERIOR_RARE_4;
 					}
 					break;
 				case 8:
 				case 9:
 					if (GatyaItem.CheckRestInteriorLevel_5())
 					{
-						num = 53;
+						num = GatyaItem.G_ID_INTERIOR_RARE_5;
 					}
 					break;
 				}
 			}
 			if (box == 2 && form.SubForm.CheckAddSlotSousakuMaxUp() && main.AppData.GetInstance().GetGatyaGetSousakuAmount() < 5 && main.AppData.Random(3) == 0)
 			{
-				num = 54;
+				num = GatyaItem.G_ID_SOUSAKU_MAX_UP;
 			}
 			if (main.AppData.GetInstance().CheckGatyaCampaignNow() && !GatyaItem.addedCampaignRare_ && box == 2)
 			{
-				int num2 = 7 + main.AppData.Random(3);
-				if (num2 > 9)
+				int campaignRank = 7 + main.AppData.Random(3);
+				if (campaignRank > 9)
 				{
-					num2 = 9;
+					campaignRank = 9;
 				}
-				switch (num2)
+				switch (campaignRank)
 				{
 				case 7:
 					num = GatyaItem.rare_rank_8_item_gold[main.AppData.Random(GatyaItem.rare_rank_8_item_gold.Length)];
@@ -1051,19 +1051,19 @@ namespace data
 			}
 			if (form.GameForm.GetAvailProductAmount() <= 3)
 			{
-				if (num == 3 || num == 5 || num == 10 || num == 11 || num == 12 || num == 18 || num == 22 || num == 24)
+				if (num == GatyaItem.G_ID_SET_3DAN || num == GatyaItem.G_ID_SET_BAUMU || num == GatyaItem.G_ID_SET_HUGE_PDING || num == GatyaItem.G_ID_SET_JUMBO_PAFE || num == GatyaItem.G_ID_SET_M_TOWER || num == GatyaItem.G_ID_SET_TARTO || num == GatyaItem.G_ID_SET_ZAHHA || num == GatyaItem.G_ID_SET_R_CHEEZE)
 				{
 					if (rank == 0 || rank == 1 || rank == 2)
 					{
-						num = 44;
+						num = GatyaItem.G_ID_MEDAL_50;
 					}
 					else if (rank == 3 || rank == 4 || rank == 5)
 					{
-						num = 55;
+						num = GatyaItem.G_ID_MEDAL_60;
 					}
 					else if (rank == 6 || rank == 7 || rank == 8 || rank == 9)
 					{
-						num = 56;
+						num = GatyaItem.G_ID_MEDAL_70;
 					}
 				}
 			}

@@ -359,10 +359,8 @@ namespace data
 				
 				case ItemData.ITEM_RECIPE_JELLY:
 					// The material number passed to Material.GetName chooses which material name
-					// appears in the label. Some cases pass item constants purely for their
-					// numeric value; for example, ITEM_RECIPE_BABAROA is passed as 21. The
-					// matching set case further down must use the same number so that the recipe
-					// and its set show the same name.
+					// appears in the label. The matching set case further down must use the same
+					// number so that the recipe and its set show the same name.
 					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(2));
 					this.price_ = 10000;
 					this.explain_ = "創作時ベースとして使えます";
@@ -375,31 +373,31 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_RECIPE_ZAHHA:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_RECIPE_BABAROA));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(21));
 					this.price_ = 75000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_DONUT:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_RECIPE_JUMBO_PAFE));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(29));
 					this.price_ = 5000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_PDING:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_RECIPE_MILL_FILLE));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(30));
 					this.price_ = 6000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_SHORT:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_RECIPE_CHOCOLAT));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(34));
 					this.price_ = 5000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_BAUMU:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_RECIPE_KAIRO));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(35));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
@@ -408,91 +406,91 @@ namespace data
 
 				
 				case ItemData.ITEM_RECIPE_TIRAMISU:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_KANBAN));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(40));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 
 				case ItemData.ITEM_RECIPE_PANNA:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_JELLY));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(41));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_HUGE_PDING:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_VANILLA_ICE));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(42));
 					this.price_ = 80000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_BABAROA:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_ZAHHA));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(43));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_SPONGE_DECO:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_DONUT));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(44));
 					this.price_ = 60000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_WAIRO:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_PDING));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(45));
 					this.price_ = 120000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_3DAN_HOLE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_SHORT));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(46));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_NOER:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_BAUMU));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(47));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_M_TOWER:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_TIRAMISU));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(48));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_TARTE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_PANNA));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(49));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_GRANITE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_HUGE_PDING));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(50));
 					this.price_ = 40000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_JUMBO_PAFE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_BABAROA));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(51));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_MILL_FILLE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_SPONGE_DECO));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(52));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_ROLE_CAKE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_WAIRO));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(53));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_RECIPE_WAFFLE:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_COUPON_3DAN_HOLE));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(54));
 					this.price_ = 20000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
@@ -510,7 +508,7 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_RECIPE_KAIRO:
-					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(ItemData.ITEM_KOKOROE));
+					this.name_ = system.KairoText.LT("ﾚｼﾋﾟ[<0>]", Material.GetName(39));
 					this.price_ = 250000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
@@ -617,122 +615,122 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_COUPON_ZAHHA:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_BABAROA));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(21));
 					this.price_ = 75000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_DONUT:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_JUMBO_PAFE));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(29));
 					this.price_ = 8000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				
 				case ItemData.ITEM_COUPON_PDING:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_MILL_FILLE));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(30));
 					this.price_ = 9000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_SHORT:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_CHOCOLAT));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(34));
 					this.price_ = 8500;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_BAUMU:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_KAIRO));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(35));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_TIRAMISU:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_KANBAN));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(40));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_PANNA:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_JELLY));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(41));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_HUGE_PDING:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_VANILLA_ICE));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(42));
 					this.price_ = 80000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_BABAROA:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_ZAHHA));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(43));
 					this.price_ = 16000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_SPONGE_DECO:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_DONUT));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(44));
 					this.price_ = 60000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_WAIRO:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_PDING));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(45));
 					this.price_ = 120000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_3DAN_HOLE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_SHORT));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(46));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_NOER:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_BAUMU));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(47));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_M_TOWER:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_TIRAMISU));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(48));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_TARTE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_PANNA));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(49));
 					this.price_ = 50000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 
 				case ItemData.ITEM_COUPON_GRANITE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_HUGE_PDING));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(50));
 					this.price_ = 40000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_JUMBO_PAFE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_BABAROA));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(51));
 					this.price_ = 100000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_MILL_FILLE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_SPONGE_DECO));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(52));
 					this.price_ = 15000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_ROLE_CAKE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_WAIRO));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(53));
 					this.price_ = 16000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
 				
 				case ItemData.ITEM_COUPON_WAFFLE:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_3DAN_HOLE));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(54));
 					this.price_ = 18000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
@@ -750,7 +748,7 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_COUPON_KAIRO:
-					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(ItemData.ITEM_KOKOROE));
+					this.name_ = system.KairoText.LT("｢<0>｣ｾｯﾄ", Material.GetName(39));
 					this.price_ = 250000;
 					this.explain_ = "創作時ベースとして使えます";
 					break;
@@ -912,83 +910,83 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_COUPON_ZAHHA:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_BABAROA));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(21));
 					break;
 				
 				case ItemData.ITEM_COUPON_DONUT:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_JUMBO_PAFE));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(29));
 					break;
 				
 				case ItemData.ITEM_COUPON_PDING:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_MILL_FILLE));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(30));
 					break;
 				
 				case ItemData.ITEM_COUPON_SHORT:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_CHOCOLAT));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(34));
 					break;
 				
 				case ItemData.ITEM_COUPON_BAUMU:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_RECIPE_KAIRO));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(35));
 					break;
 				
 				case ItemData.ITEM_COUPON_TIRAMISU:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_KANBAN));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(40));
 					break;
 				
 				case ItemData.ITEM_COUPON_PANNA:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_JELLY));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(41));
 					break;
 				
 				case ItemData.ITEM_COUPON_HUGE_PDING:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_VANILLA_ICE));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(42));
 					break;
 				
 				case ItemData.ITEM_COUPON_BABAROA:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_ZAHHA));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(43));
 					break;
 				
 				case ItemData.ITEM_COUPON_SPONGE_DECO:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_DONUT));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(44));
 					break;
 				
 				case ItemData.ITEM_COUPON_WAIRO:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_PDING));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(45));
 					break;
 				
 				case ItemData.ITEM_COUPON_3DAN_HOLE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_SHORT));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(46));
 					break;
 				
 				case ItemData.ITEM_COUPON_NOER:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_BAUMU));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(47));
 					break;
 				
 				case ItemData.ITEM_COUPON_M_TOWER:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_TIRAMISU));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(48));
 					break;
 				
 				case ItemData.ITEM_COUPON_TARTE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_PANNA));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(49));
 					break;
 				
 				case ItemData.ITEM_COUPON_GRANITE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_HUGE_PDING));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(50));
 					break;
 				
 				case ItemData.ITEM_COUPON_JUMBO_PAFE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_BABAROA));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(51));
 					break;
 				
 				case ItemData.ITEM_COUPON_MILL_FILLE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_SPONGE_DECO));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(52));
 					break;
 				
 				case ItemData.ITEM_COUPON_ROLE_CAKE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_WAIRO));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(53));
 					break;
 				
 				case ItemData.ITEM_COUPON_WAFFLE:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_COUPON_3DAN_HOLE));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(54));
 					break;
 				
 				case ItemData.ITEM_COUPON_CREEM_PUFF:
@@ -1000,7 +998,7 @@ namespace data
 					break;
 				
 				case ItemData.ITEM_COUPON_KAIRO:
-					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(ItemData.ITEM_KOKOROE));
+					str = system.KairoText.LT("「<0>」ｾｯﾄ", Material.GetName(39));
 					break;
 				
 			}
@@ -1030,153 +1028,150 @@ namespace data
 			this.name_ = GetName(this.id_);
 		}
 		/// <summary>
-		/// Maps an equipment id (75 to 94) to the kind number that MoveItem uses. Some cases reuse
-		/// item constants only for their numeric value; for example, ITEM_RECIPE_VANILLA_ICE stands
-		/// for 12. Any id outside the equipment range returns 0.
+		/// Maps an equipment id (75 to 94) to the kind number that MoveItem uses. Any id outside the
+		/// equipment range returns 0.
 		/// </summary>
 		public static int GetItemEquipKind(int id)
 		{
-			int i = 0;
+			int equipKind = 0;
 			switch (id)
 			{
 				case ItemData.ITEM_EQUIP_ITEM_1:
-					i = 2;
+					equipKind = 2;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_2:
-					i = 7;
+					equipKind = 7;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_3:
-					i = ItemData.ITEM_RECIPE_VANILLA_ICE;
+					equipKind = 12;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_4:
-					i = 4;
+					equipKind = 4;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_5:
-					i = 9;
+					equipKind = 9;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_6:
-					i = ItemData.ITEM_RECIPE_DONUT;
+					equipKind = 14;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_7:
-					i = ItemData.ITEM_RECIPE_CREEM_PUFF;
+					equipKind = 33;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_8:
-					i = ItemData.ITEM_SALES_MANUAL;
+					equipKind = 38;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_9:
-					i = ItemData.ITEM_RECIPE_NOER;
+					equipKind = 25;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_10:
-					i = ItemData.ITEM_RECIPE_TIRAMISU;
+					equipKind = 18;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_11:
-					i = ItemData.ITEM_COUPON_JELLY;
+					equipKind = 41;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_12:
-					i = ItemData.ITEM_COUPON_PDING;
+					equipKind = 45;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_13:
-					i = ItemData.ITEM_COUPON_SHORT;
+					equipKind = 46;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_14:
-					i = ItemData.ITEM_COUPON_HUGE_PDING;
+					equipKind = 50;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_15:
-					i = ItemData.ITEM_COUPON_BABAROA;
+					equipKind = 51;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_16:
-					i = ItemData.ITEM_COUPON_NOER;
+					equipKind = 55;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_17:
-					i = ItemData.ITEM_COUPON_M_TOWER;
+					equipKind = 56;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_18:
-					i = ItemData.ITEM_RECIPE_PANNA;
+					equipKind = 19;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_19:
-					i = ItemData.ITEM_RECIPE_SPONGE_DECO;
+					equipKind = 22;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_20:
-					i = ItemData.ITEM_RECIPE_WAIRO;
+					equipKind = 23;
 					break;
 			}
-			return i;
+			return equipKind;
 		}
 		
 		/// <summary>
-		/// Returns the price of an equipment item. Some values are item constants used only as
-		/// numbers; for example, ITEM_RECIPE_MILL_FILLE is 30 and ITEM_EQUIP_ITEM_16 is 90. Ids
-		/// outside the equipment range return 0.
+		/// Returns the price of an equipment item. Ids outside the equipment range return 0.
 		/// </summary>
 		public static int GetItemEquipPrice(int id)
 		{
-			int i = 0;
+			int equipPrice = 0;
 			switch (id)
 			{
 
 				case ItemData.ITEM_EQUIP_ITEM_1:
 
-					i = ItemData.ITEM_RECIPE_MILL_FILLE;
+					equipPrice = 30;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_2:
-					i = ItemData.ITEM_RECIPE_MILL_FILLE;
+					equipPrice = 30;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_3:
-					i = ItemData.ITEM_RECIPE_MILL_FILLE;
+					equipPrice = 30;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_4:
-					i = 100;
+					equipPrice = 100;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_5:
-					i = 100;
+					equipPrice = 100;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_6:
-					i = 100;
+					equipPrice = 100;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_7:
-					i = 180;
+					equipPrice = 180;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_8:
-					i = 200;
+					equipPrice = 200;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_9:
-					i = 160;
+					equipPrice = 160;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_10:
-					i = ItemData.ITEM_EQUIP_ITEM_16;
+					equipPrice = 90;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_11:
-					i = ItemData.ITEM_COUPON_MILL_FILLE;
+					equipPrice = 60;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_12:
-					i = 140;
+					equipPrice = 140;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_13:
-					i = 250;
+					equipPrice = 250;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_14:
-					i = ItemData.ITEM_EQUIP_ITEM_6;
+					equipPrice = 80;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_15:
-					i = 160;
+					equipPrice = 160;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_16:
-					i = ItemData.ITEM_EQUIP_ITEM_6;
+					equipPrice = 80;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_17:
-					i = 160;
+					equipPrice = 160;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_18:
-					i = 100;
+					equipPrice = 100;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_19:
-					i = 300;
+					equipPrice = 300;
 					break;
 				case ItemData.ITEM_EQUIP_ITEM_20:
-					i = 500;
+					equipPrice = 500;
 					break;
 			}
-			return i;
+			return equipPrice;
 		}
 		/// <summary>
 		/// Pairs each recipe with the set of the same material, so recipe id n maps to set id n +
@@ -1270,55 +1265,54 @@ namespace data
 		/// <summary>
 		/// Returns the price in tickets of the next purchase, using the same owned counts as Load.
 		/// It returns -1 when the item cannot be bought with tickets, or when the owned count is
-		/// past the last tier. Several cases use item constants only as numbers; for example,
-		/// ITEM_SPEED_CONVEYOR is 10 and ITEM_COUPON_HUGE_PDING is 50.
+		/// past the last tier.
 		/// </summary>
 		public static int TicketItem(int id)
 		{
-			int num = -1;
+			int ticketPrice = -1;
 			if (id == ItemData.ITEM_CLERK_EXTEND)
 			{
 				switch (GameForm.GetKindItem(ItemData.ITEM_CLERK_EXTEND))
 				{
 					case 0:
-						num = 3;
+						ticketPrice = 3;
 						break;
 					case 1:
-						num = 5;
+						ticketPrice = 5;
 						break;
 					case 2:
-						num = ItemData.ITEM_SPEED_CONVEYOR;
+						ticketPrice = 10;
 						break;
 				}
 			}
 			else if (id == ItemData.ITEM_EXTEND_LIMIT)
 			{
-				num = 2;
+				ticketPrice = 2;
 			}
 			else if (id == ItemData.ITEM_FRIEND_USE)
 			{
 				switch (GameForm.GetKindItem(ItemData.ITEM_FRIEND_USE))
 				{
 					case 0:
-						num = 1;
+						ticketPrice = 1;
 						break;
 					case 1:
-						num = 3;
+						ticketPrice = 3;
 						break;
 					case 2:
-						num = 5;
+						ticketPrice = 5;
 						break;
 					case 3:
-						num = ItemData.ITEM_RECIPE_PDING;
+						ticketPrice = 15;
 						break;
 					case 4:
-						num = ItemData.ITEM_RECIPE_MILL_FILLE;
+						ticketPrice = 30;
 						break;
 					case 5:
-						num = ItemData.ITEM_KANBAN;
+						ticketPrice = 40;
 						break;
 					case 6:
-						num = ItemData.ITEM_COUPON_HUGE_PDING;
+						ticketPrice = 50;
 						break;
 				}
 			}
@@ -1327,18 +1321,18 @@ namespace data
                 switch (GameForm.GetKindItem(ItemData.ITEM_TABLE_SET))
 				{
 					case 0:
-						num = 5;
+						ticketPrice = 5;
 						break;
 					case 1:
-						num = 8;
+						ticketPrice = 8;
 						break;
 				}
 			}
 			else if (id == ItemData.SPECIAL_STAMINA_FULL)
 			{
-				num = 1;
+				ticketPrice = 1;
 			}
-			return num;
+			return ticketPrice;
 		}
 	}
 }

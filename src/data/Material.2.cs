@@ -14,10 +14,6 @@ public partial class Material
 
 	//材料ID
 	public const int MATERIAL_SWEETS_SPONGE_CAKE_BIG = 13;
-	/// <summary>
-	/// Some of these constants also serve as plain numbers in the coupon and make-point tables, so
-	/// their values must not change.
-	/// </summary>
 	public const int MATERIAL_DECO_STRAWBERRY_THREE = 16;
 	public const int MATERIAL_SWEETS_SPONGE_CAKE_MIDDLE = 22;
 	public const int MATERIAL_SWEETS_HUGASHI = 25;
@@ -1667,26 +1663,24 @@ public partial class Material
 			couponId = 45;
 			break;
 		case 34:
-			// The material constants on lines 1628 to 1661 are used only for their numbers here.
-			// Together with the literal cases they give coupon ids 41 to 65 in a continuous run,
-			// with 34 giving 46 and 49 giving 57. Editing any of those constants shifts a coupon
-			// id.
-			couponId = MATERIAL_SWEETS_3DAN_HOLE;
+			// These cases give coupon ids 41 to 65 in a continuous run,
+			// with 34 giving 46 and 49 giving 57.
+			couponId = 46;
 			break;
 		case 35:
-			couponId = MATERIAL_SWEETS_NOER;
+			couponId = 47;
 			break;
 		case 40:
-			couponId = MATERIAL_SWEETS_M_TOWER;
+			couponId = 48;
 			break;
 		case 41:
-			couponId = MATERIAL_SWEETS_TARTE;
+			couponId = 49;
 			break;
 		case 42:
-			couponId = MATERIAL_SWEETS_GRANITE;
+			couponId = 50;
 			break;
 		case 43:
-			couponId = MATERIAL_SWEETS_JUMBO_PAFE;
+			couponId = 51;
 			break;
 		case 44:
 			couponId = 52;
@@ -1704,7 +1698,7 @@ public partial class Material
 			couponId = 56;
 			break;
 		case 49:
-			couponId = MATERIAL_DECO_MELON;
+			couponId = 57;
 			break;
 		case 50:
 			couponId = 58;
@@ -1767,17 +1761,13 @@ public partial class Material
 			point = 12;
 			break;
 		case 55://ロールケーキ
-			// MATERIAL_DECO_STRAWBERRY_THREE supplies the number 16 as a point value, not as a
-			// material. Changing that constant changes the make points for id 55.
-			point = MATERIAL_DECO_STRAWBERRY_THREE;
+			point = 16;
 			break;
 		case 77://興味澄乃江戸
 			point = 20;
 			break;
 		case 89://ソフトクッキー
-			// MATERIAL_SWEETS_HUGASHI supplies 25 as a point value here. The same constant is also
-			// a dummy id in CheckDammyData, so one edit would affect both.
-			point = MATERIAL_SWEETS_HUGASHI;
+			point = 25;
 			break;
 		}
 		return point;

@@ -1160,7 +1160,7 @@ namespace data
 			}
 
 			// Right edge of the image, used to keep the whole picture inside the 110 limit.
-			int imgwidth = ( int )( x_ + AppData.resMaterial_.img[ GetImgId( id_ ) ].GetWidth() ) ;
+			int imgRightX = ( int )( x_ + AppData.resMaterial_.img[ GetImgId( id_ ) ].GetWidth() ) ;
 			// Hitting the left limit clamps x_ to -50 and turns the motion right.
 			if ( x_ < -50 )
 			{
@@ -1169,7 +1169,7 @@ namespace data
 			}
 			// Hitting the right limit places the image so its right edge sits at 110 and turns the
 			// motion left.
-			if ( imgwidth > 110 ) 
+			if ( imgRightX > 110 ) 
 			{
 				x_ = 110 - AppData.resMaterial_.img[ GetImgId( id_ ) ].GetWidth() ;
 				dir_ = 1 ;

@@ -227,7 +227,7 @@ namespace data
 	
 	public void Draw(Graphics g, int x, int y, int frame)
 	{
-		int shelf_y_improve = SWEETS_SHELF_BABAROA - AppData.resShelf_.img[kind_].GetHeight();
+		int shelf_y_improve = 13 - AppData.resShelf_.img[kind_].GetHeight();
 		switch(kind_)
 		{
 		case 1:
@@ -299,12 +299,11 @@ namespace data
 		{
 			okashiK = 2;
 		}
-    	int kind = 0;
-		kind = GetShelfMaterialDrawID(GetMainMaterialID());
+    	int kind = GetShelfMaterialDrawID(GetMainMaterialID());
 		goods_.okashiKind_ = kind;
 		// The stock layout is chosen by capacity, not by kind. For example, with capacity 12 and i
 		// = 7, the column is 7 / 3 = 2, so x + 3 + 16 + 1 = x + 20, and the row is 7 % 3 = 1, so
-		// +8. The SWEETS_SHELF_* constants here are used only as pixel offsets.
+		// +8.
 		switch(maxAmountsOfGoods_)
 		{
 		case 8:
@@ -312,7 +311,7 @@ namespace data
 			{
 				int x_dis = 0;
 				int y_dis = 0;
-				AppData.resBox_.DrawSeb(g, x + 3 + (i / 2) * 8 + 1, y + 2 + (i % 2) * 9 + shelf_y_improve - SWEETS_SHELF_ROLE + y_rev, 0, kind);
+				AppData.resBox_.DrawSeb(g, x + 3 + (i / 2) * 8 + 1, y + 2 + (i % 2) * 9 + shelf_y_improve - 23 + y_rev, 0, kind);
 			}
 			break;
 		case 4:
@@ -320,7 +319,7 @@ namespace data
 			{
 				int x_dis = 0;
 				int y_dis = 0;
-				AppData.resBox_.DrawSeb(g, x + 3 + i * 8 + 1, y + shelf_y_improve - SWEETS_SHELF_3DAN + y_rev, 0, kind);
+				AppData.resBox_.DrawSeb(g, x + 3 + i * 8 + 1, y + shelf_y_improve - 16 + y_rev, 0, kind);
 			}
 			break;
 		case 12:
@@ -328,7 +327,7 @@ namespace data
 			{
 				int x_dis = 0;
 				int y_dis = 0;
-				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 8 + 1, y + 2 + (i % 3) * 8 + shelf_y_improve - SWEETS_SHELF_BABAROA + 1 + y_rev, 0, kind);
+				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 8 + 1, y + 2 + (i % 3) * 8 + shelf_y_improve - 13 + 1 + y_rev, 0, kind);
 			}
 			break;
 		case 18:
@@ -336,7 +335,7 @@ namespace data
 			{
 				int x_dis = 0;
 				int y_dis = 0;
-				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 5 + 1, y + 2 + (i % 3) * 8 + shelf_y_improve - SWEETS_SHELF_BABAROA + 1 + y_rev, 0, kind);
+				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 5 + 1, y + 2 + (i % 3) * 8 + shelf_y_improve - 13 + 1 + y_rev, 0, kind);
 			}
 			break;
 		case 24:
@@ -344,7 +343,7 @@ namespace data
 			{
 				int x_dis = 0;
 				int y_dis = 0;
-				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 4, y + 2 + (i % 3) * 8 + shelf_y_improve - SWEETS_SHELF_BABAROA + 1 + y_rev, 0, kind);
+				AppData.resBox_.DrawSeb(g, x + 3 + (i / 3) * 4, y + 2 + (i % 3) * 8 + shelf_y_improve - 13 + 1 + y_rev, 0, kind);
 			}
 			break;
 		}
@@ -352,16 +351,16 @@ namespace data
 		DrawUpEffect(g, x, y);
 		if(GameForm.sale_halfPrice_ > 0)
 		{
-			// Blinks each 15 frames (SWEETS_SHELF_WAIRO is 0x0f): the icon moves down one pixel on
+			// Blinks each 15 frames: the icon moves down one pixel on
 			// odd periods.
-			AppData.resCom_.DrawSeb(g, (float)(x_ + SWEETS_SHELF_NOER - 10), (float)(y_ - SWEETS_SHELF_GRANITE + SWEETS_SHELF_BIG_PDING + frame_ / SWEETS_SHELF_WAIRO % 2), 153, 0);
+			AppData.resCom_.DrawSeb(g, (float)(x_ + 17 - 10), (float)(y_ - 20 + 12 + frame_ / 15 % 2), 153, 0);
 		}
 		if(kairo.common.cfg.Config.DEBUG && GameForm.debugFPS_)
 		{
-			AppData.GetInstance().DrawNumImage(g, 120, trendBoost_, x + SWEETS_SHELF_MILLEFILLE, y + -18 + 3, 4);
+			AppData.GetInstance().DrawNumImage(g, 120, trendBoost_, x + 22, y + -18 + 3, 4);
 		}
 		
-		DrawHanabi(g, x + SWEETS_SHELF_MILLEFILLE, y + -18 + 3);
+		DrawHanabi(g, x + 22, y + -18 + 3);
 	}
 	
 	
@@ -516,13 +515,13 @@ namespace data
 		// The value is drawn in white four times, offset one pixel left, right, up and down, then
 		// once in red on top, which gives an outlined number.
 		g.SetColor(255, 255, 255);
-		g.DrawString(trendBoost_, x_ + SWEETS_SHELF_NOER - 10 - 1 + 10, y_ - 40);
-		g.DrawString(trendBoost_, x_ + SWEETS_SHELF_NOER - 10 + 1 + 10, y_ - 40);
-		g.DrawString(trendBoost_, x_ + SWEETS_SHELF_NOER - 10 + 10, y_ - 40 - 1);
-		g.DrawString(trendBoost_, x_ + SWEETS_SHELF_NOER - 10 + 10, y_ - 40 + 1);
+		g.DrawString(trendBoost_, x_ + 17 - 10 - 1 + 10, y_ - 40);
+		g.DrawString(trendBoost_, x_ + 17 - 10 + 1 + 10, y_ - 40);
+		g.DrawString(trendBoost_, x_ + 17 - 10 + 10, y_ - 40 - 1);
+		g.DrawString(trendBoost_, x_ + 17 - 10 + 10, y_ - 40 + 1);
 		
 		g.SetColor(255, 0, 0);
-		g.DrawString(trendBoost_, x_ + SWEETS_SHELF_NOER - 10 + 10, y_ - 40);
+		g.DrawString(trendBoost_, x_ + 17 - 10 + 10, y_ - 40);
 	}
 	
 	public void AddSalesMonth(int add)
@@ -624,18 +623,18 @@ namespace data
 	/// </summary>
 	public int GetMainMaterialID()
 	{
-		int drawShelf = 0;
+		int mainMaterialId = 0;
 		{
 			for(int i = 0 ; i < goods_.haveMaterial_.Size() ; i++)
 			{
 				if(((Material)goods_.haveMaterial_.ElementAt(i)).genre_ == 3)
 				{
-					drawShelf = ((Material)goods_.haveMaterial_.ElementAt(i)).id_;
+					mainMaterialId = ((Material)goods_.haveMaterial_.ElementAt(i)).id_;
 					break;
 				}
 			}
 		}
-		return drawShelf;
+		return mainMaterialId;
 	}
 	/// <summary>
 	/// Maps a material id to a box sprite index. Ids not listed fall back to SWEETS_SHELF_SHORT.
@@ -736,8 +735,8 @@ namespace data
 		AppData.resShelf_.DrawSeb(g, x, y, 0, kind);
 	}
 	/// <summary>
-	/// The capacities are 4, 8, 12, 18 and 24 (SWEETS_SHELF_BIG_PDING is 12, MAKARON is 18, WAFFLE
-	/// is 24). Draw has a stock layout for exactly these values, so any new capacity needs a
+	/// The capacities are 4, 8, 12, 18 and 24.
+	/// Draw has a stock layout for exactly these values, so any new capacity needs a
 	/// matching case there, or its stock is not drawn. Kind 0 and unknown kinds keep the old value.
 	/// </summary>
 	public void SetMaxAboutKind(int kind)
@@ -751,27 +750,27 @@ namespace data
 			maxAmountsOfGoods_ = 8;
 			break;
 		case 3:
-			maxAmountsOfGoods_ = SWEETS_SHELF_BIG_PDING;
+			maxAmountsOfGoods_ = 12;
 			break;
 		case 4:
-			maxAmountsOfGoods_ = SWEETS_SHELF_MAKARON;
+			maxAmountsOfGoods_ = 18;
 			break;
 			
 		case 5:
 			maxAmountsOfGoods_ = 8;
 			break;
 		case 6:
-			maxAmountsOfGoods_ = SWEETS_SHELF_BIG_PDING;
+			maxAmountsOfGoods_ = 12;
 			break;
 		case 7:
-			maxAmountsOfGoods_ = SWEETS_SHELF_MAKARON;
+			maxAmountsOfGoods_ = 18;
 			break;
 			
 		case 8:
-			maxAmountsOfGoods_ = SWEETS_SHELF_MAKARON;
+			maxAmountsOfGoods_ = 18;
 			break;
 		case 9:
-			maxAmountsOfGoods_ = SWEETS_SHELF_WAFFLE;
+			maxAmountsOfGoods_ = 24;
 			break;
 		}
 	}
@@ -786,14 +785,14 @@ namespace data
 			expenseMedal_ = 5;
 			break;
 		case 3:
-			expenseMedal_ = SWEETS_SHELF_GRANITE;
+			expenseMedal_ = 20;
 			break;
 		case 4:
 			expenseMedal_ = 40;
 			break;
 			
 		case 5:
-			expenseMedal_ = SWEETS_SHELF_GRANITE;
+			expenseMedal_ = 20;
 			break;
 		case 6:
 			expenseMedal_ = 30;
@@ -840,7 +839,7 @@ namespace data
 	public void SetEffect(int effectId)
 	{
 		//適当に値を設定
-		SetUpEffect(effectId, 0, SWEETS_SHELF_GRANITE);
+		SetUpEffect(effectId, 0, 20);
 	}
 	
 	
@@ -850,21 +849,21 @@ namespace data
 			return;
 		if(effect_[0] == 0)
 		{
-			int max = SWEETS_SHELF_GRANITE;
+			int max = 20;
 			int dis = max - effectFrame_[0];
 			int x_dis = x;
 			int y_dis = y - 50;
 			int size = 0;
-			if(dis < SWEETS_SHELF_R_CHEEZE)
+			if(dis < 14)
 			{
 				size = dis / 2;
-				y_dis += SWEETS_SHELF_R_CHEEZE - dis;
+				y_dis += 14 - dis;
 			}
 			else
 			{
 				size = 6;
 			}
-			AppData.resEffect_.seb[3].DrawFrame(g, x + SWEETS_SHELF_GRANITE, y - SWEETS_SHELF_MAKARON, AppData.resEffect_.img, 9 - effectFrame_[0] / 2, -1);
+			AppData.resEffect_.seb[3].DrawFrame(g, x + 20, y - 18, AppData.resEffect_.img, 9 - effectFrame_[0] / 2, -1);
 		}
 	}
 	
@@ -874,15 +873,15 @@ namespace data
 			return;
 		if(upEffect_[0] >= 0 && upEffect_[0] <= 5)
 		{
-			int max = SWEETS_SHELF_GRANITE;
+			int max = 20;
 			int dis = max - upEffectFrame_[0];
 			int x_dis = x;
 			int y_dis = y - 50;
 			int size = 0;
-			if(dis < SWEETS_SHELF_R_CHEEZE)
+			if(dis < 14)
 			{
 				size = dis / 2;
-				y_dis += SWEETS_SHELF_R_CHEEZE - dis;
+				y_dis += 14 - dis;
 			}
 			else
 			{
@@ -893,7 +892,7 @@ namespace data
 			// most 20. As the frame counts down from 20 to 0 the lift goes 0, 3, 5, ... up to 11,
 			// so the icon rises and then holds. The frame argument 115 picks the icon sheet, and
 			// upEffect_[0] (2..5) picks the icon.
-			AppData.resCom_.DrawSeb(g, x + SWEETS_SHELF_GRANITE, y - SWEETS_SHELF_MAKARON - upMove[effectFrame] - 6, 115, upEffect_[0]);
+			AppData.resCom_.DrawSeb(g, x + 20, y - 18 - upMove[effectFrame] - 6, 115, upEffect_[0]);
 		}
 	}
 	
@@ -932,7 +931,7 @@ namespace data
 		// effect reaches the head: 20 becomes 19 above, and 20 - 19 = 1. That grants one random
 		// bonus per effect. The cleared sentinel values give other dis values, so an empty queue
 		// never triggers it.
-		int max = SWEETS_SHELF_GRANITE;
+		int max = 20;
 		int dis = max - effectFrame_[0];
 		if(dis == 1)
 		{
@@ -942,19 +941,19 @@ namespace data
 			{
 			case 0:
 				goods_.AddBonusSellPrice(100);
-				SetUpEffect(2, 0, SWEETS_SHELF_GRANITE);
+				SetUpEffect(EFFECT_ID_PRICE, 0, 20);
 				break;
 			case 1:
 				goods_.AddBonusTaste(50);
-				SetUpEffect(3, 0, SWEETS_SHELF_GRANITE);
+				SetUpEffect(EFFECT_ID_TASTE, 0, 20);
 				break;
 			case 2:
 				goods_.AddBonusAppearance(50);
-				SetUpEffect(4, 0, SWEETS_SHELF_GRANITE);
+				SetUpEffect(EFFECT_ID_APPEARANCE, 0, 20);
 				break;
 			case 3:
 				goods_.AddBonusFlavor(50);
-				SetUpEffect(5, 0, SWEETS_SHELF_GRANITE);
+				SetUpEffect(EFFECT_ID_FLAVOR, 0, 20);
 				break;
 			}
 		}
@@ -1066,7 +1065,7 @@ namespace data
 			atract_ = 10;
 			break;
 		case 2:
-			atract_ = SWEETS_SHELF_GRANITE;
+			atract_ = 20;
 			break;
 		case 3:
 			atract_ = 30;
@@ -1082,7 +1081,7 @@ namespace data
 			atract_ = 10;
 			break;
 		case 7:
-			atract_ = SWEETS_SHELF_GRANITE;
+			atract_ = 20;
 			break;
 			
 		case 8:
@@ -1134,7 +1133,7 @@ namespace data
 	{
 		switch(kind){
 		case 1:
-			upkeepCost_ = SWEETS_SHELF_GRANITE;
+			upkeepCost_ = 20;
 			break;
 		case 2:
 			upkeepCost_ = 100;
