@@ -24,88 +24,88 @@ namespace data
 		public void InitType()
 		{
 			this.type_ = main.AppData.Random(18);
-			bool flag = false;
-			bool flag2 = this.type_ == 5;
-			if (flag2)
+			bool needReroll = false;
+			bool isType5 = this.type_ == 5;
+			if (isType5)
 			{
-				bool flag3 = main.AppData.Random(5) <= 3;
-				if (flag3)
+				bool thinOut = main.AppData.Random(5) <= 3;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
 			// The checks run in sequence on the current type_, and a reroll only sets type_ to 0.
 			// So a type cleared above cannot match any later check.
-			bool flag4 = this.type_ == 8;
-			if (flag4)
+			bool isType8 = this.type_ == 8;
+			if (isType8)
 			{
-				bool flag5 = main.AppData.Random(5) <= 3;
-				if (flag5)
+				bool thinOut = main.AppData.Random(5) <= 3;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
-			bool flag6 = this.type_ == 13;
-			if (flag6)
+			bool isType13 = this.type_ == 13;
+			if (isType13)
 			{
-				bool flag7 = main.AppData.Random(5) <= 3;
-				if (flag7)
+				bool thinOut = main.AppData.Random(5) <= 3;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
-			bool flag8 = this.type_ == 11;
-			if (flag8)
+			bool isType11 = this.type_ == 11;
+			if (isType11)
 			{
-				bool flag9 = main.AppData.Random(5) <= 3;
-				if (flag9)
+				bool thinOut = main.AppData.Random(5) <= 3;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
 			// Type 12 is both thinned here and one of the six reroll results. So its final rate
 			// comes from both its own roll and the reroll share.
-			bool flag10 = this.type_ == 12;
-			if (flag10)
+			bool isType12 = this.type_ == 12;
+			if (isType12)
 			{
-				bool flag11 = main.AppData.Random(5) <= 2;
-				if (flag11)
+				bool thinOut = main.AppData.Random(5) <= 2;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
-			bool flag12 = this.type_ == 16;
-			if (flag12)
+			bool isType16 = this.type_ == 16;
+			if (isType16)
 			{
-				bool flag13 = main.AppData.Random(5) <= 2;
-				if (flag13)
+				bool thinOut = main.AppData.Random(5) <= 2;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
-			bool flag14 = this.type_ == 17;
-			if (flag14)
+			bool isType17 = this.type_ == 17;
+			if (isType17)
 			{
-				bool flag15 = main.AppData.Random(5) <= 2;
-				if (flag15)
+				bool thinOut = main.AppData.Random(5) <= 2;
+				if (thinOut)
 				{
 					this.type_ = 0;
-					flag = true;
+					needReroll = true;
 				}
 			}
 			// The flag only marks whether a reroll happened. The six outcomes below never include
 			// 5, 8, 11, 13, 16 or 17, so a reroll never lands back on a thinned type.
-			bool flag16 = flag;
-			if (flag16)
+			bool doReroll = needReroll;
+			if (doReroll)
 			{
-				int num = main.AppData.Random(6);
-				switch (num)
+				int rerollPick = main.AppData.Random(6);
+				switch (rerollPick)
 				{
 				case 0:
 					this.type_ = 12;
@@ -127,7 +127,7 @@ namespace data
 					break;
 				}
 				// The flag is local, so clearing it has no effect after the method returns.
-				flag = false;
+				needReroll = false;
 			}
 		}
 
@@ -828,8 +828,7 @@ namespace data
 		/// </summary>
 		public static int GetBuyMinAmount(int id, int boost)
 		{
-			int result = 0;
-			result = main.AppData.Random(2) + 1;
+			int result = main.AppData.Random(2) + 1;
 			return result;
 		}
 
@@ -1133,8 +1132,8 @@ namespace data
 			}
 			// Halving truncates, so table values 1 and 2 give the same result.
 			num /= 2;
-			bool flag = num <= 0;
-			if (flag)
+			bool belowOne = num <= 0;
+			if (belowOne)
 			{
 				num = 1;
 			}
@@ -1742,44 +1741,44 @@ namespace data
 				num = 166;
 				break;
 			}
-			bool flag = id >= 28 && id <= 36;
-			if (flag)
+			bool in28To36 = id >= 28 && id <= 36;
+			if (in28To36)
 			{
 				// The cast truncates toward zero: 34 * 0.9 = 30.6 gives 30.
 				num = (int)((double)num * 0.9);
 			}
 			else
 			{
-				bool flag2 = id >= 37 && id <= 45;
-				if (flag2)
+				bool in37To45 = id >= 37 && id <= 45;
+				if (in37To45)
 				{
 					num = (int)((double)num * 0.9);
 				}
 				else
 				{
-					bool flag3 = id >= 46 && id <= 54;
-					if (flag3)
+					bool in46To54 = id >= 46 && id <= 54;
+					if (in46To54)
 					{
 						num = (int)((double)num * 0.9);
 					}
 					else
 					{
-						bool flag4 = id >= 55 && id <= 62;
-						if (flag4)
+						bool in55To62 = id >= 55 && id <= 62;
+						if (in55To62)
 						{
 							num = (int)((double)num * 0.8);
 						}
 						else
 						{
-							bool flag5 = id >= 63 && id <= 71;
-							if (flag5)
+							bool in63To71 = id >= 63 && id <= 71;
+							if (in63To71)
 							{
 								num = (int)((double)num * 0.8);
 							}
 							else
 							{
-								bool flag6 = id >= 72 && id <= 80;
-								if (flag6)
+								bool in72To80 = id >= 72 && id <= 80;
+								if (in72To80)
 								{
 									num = (int)((double)num * 0.85);
 								}
@@ -1788,15 +1787,15 @@ namespace data
 									// Ids 1 and 3 sit out of numeric order in the tables but share
 									// the scaling of the 81–88 group. Id 2 shares the scaling of
 									// the 89–96 group.
-									bool flag7 = id == 1 || id == 3 || (id >= 81 && id <= 88);
-									if (flag7)
+									bool in1Or3Or81To88 = id == 1 || id == 3 || (id >= 81 && id <= 88);
+									if (in1Or3Or81To88)
 									{
 										num = (int)((double)num * 0.85);
 									}
 									else
 									{
-										bool flag8 = id == 2 || (id >= 89 && id <= 96);
-										if (flag8)
+										bool in2Or89To96 = id == 2 || (id >= 89 && id <= 96);
+										if (in2Or89To96)
 										{
 											num = (int)((double)num * 0.9);
 										}
@@ -1807,14 +1806,14 @@ namespace data
 					}
 				}
 			}
-			// If Random(21) gives 0..20, num2 spans 90 to 110. Multiplying before dividing keeps
+			// If Random(21) gives 0..20, randomPercent spans 90 to 110. Multiplying before dividing keeps
 			// precision: 30 * 93 / 100 = 27.
-			int num2 = 100 + main.AppData.Random(21) - 10;
-			num *= num2;
+			int randomPercent = 100 + main.AppData.Random(21) - 10;
+			num *= randomPercent;
 			num /= 100;
 			// This floor also covers unknown ids, whose base is 0.
-			bool flag9 = num < 1;
-			if (flag9)
+			bool belowOne = num < 1;
+			if (belowOne)
 			{
 				num = 1;
 			}
@@ -3071,26 +3070,26 @@ namespace data
 		/// </summary>
 		public int[] GetNowDropItem(int adjust)
 		{
-			int[] array = new int[]
+			int[] dropResult = new int[]
 			{
 				-1,
 				-1
 			};
 			// If equipment 35 is worn, there is never a drop and the miss counters stay as they
 			// are.
-			bool flag = form.GameForm.CheckEquipItemId(35);
-			if (flag)
+			bool noDropEquipped = form.GameForm.CheckEquipItemId(35);
+			if (noDropEquipped)
 			{
-				return array;
+				return dropResult;
 			}
 			// Assuming Random(3) gives 0..2, a flat 1 in 3 of calls drops nothing. Those calls
 			// still push both miss counters up by 2.
-			bool flag2 = main.AppData.Random(3) == 0;
-			if (flag2)
+			bool skipDrop = main.AppData.Random(3) == 0;
+			if (skipDrop)
 			{
 				form.GameForm.AddCountNotTresureRare(2);
 				form.GameForm.AddCountNotTresureUncommon(2);
-				return array;
+				return dropResult;
 			}
 			int itemDropBoost_ = form.SubForm.itemDropBoost_;
 			// GetHaveItem returns the shared tItem buffer and stores it in tempItem as well. So
@@ -3100,26 +3099,26 @@ namespace data
 			int countNotTresureUncommon = form.GameForm.GetCountNotTresureUncommon();
 			// Miss counters raise the odds. Each rare miss adds 10 out of 5000, and each uncommon
 			// miss adds 12 out of 1200.
-			int num = 10 * countNotTresureRare;
-			int num2 = 12 * countNotTresureUncommon;
+			int rareBonus = 10 * countNotTresureRare;
+			int uncommonBonus = 12 * countNotTresureUncommon;
 			// Rare is checked before uncommon. With adjust and boost at 0 and 3 rare misses, the
 			// chance is about 31 in 5000.
-			bool flag3 = main.AppData.Random(5000) <= adjust + itemDropBoost_ + num;
-			if (flag3)
+			bool rareHit = main.AppData.Random(5000) <= adjust + itemDropBoost_ + rareBonus;
+			if (rareHit)
 			{
-				array[0] = 2;
-				array[1] = MoveSalesCustomer.tempItem[2];
+				dropResult[0] = 2;
+				dropResult[1] = MoveSalesCustomer.tempItem[2];
 				// A rare hit resets the rare counter and still counts as an uncommon miss.
 				form.GameForm.InitCountNotTresureRare();
 				form.GameForm.AddCountNotTresureUncommon(1);
 			}
 			else
 			{
-				bool flag4 = main.AppData.Random(1200) <= adjust + itemDropBoost_ + num2;
-				if (flag4)
+				bool uncommonHit = main.AppData.Random(1200) <= adjust + itemDropBoost_ + uncommonBonus;
+				if (uncommonHit)
 				{
-					array[0] = 1;
-					array[1] = MoveSalesCustomer.tempItem[1];
+					dropResult[0] = 1;
+					dropResult[1] = MoveSalesCustomer.tempItem[1];
 					form.GameForm.InitCountNotTresureUncommon();
 					form.GameForm.AddCountNotTresureRare(1);
 				}
@@ -3128,17 +3127,17 @@ namespace data
 					// If nothing rarer hit, a common drop happens when Random(10) is 8 or less,
 					// which is 9 in 10 if it spans 0..9. The last 1 in 10 returns {-1, -1} and
 					// leaves the counters as they are.
-					bool flag5 = main.AppData.Random(10) <= 8;
-					if (flag5)
+					bool commonHit = main.AppData.Random(10) <= 8;
+					if (commonHit)
 					{
-						array[0] = 0;
-						array[1] = MoveSalesCustomer.tempItem[0];
+						dropResult[0] = 0;
+						dropResult[1] = MoveSalesCustomer.tempItem[0];
 						form.GameForm.AddCountNotTresureRare(1);
 						form.GameForm.AddCountNotTresureUncommon(1);
 					}
 				}
 			}
-			return array;
+			return dropResult;
 		}
 
 		/// <summary>
@@ -3640,462 +3639,462 @@ namespace data
 				{
 					// Ids that appear in more than one level stay 1. This check only skips writing
 					// them again.
-					bool flag = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_1[j]] == 0;
-					if (flag)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_1[j]] == 0;
+					if (unmarked)
 					{
 						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_1[j]] = 1;
 					}
 				}
 				for (int k = 0; k < MoveSalesCustomer.place_park_customer_2.Length; k++)
 				{
-					bool flag2 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_2[k]] == 0;
-					if (flag2)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_2[k]] == 0;
+					if (unmarked)
 					{
 						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_2[k]] = 1;
 					}
 				}
 				for (int l = 0; l < MoveSalesCustomer.place_park_customer_3.Length; l++)
 				{
-					bool flag3 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_3[l]] == 0;
-					if (flag3)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_3[l]] == 0;
+					if (unmarked)
 					{
 						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_3[l]] = 1;
 					}
 				}
 				for (int m = 0; m < MoveSalesCustomer.place_park_customer_4.Length; m++)
 				{
-					bool flag4 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_4[m]] == 0;
-					if (flag4)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_4[m]] == 0;
+					if (unmarked)
 					{
 						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_4[m]] = 1;
 					}
 				}
 				for (int n = 0; n < MoveSalesCustomer.place_park_customer_5.Length; n++)
 				{
-					bool flag5 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_5[n]] == 0;
-					if (flag5)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_5[n]] == 0;
+					if (unmarked)
 					{
 						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_park_customer_5[n]] = 1;
 					}
 				}
 				break;
 			case 1:
-				for (int num = 0; num < MoveSalesCustomer.place_super_customer_1.Length; num++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_super_customer_1.Length; listIndex++)
 				{
-					bool flag6 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_1[num]] == 0;
-					if (flag6)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_1[num]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num2 = 0; num2 < MoveSalesCustomer.place_super_customer_2.Length; num2++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_super_customer_2.Length; listIndex++)
 				{
-					bool flag7 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_2[num2]] == 0;
-					if (flag7)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_2[num2]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num3 = 0; num3 < MoveSalesCustomer.place_super_customer_3.Length; num3++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_super_customer_3.Length; listIndex++)
 				{
-					bool flag8 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_3[num3]] == 0;
-					if (flag8)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_3[num3]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num4 = 0; num4 < MoveSalesCustomer.place_super_customer_4.Length; num4++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_super_customer_4.Length; listIndex++)
 				{
-					bool flag9 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_4[num4]] == 0;
-					if (flag9)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_4[num4]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num5 = 0; num5 < MoveSalesCustomer.place_super_customer_5.Length; num5++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_super_customer_5.Length; listIndex++)
 				{
-					bool flag10 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_5[num5]] == 0;
-					if (flag10)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_5[num5]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_super_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 2:
-				for (int num6 = 0; num6 < MoveSalesCustomer.place_ele_school_customer_1.Length; num6++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_ele_school_customer_1.Length; listIndex++)
 				{
-					bool flag11 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_1[num6]] == 0;
-					if (flag11)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_1[num6]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num7 = 0; num7 < MoveSalesCustomer.place_ele_school_customer_2.Length; num7++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_ele_school_customer_2.Length; listIndex++)
 				{
-					bool flag12 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_2[num7]] == 0;
-					if (flag12)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_2[num7]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num8 = 0; num8 < MoveSalesCustomer.place_ele_school_customer_3.Length; num8++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_ele_school_customer_3.Length; listIndex++)
 				{
-					bool flag13 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_3[num8]] == 0;
-					if (flag13)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_3[num8]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num9 = 0; num9 < MoveSalesCustomer.place_ele_school_customer_4.Length; num9++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_ele_school_customer_4.Length; listIndex++)
 				{
-					bool flag14 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_4[num9]] == 0;
-					if (flag14)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_4[num9]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num10 = 0; num10 < MoveSalesCustomer.place_ele_school_customer_5.Length; num10++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_ele_school_customer_5.Length; listIndex++)
 				{
-					bool flag15 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_5[num10]] == 0;
-					if (flag15)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_5[num10]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_ele_school_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 3:
-				for (int num11 = 0; num11 < MoveSalesCustomer.place_mall_customer_1.Length; num11++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_mall_customer_1.Length; listIndex++)
 				{
-					bool flag16 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_1[num11]] == 0;
-					if (flag16)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_1[num11]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num12 = 0; num12 < MoveSalesCustomer.place_mall_customer_2.Length; num12++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_mall_customer_2.Length; listIndex++)
 				{
-					bool flag17 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_2[num12]] == 0;
-					if (flag17)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_2[num12]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num13 = 0; num13 < MoveSalesCustomer.place_mall_customer_3.Length; num13++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_mall_customer_3.Length; listIndex++)
 				{
-					bool flag18 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_3[num13]] == 0;
-					if (flag18)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_3[num13]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num14 = 0; num14 < MoveSalesCustomer.place_mall_customer_4.Length; num14++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_mall_customer_4.Length; listIndex++)
 				{
-					bool flag19 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_4[num14]] == 0;
-					if (flag19)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_4[num14]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num15 = 0; num15 < MoveSalesCustomer.place_mall_customer_5.Length; num15++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_mall_customer_5.Length; listIndex++)
 				{
-					bool flag20 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_5[num15]] == 0;
-					if (flag20)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_5[num15]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_mall_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 4:
-				for (int num16 = 0; num16 < MoveSalesCustomer.place_gamecenter_customer_1.Length; num16++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_gamecenter_customer_1.Length; listIndex++)
 				{
-					bool flag21 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_1[num16]] == 0;
-					if (flag21)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_1[num16]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num17 = 0; num17 < MoveSalesCustomer.place_gamecenter_customer_2.Length; num17++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_gamecenter_customer_2.Length; listIndex++)
 				{
-					bool flag22 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_2[num17]] == 0;
-					if (flag22)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_2[num17]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num18 = 0; num18 < MoveSalesCustomer.place_gamecenter_customer_3.Length; num18++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_gamecenter_customer_3.Length; listIndex++)
 				{
-					bool flag23 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_3[num18]] == 0;
-					if (flag23)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_3[num18]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num19 = 0; num19 < MoveSalesCustomer.place_gamecenter_customer_4.Length; num19++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_gamecenter_customer_4.Length; listIndex++)
 				{
-					bool flag24 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_4[num19]] == 0;
-					if (flag24)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_4[num19]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num20 = 0; num20 < MoveSalesCustomer.place_gamecenter_customer_5.Length; num20++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_gamecenter_customer_5.Length; listIndex++)
 				{
-					bool flag25 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_5[num20]] == 0;
-					if (flag25)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_5[num20]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_gamecenter_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 5:
-				for (int num21 = 0; num21 < MoveSalesCustomer.place_office_town_customer_1.Length; num21++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_office_town_customer_1.Length; listIndex++)
 				{
-					bool flag26 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_1[num21]] == 0;
-					if (flag26)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_1[num21]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num22 = 0; num22 < MoveSalesCustomer.place_office_town_customer_2.Length; num22++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_office_town_customer_2.Length; listIndex++)
 				{
-					bool flag27 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_2[num22]] == 0;
-					if (flag27)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_2[num22]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num23 = 0; num23 < MoveSalesCustomer.place_office_town_customer_3.Length; num23++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_office_town_customer_3.Length; listIndex++)
 				{
-					bool flag28 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_3[num23]] == 0;
-					if (flag28)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_3[num23]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num24 = 0; num24 < MoveSalesCustomer.place_office_town_customer_4.Length; num24++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_office_town_customer_4.Length; listIndex++)
 				{
-					bool flag29 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_4[num24]] == 0;
-					if (flag29)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_4[num24]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num25 = 0; num25 < MoveSalesCustomer.place_office_town_customer_5.Length; num25++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_office_town_customer_5.Length; listIndex++)
 				{
-					bool flag30 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_5[num25]] == 0;
-					if (flag30)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_5[num25]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_office_town_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 6:
-				for (int num26 = 0; num26 < MoveSalesCustomer.place_university_customer_1.Length; num26++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_university_customer_1.Length; listIndex++)
 				{
-					bool flag31 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_1[num26]] == 0;
-					if (flag31)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_1[num26]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num27 = 0; num27 < MoveSalesCustomer.place_university_customer_2.Length; num27++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_university_customer_2.Length; listIndex++)
 				{
-					bool flag32 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_2[num27]] == 0;
-					if (flag32)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_2[num27]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num28 = 0; num28 < MoveSalesCustomer.place_university_customer_3.Length; num28++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_university_customer_3.Length; listIndex++)
 				{
-					bool flag33 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_3[num28]] == 0;
-					if (flag33)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_3[num28]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num29 = 0; num29 < MoveSalesCustomer.place_university_customer_4.Length; num29++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_university_customer_4.Length; listIndex++)
 				{
-					bool flag34 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_4[num29]] == 0;
-					if (flag34)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_4[num29]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num30 = 0; num30 < MoveSalesCustomer.place_university_customer_5.Length; num30++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_university_customer_5.Length; listIndex++)
 				{
-					bool flag35 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_5[num30]] == 0;
-					if (flag35)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_5[num30]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_university_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 7:
-				for (int num31 = 0; num31 < MoveSalesCustomer.place_event_site_customer_1.Length; num31++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_event_site_customer_1.Length; listIndex++)
 				{
-					bool flag36 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_1[num31]] == 0;
-					if (flag36)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_1[num31]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num32 = 0; num32 < MoveSalesCustomer.place_event_site_customer_2.Length; num32++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_event_site_customer_2.Length; listIndex++)
 				{
-					bool flag37 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_2[num32]] == 0;
-					if (flag37)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_2[num32]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num33 = 0; num33 < MoveSalesCustomer.place_event_site_customer_3.Length; num33++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_event_site_customer_3.Length; listIndex++)
 				{
-					bool flag38 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_3[num33]] == 0;
-					if (flag38)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_3[num33]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num34 = 0; num34 < MoveSalesCustomer.place_event_site_customer_4.Length; num34++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_event_site_customer_4.Length; listIndex++)
 				{
-					bool flag39 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_4[num34]] == 0;
-					if (flag39)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_4[num34]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num35 = 0; num35 < MoveSalesCustomer.place_event_site_customer_5.Length; num35++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_event_site_customer_5.Length; listIndex++)
 				{
-					bool flag40 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_5[num35]] == 0;
-					if (flag40)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_5[num35]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_event_site_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 8:
-				for (int num36 = 0; num36 < MoveSalesCustomer.place_residential_customer_1.Length; num36++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_residential_customer_1.Length; listIndex++)
 				{
-					bool flag41 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_1[num36]] == 0;
-					if (flag41)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_1[num36]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num37 = 0; num37 < MoveSalesCustomer.place_residential_customer_2.Length; num37++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_residential_customer_2.Length; listIndex++)
 				{
-					bool flag42 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_2[num37]] == 0;
-					if (flag42)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_2[num37]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num38 = 0; num38 < MoveSalesCustomer.place_residential_customer_3.Length; num38++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_residential_customer_3.Length; listIndex++)
 				{
-					bool flag43 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_3[num38]] == 0;
-					if (flag43)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_3[num38]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num39 = 0; num39 < MoveSalesCustomer.place_residential_customer_4.Length; num39++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_residential_customer_4.Length; listIndex++)
 				{
-					bool flag44 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_4[num39]] == 0;
-					if (flag44)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_4[num39]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num40 = 0; num40 < MoveSalesCustomer.place_residential_customer_5.Length; num40++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_residential_customer_5.Length; listIndex++)
 				{
-					bool flag45 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_5[num40]] == 0;
-					if (flag45)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_5[num40]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_residential_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 9:
-				for (int num41 = 0; num41 < MoveSalesCustomer.place_luxury_liner_customer_1.Length; num41++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_luxury_liner_customer_1.Length; listIndex++)
 				{
-					bool flag46 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_1[num41]] == 0;
-					if (flag46)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_1[num41]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num42 = 0; num42 < MoveSalesCustomer.place_luxury_liner_customer_2.Length; num42++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_luxury_liner_customer_2.Length; listIndex++)
 				{
-					bool flag47 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_2[num42]] == 0;
-					if (flag47)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_2[num42]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num43 = 0; num43 < MoveSalesCustomer.place_luxury_liner_customer_3.Length; num43++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_luxury_liner_customer_3.Length; listIndex++)
 				{
-					bool flag48 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_3[num43]] == 0;
-					if (flag48)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_3[num43]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num44 = 0; num44 < MoveSalesCustomer.place_luxury_liner_customer_4.Length; num44++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_luxury_liner_customer_4.Length; listIndex++)
 				{
-					bool flag49 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_4[num44]] == 0;
-					if (flag49)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_4[num44]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num45 = 0; num45 < MoveSalesCustomer.place_luxury_liner_customer_5.Length; num45++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_luxury_liner_customer_5.Length; listIndex++)
 				{
-					bool flag50 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_5[num45]] == 0;
-					if (flag50)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_5[num45]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_luxury_liner_customer_5[listIndex]] = 1;
 					}
 				}
 				break;
 			case 10:
-				for (int num46 = 0; num46 < MoveSalesCustomer.place_space_customer_1.Length; num46++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_space_customer_1.Length; listIndex++)
 				{
-					bool flag51 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_1[num46]] == 0;
-					if (flag51)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_1[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_1[num46]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_1[listIndex]] = 1;
 					}
 				}
-				for (int num47 = 0; num47 < MoveSalesCustomer.place_space_customer_2.Length; num47++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_space_customer_2.Length; listIndex++)
 				{
-					bool flag52 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_2[num47]] == 0;
-					if (flag52)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_2[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_2[num47]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_2[listIndex]] = 1;
 					}
 				}
-				for (int num48 = 0; num48 < MoveSalesCustomer.place_space_customer_3.Length; num48++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_space_customer_3.Length; listIndex++)
 				{
-					bool flag53 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_3[num48]] == 0;
-					if (flag53)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_3[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_3[num48]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_3[listIndex]] = 1;
 					}
 				}
-				for (int num49 = 0; num49 < MoveSalesCustomer.place_space_customer_4.Length; num49++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_space_customer_4.Length; listIndex++)
 				{
-					bool flag54 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_4[num49]] == 0;
-					if (flag54)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_4[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_4[num49]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_4[listIndex]] = 1;
 					}
 				}
-				for (int num50 = 0; num50 < MoveSalesCustomer.place_space_customer_5.Length; num50++)
+				for (int listIndex = 0; listIndex < MoveSalesCustomer.place_space_customer_5.Length; listIndex++)
 				{
-					bool flag55 = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_5[num50]] == 0;
-					if (flag55)
+					bool unmarked = MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_5[listIndex]] == 0;
+					if (unmarked)
 					{
-						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_5[num50]] = 1;
+						MoveSalesCustomer.checkCustomer[MoveSalesCustomer.place_space_customer_5[listIndex]] = 1;
 					}
 				}
 				break;

@@ -201,10 +201,10 @@ namespace form{
                 ampR = 10;
             }
 
-            bool up = canvas_.CheckKeyState(131072);
-            bool down = canvas_.CheckKeyState(524288);
-            bool left = canvas_.CheckKeyState(65536);
-            bool right = canvas_.CheckKeyState(262144);
+            bool up = canvas_.CheckKeyState(surface.GameView.KEY_UP);
+            bool down = canvas_.CheckKeyState(surface.GameView.KEY_DOWN);
+            bool left = canvas_.CheckKeyState(surface.GameView.KEY_LEFT);
+            bool right = canvas_.CheckKeyState(surface.GameView.KEY_RIGHT);
 
             // A diagonal moves by ampR/1.4 on each axis, so its length stays near ampR, e.g. 4/1.4
             // ≈ 2.86 per axis, about 4 in total.

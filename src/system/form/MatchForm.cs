@@ -500,22 +500,22 @@ namespace system.form
 				// The list cursor cycles over USER_MAX + 1 positions (0..10). Adding listSize
 				// before the modulo keeps -1 from becoming a negative index.
 				int listSize = this.USER_MAX + 1;
-				if (canvas_.CheckKeyRepeat(131072))
+				if (canvas_.CheckKeyRepeat(GameView.KEY_UP))
 				{
 					this.select_ = (this.select_ - 1 + listSize) % listSize;
 				}
-				else if (canvas_.CheckKeyRepeat(524288))
+				else if (canvas_.CheckKeyRepeat(GameView.KEY_DOWN))
 				{
 					this.select_ = (this.select_ + 1 + listSize) % listSize;
 				}
-				if (canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(GameView.KEY_LEFT))
 				{
 					// Paging clears the button selection so that a confirm press on a new page
 					// does nothing until a button is chosen again.
 					this.page_--;
 					this.friendSelect_ = -1;
 				}
-				else if (canvas_.CheckKeyRepeat(262144))
+				else if (canvas_.CheckKeyRepeat(GameView.KEY_RIGHT))
 				{
 					this.page_++;
 					this.friendSelect_ = -1;
@@ -529,7 +529,7 @@ namespace system.form
 				{
 					this.page_ = 0;
 				}
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(GameView.KEY_ENT))
 				{
 					// Buying is blocked up front when medals are short, so the confirmation dialog
 					// only opens when the purchase can be afforded at that moment.
