@@ -91,8 +91,6 @@ namespace form
             int backup_vw = VIEW_W;
             int backup_vh = VIEW_H;
 
-            // level1_calory is computed here but not read again in this method.
-            int level1_calory = data.Sweets.GetInstance().CulcLevel1Calory();
 
             int backup_org_x = g.GetOriginX();
             int backup_org_y = g.GetOriginY();
@@ -191,8 +189,8 @@ namespace form
                 default: break;
                 }
                 // The pour image shows only after the first 3 elapsed frames and before
-                // FALL_Y_ZURE frames.
-                if (nowImage != -1 && (nowSauceTimeEla_ > 3 && nowSauceTimeEla_ < FALL_Y_ZURE))
+                // 18 frames.
+                if (nowImage != -1 && (nowSauceTimeEla_ > 3 && nowSauceTimeEla_ < 18))
                 {
                     main.AppData.resEffect_.DrawSeb(g, (int)(53 + 7), (int)(33 + black_sebun + 10), 9, nowImage);
                 }
@@ -273,13 +271,13 @@ namespace form
 				// A like-slot frame is drawn only while its attack frame is -1, meaning that slot
 				// is idle. While an attack animation runs, the frame is left out.
 				if (D_Chara_1.like_1_attack_frame == -1)
-					main.AppData.resEffect_.DrawSeb (g, (int)game.Human.LIKE_SLOT_1_X, (int)game.Human.LIKE_SLOT_1_Y, NEHUDA_FRAME, 0);
+					main.AppData.resEffect_.DrawSeb (g, game.Human.LIKE_SLOT_1_X, game.Human.LIKE_SLOT_1_Y, 65, 0);
 				if (D_Chara_1.like_2_attack_frame == -1)
-					main.AppData.resEffect_.DrawSeb (g, (int)game.Human.LIKE_SLOT_2_X, (int)game.Human.LIKE_SLOT_2_Y, NEHUDA_FRAME, 0);
+					main.AppData.resEffect_.DrawSeb (g, game.Human.LIKE_SLOT_2_X, game.Human.LIKE_SLOT_2_Y, 65, 0);
 				if (D_Chara_1.like_3_attack_frame == -1)
-					main.AppData.resEffect_.DrawSeb (g, (int)game.Human.LIKE_SLOT_3_X, (int)game.Human.LIKE_SLOT_3_Y, NEHUDA_FRAME, 0);
+					main.AppData.resEffect_.DrawSeb (g, game.Human.LIKE_SLOT_3_X, game.Human.LIKE_SLOT_3_Y, 65, 0);
 				if (D_Chara_1.like_4_attack_frame == -1)
-					main.AppData.resEffect_.DrawSeb (g, (int)game.Human.LIKE_SLOT_4_X, (int)game.Human.LIKE_SLOT_4_Y, NEHUDA_FRAME, 0);
+					main.AppData.resEffect_.DrawSeb (g, game.Human.LIKE_SLOT_4_X, game.Human.LIKE_SLOT_4_Y, 65, 0);
 
                 DrawDendouInfoBack(g);
             }
@@ -382,9 +380,9 @@ namespace form
             int NAME_PADDING = 4;
             int ICON_X = 129;
             int NUNO_X = 148;
-            int NUNO_SET = SET_AFTER_WAIT_TIME;
-            int NUNO3_X = NUNO_OPEN_MAX;
-            int NUNO3_Y = DONT_SHOW_TIYOKO_COUNT;
+            int NUNO_SET = 36;
+            int NUNO3_X = 130;
+            int NUNO3_Y = 35;
             int SM_SIZE_X = -167;
             int SM_SIZE_Y = 236;
             int listY = 27 + Y_ADJUST[12];
@@ -421,7 +419,7 @@ namespace form
                     if (i >= GameForm.availDeco_.Size())
                     {
                         // 空白
-                        main.AppData.resCom_.seb[SET_AFTER_WAIT_TIME].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
+                        main.AppData.resCom_.seb[36].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
                     }
                     else
                     {
@@ -567,7 +565,7 @@ namespace form
 
                         if (CantSelectNowIs() == false && CantSelectNowIs() == false && i - listDecoNow_ == select_ && dendou_eat_wait == false && CheckNunoFullOpen() == true && okashiSetWaitAdvance_ == false && okashiSetWait_ == false && NoRestTopping() == false)
                         {
-                                    main.AppData.resCom_.DrawSeb(g, NUNO_X + tiDeco + frame_ / 4 % 2 + SHOW_WAIT_RESULT_TIME - 79, 
+                                    main.AppData.resCom_.DrawSeb(g, NUNO_X + tiDeco + frame_ / 4 % 2 + 55 - 79, 
                                         NUNO_SET + Y_COUNTER_SIZE * iy + 6 + 2
                                         , 7);
                             if (readyToDecide_)
@@ -618,7 +616,7 @@ namespace form
                     if (i >= GameForm.availMain_.Size())
                     {
                         // 空白
-                        main.AppData.resCom_.seb[SET_AFTER_WAIT_TIME].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
+                        main.AppData.resCom_.seb[36].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
                     }
                     else
                     {
@@ -720,10 +718,9 @@ namespace form
                         // drawing id for that material.
                         main.AppData.resBox_.DrawSeb(g, NUNO3_X + 3 + tiMenu, NUNO3_Y + 3 + Y_COUNTER_SIZE * iy + listY2, 4, 0);
                         
-                        int s8 = 0;
-                        s8 = data.Shelf.GetShelfMaterialDrawID(((data.Material)GameForm.availMain_.ElementAt(i)).id_);
+                        int shelfDrawId = data.Shelf.GetShelfMaterialDrawID(((data.Material)GameForm.availMain_.ElementAt(i)).id_);
                         main.AppData.resBox_.DrawSeb(g, NUNO3_X + 3 + tiMenu, NUNO3_Y + 3 + Y_COUNTER_SIZE * iy + listY2,
-                                0, s8);
+                                0, shelfDrawId);
 
                         data.Material posTuk_ = (data.Material)GameForm.availMain_.ElementAt(i);
                         int draw_tuk_x = NUNO3_X + 3 + tiMenu + 6;
@@ -753,7 +750,7 @@ namespace form
 	                        {
 	                            if (frame_ / 15 % 2 == 0)
 	                            {
-	                                main.AppData.resCom_.seb[89].Draw(g, tiMenu + NEHUDA_FRAME + 40 + FALL_Y_ZURE + 3, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 2, main.AppData.resCom_.img);
+	                                main.AppData.resCom_.seb[89].Draw(g, tiMenu + 65 + 40 + 18 + 3, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 2, main.AppData.resCom_.img);
 	                                if (first_trend_draw == 0)
 	                                {
 	                                    first_trend_draw = 30;
@@ -784,17 +781,17 @@ namespace form
                             case 44: t1 = 52; break;
                             case 45: t1 = 53; break;
                             case 46: t1 = 54; break;
-                            case 47: t1 = SHOW_WAIT_RESULT_TIME; break;
-                            case 48: t1 = USE_SKILL_WAIT; break;
+                            case 47: t1 = 55; break;
+                            case 48: t1 = 56; break;
                             case 49: t1 = 57; break;
                             case 50: t1 = 58; break;
                             case 51: t1 = 59; break;
                             case 52: t1 = 60; break;
-                            case 53: t1 = ATTACK_TIME_ZURE; break;
+                            case 53: t1 = 61; break;
                             case 54: t1 = 62; break;
                             case  5: t1 = 63; break;
                             case  6: t1 = 64; break;
-                            case 39: t1 = NEHUDA_FRAME; break;
+                            case 39: t1 = 65; break;
                             }
                             int tCount = GameForm.GetKindItem(t1);
 
@@ -803,20 +800,20 @@ namespace form
                                 // The Japanese layout draws a second overlay frame (index 11)
                                 // after the number. The other layout moves the label and number
                                 // right and leaves out that overlay.
-                                main.AppData.resCom_.DrawSeb(g, tiMenu + NEHUDA_FRAME + 146 - 8 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 10);
-                                apdat_.DrawNumImage(g, 266, tCount, tiMenu + NEHUDA_FRAME + 146 + 15 - 1 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 4);
-                                main.AppData.resCom_.DrawSeb(g, tiMenu + NEHUDA_FRAME + 146 - 8 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 11);
+                                main.AppData.resCom_.DrawSeb(g, tiMenu + 65 + 146 - 8 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 10);
+                                apdat_.DrawNumImage(g, 266, tCount, tiMenu + 65 + 146 + 15 - 1 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 4);
+                                main.AppData.resCom_.DrawSeb(g, tiMenu + 65 + 146 - 8 - 1, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 11);
                             }
                             else
                             {
-                                main.AppData.resCom_.DrawSeb(g, tiMenu + NEHUDA_FRAME + 146 - 8 - 1 + 12, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 10);
-                                apdat_.DrawNumImage(g, 266, tCount, tiMenu + NEHUDA_FRAME + 146 + 15 - 1 - 1 + 10, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 4);
+                                main.AppData.resCom_.DrawSeb(g, tiMenu + 65 + 146 - 8 - 1 + 12, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 266, 10);
+                                apdat_.DrawNumImage(g, 266, tCount, tiMenu + 65 + 146 + 15 - 1 - 1 + 10, 34 + Y_COUNTER_SIZE * iy - 4 + 4 + listY2 + 5, 4);
                             }
                         }
 
                         if (CantSelectNowIs() == false && i - listMainNow_ == select_ && dendou_eat_wait == false && CheckNunoFullOpen() == true && okashiSetWaitAdvance_ == false && okashiSetWait_ == false && NoRestTopping() == false)
                                 {
-                                    main.AppData.resCom_.DrawSeb(g, NUNO_X + tiMenu + frame_ / 4 % 2 + SHOW_WAIT_RESULT_TIME - 79, 
+                                    main.AppData.resCom_.DrawSeb(g, NUNO_X + tiMenu + frame_ / 4 % 2 + 55 - 79, 
                                         NUNO_SET + Y_COUNTER_SIZE * iy + 6 + 2
                                         , 7);
                                     if (readyToDecide_)
@@ -860,7 +857,7 @@ namespace form
                     if (i >= GameForm.availSauce_.Size())
                     {
                         // 空白
-                        main.AppData.resCom_.seb[SET_AFTER_WAIT_TIME].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
+                        main.AppData.resCom_.seb[36].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
                     }
                     else
                     {
@@ -978,7 +975,7 @@ namespace form
 
                         if (CantSelectNowIs() == false && i - listSauceNow_ == select_ && dendou_eat_wait == false && CheckNunoFullOpen() == true && okashiSetWaitAdvance_ == false && okashiSetWait_ == false && NoRestTopping() == false)
                                 {
-									main.AppData.resCom_.DrawSeb(g, NUNO_X + tiMenu + frame_ / 4 % 2 + SHOW_WAIT_RESULT_TIME - 79, 
+									main.AppData.resCom_.DrawSeb(g, NUNO_X + tiMenu + frame_ / 4 % 2 + 55 - 79, 
                                         NUNO_SET + Y_COUNTER_SIZE * iy + 6 + 2,
                                         7);
                                     if (readyToDecide_)
@@ -1025,7 +1022,7 @@ namespace form
                     if (GameForm.clerkManage_[i] == -1)
                     {
                         // 空白
-                        main.AppData.resCom_.seb[SET_AFTER_WAIT_TIME].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
+                        main.AppData.resCom_.seb[36].Draw(g, NAME_X - 50, 29 + Y_COUNTER_SIZE * (i) + listY2, main.AppData.resCom_.img);
                     }
                     else
                     {

@@ -1053,8 +1053,6 @@ namespace form
 		{
 			int  rank  =  0;
 
-			// Two thresholds here are named constants, so their place in the descending order
-			// depends on those values staying between 240 and 80.
 			if (param  >  999)
 				rank  =  11;
 			else if (param  >  520)
@@ -1069,9 +1067,9 @@ namespace form
 				rank  =  6;
 			else if (param  >  240)
 				rank  =  5;
-			else if (param  >  SKILL_USE_Y)
+			else if (param  >  180)
 				rank  =  4;
-			else if (param  >  NEXT_SURVIVAL_LIMIT_TIME)
+			else if (param  >  120)
 				rank  =  3;
 			else if (param  >   80)
 				rank  =  2;
@@ -1092,15 +1090,14 @@ namespace form
 		{
 			int  rank  =  0;
 
-			// One threshold is the constant NEHUDA_FRAME, so rank 8 only works as intended if it
-			// lies between 40 and 80. Ranks 6 and 7 are never returned.
+			// Ranks 6 and 7 are never returned.
 			if (param  >  150)
 				rank    =  11;
 			else if (param  >  100)
 				rank  =  10;
 			else if (param  >   80)
 				rank  =  9;
-			else if (param  >   NEHUDA_FRAME)
+			else if (param  >   65)
 				rank  =  8;
 			else if (param  >   40)
 				rank  =  5;
@@ -1127,8 +1124,6 @@ namespace form
 		{
 			int  rank  =  0;
 
-			// The rank 5 threshold is NEXT_SURVIVAL_LIMIT_TIME; if that is not between 100 and
-			// 150, rank 5 or 4 cannot be reached.
 			if (param  >  300)
 				rank    =  11;
 			else if (param  >  250)
@@ -1137,7 +1132,7 @@ namespace form
 				rank  =  9;
 			else if (param  >  150)
 				rank  =  8;
-			else if (param  >   NEXT_SURVIVAL_LIMIT_TIME)
+			else if (param  >   120)
 				rank  =  5;
 			else if (param  >  100)
 				rank  =  4;
@@ -1309,17 +1304,17 @@ namespace form
 							  CantSelectNowIs()     ==  false)
 					{
 						surface.GameView.AddScaledTouch(GetNowScale(), g, 1,
-						  NUNO_OPEN_MAX  - frame_ / 4 % 3 - 3 + 3, 
+						  130  - frame_ / 4 % 3 - 3 + 3, 
 									14 + adjY, main.AppData.resCom_.seb[16],
                                     3, 16,
                                      TouchOption.Create(4)
-                                    .Margin(50,50,NEHUDA_FRAME,10));
+                                    .Margin(50,50,65,10));
 						surface.GameView.AddScaledTouch(GetNowScale(), g, 1,
 							  230 + frame_ / 4 % 3 - 3, 
 						  	14 + adjY, main.AppData.resCom_.seb[16],
-                              2, FALL_Y_ZURE,
+                              2, 18,
                               TouchOption.Create(4)
-						      .Margin(50,50,NEHUDA_FRAME,10));	
+						      .Margin(50,50,65,10));	
                      	
 					}
 				}
@@ -1366,18 +1361,18 @@ namespace form
 						}
 
 						surface.GameView.AddScaledTouch(GetNowScale(), g, 1,
-						  NUNO_OPEN_MAX - frame_ / 4 % 3 - 3 + 3, 
+						  130 - frame_ / 4 % 3 - 3 + 3, 
 						  			14 + adjY,
                                     main.AppData.resCom_.seb[16],
                                     3, 16,
 						  			TouchOption.Create(4)
-						  	.Margin(50,50,NEHUDA_FRAME,10));	
+						  	.Margin(50,50,65,10));	
 						surface.GameView.AddScaledTouch( GetNowScale(), g, 1,
 							  230  + frame_ / 4 % 3 - 3 , 
 						  	14 + adjY, main.AppData.resCom_.seb[16],
-                              2, FALL_Y_ZURE,
+                              2, 18,
 						   		TouchOption.Create(4)
-						  	.Margin(50,50,NEHUDA_FRAME,10));
+						  	.Margin(50,50,65,10));
                     }
 					else
 					{
@@ -1504,7 +1499,7 @@ namespace form
 					}
 					if (nowSelectMaterialTex_  !=  0)
 					{
-					      g.SetClip(30, FALL_Y_ZURE + Y_ADJUST[7], 89, 7);
+					      g.SetClip(30, 18 + Y_ADJUST[7], 89, 7);
 						int  kusoTwo  =  nowSelectMaterialTex_;
 						if(nowMinusT)
 							kusoTwo  *=  -1;

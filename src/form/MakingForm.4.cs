@@ -386,22 +386,22 @@ namespace form
                 AppData.GetInstance().DrawNumImage(g, 168, (long)0, 196, 209 + yAdjust, 4);
                 return;
             }
-            int calory_ = Sweets.GetInstance().calory_;
+            int currentCalory = Sweets.GetInstance().calory_;
             // Eases the shown value from before_calory toward the current calories, driven by
             // calory_frame.
-            int shownCalory = Graph.Easing(MakingForm.before_calory, calory_, 10, MakingForm.calory_frame, 80);
+            int shownCalory = Graph.Easing(MakingForm.before_calory, currentCalory, 10, MakingForm.calory_frame, 80);
             AppData.GetInstance().DrawNumImage(g, 168, (long)shownCalory, 196, 209 + yAdjust, 4);
-            bool flag = false;
+            bool haveSpecialTopping = false;
             // The warning text only appears when some held material has genre 3.
             for (int i = 0; i < Sweets.GetInstance().haveMaterial_.Size(); i++)
             {
                 if (((Material)Sweets.GetInstance().haveMaterial_.ElementAt(i)).genre_ == 3)
                 {
-                    flag = true;
+                    haveSpecialTopping = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!haveSpecialTopping)
             {
                 return;
             }
@@ -409,7 +409,7 @@ namespace form
             // Remaining headroom below the limit. With a limit of 1000, the thresholds are 100,
             // 200 and 300: headroom of 0 to 99 gives "near the limit" and 100 to 199 gives
             // "high-calorie caution". Anything else at or above 0 keeps the default text.
-            int rest = Sweets.GetInstance().GetCaloryLimit() - calory_;
+            int rest = Sweets.GetInstance().GetCaloryLimit() - currentCalory;
             int caloryLimit = Sweets.GetInstance().GetCaloryLimit();
             int limit10 = (int)((double)caloryLimit * 0.1);
             int limit20 = (int)((double)caloryLimit * 0.2);
@@ -504,19 +504,19 @@ namespace form
 
         /// <summary>
         /// Dims the screen area with a translucent black rectangle while the speech bubble is up.
-        /// This happens only if save int USE_SKILL_WAIT is 1 and alpha rectangles are supported.
+        /// This happens only if save int 56 is 1 and alpha rectangles are supported.
         /// </summary>
         public void DrawBlindOrderNow(Graphics g)
         {
-            if (MakingForm.D_Chara_1.dendouFukidashiFrame_ > 0 && AppData.GetInstance().save_.ints[MakingForm.USE_SKILL_WAIT] == 1 && AppData.alphaRectPossible_)
+            if (MakingForm.D_Chara_1.dendouFukidashiFrame_ > 0 && AppData.GetInstance().save_.ints[56] == 1 && AppData.alphaRectPossible_)
             {
-                if (AppData.GetInstance().save_.ints[MakingForm.USE_SKILL_WAIT] == 1 && AppData.alphaRectPossible_)
+                if (AppData.GetInstance().save_.ints[56] == 1 && AppData.alphaRectPossible_)
                 {
                     g.SetRenderMode(1, 80, 175);
                 }
                 g.SetColor(0, 0, 0);
                 g.FillRect(0f, (float)(29 + MakingForm.Y_ADJUST[16]), 124f, 147f);
-                if (AppData.GetInstance().save_.ints[MakingForm.USE_SKILL_WAIT] == 1 && AppData.alphaRectPossible_)
+                if (AppData.GetInstance().save_.ints[56] == 1 && AppData.alphaRectPossible_)
                 {
                     // Render mode is reset so later drawing is opaque again.
                     g.SetRenderMode(0, 255, 0);
@@ -569,8 +569,7 @@ namespace form
             int fillX = left + 2;
             int bottom = top + height - 2;
             int fillWidth = width - 4;
-            int fillHeight = 0;
-            fillHeight = (height - 4) * 100 * MakingForm.dendou_manzoku_gauge / 396 / 100;
+            int fillHeight = (height - 4) * 100 * MakingForm.dendou_manzoku_gauge / 396 / 100;
             int percent = 100 * MakingForm.dendou_manzoku_gauge / 396;
             double[] rgb = MyFormBase.apdat_.HSV2RGB(200.0 - (double)percent * 1.5, 200.0, (double)(155 + percent));
             int red = (int)rgb[0];
@@ -597,10 +596,9 @@ namespace form
                 blue = 255;
             }
             g.SetColor(red, green, blue);
-            int borderHeight = 0;
             // The red border line scales by the full height of 123, not the inner 119. It is
             // therefore slightly off from the fill for the same value.
-            borderHeight = height * MakingForm.dendouNowBorder_ / 396;
+            int borderHeight = height * MakingForm.dendouNowBorder_ / 396;
             // Once the gauge has reached the border, the fill is raised to at least the line, so
             // it never shows below a border it has passed.
             if (MakingForm.dendouNowBorder_ <= MakingForm.dendou_manzoku_gauge && fillHeight < borderHeight)
@@ -741,8 +739,7 @@ namespace form
                 // active.
                 if (MakingForm.dendouUpEffect_[i] != -1)
                 {
-                    int pattern = 0;
-                    pattern = this.frame_ / 2 % 4;
+                    int pattern = this.frame_ / 2 % 4;
                     g.SetClip(0f, (float)(29 + MakingForm.Y_ADJUST[11]), 124f, 152f);
                     AppData.resEffect_.DrawSeb(g, 0f, 29f, 72, pattern);
                     g.ClearClip();

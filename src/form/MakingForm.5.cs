@@ -282,12 +282,12 @@ namespace form
 					D_Chara_1.frame_ = 0;
 					resultDendou_ = false;
 					manzokuFrame_ = -1;
-					int num = 57;
+					int judgeWalkX = 57;
 					D_Chara_1.InitDendouUpHanabi();
 					D_Chara_1.InitAllLikeFrame();
 					D_Chara_1.ClearScript();
-					D_Chara_1.AddScript(1, num, (int)D_Chara_1.y_, 150);
-					D_Chara_1.AddScript(1, num + 1, (int)D_Chara_1.y_ + 1, 150);
+					D_Chara_1.AddScript(1, judgeWalkX, (int)D_Chara_1.y_, 150);
+					D_Chara_1.AddScript(1, judgeWalkX + 1, (int)D_Chara_1.y_ + 1, 150);
 					InitCameraAll();
 					int tempCameraFollowTime = 0;
 					int[] tempDendouJudge_like;
@@ -448,10 +448,10 @@ namespace form
 						// code is recorded and the check is retried after another countdown.
 						if (dendou_manzoku_gauge < dendouNowBorder_)
 						{
-							bool flag = true;
+							bool burstCleared = true;
 							if (D_Chara_1.effectBurst_.Size() > 0)
 							{
-								flag = false;
+								burstCleared = false;
 							}
 							else
 							{
@@ -459,7 +459,7 @@ namespace form
 								dendou_err_1 = D_Chara_1.effectBurst_.Size();
 								dendou_err_2 = -1;
 							}
-							if (flag)
+							if (burstCleared)
 							{
 								// If nothing was earned, the player goes straight back to the shop
 								// after saving. Otherwise the player is offered a ticket to keep
@@ -493,10 +493,10 @@ namespace form
 						}
 						else if (dendouJudgeNowStage_ == dendouJudgeMax_)
 						{
-							bool flag2 = true;
+							bool burstCleared = true;
 							if (D_Chara_1.effectBurst_.Size() > 0)
 							{
-								flag2 = false;
+								burstCleared = false;
 							}
 							else
 							{
@@ -504,7 +504,7 @@ namespace form
 								dendou_err_1 = D_Chara_1.effectBurst_.Size();
 								dendou_err_2 = -1;
 							}
-							if (flag2)
+							if (burstCleared)
 							{
 								string text = "おめでとう!!全員満足です<br>満足ﾒﾀﾞﾙ<0>枚と賞品獲得!!";
 								text = StringUtil.Replace(LT(text), "<0>", string.Empty + dendouNowGetMedal_);
@@ -555,133 +555,133 @@ namespace form
 			dendouJudge5_like[1] = -1;
 			dendouJudge5_like[2] = -1;
 			dendouJudge5_like[3] = -1;
-			int num = 12;
-			int num2 = -1;
-			int num3 = -1;
-			int num4 = -1;
-			int num5 = -1;
-			int num6 = -1;
+			int judgeKindCount = 12;
+			int judgeId1 = -1;
+			int judgeId2 = -1;
+			int judgeId3 = -1;
+			int judgeId4 = -1;
+			int judgeId5 = -1;
 			// Judge ids are a random start plus strictly positive offsets, wrapped once into
 			// 0..11. The largest total offset is 10 (the five-judge case, 2+3+2+3), which is less
 			// than 12, so ids never repeat. One subtraction is enough because the maximum is 11+10
 			// = 21.
 			if (dendouJudgeMax_ == 1)
 			{
-				num2 = main.AppData.Random(num);
-				if (num2 >= num)
+				judgeId1 = main.AppData.Random(judgeKindCount);
+				if (judgeId1 >= judgeKindCount)
 				{
-					num2 -= num;
+					judgeId1 -= judgeKindCount;
 				}
 			}
 			else if (dendouJudgeMax_ == 2)
 			{
-				num2 = main.AppData.Random(num);
-				num3 = num2 + main.AppData.Random(5) + 1;
-				if (num2 >= num)
+				judgeId1 = main.AppData.Random(judgeKindCount);
+				judgeId2 = judgeId1 + main.AppData.Random(5) + 1;
+				if (judgeId1 >= judgeKindCount)
 				{
-					num2 -= num;
+					judgeId1 -= judgeKindCount;
 				}
-				if (num3 >= num)
+				if (judgeId2 >= judgeKindCount)
 				{
-					num3 -= num;
+					judgeId2 -= judgeKindCount;
 				}
 			}
 			else if (dendouJudgeMax_ == 3)
 			{
-				num2 = main.AppData.Random(num);
-				num3 = num2 + main.AppData.Random(4) + 1;
-				num4 = num3 + main.AppData.Random(4) + 1;
-				if (num2 >= num)
+				judgeId1 = main.AppData.Random(judgeKindCount);
+				judgeId2 = judgeId1 + main.AppData.Random(4) + 1;
+				judgeId3 = judgeId2 + main.AppData.Random(4) + 1;
+				if (judgeId1 >= judgeKindCount)
 				{
-					num2 -= num;
+					judgeId1 -= judgeKindCount;
 				}
-				if (num3 >= num)
+				if (judgeId2 >= judgeKindCount)
 				{
-					num3 -= num;
+					judgeId2 -= judgeKindCount;
 				}
-				if (num4 >= num)
+				if (judgeId3 >= judgeKindCount)
 				{
-					num4 -= num;
+					judgeId3 -= judgeKindCount;
 				}
 			}
 			else if (dendouJudgeMax_ == 4)
 			{
-				num2 = main.AppData.Random(num);
-				num3 = num2 + main.AppData.Random(3) + 1;
-				num4 = num3 + main.AppData.Random(3) + 1;
-				num5 = num4 + main.AppData.Random(3) + 1;
-				if (num2 >= num)
+				judgeId1 = main.AppData.Random(judgeKindCount);
+				judgeId2 = judgeId1 + main.AppData.Random(3) + 1;
+				judgeId3 = judgeId2 + main.AppData.Random(3) + 1;
+				judgeId4 = judgeId3 + main.AppData.Random(3) + 1;
+				if (judgeId1 >= judgeKindCount)
 				{
-					num2 -= num;
+					judgeId1 -= judgeKindCount;
 				}
-				if (num3 >= num)
+				if (judgeId2 >= judgeKindCount)
 				{
-					num3 -= num;
+					judgeId2 -= judgeKindCount;
 				}
-				if (num4 >= num)
+				if (judgeId3 >= judgeKindCount)
 				{
-					num4 -= num;
+					judgeId3 -= judgeKindCount;
 				}
-				if (num5 >= num)
+				if (judgeId4 >= judgeKindCount)
 				{
-					num5 -= num;
+					judgeId4 -= judgeKindCount;
 				}
 			}
 			else if (dendouJudgeMax_ == 5)
 			{
-				num2 = main.AppData.Random(num);
-				num3 = num2 + main.AppData.Random(2) + 1;
-				num4 = num3 + main.AppData.Random(3) + 1;
-				num5 = num4 + main.AppData.Random(2) + 1;
-				num6 = num5 + main.AppData.Random(3) + 1;
-				if (num2 >= num)
+				judgeId1 = main.AppData.Random(judgeKindCount);
+				judgeId2 = judgeId1 + main.AppData.Random(2) + 1;
+				judgeId3 = judgeId2 + main.AppData.Random(3) + 1;
+				judgeId4 = judgeId3 + main.AppData.Random(2) + 1;
+				judgeId5 = judgeId4 + main.AppData.Random(3) + 1;
+				if (judgeId1 >= judgeKindCount)
 				{
-					num2 -= num;
+					judgeId1 -= judgeKindCount;
 				}
-				if (num3 >= num)
+				if (judgeId2 >= judgeKindCount)
 				{
-					num3 -= num;
+					judgeId2 -= judgeKindCount;
 				}
-				if (num4 >= num)
+				if (judgeId3 >= judgeKindCount)
 				{
-					num4 -= num;
+					judgeId3 -= judgeKindCount;
 				}
-				if (num5 >= num)
+				if (judgeId4 >= judgeKindCount)
 				{
-					num5 -= num;
+					judgeId4 -= judgeKindCount;
 				}
-				if (num6 >= num)
+				if (judgeId5 >= judgeKindCount)
 				{
-					num6 -= num;
+					judgeId5 -= judgeKindCount;
 				}
 			}
 			// A judge that was not used keeps id -1. The draw and stage code treat -1 as "no
 			// judge".
-			if (num2 != -1)
+			if (judgeId1 != -1)
 			{
-				dendouJudge1_like = SetdendouLike(num2);
+				dendouJudge1_like = SetdendouLike(judgeId1);
 			}
-			if (num3 != -1)
+			if (judgeId2 != -1)
 			{
-				dendouJudge2_like = SetdendouLike(num3);
+				dendouJudge2_like = SetdendouLike(judgeId2);
 			}
-			if (num4 != -1)
+			if (judgeId3 != -1)
 			{
-				dendouJudge3_like = SetdendouLike(num4);
+				dendouJudge3_like = SetdendouLike(judgeId3);
 			}
-			if (num5 != -1)
+			if (judgeId4 != -1)
 			{
-				dendouJudge4_like = SetdendouLike(num5);
+				dendouJudge4_like = SetdendouLike(judgeId4);
 			}
-			if (num6 != -1)
+			if (judgeId5 != -1)
 			{
-				dendouJudge5_like = SetdendouLike(num6);
+				dendouJudge5_like = SetdendouLike(judgeId5);
 			}
-			dendouJudge1_id = num2;
-			dendouJudge2_id = num3;
-			dendouJudge3_id = num4;
-			dendouJudge4_id = num5;
-			dendouJudge5_id = num6;
+			dendouJudge1_id = judgeId1;
+			dendouJudge2_id = judgeId2;
+			dendouJudge3_id = judgeId3;
+			dendouJudge4_id = judgeId4;
+			dendouJudge5_id = judgeId5;
 		}
 
 		/// <summary>
@@ -777,25 +777,25 @@ namespace form
 			listSauceNow_ = 0;
 			// The loop walks backwards so that RemoveElementAt does not shift elements that are
 			// still to be checked.
-			for (int num = GameForm.availMain_.Size() - 1; num >= 0; num--)
+			for (int usedMainIndex = GameForm.availMain_.Size() - 1; usedMainIndex >= 0; usedMainIndex--)
 			{
-				if (((Material)GameForm.availMain_.ElementAt(num)).used_)
+				if (((Material)GameForm.availMain_.ElementAt(usedMainIndex)).used_)
 				{
-					GameForm.availMain_.RemoveElementAt(num);
+					GameForm.availMain_.RemoveElementAt(usedMainIndex);
 				}
 			}
-			for (int num2 = GameForm.availDeco_.Size() - 1; num2 >= 0; num2--)
+			for (int usedDecoIndex = GameForm.availDeco_.Size() - 1; usedDecoIndex >= 0; usedDecoIndex--)
 			{
-				if (((Material)GameForm.availDeco_.ElementAt(num2)).used_)
+				if (((Material)GameForm.availDeco_.ElementAt(usedDecoIndex)).used_)
 				{
-					GameForm.availDeco_.RemoveElementAt(num2);
+					GameForm.availDeco_.RemoveElementAt(usedDecoIndex);
 				}
 			}
-			for (int num3 = GameForm.availSauce_.Size() - 1; num3 >= 0; num3--)
+			for (int usedSauceIndex = GameForm.availSauce_.Size() - 1; usedSauceIndex >= 0; usedSauceIndex--)
 			{
-				if (((Material)GameForm.availSauce_.ElementAt(num3)).used_)
+				if (((Material)GameForm.availSauce_.ElementAt(usedSauceIndex)).used_)
 				{
-					GameForm.availSauce_.RemoveElementAt(num3);
+					GameForm.availSauce_.RemoveElementAt(usedSauceIndex);
 				}
 			}
 		}
@@ -815,42 +815,42 @@ namespace form
 
 		public void DrawDendouJudgeOrder2(Graphics g)
 		{
-			int num = 16;
+			int orderOffY = 16;
 			// Only the current judge's marker and head are drawn, and ids of -1 are skipped.
 			for (int i = 0; i < 5; i++)
 			{
-				int num2 = 0;
+				int orderJudgeId = 0;
 				if (i == 0)
 				{
-					num2 = dendouJudge1_id;
+					orderJudgeId = dendouJudge1_id;
 				}
 				else if (i == 1)
 				{
-					num2 = dendouJudge2_id;
+					orderJudgeId = dendouJudge2_id;
 				}
 				else if (i == 2)
 				{
-					num2 = dendouJudge3_id;
+					orderJudgeId = dendouJudge3_id;
 				}
 				else if (i == 3)
 				{
-					num2 = dendouJudge4_id;
+					orderJudgeId = dendouJudge4_id;
 				}
 				else if (i == 4)
 				{
-					num2 = dendouJudge5_id;
+					orderJudgeId = dendouJudge5_id;
 				}
-				if (num2 != -1)
+				if (orderJudgeId != -1)
 				{
 					if (i + 1 == dendouJudgeNowStage_)
 					{
-						AppData.resEffect_.DrawSeb(g, 159f, (float) (171 + num), 68, num2);
+						AppData.resEffect_.DrawSeb(g, 159f, (float) (171 + orderOffY), 68, orderJudgeId);
 					}
-					num2 = GetCharacterFromDendouId(num2);
-					data.Character character = (data.Character) GameForm.charas_.ElementAt(num2);
+					orderJudgeId = GetCharacterFromDendouId(orderJudgeId);
+					data.Character character = (data.Character) GameForm.charas_.ElementAt(orderJudgeId);
 					if (i + 1 == dendouJudgeNowStage_)
 					{
-						character.DrawHead(g, 142, 196 + num, 2, false, 0);
+						character.DrawHead(g, 142, 196 + orderOffY, 2, false, 0);
 					}
 				}
 			}
@@ -939,26 +939,26 @@ namespace form
 			{
 				return;
 			}
-			int num = 130;
-			int num2 = 242;
-			int num3 = 106;
-			int num4 = 4;
+			int timerLeft = 130;
+			int timerTop = 242;
+			int timerWidth = 106;
+			int timerHeight = 4;
 			// This is the share of the 20-second material countdown that has passed. For example,
 			// a remaining time of 15 gives (5*100)/20 = 25%, and a bar width of 104*25/100 = 26
 			// px.
-			int num5 = (20 - nextMaterialAddTime_) * 100 / 20;
+			int passedPercent = (20 - nextMaterialAddTime_) * 100 / 20;
 			g.SetColor(0, 0, 0);
-			g.FillRect((float) num, (float) num2, (float) num3, (float) num4);
-			int num6 = (num3 - 2) * num5 / 100;
+			g.FillRect((float) timerLeft, (float) timerTop, (float) timerWidth, (float) timerHeight);
+			int timerFill = (timerWidth - 2) * passedPercent / 100;
 			g.SetColor(110, 245, 142);
-			g.FillRect((float) (num + 1), (float) (num2 + 1), (float) num6, (float) (num4 - 2));
+			g.FillRect((float) (timerLeft + 1), (float) (timerTop + 1), (float) timerFill, (float) (timerHeight - 2));
 			g.SetColor(43, 171, 98);
-			g.FillRect((float) (num + 1), (float) (num2 + 2), (float) num6, (float) (num4 - 3));
+			g.FillRect((float) (timerLeft + 1), (float) (timerTop + 2), (float) timerFill, (float) (timerHeight - 3));
 		}
 
 		public void DrawManzokuYosou(Graphics g)
 		{
-			bool flag = false;
+			bool hideMarks = false;
 			if (mode_ == 0)
 			{
 				return;
@@ -973,62 +973,62 @@ namespace form
 			}
 			if (dontShowTiyokoMessage_ > 0)
 			{
-				flag = true;
+				hideMarks = true;
 			}
 			int originX = g.GetOriginX();
 			int originY = g.GetOriginY();
 			g.SetOrigin((float) originX, (float) (originY + 16));
-			int num = 1;
-			int num2 = 44;
-			int num3 = 4;
-			int num4 = 123;
+			int yosouLeft = 1;
+			int yosouTop = 44;
+			int yosouWidth = 4;
+			int yosouHeight = 123;
 			// Points are scaled to percent of 396. For example, 198 points gives 50. Only the
 			// first value is clamped to 0..100.
-			int num5 = D_Chara_1.GetAllDendouSaitenPoint(true) * 100 / 396;
-			int num6 = D_Chara_1.GetAllDendouSaitenPoint(false) * 100 / 396;
-			if (num5 <= 0)
+			int landedPercent = D_Chara_1.GetAllDendouSaitenPoint(true) * 100 / 396;
+			int allPercent = D_Chara_1.GetAllDendouSaitenPoint(false) * 100 / 396;
+			if (landedPercent <= 0)
 			{
-				num5 = 0;
+				landedPercent = 0;
 			}
-			if (num5 >= 100)
+			if (landedPercent >= 100)
 			{
-				num5 = 100;
+				landedPercent = 100;
 			}
 			g.SetColor(47, 31, 23);
-			g.FillRect((float) num, (float) num2, (float) num3, (float) num4);
-			int num7 = (num4 - 2) * num5 / 100;
-			int num9 = (num4 - 2) * num6 / 100;
+			g.FillRect((float) yosouLeft, (float) yosouTop, (float) yosouWidth, (float) yosouHeight);
+			int landedFill = (yosouHeight - 2) * landedPercent / 100;
+			int allFill = (yosouHeight - 2) * allPercent / 100;
 			// With fewer than two emitted materials, both bars are hidden.
 			if (Sweets.GetInstance().GetEmittedMaterialAmount() < 2)
 			{
-				num7 = 0;
-				num9 = 0;
+				landedFill = 0;
+				allFill = 0;
 			}
 			g.SetColor(255, 225, 125);
-			g.FillRect((float) (num + 1), (float) (num2 + num4 - num7 - 1), (float) 2, (float) num7);
+			g.FillRect((float) (yosouLeft + 1), (float) (yosouTop + yosouHeight - landedFill - 1), (float) 2, (float) landedFill);
 			g.SetColor(255, 180, 35);
-			g.FillRect((float) (num + 2), (float) (num2 + num4 - num7 - 1), (float) 1, (float) num7);
-			int num10 = 100;
+			g.FillRect((float) (yosouLeft + 2), (float) (yosouTop + yosouHeight - landedFill - 1), (float) 1, (float) landedFill);
+			int fullPercent = 100;
 			// The green border line sits at the same percentage scale. For example, a border of
 			// 297 is drawn at 75% of the 121 px track.
-			int num11 = dendouNowBorder_ * 100 / 396;
-			int y = num2 + num4 - (num4 - 2) * num10 / 100;
-			int y2 = num2 + num4 - (num4 - 2) * num11 / 100;
+			int borderPercent = dendouNowBorder_ * 100 / 396;
+			int fullLineY = yosouTop + yosouHeight - (yosouHeight - 2) * fullPercent / 100;
+			int borderLineY = yosouTop + yosouHeight - (yosouHeight - 2) * borderPercent / 100;
 			g.SetColor(255, 130, 87);
-			g.DrawLine((float) num, (float) y, (float) (num + num3 - 1), (float) y, 1f);
-			if (!flag)
+			g.DrawLine((float) yosouLeft, (float) fullLineY, (float) (yosouLeft + yosouWidth - 1), (float) fullLineY, 1f);
+			if (!hideMarks)
 			{
-				AppData.resCom_.DrawSeb(g, (float) (num + 5), (float) (y - 4 - 2), 276, 0);
+				AppData.resCom_.DrawSeb(g, (float) (yosouLeft + 5), (float) (fullLineY - 4 - 2), 276, 0);
 			}
 			g.SetColor(97, 245, 65);
-			g.DrawLine((float) num, (float) y2, (float) (num + num3 - 1), (float) y2, 1f);
-			if (!flag)
+			g.DrawLine((float) yosouLeft, (float) borderLineY, (float) (yosouLeft + yosouWidth - 1), (float) borderLineY, 1f);
+			if (!hideMarks)
 			{
-				AppData.resCom_.DrawSeb(g, (float) (num + 5), (float) (y2 - 4 - 2), 276, 1);
+				AppData.resCom_.DrawSeb(g, (float) (yosouLeft + 5), (float) (borderLineY - 4 - 2), 276, 1);
 			}
-			if (!flag)
+			if (!hideMarks)
 			{
-				AppData.resCom_.DrawSeb(g, (float) (num + 4 + frame_ / 10 % 2), (float) (num2 + num4 - num9 - 7), 276, 2);
+				AppData.resCom_.DrawSeb(g, (float) (yosouLeft + 4 + frame_ / 10 % 2), (float) (yosouTop + yosouHeight - allFill - 7), 276, 2);
 			}
 			g.SetOrigin((float) originX, (float) originY);
 		}
@@ -1079,22 +1079,22 @@ namespace form
 				// resets the baseline and counts nothing, so a long stall does not drain the
 				// clock. Because the baseline is reset on every counted tick, the fraction is
 				// dropped: 1.9 s counts as 1.
-				int num = (int) (JSystem.CurrentTimeMillis() - realTime_) / 1000;
-				if (10 <= num)
+				int passedSeconds = (int) (JSystem.CurrentTimeMillis() - realTime_) / 1000;
+				if (10 <= passedSeconds)
 				{
 					realTime_ = JSystem.CurrentTimeMillis();
-					num = 0;
+					passedSeconds = 0;
 				}
 				else
 				{
-					if (0 >= num)
+					if (0 >= passedSeconds)
 					{
 						return;
 					}
 					realTime_ = JSystem.CurrentTimeMillis();
 					if (dendouSurvivalRestTime_ > 0)
 					{
-						dendouSurvivalRestTime_ -= num;
+						dendouSurvivalRestTime_ -= passedSeconds;
 						if (dendouSurvivalRestTime_ <= 0)
 						{
 						}
@@ -1105,7 +1105,7 @@ namespace form
 					{
 						return;
 					}
-					nextMaterialAddTime_ -= num;
+					nextMaterialAddTime_ -= passedSeconds;
 					if (nextMaterialAddTime_ > 0)
 					{
 						return;

@@ -137,7 +137,7 @@ namespace form
         public void DrawBurstMedal(kairo.unity.ui.Graphics g)
         {
             /* draw */
-            g.SetClip(0, 40, 124, 147 + (int)Y_ADJUST[5]);
+            g.SetClip(0, 40, 124, 147 + Y_ADJUST[5]);
             int a;
             for(a = 0;a < effectDendouBurstMedal_.Size();a++) {
                 ((data.Effect)effectDendouBurstMedal_.ElementAt(a)).DrawDendouMedal(g);
@@ -190,18 +190,18 @@ namespace form
             int num = dendouNowGetMedal_;
             // Splits the count into hundreds, tens and ones. For example 257 gives 2, 5 and 7,
             // drawn 11 apart from posX + 1.
-            int tmp100 = num;
-            int tmp10;
-            int tmp;
-            tmp10 = tmp100 / 100;
-            tmp100 -= tmp10 * 100;
-            tmp = tmp100 / 10;
-            tmp100 -= tmp * 10;
+            int restDigits = num;
+            int hundredsDigit;
+            int tensDigit;
+            hundredsDigit = restDigits / 100;
+            restDigits -= hundredsDigit * 100;
+            tensDigit = restDigits / 10;
+            restDigits -= tensDigit * 10;
 
             int dist = 11;
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp10, posX + 1 + dist * 0, posY + 9, 1);
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp, posX + 1 + dist, posY + 9, 1);
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp100, posX + 1 + dist * 2, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, hundredsDigit, posX + 1 + dist * 0, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, tensDigit, posX + 1 + dist, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, restDigits, posX + 1 + dist * 2, posY + 9, 1);
         }
 
         public void DrawNowGetBox(kairo.unity.ui.Graphics g)
@@ -212,45 +212,45 @@ namespace form
             if(drawMedalFrameBure_ > 0) {
                 posY -= main.AppData.Random(2);
             }
-            int posBlondX = STATUS_UP_TIME;
+            int posBlondX = 95;
             int posSilverX = 145;
             int posGoldX = 195;
 
             /* 3桁表示 */
             int num = 0;
-            int tmp100 = 0;
-            int tmp10 = 0;
-            int tmp = 0;
+            int restDigits = 0;
+            int hundredsDigit = 0;
+            int tensDigit = 0;
             int dist = 11;
 
             num = dendouNowGetBoxBlond_;
             // Only the tens and ones are drawn for each box kind. For example 37 blue boxes draw 3
             // and 7 from posBlondX + 12.
-            tmp100 = num;
-            tmp10 = tmp100 / 100;
-            tmp100 -= tmp10 * 100;
-            tmp = tmp100 / 10;
-            tmp100 -= tmp * 10;
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp, posBlondX + 1 + dist, posY + 9, 1);
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp100, posBlondX + 1 + dist * 2, posY + 9, 1);
+            restDigits = num;
+            hundredsDigit = restDigits / 100;
+            restDigits -= hundredsDigit * 100;
+            tensDigit = restDigits / 10;
+            restDigits -= tensDigit * 10;
+            main.AppData.GetInstance().DrawNumImage(g, 230, tensDigit, posBlondX + 1 + dist, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, restDigits, posBlondX + 1 + dist * 2, posY + 9, 1);
 
             num = dendouNowGetBoxSilver_;
-            tmp100 = num;
-            tmp10 = tmp100 / 100;
-            tmp100 -= tmp10 * 100;
-            tmp = tmp100 / 10;
-            tmp100 -= tmp * 10;
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp, posSilverX + 1 + dist, posY + 9, 1);
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp100, posSilverX + 1 + dist * 2, posY + 9, 1);
+            restDigits = num;
+            hundredsDigit = restDigits / 100;
+            restDigits -= hundredsDigit * 100;
+            tensDigit = restDigits / 10;
+            restDigits -= tensDigit * 10;
+            main.AppData.GetInstance().DrawNumImage(g, 230, tensDigit, posSilverX + 1 + dist, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, restDigits, posSilverX + 1 + dist * 2, posY + 9, 1);
 
             num = dendouNowGetBoxGold_;
-            tmp100 = num;
-            tmp10 = tmp100 / 100;
-            tmp100 -= tmp10 * 100;
-            tmp = tmp100 / 10;
-            tmp100 -= tmp * 10;
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp, posGoldX + 1 + dist, posY + 9, 1);
-            main.AppData.GetInstance().DrawNumImage(g, 230, tmp100, posGoldX + 1 + dist * 2, posY + 9, 1);
+            restDigits = num;
+            hundredsDigit = restDigits / 100;
+            restDigits -= hundredsDigit * 100;
+            tensDigit = restDigits / 10;
+            restDigits -= tensDigit * 10;
+            main.AppData.GetInstance().DrawNumImage(g, 230, tensDigit, posGoldX + 1 + dist, posY + 9, 1);
+            main.AppData.GetInstance().DrawNumImage(g, 230, restDigits, posGoldX + 1 + dist * 2, posY + 9, 1);
         }
 
         //----------------------------------------------
@@ -455,7 +455,7 @@ namespace form
                 main.AppData.resEffect_.DrawSeb(g, 0, -((a + 1) * 19) + (-19-19-19-2), 88);
             }
             for(a = 0;a < hUnder240_19;a++) {
-                main.AppData.resEffect_.DrawSeb(g, 0, 240 + a * 19 + (19+18+19+2) + (int)Y_ADJUST[16], 88);
+                main.AppData.resEffect_.DrawSeb(g, 0, 240 + a * 19 + (19+18+19+2) + Y_ADJUST[16], 88);
             }
 
             // The two edge pieces are drawn last so they sit over the strips at the play area's
@@ -586,7 +586,7 @@ namespace form
             // origin
             int gOriginX = 129;
             int x = 148;
-            int y = SET_AFTER_WAIT_TIME;
+            int y = 36;
             int shideiy = 141 + 6 * 0;
             int sh = 23;
             int offY = 60 + 7;
@@ -898,8 +898,7 @@ namespace form
                     invalidDragInTouch = 0; // kaifuku
                 }
                 // catset
-                int h;
-                h = view_.GetGameHeight() - 40;
+                int h = view_.GetGameHeight() - 40;
                 if(y >= 0 && y < h && invalidDragInTouch == 0 && !moveSelect_) {
                     logCameraY += f2;
                     // The fling speed starts at 82% of the last move, and SlideLogScroll then
@@ -987,7 +986,7 @@ namespace form
                 SetListTouchSelect(x, y2, y);
             } else
                 if(!dragNow_ && !touchAndStop_ && readyToDecide_) {
-                canvas_.KeyClick(0x100000);
+                canvas_.KeyClick(surface.GameView.KEY_ENT);
                 readyToDecide_ = false;
                 InitEffect();
             }
@@ -1150,7 +1149,7 @@ namespace form
             g.SetOrigin(0, 0);
             // The clip is set with the origin at 0,0, so it is in screen space. The origin moved
             // afterwards shifts only the drawing.
-            g.SetClip(0, 28 + oY + (int)Y_ADJUST[4], 240, GetLogViewHeight() + 1);
+            g.SetClip(0, 28 + oY + Y_ADJUST[4], 240, GetLogViewHeight() + 1);
             
             g.SetOrigin(0, screenAllOffSet + yohakuChu - (480-379) + (int)log_amari + 40 + 23);
         }

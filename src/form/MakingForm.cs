@@ -416,7 +416,7 @@ namespace form
 
 			// A fresh menu SubForm is built on every Init, so nothing held by the previous round's
 			// menu is reused.
-			menu_ = new SubForm(11, 5, COMBO_SLESHOLD);
+			menu_ = new SubForm(11, 5, 25);
 			canvas_.ClearKeyBuffer ();
 
 			nehudaTerminal_ = 0;

@@ -385,13 +385,13 @@ namespace form {
                         D_Chara_1.exist_ = true;
                         D_Chara_1.eatReaction_ = 0;
                         D_Chara_1.direction_ = (int)Human.DIRECTION.DIRECTION_LEFT;
-                        int nunoZureX = 57;
+                        int judgeWalkX = 57;
                         D_Chara_1.ClearScript();
                         // The two moves differ by one pixel. The second one likely keeps the
                         // script from ending the first instantly. After them the judge's three
                         // liked-material sounds are queued.
-                        D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, nunoZureX, (int)D_Chara_1.y_, 150);
-                        D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, nunoZureX+1, (int)D_Chara_1.y_+1, 150);
+                        D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, judgeWalkX, (int)D_Chara_1.y_, 150);
+                        D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_MOVE_TO, judgeWalkX+1, (int)D_Chara_1.y_+1, 150);
 
                         D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_PLAY_SE_ONCE, dendouJudge1_like[0]);
                         D_Chara_1.AddScript((int)HumanScript.SCRIPT_TYPE.SCRIPT_PLAY_SE_ONCE, dendouJudge1_like[1]);
@@ -590,7 +590,7 @@ namespace form {
             // While the sweets is over its height limit, input is frozen apart from key 1048576.
             // That key discards the sweets, and every frame until then returns here.
             if (Sweets.GetInstance().OverHeight_ > 0){
-                if (canvas_.CheckKeyPulse(1048576)){
+                if (canvas_.CheckKeyPulse(surface.GameView.KEY_ENT)){
                     Sweets.GetInstance().OverHeight_ = 0;
                     Sweets.GetInstance().ResetSweets();
                 }
@@ -640,11 +640,11 @@ namespace form {
                 if (okashiSetWait_ == false && okashiSetWaitAdvance_ == false)
                 {
                     if (mode_ == 0){
-                        // Save flags FALL_Y_ZURE, 19 and 24 gate the first-placement tutorial
+                        // Save flags 18, 19 and 24 gate the first-placement tutorial
                         // hints at 1, 2 and 3 materials. The first two are delayed by
                         // MAKING_HELP_WAIT frames and fire when the countdown hits 1.
-                        if (Sweets.GetInstance().haveMaterial_.Size() == 1 && MyFormBase.apdat_.save_.ints[FALL_Y_ZURE] == 0){
-                            MyFormBase.apdat_.save_.ints[FALL_Y_ZURE] = 1;
+                        if (Sweets.GetInstance().haveMaterial_.Size() == 1 && MyFormBase.apdat_.save_.ints[18] == 0){
+                            MyFormBase.apdat_.save_.ints[18] = 1;
                             waitHelpFirstSet_ = MAKING_HELP_WAIT;
 
                         }
@@ -663,21 +663,21 @@ namespace form {
                         }
                     }
 
-                    if (selectCategory_ != 4 && (canvas_.CheckKeyPulse(1048576) || canvas_.CheckKeyState(2048)))
+                    if (selectCategory_ != 4 && (canvas_.CheckKeyPulse(surface.GameView.KEY_ENT) || canvas_.CheckKeyState(2048)))
                     {
-                        bool debug_set = true;
+                        bool canPlace = true;
 
                         // Placement is refused while a tutorial hint is counting down or the end
                         // is being prepared. This keeps the hint from firing over a new placement.
                         if (waitHelpFirstSet_ > 0 || waitHelpFirstSetOther_ > 0){
-                            debug_set = false;
+                            canPlace = false;
                         }
 
                         if (endPrepare_){
-                            debug_set = false;
+                            canPlace = false;
                         }
 
-                        if (debug_set == true){
+                        if (canPlace == true){
                             // Each category checks select_ plus its scroll offset against its
                             // list, so an empty or shrunk list never places a material.
                             if (selectCategory_ == 0 && select_ + listDishNow_ < GameForm.availDish_.Size()){
@@ -768,7 +768,7 @@ namespace form {
                 int sizeCheck = 0;
                 int sizeCheck2 = 0;
 
-                if (canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(surface.GameView.KEY_DOWN))
                 {
                     if (selectCategory_ == 0) {
 
@@ -861,7 +861,7 @@ namespace form {
                         texSweetFrame_ = 0;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(surface.GameView.KEY_UP))
                 {
                     if (selectCategory_ == 0){
 
@@ -1025,7 +1025,7 @@ namespace form {
                     if (selectCategory_ != 4){
                         if (MAIN_ONLY_FLAG == true){
                             if (mainOkashiUse == true){
-                                if (canvas_.CheckKeyRepeat(262144) || canvas_.CheckKeyRepeat(65536)){
+                                if (canvas_.CheckKeyRepeat(surface.GameView.KEY_RIGHT) || canvas_.CheckKeyRepeat(surface.GameView.KEY_LEFT)){
                                     if (selectCategory_ == 3){
                                         selectCategory_ = 2;
                                     }else{
@@ -1039,7 +1039,7 @@ namespace form {
                             }else if (GameForm.CheckHaveItem(39) == true && dishSauce_ == false && Sweets.GetInstance().haveMaterial_.Size() <= 1){
                                 //追加素材ではなく、最初の材料から存在している（追加素材がひとつもない）ときしか反映しない
 
-						        if (canvas_.CheckKeyRepeat(262144) || canvas_.CheckKeyRepeat(65536)){
+						        if (canvas_.CheckKeyRepeat(surface.GameView.KEY_RIGHT) || canvas_.CheckKeyRepeat(surface.GameView.KEY_LEFT)){
                                     if (selectCategory_ == 1){
                                         selectCategory_ = 3;
                                     }else{
@@ -1116,7 +1116,7 @@ namespace form {
             {
                 // Clerk selection wraps in both directions. Right after, it is overwritten by
                 // SubForm.clerkSelectNow_, so the sub form's choice wins.
-                if (canvas_.CheckKeyRepeat(131072) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
+                if (canvas_.CheckKeyRepeat(surface.GameView.KEY_UP) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
                 {
                     selectClerk_--;
                     if (selectClerk_ < 0)
@@ -1124,7 +1124,7 @@ namespace form {
                         selectClerk_ = GameForm.GetNowEmployeeAmount() - 1;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(524288) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
+                if (canvas_.CheckKeyRepeat(surface.GameView.KEY_DOWN) && clerkAttackNow_ == false && useSkillBeforeWait_ == -1)
                 {
                     selectClerk_++;
                     if (selectClerk_ > GameForm.GetNowEmployeeAmount() - 1)
@@ -1199,8 +1199,7 @@ namespace form {
                     // Random(5) gives 0 to 4. Every branch pushes the same naming line, so the
                     // value picks no different text.
                     int nameAddRandomNum = main.AppData.Random(5);
-                    string nameAdd = String.Empty;
-                    nameAdd = MyFormBase.LT(GetEndComment(Sweets.GetInstance()));
+                    string nameAdd = MyFormBase.LT(GetEndComment(Sweets.GetInstance()));
                     string nameAdd2 = String.Empty;
 
                     // Save flag 23 marks the first finish. It pushes the naming and tasting talk
