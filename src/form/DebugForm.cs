@@ -349,13 +349,13 @@ namespace form
 					// page_ is only lowered while above 0, and raising it is bounded by the empty
 					// handler on the last page. select_ goes back to 0 so the new page starts on
 					// its navigation row.
-					if(canvas_.CheckKeyRepeat(65536) && page_ != 0)
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) && page_ != 0)
 					{
 						page_--;
 						select_ = 0;
 					}
 					
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						page_++;
 						select_ = 0;
@@ -363,102 +363,102 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.padDebugShow_ = ReverseBoolean(GameForm.padDebugShow_);                  
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.padDebugShow_ = ReverseBoolean(GameForm.padDebugShow_ );                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.event_minute_to_second = ReverseBoolean(GameForm.event_minute_to_second);                  
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.event_minute_to_second = ReverseBoolean(GameForm.event_minute_to_second );                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.SetTotalLoginAmount(MyFormBase.apdat_.GetTotalLoginAmount() - 1);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.SetTotalLoginAmount(MyFormBase.apdat_.GetTotalLoginAmount() + 1);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						// Money is held in a SecureLong, so it is replaced with a new one built
 						// from the current amount, in steps of 50,000. The next row uses steps of
 						// 500,000,000.
 						MyFormBase.apdat_.secureMoney_ = new SecureLong(MyFormBase.apdat_.GetNowMoney() - 50000);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.secureMoney_ = new SecureLong(MyFormBase.apdat_.GetNowMoney() + 50000);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.secureMoney_ = new SecureLong(MyFormBase.apdat_.GetNowMoney() - 500000000);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.secureMoney_ = new SecureLong(MyFormBase.apdat_.GetNowMoney() + 500000000);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.SubMedal(10);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.AddMedal(10);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.SubPlatinumMedal(1);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.AddPlatinumMedal(1);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.SubPlatinumMedal(10);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.AddPlatinumMedal(10);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.SubRecyclePoint(200);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.AddRecyclePoint(200);
 					}
@@ -471,18 +471,18 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.dendouEasy_ = ReverseBoolean(GameForm.dendouEasy_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.dendouEasy_ = ReverseBoolean(GameForm.dendouEasy_);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// 86,400,000 ms is 24 × 60 × 60 × 1000, one day. The offset moves first
 						// and serverUnixTime_ is then read back from GetNowTime, so keep that
@@ -493,7 +493,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Shelves 0 to 6, so shelf_ needs at least seven entries.
 						for(int j = 0; j < 7; j++)
@@ -504,18 +504,18 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.invalidFriendLoad_ = ReverseBoolean(GameForm.invalidFriendLoad_);                  
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.invalidFriendLoad_ = ReverseBoolean(GameForm.invalidFriendLoad_ );                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						for(int j = 0; j < GameForm.haveEquipItemAll_.Length; j++)
 						{
@@ -526,7 +526,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.checkLogin_ = false;
 						// Each time row clears checkLogin_ and moves the offset in milliseconds: 1
@@ -535,7 +535,7 @@ namespace form
 						GameForm.timeChangeValue_ -= 1 * 60 * 1000;
 						MyFormBase.apdat_.serverUnixTime_ = MyFormBase.apdat_.GetNowTime();
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.checkLogin_ = false;
 						GameForm.timeChangeValue_ += 1 * 60 * 1000;
@@ -544,13 +544,13 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.checkLogin_ = false;
 						GameForm.timeChangeValue_ -= 10 * 60 * 1000;
 						MyFormBase.apdat_.serverUnixTime_ = MyFormBase.apdat_.GetNowTime();
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.checkLogin_ = false;
 						GameForm.timeChangeValue_ += 10 * 60 * 1000;
@@ -559,13 +559,13 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.checkLogin_ = false;
 						GameForm.timeChangeValue_ -= 60 * 60 * 1000;
 						MyFormBase.apdat_.serverUnixTime_ = MyFormBase.apdat_.GetNowTime();
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.checkLogin_ = false;
 						GameForm.timeChangeValue_ += 60 * 60 * 1000;
@@ -576,7 +576,7 @@ namespace form
 				{
 					// Either key flips the flag, but the items, flags and save value below are
 					// granted on every press. They are not taken back when the flag turns OFF.
-					if(canvas_.CheckKeyRepeat(65536) || canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) || canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.allMenuOpen_ = ReverseBoolean(GameForm.allMenuOpen_);
 						GameForm.AddHaveItem(67);
@@ -592,54 +592,54 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.drawDebugInfo_ = ReverseBoolean(GameForm.drawDebugInfo_);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.drawDebugInfo_ = ReverseBoolean(GameForm.drawDebugInfo_);                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.drawDebugMemory_ = ReverseBoolean(GameForm.drawDebugMemory_);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.drawDebugMemory_ = ReverseBoolean(GameForm.drawDebugMemory_);                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.EndAllMoveSaleLog();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.SeeMoveSaleLog();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.DiscoverAllMoveSellCustomer();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.SubMakePoint(1);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.AddMakePoint(1);
 					}
@@ -652,11 +652,11 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.ExtendMakePointLimit(-1);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.ExtendMakePointLimit(1);
 					}
@@ -678,18 +678,18 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						AppData.SetAllInteriorAvailable();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.admobOff_ = ReverseBoolean(GameForm.admobOff_);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.admobOff_ = ReverseBoolean(GameForm.admobOff_);                   
 					}
@@ -698,7 +698,7 @@ namespace form
 				{
 					// ints[40] and ints[97] are flipped independently, so they move together only
 					// if they already match. The row shows ints[40] alone.
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						if(MyFormBase.apdat_.save_.ints[40] == 0)
 						{
@@ -717,7 +717,7 @@ namespace form
 							MyFormBase.apdat_.save_.ints[97] = 0;
 						}
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						if(MyFormBase.apdat_.save_.ints[40] == 0)
 						{
@@ -739,11 +739,11 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						MyFormBase.apdat_.secureMoveLevel_ = new SecureInt(MyFormBase.apdat_.secureMoveLevel_.Get() - 1);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.secureMoveLevel_ = new SecureInt(MyFormBase.apdat_.secureMoveLevel_.Get() + 1);
 					}
@@ -758,14 +758,14 @@ namespace form
 					{
 						MyFormBase.apdat_.secureMoveLevel_ = new SecureInt(98);
 					}
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.MoveSellCheckNewEvent();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Move items 0 to 62.
 						for(int j = 0; j < 63; j++)
@@ -776,57 +776,57 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						// Year is held at 0 or more on the way down and shown plus one. Raising
 						// has no cap here.
 						MyFormBase.apdat_.save_.ints[1] = AppData.ClampMin(MyFormBase.apdat_.save_.ints[1] - 1, 0);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.save_.ints[1]++;           
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						// Month is held to 0..11 and shown as 1 to 12.
 						MyFormBase.apdat_.save_.ints[2] = AppData.ClampMin(MyFormBase.apdat_.save_.ints[2] - 1, 0);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.save_.ints[2] = AppData.ClampMax(MyFormBase.apdat_.save_.ints[2] + 1, 11);
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						// Moves in steps of 600. The row shows the stored value plus one.
 						MyFormBase.apdat_.save_.ints[4] -= 600;
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.save_.ints[4] += 600;
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						// Flips between 0 and 1 from either key: (0 - 1 + 2) % 2 = 1 and (1 + 1 +
 						// 2) % 2 = 0. The +2 keeps the left operand non-negative for C#'s %.
 						MyFormBase.apdat_.sys_.ints[6] = (MyFormBase.apdat_.sys_.ints[6] - 1 + 2) % 2;                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						MyFormBase.apdat_.sys_.ints[6] = (MyFormBase.apdat_.sys_.ints[6] + 1 + 2) % 2;
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 				    	// Contests 1 to 23. Index 0 is not added.
 				    	for(int j = 1; j < 24; j++)
@@ -838,7 +838,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 				    	// Indexes 1 to 15 are set to 4 and index 16 to 3. Index 0 is left as it
 				    	// is.
@@ -860,18 +860,18 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.changeConcourLv = ReverseBoolean(GameForm.changeConcourLv);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.changeConcourLv = ReverseBoolean(GameForm.changeConcourLv);                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.SetClerkAvailable(1);
 						GameForm.SetClerkAvailable(2);
@@ -893,7 +893,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Production entries 0 to 10.
 						for(int j = 0; j < 11; j++)
@@ -904,7 +904,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Shelf kinds 1 to 9.
 						for(int j = 1; j < 10; j++)
@@ -915,7 +915,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	// Walks indexes 21 to 84, so humans_ needs at least 85 entries. The next
 				    	// two rows start at 70 and 75 with the same end.
@@ -935,7 +935,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{             
 				    	for(int j = 70; j < 85; j++)
 				    	{
@@ -950,7 +950,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 				    	for(int j = 75; j < 85; j++)
 				    	{
@@ -965,7 +965,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Clerk entries 0 to 19, so clerk_ needs at least twenty.
 						for(int j = 0; j < 20; j++)
@@ -978,7 +978,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Each id is added once per pass, ten passes in all.
 						for(int j = 0; j < 10; j++)
@@ -1058,7 +1058,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	GameForm.AddItemStock(41, 1);
 				    	GameForm.AddItemStock(42, 1);
@@ -1072,7 +1072,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	for(int j = 0; j < 4; j++)
 				    	{
@@ -1082,29 +1082,29 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.debugDrawLikeIcon_ = ReverseBoolean(GameForm.debugDrawLikeIcon_);                   
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.debugDrawLikeIcon_ = ReverseBoolean(GameForm.debugDrawLikeIcon_ );                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.winConcourForce_ = ReverseBoolean(GameForm.winConcourForce_);                      
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.winConcourForce_ = ReverseBoolean(GameForm.winConcourForce_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						for(int j = 0; j < GameForm.productionLv_.Length; j++)
 						{
@@ -1114,7 +1114,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	// ints[38] picks the production entry. The next entry is unlocked and
 				    	// announced only when the level-up check passes.
@@ -1132,15 +1132,15 @@ namespace form
 				{
 					// SetConvCheck runs with the value chosen on earlier frames, before this
 					// frame's keys change it. The clamp to 0..9 matches the cases of SetConvCheck.
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 				      	SetConvCheck(contestConvCheck_);
 					}
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						contestConvCheck_ -= 1;
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 				    	contestConvCheck_ += 1;
 					}
@@ -1157,7 +1157,7 @@ namespace form
 				{
 					// talkNum_ wraps at both ends over TALK_LIST, matching the "n/last" figure
 					// shown on the row.
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						talkNum_ -= 1;
                    		if(talkNum_ < 0)
@@ -1165,7 +1165,7 @@ namespace form
 							talkNum_ = TalkString.TALK_LIST.Length - 1;
                     	}
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						talkNum_ += 1;
 						if(talkNum_ > TalkString.TALK_LIST.Length - 1)
@@ -1173,12 +1173,12 @@ namespace form
 							talkNum_ = 0;
 						}
 					}
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						Push(SubForm.MakeTalkForm(TalkString.TALK_LIST[talkNum_]));
 					}
 				}
-				if(canvas_.CheckKeyRepeat(131072))
+				if(canvas_.CheckKeyRepeat((int)KEY.UP))
 				{
 					// C#'s % keeps the sign of the left operand, so i is added before the modulo
 					// to keep the index non-negative. Here i is the row count reached by the i++
@@ -1186,7 +1186,7 @@ namespace form
 					// 56) % 56 = 55, and moving down from 55 gives 0.
 					select_ = (select_ - 1 + i) % i;
 				}
-				if(canvas_.CheckKeyRepeat(524288))
+				if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 				{
 					select_ = (select_ + 1 + i) % i;
 				}
@@ -1212,12 +1212,12 @@ namespace form
 			{
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536) && page_ != 0)
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) && page_ != 0)
 					{
 						page_--;
 						select_ = 0;
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						page_++;
 						select_ = 0;
@@ -1225,7 +1225,7 @@ namespace form
 				}
 				if(select_ == i++)
 	    		{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 			    		// Every dendou entry's endTerm_ is set to 0.
 			    		for(int j = 0; j < GameForm.availDendouAll_.Size(); j++)
@@ -1236,18 +1236,18 @@ namespace form
 		    	}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.allWeekly_ = ReverseBoolean(GameForm.allWeekly_);                  
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.allWeekly_ = ReverseBoolean(GameForm.allWeekly_);                  
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						for(int j = 0; j < 162; j++)
 						{
@@ -1278,7 +1278,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	// Customers 21 to 84 each get one LevelUp.
 				    	for(int j = 21; j < 85; j++)
@@ -1289,7 +1289,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	// Material entries 0 to 161, so materialAll_ needs at least 162 entries.
 				    	for(int j = 0; j < 162; j++)
@@ -1300,7 +1300,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	for(int j = 21; j < 85; j++)
 				    	{
@@ -1319,7 +1319,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				    	for(int j = 0; j < 162; j++)
 				    	{
@@ -1332,7 +1332,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
             			selBodyLower_ = 0;
             			selBodyUpper_ = 0;
@@ -1345,25 +1345,25 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.debugFPS_ = ReverseBoolean(GameForm.debugFPS_);                  
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.debugFPS_ = ReverseBoolean(GameForm.debugFPS_ );                   
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						GameForm.SetFinal();
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						string aaa = "あああああああああああああああああああいいいいいいいいいいいいいいいいいいいいいいいいいいいいいいううううううううううううううええええええええええええええええええええええええええおおおおおおかかかかかかかかかかかかかかかかかかかかかききききききききききき";
 						Push(SubForm.MakeNewsForm(aaa, "見出し"));
@@ -1371,7 +1371,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						int rand = 0;
 						switch(AppData.Random(4))
@@ -1395,7 +1395,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				    {
 				   		// 20 ids from 6 to 25, 20 from 29 to 48, then 51; 41 in all.
 				   		for(int j = 6; j < 26; j++)
@@ -1411,16 +1411,16 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
                 		MyFormBase.apdat_.save_.ints[166] = 99999;
                     }
                 }
-				if(canvas_.CheckKeyRepeat(131072))
+				if(canvas_.CheckKeyRepeat((int)KEY.UP))
 				{
 					select_ = (select_ - 1 + i) % i;
 				}
-				if(canvas_.CheckKeyRepeat(524288))
+				if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 				{
 					select_ = (select_ + 1 + i) % i;
 				}
@@ -1441,12 +1441,12 @@ namespace form
 			{
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536) && page_ != 0)
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) && page_ != 0)
 					{
 						page_--;
 						select_ = 0;
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						page_++;
 						select_ = 0;
@@ -1455,112 +1455,112 @@ namespace form
 				// The i++ on the left of && runs every frame, so the row count stays right even
 				// when the key is not pressed. Returning here ends this Update early and skips
 				// navigation, scrolling and the back key for that frame.
-				if(select_ == i++ && canvas_.CheckKeyPulse(1048576))
+				if(select_ == i++ && canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				{
             		return Push(SubForm.MakeClearPointForm());
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.debugKey_ = ReverseBoolean(GameForm.debugKey_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.debugKey_ = ReverseBoolean(GameForm.debugKey_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableAllUpdate_ = ReverseBoolean(GameForm.enableAllUpdate_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableAllUpdate_ = ReverseBoolean(GameForm.enableAllUpdate_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableHumanUpdate_ = ReverseBoolean(GameForm.enableHumanUpdate_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableHumanUpdate_ = ReverseBoolean(GameForm.enableHumanUpdate_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableShelfUpdate_ = ReverseBoolean(GameForm.enableShelfUpdate_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableShelfUpdate_ = ReverseBoolean(GameForm.enableShelfUpdate_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableSweetsUpdate_ = ReverseBoolean(GameForm.enableSweetsUpdate_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableSweetsUpdate_ = ReverseBoolean(GameForm.enableSweetsUpdate_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableDoughUpdate_ = ReverseBoolean(GameForm.enableDoughUpdate_);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableDoughUpdate_ = ReverseBoolean(GameForm.enableDoughUpdate_ );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableDrawAll = ReverseBoolean(GameForm.enableDrawAll);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableDrawAll = ReverseBoolean(GameForm.enableDrawAll );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableDrawZSort = ReverseBoolean(GameForm.enableDrawZSort);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableDrawZSort = ReverseBoolean(GameForm.enableDrawZSort );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.enableDrawTable = ReverseBoolean(GameForm.enableDrawTable);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.enableDrawTable = ReverseBoolean(GameForm.enableDrawTable );
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Uses the goods on shelf 1, so shelf_ needs at least two entries.
 						GameForm.AddNewRecipe(((Shelf) GameForm.shelf_.ElementAt(1)).goods_, true);
@@ -1568,20 +1568,20 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536))
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 					{
 						GameForm.drawMenuBlack = ReverseBoolean(GameForm.drawMenuBlack);
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						GameForm.drawMenuBlack = ReverseBoolean(GameForm.drawMenuBlack );
 					}
 				}
-				if(canvas_.CheckKeyRepeat(131072))
+				if(canvas_.CheckKeyRepeat((int)KEY.UP))
 				{
 					select_ = (select_ - 1 + i) % i;
 				}
-				if(canvas_.CheckKeyRepeat(524288))
+				if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 				{
 					select_ = (select_ + 1 + i) % i;
 				}
@@ -1602,12 +1602,12 @@ namespace form
 			{
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536) && page_ != 0)
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) && page_ != 0)
 					{
 						page_--;
 						select_ = 0;
 					}
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 						page_++;
 						select_ = 0;
@@ -1615,35 +1615,35 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						Push(SubForm.MakeLaboEventChallengeForm("挑戦テスト"));
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						Push(SubForm.MakeLaboEventOKForm("成功テスト"));
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						Push(SubForm.MakeLaboEventNGForm("失敗テスト"));
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						Push(SubForm.MakeCharaMakeMenuForm());
 					}
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Values are logged before they are reset, so the log records the state
 						// prior to this action.
@@ -1741,7 +1741,7 @@ namespace form
 				}
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyPulse(1048576))
+					if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 					{
 						// Only customers 75 to 84 are touched.
 						for(int j = 75; j < 85; j++)
@@ -1755,11 +1755,11 @@ namespace form
 						}
 					}
 				}
-				if(canvas_.CheckKeyRepeat(131072))
+				if(canvas_.CheckKeyRepeat((int)KEY.UP))
 				{
 					select_ = (select_ - 1 + i) % i;
 				}
-				if(canvas_.CheckKeyRepeat(524288))
+				if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 				{
 					select_ = (select_ + 1 + i) % i;
 				}
@@ -1782,25 +1782,25 @@ namespace form
 				// Draw takes the place of the list.
 				if(select_ == i++)
 				{
-					if(canvas_.CheckKeyRepeat(65536) && page_ != 0)
+					if(canvas_.CheckKeyRepeat((int)KEY.LEFT) && page_ != 0)
 					{
 						page_--;
 						select_ = 0;
 					}
 					// Nothing happens here, so page_ never goes past 4, the last page GetText
 					// builds.
-					if(canvas_.CheckKeyRepeat(262144))
+					if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 					{
 					}
 				}
 				if(select_ == i++)
 				{
 				}
-				if(canvas_.CheckKeyRepeat(131072))
+				if(canvas_.CheckKeyRepeat((int)KEY.UP))
 				{
 					select_ = (select_ - 1 + i) % i;
 				}
-				if(canvas_.CheckKeyRepeat(524288))
+				if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 				{
 					select_ = (select_ + 1 + i) % i;
 				}
@@ -1825,22 +1825,21 @@ namespace form
 		}
 		else if(state_ == STATE_CHARA_IMG)
 		{
-			int index = 0;
-			if(canvas_.CheckKeyRepeat(131072))
+			if(canvas_.CheckKeyRepeat((int)KEY.UP))
 			{
 				selectHumanMenu_ = selectHumanMenu_ - 1;
 			}
-			if(canvas_.CheckKeyRepeat(524288))
+			if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 			{
 				selectHumanMenu_ = selectHumanMenu_ + 1;
 			}
 			if(selectHumanMenu_ == 0)
 			{   
-				if(canvas_.CheckKeyRepeat(65536))
+				if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 				{
 					charaSelect_ = charaSelect_ - 1;
 				}
-				if(canvas_.CheckKeyRepeat(262144))
+				if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 				{
 					charaSelect_ = charaSelect_ + 1;
 				}
@@ -1856,11 +1855,11 @@ namespace form
 			}
 			if(selectHumanMenu_ == 1)
 			{   
-				if(canvas_.CheckKeyRepeat(65536))
+				if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 				{
 					selectState_ = selectState_ - 1;
 				}
-				if(canvas_.CheckKeyRepeat(262144))
+				if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 				{
 					selectState_ = selectState_ + 1;
 				}
@@ -1876,11 +1875,11 @@ namespace form
 			}
 			if(selectHumanMenu_ == 2)
 			{
-				if(canvas_.CheckKeyRepeat(65536))
+				if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 				{
 					selectDir_--;
 				}
-				if(canvas_.CheckKeyRepeat(262144))
+				if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 				{
 					selectDir_++;
 				}
@@ -1908,22 +1907,22 @@ namespace form
 			int i = 0;
 			if(select_ == i++)
 			{
-				if(canvas_.CheckKeyRepeat(65536))
+				if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 				{
 					selHuman_ = (selHuman_ - 1 + MyFormBase.apdat_.characters_.Length) % MyFormBase.apdat_.characters_.Length;
 				}
-				if(canvas_.CheckKeyRepeat(262144))
+				if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 				{
 					selHuman_ = (selHuman_ + 1 + MyFormBase.apdat_.characters_.Length) % MyFormBase.apdat_.characters_.Length;
 				}
 			}
-			if(canvas_.CheckKeyRepeat(131072))
+			if(canvas_.CheckKeyRepeat((int)KEY.UP))
 			{
 				// This state has a single row, so both expressions give 0 and the selection cannot
 				// move.
 				select_ = (select_ - 1 + i) % i;
 			}
-			if(canvas_.CheckKeyRepeat(524288))
+			if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 			{
 				select_ = (select_ + 1 + i) % i;
 			}
@@ -1936,20 +1935,20 @@ namespace form
 		}
 		else if(state_ == STATE_CLOTH)
 		{
-			if(canvas_.CheckKeyRepeat(65536))
+			if(canvas_.CheckKeyRepeat((int)KEY.LEFT))
 			{
 				// This state reuses page_ and flips it between 0 and 1.
 				page_ = (page_ - 1 + 2) % 2;
 			}
-			if(canvas_.CheckKeyRepeat(262144))
+			if(canvas_.CheckKeyRepeat((int)KEY.RIGHT))
 			{
 				page_ = (page_ + 1 + 2) % 2;
 			}
 
-			if(canvas_.CheckKeyRepeat(131072))
+			if(canvas_.CheckKeyRepeat((int)KEY.UP))
 			{
 			}
-			if(canvas_.CheckKeyRepeat(524288))
+			if(canvas_.CheckKeyRepeat((int)KEY.DOWN))
 			{
 			}
 
@@ -2023,10 +2022,10 @@ namespace form
 	{
 		base.Draw(g);
 		string[][] textGroup = GetText()[page_];
-		int num = Canvas.GetInstance().GetWidth();
-		int num2 = Canvas.GetInstance().GetHeight();
+		int screenW = Canvas.GetInstance().GetWidth();
+		int screenH = Canvas.GetInstance().GetHeight();
 		g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
-		g.FillRect(0f, 0f, (float)num, (float)num2);
+		g.FillRect(0f, 0f, (float)screenW, (float)screenH);
 		if(state_ == STATE_MAIN)
 		{
 			// The last index (Length - 1) and the 15-row window passed here match the figures
@@ -2039,12 +2038,12 @@ namespace form
 			// the marker at x 5.
 			for(int j = 0; j < 15; j++)
 			{
-				int num3 = scrollValue_ + j;
-				if(num3 < textGroup.Length)
+				int rowIndex = scrollValue_ + j;
+				if(rowIndex < textGroup.Length)
 				{
-					g.DrawString(textGroup[num3][0], 20f, 10 + j * 14);
-					g.DrawString(textGroup[num3][1], 120f, 10 + j * 14);
-					if(select_ == num3)
+					g.DrawString(textGroup[rowIndex][0], 20f, 10 + j * 14);
+					g.DrawString(textGroup[rowIndex][1], 120f, 10 + j * 14);
+					if(select_ == rowIndex)
 					{
 						g.DrawString("○", 5f, 10 + j * 14);
 					}
@@ -2055,7 +2054,7 @@ namespace form
 			if(wait_-- > 0)
 			{
 				g.SetColor(Graphics.GetColorOfRGB(0, 255, 255));
-				g.DrawString(text_, 2f, num2 - 14);
+				g.DrawString(text_, 2f, screenH - 14);
 			}
 		}
 		else if(state_ == STATE_CHARA_IMG)
@@ -2066,8 +2065,8 @@ namespace form
 			debugHuman.SetCharacter(character);
 			debugHuman.exist_ = true;
 			debugHuman.direction_ = selectDir_;
-			int num3 = stateList[selectState_];
-			debugHuman.state_ = num3;
+			int poseState = stateList[selectState_];
+			debugHuman.state_ = poseState;
 			debugHuman.frame_ = (debugHuman.frame_ + 1) % 2147483647;
 			debugHuman.judgeFlag_ = true;
 			g.SetColor(255, 255, 255);
@@ -2089,7 +2088,7 @@ namespace form
 			}
 			// Pose 14 is drawn facing 1 and 2 only. Other poses show all four directions side by
 			// side at x 30, 60, 90 and 120, each setting direction_ before drawing.
-			if(num3 == 14)
+			if(poseState == 14)
 			{
 				debugHuman.direction_ = 1;
 				debugHuman.Draw(g, 60, 160, frame_);
@@ -2120,20 +2119,17 @@ namespace form
 		else if(state_ == STATE_CHARA)
 		{
 			g.SetColor(Graphics.GetColorOfRGB(180, 180, 180));
-			g.FillRect(0f, 0f, num, num2);
+			g.FillRect(0f, 0f, screenW, screenH);
 			g.SetColor(Graphics.GetColorOfRGB(0, 0, 0));
 			g.DrawString("ｷｬﾗｸﾀ", 20f, 10f);
 			g.DrawString("職業", 20f, 24f);
 			g.DrawString("○", 5f, 10 + select_ * 14);
-			int num3 = 115;
-			int column1 = 0;
 			for(int j = 0; j < 4; j++)
 			{
 			}
 		}
 		else if(state_ == STATE_CLOTH)
 		{
-			int num3 = 14;
 			g.SetColor(Graphics.GetColorOfRGB(255, 255, 255));
 			g.DrawString("<<    >>", 0f, 0f);
 			if(page_ == 0)
@@ -2185,16 +2181,16 @@ namespace form
 		{
 			g.SetColor(255, 255, 255);
 			g.FillRect(0f, 0f, 240f, 240f);
-			int num4 = 67;
+			int stripX = 67;
 			// Animation rates per strip: frame_/2 % 8 steps through 8 cells every 2 frames, frame_
 			// % 8 steps every frame, and frame_/10 % 2 alternates every 10 frames.
-			AppData.resCom_.DrawSeb(g, num4, 10f, 307, frame_ / 2 % 8);
-			AppData.resCom_.DrawSeb(g, num4, 50f, 306, frame_ % 8);
-			AppData.resCom_.DrawSeb(g, num4, 90f, 305, frame_ / 10 % 2);
-			AppData.resCom_.DrawSeb(g, num4, 130f, 308, frame_ / 10 % 2);
+			AppData.resCom_.DrawSeb(g, stripX, 10f, 307, frame_ / 2 % 8);
+			AppData.resCom_.DrawSeb(g, stripX, 50f, 306, frame_ % 8);
+			AppData.resCom_.DrawSeb(g, stripX, 90f, 305, frame_ / 10 % 2);
+			AppData.resCom_.DrawSeb(g, stripX, 130f, 308, frame_ / 10 % 2);
 			// Steps through 60 cells every 3 frames, a full cycle every 180 frames.
-			int num5 = frame_ / 3 % 60;
-			AppData.resCom_.DrawSeb(g, num4, 170f, 310, num5);
+			int cellFrame = frame_ / 3 % 60;
+			AppData.resCom_.DrawSeb(g, stripX, 170f, 310, cellFrame);
 		}
 	}
 		

@@ -333,13 +333,13 @@ namespace form
 
 				if (reduceMakePointFrame_ > 0)
 				{
-					int moneyTemp = Material.GetDishMakePoint((GameForm.availDish_.ElementAt(MakingForm.select_ + MakingForm.listDishNow_) as Material).id_);
+					int dishMakeCost = Material.GetDishMakePoint((GameForm.availDish_.ElementAt(MakingForm.select_ + MakingForm.listDishNow_) as Material).id_);
 					int tempFrame = 0;
-					if(moneyTemp < 10)
+					if(dishMakeCost < 10)
 					{
 						tempFrame = 3;
 					}
-					else if(moneyTemp < 20)
+					else if(dishMakeCost < 20)
 					{
 						tempFrame = 2;
 					}
@@ -373,7 +373,7 @@ namespace form
 						{
 							MakingForm.costMax_ = (GameForm.availDish_.ElementAt(MakingForm.select_ + MakingForm.listDishNow_) as Material).cost_;
 
-							if (apdat_.save_.ints[TYPE_KYOUKA_RECIPE] == 1)
+							if (apdat_.save_.ints[98] == 1)
 							{
 								MakingForm.costMax_ += 1;
 							}
@@ -435,8 +435,8 @@ namespace form
 					{
 						sizeMax = 5;
 					}
-					int temp = MakingForm.listDishNow_ + sizeMax;
-					if(temp > GameForm.availDish_.Size())
+					int listEnd = MakingForm.listDishNow_ + sizeMax;
+					if(listEnd > GameForm.availDish_.Size())
 					{
 						MakingForm.select_ = 0;
 						MakingForm.listDishNow_ = 0;
@@ -544,7 +544,7 @@ namespace form
 						{
 							return Push(MakeCharaMakeHeadForm());
 						}
-						if (resultDialogId == TYPE_SELECT_KYOUKA_COURSE)
+						if (resultDialogId == 101)
 						{
 							apdat_.SetMyselfHead(GameForm.myself_head);
 							apdat_.SetMyselfUpper(GameForm.myself_upper);
@@ -586,7 +586,7 @@ namespace form
 					if (select_ == 3)
 					{
 						dialog_ = MakeDialog("この姿でよろしいですか？<br><co=FF0000>後から変更できません</co>", MyFormBase.BUTTONSTR_HAI_IIE);
-						dialog_.dialogId_ = TYPE_SELECT_KYOUKA_COURSE;
+						dialog_.dialogId_ = 101;
 						return Push(dialog_);
 					}
 				}
@@ -766,9 +766,9 @@ namespace form
 				{
 					if (select_ == 0 || select_ == 1 || select_ == 2)
 					{
-						int tempChallengeId = needMakePoint[select_];
+						int selectNeedMakePoint = needMakePoint[select_];
 						int temp = needPoint[select_];
-						if(tempChallengeId <= GameForm.GetMakePointLimit())
+						if(selectNeedMakePoint <= GameForm.GetMakePointLimit())
 						{
 							// MakePointチェック
 							if (GameForm.GetMakePointNow() < needMakePoint[select_])
@@ -925,10 +925,10 @@ namespace form
 								Push(MakeTalkForm(str));
 								MyFormBase.apdat_.AddRecyclePoint(getPoint);
 
-								if (!GameForm.flag_list[TYPE_TALK_INSTALL_BONUS])
+								if (!GameForm.flag_list[119])
 								{
 									Push(MakeTalkForm("このｼｭｶﾞｰﾎﾟｲﾝﾄを貯めると<co=0066cc>ﾊﾟﾃｨくじ</co>を引くことができますよ。	レシピの種類によっては特定の曜日に２倍のSPが手に入ることもあるんです!!"));
-									GameForm.flag_list[TYPE_TALK_INSTALL_BONUS] = true;
+									GameForm.flag_list[119] = true;
 								}
 								
 								GameForm.EraseSelectRecipe(nowSelectRecipeNo_);
@@ -1050,9 +1050,8 @@ namespace form
 					totalPop += infoSweets_.popElder_man_;
 					totalPop += infoSweets_.popElder_woman_;
 
-					int test_grade = 0;
-					test_grade = MakingForm.CheckSamplingPopGrade(totalPop);
-					return Push(MakeSelectKyoukaRecipeForm(string.Empty, test_grade, (infoSweets_.GetKyoukaAmount())));
+					int popGrade = MakingForm.CheckSamplingPopGrade(totalPop);
+					return Push(MakeSelectKyoukaRecipeForm(string.Empty, popGrade, (infoSweets_.GetKyoukaAmount())));
 				}
 				if (type_ == 36 && canvas_.CheckKeyRepeat((int)KEY.DECIDE))
 				{
@@ -1413,7 +1412,7 @@ namespace form
 					infoSweets_.CopySweets ((GameForm.shelf_.ElementAt (GameForm.selectShelf_) as Shelf).goods_);
 					(GameForm.shelf_.ElementAt (GameForm.selectShelf_) as Shelf).CulcTrendBoost();
 
-					if (!GameForm.flag_list[TYPE_GET_NEW_MATERIAL])
+					if (!GameForm.flag_list[55])
 					{
 						string str = string.Empty;
 						str = "<0>を並べる準備が整いました。" + 
@@ -1422,7 +1421,7 @@ namespace form
 						str = StringUtil.Replace(LT(str), "<0>", (GameForm.shelf_.ElementAt(GameForm.selectShelf_) as Shelf).goods_.name_);
 
 						Push(MakeTalkForm(str));
-						GameForm.flag_list[TYPE_GET_NEW_MATERIAL] = true;
+						GameForm.flag_list[55] = true;
 						GameForm.SetSelectChelfFlag(false);
 					}
 					else
@@ -1694,11 +1693,11 @@ namespace form
 					{
 						if(GameForm.CheckSellKind () == 0)
 						{
-							Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "只今品切れ状態です。次回の入荷をお待ち下さい。"));
+							Push(MakeTalkForm(71, "只今品切れ状態です。次回の入荷をお待ち下さい。"));
 						}
 						else
 						{
-							Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT , "いらっしゃいませ。<br>本日は何をお求めですか。"));
+							Push(MakeTalkForm(71 , "いらっしゃいませ。<br>本日は何をお求めですか。"));
 							Push(MakeBuyForm());
 						}
 					}
@@ -1769,10 +1768,10 @@ namespace form
 			}
 			else if(type_ == TYPE_HOME_MENU)
 			{
-				if (!GameForm.flag_list[TYPE_TAP_JOY])
+				if (!GameForm.flag_list[120])
 				{
 					Push(MakeTalkForm("これは行商の計画画面です。まずは販売場所を選んでみましょう。"));
-					GameForm.flag_list[TYPE_TAP_JOY] = true;
+					GameForm.flag_list[120] = true;
 				}
 				GameForm.SetShowMakePointTime(0);
 
@@ -2037,32 +2036,31 @@ namespace form
 
 				if (itemUseRestUpExp_ > 0)
 				{
-					int temp = 0;
-					temp = tempNowUpPerFrame_;
-					if(temp < 1)
+					int upExp = tempNowUpPerFrame_;
+					if(upExp < 1)
 					{
-						temp = 1;
+						upExp = 1;
 					}
-					if(temp > itemUseRestUpExp_)
+					if(upExp > itemUseRestUpExp_)
 					{
-						temp = itemUseRestUpExp_;
+						upExp = itemUseRestUpExp_;
 					}
 
-					itemUseRestUpExp_ -= temp;
+					itemUseRestUpExp_ -= upExp;
 					int oldLv = tempDetailMaterial.lv_;
 					if(tempDetailMaterial.lv_ < 999)
 
 					{
-						tempDetailMaterial.exp_ += temp;
+						tempDetailMaterial.exp_ += upExp;
 						tempDetailMaterial.CheckLvUseItem();
 					}
 					if((mateList.ElementAt(selected_)as Material).lv_ < 999)
 					{
-						(mateList.ElementAt(selected_)as Material).exp_ += temp;
+						(mateList.ElementAt(selected_)as Material).exp_ += upExp;
 						(mateList.ElementAt(selected_)as Material).CheckLvUseItem();
 					}
 
-					itemUpExpTempSum_ += temp;
+					itemUpExpTempSum_ += upExp;
 					int nowLv = tempDetailMaterial.lv_;
 					if(nowLv > oldLv)
 					{
@@ -2396,7 +2394,7 @@ namespace form
 						{
 							dialog_ = null;
 						}
-						else if(dialog_.dialogId_ == TYPE_SELECT_KYOUKA_COURSE)
+						else if(dialog_.dialogId_ == 101)
 						{
 							MyFormBase.apdat_.SaveGame(true);
 							dialog_ = null;
@@ -2445,7 +2443,7 @@ namespace form
 					else if(select_ == 8)
 					{
                         dialog_ = MakeDialog("データを保存して<br>ゲームを終了します", MyFormBase.BUTTONSTR_HAI_IIE, 1);
-						dialog_.dialogId_ = TYPE_SELECT_KYOUKA_COURSE;
+						dialog_.dialogId_ = 101;
 						return Push(dialog_);
 					}
 					else if (select_ == 9)
@@ -2780,33 +2778,33 @@ namespace form
 
 				if(canvas_.CheckKeyPulse((int)KEY.DECIDE))
 				{
-					int temp = listInteriorAvail[interiorSelectNow_];
+					int interiorId = listInteriorAvail[interiorSelectNow_];
 
 					switch(type_)
 					{
 					case TYPE_INTERIOR_SELECT_GENKAN:
-						tempReserveSelectGenkan_ = temp;
+						tempReserveSelectGenkan_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_HASHIRA:
-						tempReserveSelectHashira_ = temp;
+						tempReserveSelectHashira_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_HISASHI:
-						tempReserveSelectHisashi_ = temp;
+						tempReserveSelectHisashi_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_KADAN:
-						tempReserveSelectKadan_ = temp;
+						tempReserveSelectKadan_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_SHUTTER:
-						tempReserveSelectShutter_ = temp;
+						tempReserveSelectShutter_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_TABLE:
-						tempReserveSelectTable_ = temp;
+						tempReserveSelectTable_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_YANE:
-						tempReserveSelectYane_ = temp;
+						tempReserveSelectYane_ = interiorId;
 						break;
 					case TYPE_INTERIOR_SELECT_INNER_SHOP:
-						tempReserveSelectInnerShop_ = temp;
+						tempReserveSelectInnerShop_ = interiorId;
 						break;
 					}					
 
@@ -2829,7 +2827,6 @@ namespace form
 					{
 						if (infoSweets_.sellingNow_)
 						{
-							string str = "陳列中の商品ﾚｼﾋﾟは消せません";
 							dialog_ = MakeDialog("陳列中の商品ﾚｼﾋﾟは消せません");
 							Push(dialog_);
 							Pop();
@@ -2966,7 +2963,7 @@ namespace form
 					int result = dialog_.result_;
 					int tempDialogId = dialog_.dialogId_;
 					dialog_ = null;
-					if(tempDialogId == TYPE_SELECT_KYOUKA_COURSE)
+					if(tempDialogId == 101)
 					{
 						if (result == 0)
 						{
@@ -3071,9 +3068,9 @@ namespace form
 					// MakePointチェック
 					if (GameForm.GetMakePointNow() >= dendou.GetNeedMakeP())
 					{
-						if(!GameForm.flag_list[TYPE_SPECIAL_MINI_WINDOW_GET_TICKET])
+						if(!GameForm.flag_list[118])
 						{
-							GameForm.flag_list[TYPE_SPECIAL_MINI_WINDOW_GET_TICKET] = true;
+							GameForm.flag_list[118] = true;
 
 							Push(MakeTalkForm("いよいよ殿堂チャレンジに挑戦ですね!!	お店で使えない食材も利用してお客様のリクエストに即興で応える<co=0066cc>純粋な調理センス</co>が重要になります。	レシピとして登録はされませんので、思い切った組み合わせをして腕を磨くのもいいと思いますよ!!"));
 						}
@@ -3082,7 +3079,7 @@ namespace form
 						str = StringUtil.Replace(LT(str), "<0>", string.Empty + dendou.GetNeedMakeP());
 
 						dialog_ = MakeDialog(str, MyFormBase.BUTTONSTR_HAI_IIE);
-						dialog_.dialogId_ = TYPE_SELECT_KYOUKA_COURSE;
+						dialog_.dialogId_ = 101;
 						return Push (dialog_);
 					}
 					else

@@ -47,7 +47,7 @@ namespace form
 			g.SetColor (230, 247, 255);
 			g.FillRect (8 + 2, 2 + 2 + MAT_UP_ADJUST, 96 - 4, 87 - 4);
 
-			tempDetailMaterial.DrawPointCenter (g, TYPE_GET_NEW_MATERIAL, 45 + MAT_UP_ADJUST);
+			tempDetailMaterial.DrawPointCenter (g, 55, 45 + MAT_UP_ADJUST);
 
 			if(useItemEffectFrame_ > 0){
 				int useMax = nowUseItemAmount_;
@@ -67,18 +67,18 @@ namespace form
 				g.SetClip(0,csY,240,csY+16);
 
 				for(int i=0;i<useMax;i++){
-					int spY = 48 ;
-					int spX = 0;
+					int spriteX = 48 ;
+					int spriteY = 0;
 					if(pu >= 10){
 						// With 10 or fewer items (pu >= 10) the sprites are spread pu px apart.
 						// With more, they wrap every 10 items at 10 px apart, and only the first
 						// ten are drawn below.
-						spX = 80 - i*pu - t*3 + 15 + 70;
+						spriteY = 80 - i*pu - t*3 + 15 + 70;
 					}else{
-						spX = 80 - i%10*10 - t*3 + 15 + 70;
+						spriteY = 80 - i%10*10 - t*3 + 15 + 70;
 					}
 					if(i <= 9)
-						main.AppData.resEffect_.DrawSeb(g, spY, spX,TYPE_EDUCATE,0);
+						main.AppData.resEffect_.DrawSeb(g, spriteX, spriteY,52,0);
 					int offset = 15 + 70;
 					int scNum = 80 - i*pu - t*3 + offset;
 					// scNum is the sprite's unwrapped position. When it passes 65 its experience
@@ -293,7 +293,7 @@ namespace form
 				// Multipliers are applied and truncated per item, then summed. This matches the
 				// per-item crediting in the animation above, which can differ from multiplying the
 				// total once.
-				int drawExp = 0;
+				int expDigits = 0;
 				int realExp = 0;
 				for(int i=0;i<nowUseItemAmount_;i++){
 					int oneUp = nowItemExp;
@@ -315,30 +315,30 @@ namespace form
 				}
 				if(useItemEffectFrame_ > 0){
 					if(itemUpExpTempSum_ > 0){
-						// drawExp is the digit count of the right-aligned number, used to place
+						// expDigits is the digit count of the right-aligned number, used to place
 						// the "+" sprite just left of it. For example, 1234 has 4 digits, so x =
 						// 224 - 9 - 32 = 183.
-						if(itemUpExpTempSum_ >= 1000000) drawExp = 7;
-						else if(itemUpExpTempSum_ >= 100000) drawExp = 6;
-						else if(itemUpExpTempSum_ >= 10000) drawExp = 5;
-						else if(itemUpExpTempSum_ >= 1000) drawExp = 4;
-						else if(itemUpExpTempSum_ >= 100) drawExp = 3;
-						else if(itemUpExpTempSum_ >= 10) drawExp = 2;
-						else if(itemUpExpTempSum_ >= 0) drawExp = 1;
+						if(itemUpExpTempSum_ >= 1000000) expDigits = 7;
+						else if(itemUpExpTempSum_ >= 100000) expDigits = 6;
+						else if(itemUpExpTempSum_ >= 10000) expDigits = 5;
+						else if(itemUpExpTempSum_ >= 1000) expDigits = 4;
+						else if(itemUpExpTempSum_ >= 100) expDigits = 3;
+						else if(itemUpExpTempSum_ >= 10) expDigits = 2;
+						else if(itemUpExpTempSum_ >= 0) expDigits = 1;
 						
 						main.AppData.GetInstance().DrawNumImage(g,120,itemUpExpTempSum_ ,recovordX,4 ,4);
-						main.AppData.resCom_.DrawSeb(g,recovordX - 9 - drawExp*8,4,120,11);
+						main.AppData.resCom_.DrawSeb(g,recovordX - 9 - expDigits*8,4,120,11);
 						
 					}
 				}else{
 					main.AppData.GetInstance().DrawNumImage(g,292,realExp ,recovordX,4 ,4);
 				}
 				
-				int T = 58;
-				main.AppData.GetInstance().DrawNumImage(g,T,tempDetailMaterial.sweet_,baseX,29,2);
-				main.AppData.GetInstance().DrawNumImage(g,T,tempDetailMaterial.tex_,baseX,50,2);
-				main.AppData.GetInstance().DrawNumImage(g,T,tempDetailMaterial.temperature_,baseX,71,2);
-				main.AppData.GetInstance().DrawNumImage(g,T,tempDetailMaterial.calory_,baseX,90,2);
+				int statNumSeb = 58;
+				main.AppData.GetInstance().DrawNumImage(g,statNumSeb,tempDetailMaterial.sweet_,baseX,29,2);
+				main.AppData.GetInstance().DrawNumImage(g,statNumSeb,tempDetailMaterial.tex_,baseX,50,2);
+				main.AppData.GetInstance().DrawNumImage(g,statNumSeb,tempDetailMaterial.temperature_,baseX,71,2);
+				main.AppData.GetInstance().DrawNumImage(g,statNumSeb,tempDetailMaterial.calory_,baseX,90,2);
 
 				main.AppData.GetInstance().DrawNehudaNumImage(g,69,tempDetailMaterial.price_,47,67 + MAT_UP_ADJUST,2);
 				data.Sweets.DrawSweetIcon(g,tempDetailMaterial.sweet_,149,29);
@@ -418,21 +418,21 @@ namespace form
 				if(nowEffPrice != 0){
 					if(useItemEffectFrame_ == 0){
 						int priOffset = 12;
-						main.AppData.GetInstance().DrawNumImage(g,292,nowEffPrice,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,4);
-						main.AppData.resCom_.DrawSeb(g,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,292,14);
+						main.AppData.GetInstance().DrawNumImage(g,292,nowEffPrice,55 + priOffset,81 + MAT_UP_ADJUST,4);
+						main.AppData.resCom_.DrawSeb(g,55 + priOffset,81 + MAT_UP_ADJUST,292,14);
 					}else{
 						if(priceChanged_){
 							int priOffset = 12;
-							main.AppData.GetInstance().DrawNumImage(g,120,nowEffPrice,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,4);
-							main.AppData.resCom_.DrawSeb(g,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,297,14);
+							main.AppData.GetInstance().DrawNumImage(g,120,nowEffPrice,55 + priOffset,81 + MAT_UP_ADJUST,4);
+							main.AppData.resCom_.DrawSeb(g,55 + priOffset,81 + MAT_UP_ADJUST,297,14);
 						}
 
 					}
 				}
 				if(priceChanged_){
 					int priOffset = 12;
-					main.AppData.GetInstance().DrawNumImage(g,120,nowEffPrice,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,4);
-					main.AppData.resCom_.DrawSeb(g,TYPE_GET_NEW_MATERIAL + priOffset,81 + MAT_UP_ADJUST,297,14);
+					main.AppData.GetInstance().DrawNumImage(g,120,nowEffPrice,55 + priOffset,81 + MAT_UP_ADJUST,4);
+					main.AppData.resCom_.DrawSeb(g,55 + priOffset,81 + MAT_UP_ADJUST,297,14);
 				}
 
 			}
@@ -509,15 +509,15 @@ namespace form
 				surface.GameView.AddTouch(g,25,120 + ARROR_WIDTH + 3 + newWindowFrame_%20/5 - 25 - 14,163,60,36,131072,
 				                          kairo.unity.surface.TouchOption.Create(4).ExtendValues(65554).Margin(10, 50, 0, 0));
 
-				data.MoveItem sa = ((data.MoveItem) (GameForm.haveEquipItemTemp_).ElementAt(equipSelect_));
+				data.MoveItem selectedItem = ((data.MoveItem) (GameForm.haveEquipItemTemp_).ElementAt(equipSelect_));
 
-				kairo.unity.ui.Font b = g.GetFont(null);
+				kairo.unity.ui.Font itemFont = g.GetFont(null);
 
 				
 
-				string itemName = data.MoveItem.GetName(sa.id_);
+				string itemName = data.MoveItem.GetName(selectedItem.id_);
 				main.AppData.GetInstance().DrawNumImage(g,93,nowUseItemAmount_,95,176,2);
-				int haveAmount = sa.amount_;
+				int haveAmount = selectedItem.amount_;
 				main.AppData.GetInstance().DrawNumImage(g,93,haveAmount,141,176,2);
 				g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 				g.DrawString("使用する",120,215,Graphics.HCENTER);
@@ -527,11 +527,11 @@ namespace form
 				surface.GameView.AddTouch(g,2,120 - (TOUCH_W ),215-TOUCH_H / 2 + 5,TOUCH_W * 2,TOUCH_H);
 				
 				g.DrawString(itemName,120,148,Graphics.HCENTER);
-				int ws = b.StringWidth(itemName);
+				int nameWidth = itemFont.StringWidth(itemName);
 
-				main.AppData.resEffect_.DrawSeb(g,120 - ws/2-20,147,52,0);
-				int rare = data.MoveItem.GetRare(sa.id_);
-				int rx = 120 - ws/2;
+				main.AppData.resEffect_.DrawSeb(g,120 - nameWidth/2-20,147,52,0);
+				int rare = data.MoveItem.GetRare(selectedItem.id_);
+				int rx = 120 - nameWidth/2;
 				int ry = 142;
 				DrawRareGauge(g,rare,rx,ry);
 				// The bonus badge here blinks 1 px every 10 frames. Bonus 0 draws no badge.
@@ -554,17 +554,17 @@ namespace form
 				if(itemUseNowLevelUpSum >= 10) levelUpX += 6;
 				int levelUpY = 18;
 				int t = 60 - itemUseDrawLevelUp;
-				int ltsc = 0;
+				int labelFrame = 0;
 				// Over the first 6 frames the label frame goes 1, 2, 1 as a brief pop, then stays
 				// at 0.
-				if(t >= 0 && t <= 1) ltsc = 1;
-				if(t >= 2 && t <= 3) ltsc = 2;
-				if(t >= 4 && t <= 5) ltsc = 1;
+				if(t >= 0 && t <= 1) labelFrame = 1;
+				if(t >= 2 && t <= 3) labelFrame = 2;
+				if(t >= 4 && t <= 5) labelFrame = 1;
 				if(itemUseNowLevelUpSum >= 2){
 					main.AppData.GetInstance().DrawNumImage(g,93,itemUseNowLevelUpSum,levelUpX,levelUpY - 1,4);
-					main.AppData.resCom_.DrawSeb(g,levelUpX,levelUpY,59,ltsc);//LVが大きくなる
+					main.AppData.resCom_.DrawSeb(g,levelUpX,levelUpY,59,labelFrame);//LVが大きくなる
 				}else{
-					main.AppData.resCom_.DrawSeb(g,levelUpX,levelUpY,59,ltsc);//LVが大きくなる
+					main.AppData.resCom_.DrawSeb(g,levelUpX,levelUpY,59,labelFrame);//LVが大きくなる
 				}
 			}
 			

@@ -304,7 +304,7 @@ namespace form
                     {
                         main.AppData.GetInstance().PlaySe(14);
                     }
-                    if (slotResultFrame_ == TYPE_INTERIOR_SELECT_SHUTTER)
+                    if (slotResultFrame_ == 85)
                     {
                         if (this.slotRankUp_[this.GetGatyaSlotFocusId()])
                         {
@@ -348,7 +348,7 @@ namespace form
 		
 		public void  DrawSlotRank(Graphics g)
 		{
-			apdat_.DrawNumImage(g, TYPE_CLEARPOINT, slotRank_ + 1, 50, 258, 2);
+			apdat_.DrawNumImage(g, 58, slotRank_ + 1, 50, 258, 2);
 			if (slotRank_ == 9 && this.frame_ / 15 % 2 == 0)
 			{
 				main.AppData.resCom_.DrawSeb(g, 37, 245, 368);
@@ -540,8 +540,7 @@ namespace form
 		
 		public int GetEstimateGatyaSlotFocusId()
 		{
-			int id = 0;
-			id = ((this.tempScroll_ + 8) / slotStep % 5);
+			int id = ((this.tempScroll_ + 8) / slotStep % 5);
 			id = 4 - id;
 			id++;
 			id %= 5;
@@ -807,8 +806,8 @@ namespace form
 			g.DrawString("終了時刻", 149, 19, 1);
             String startTimeHourStr = "";
             String endTimeHourStr = "";
-            int startTimeHour = (int)((data.MoveSellOccurence)nowLogVector_.ElementAt(0)).releaseTimeHour_;
-            int startTimeMinute = (int)((data.MoveSellOccurence)nowLogVector_.ElementAt(0)).releaseTimeMinute_;
+            int startTimeHour = ((data.MoveSellOccurence)nowLogVector_.ElementAt(0)).releaseTimeHour_;
+            int startTimeMinute = ((data.MoveSellOccurence)nowLogVector_.ElementAt(0)).releaseTimeMinute_;
             if (startTimeHour < 10)
             {
                 startTimeHourStr += " ";
@@ -821,13 +820,13 @@ namespace form
             }
             startTimeHourStr += startTimeMinute;
 			
-			int endIndex = (int)((data.MoveSellOccurence) nowLogVector_.ElementAt(nowLogVector_.Size() - 1)).releaseTimeHour_;
-            int endTimeMinute = (int)((data.MoveSellOccurence)nowLogVector_.ElementAt(nowLogVector_.Size() - 1)).releaseTimeMinute_;
-			if (endIndex < 10)
+			int endTimeHour = ((data.MoveSellOccurence) nowLogVector_.ElementAt(nowLogVector_.Size() - 1)).releaseTimeHour_;
+            int endTimeMinute = ((data.MoveSellOccurence)nowLogVector_.ElementAt(nowLogVector_.Size() - 1)).releaseTimeMinute_;
+			if (endTimeHour < 10)
 			{
 				endTimeHourStr += " ";
 			}
-			endTimeHourStr += endIndex;
+			endTimeHourStr += endTimeHour;
 			endTimeHourStr += ":";
 			if (endTimeMinute < 10)
 			{
@@ -841,7 +840,7 @@ namespace form
 			int placeId = ((data.MoveSellOccurence) nowLogVector_.ElementAt(0)).placeID_;
 			String placeStr = data.MoveSellOccurence.GetPlaceName(placeId);
 			g.DrawString(LT("", placeStr), 147, 7, 2);
-			main.AppData.resEffect_.DrawSeb(g, 45, 7, TYPE_MAKING_CLERK, 0);
+			main.AppData.resEffect_.DrawSeb(g, 45, 7, 57, 0);
 			main.AppData.resCom_.DrawSeb(g, 43, 19, 375);
 			main.AppData.resCom_.DrawSeb(g, 139, 19, 375);
 			int tempCrossShow = 0;
@@ -889,8 +888,8 @@ namespace form
             g.DrawString("終了時刻", 149, 19, 1);
             String startTimeHourStr = "";
             String endTimeHourStr = "";
-            int startTimeHour = (int)((data.MoveSellOccurence)infoLog.ElementAt(0)).releaseTimeHour_;
-            int startTimeMinute = (int)((data.MoveSellOccurence)infoLog.ElementAt(0)).releaseTimeMinute_;
+            int startTimeHour = ((data.MoveSellOccurence)infoLog.ElementAt(0)).releaseTimeHour_;
+            int startTimeMinute = ((data.MoveSellOccurence)infoLog.ElementAt(0)).releaseTimeMinute_;
             if (startTimeHour < 10)
             {
                 startTimeHourStr += " ";
@@ -903,13 +902,13 @@ namespace form
             }
             startTimeHourStr += startTimeMinute;
 
-            int endIndex = (int)((data.MoveSellOccurence)infoLog.ElementAt(infoLog.Size() - 1)).releaseTimeHour_;
-            int endTimeMinute = (int)((data.MoveSellOccurence)infoLog.ElementAt(infoLog.Size() - 1)).releaseTimeMinute_;
-            if (endIndex < 10)
+            int endTimeHour = ((data.MoveSellOccurence)infoLog.ElementAt(infoLog.Size() - 1)).releaseTimeHour_;
+            int endTimeMinute = ((data.MoveSellOccurence)infoLog.ElementAt(infoLog.Size() - 1)).releaseTimeMinute_;
+            if (endTimeHour < 10)
             {
                 endTimeHourStr += " ";
             }
-            endTimeHourStr += endIndex;
+            endTimeHourStr += endTimeHour;
             endTimeHourStr += ":";
             if (endTimeMinute < 10)
             {
@@ -923,7 +922,7 @@ namespace form
 			int placeId = ((data.MoveSellOccurence) infoLog.ElementAt(0)).placeID_;
 			String placeStr = data.MoveSellOccurence.GetPlaceName(placeId);
 			g.DrawString(LT("", placeStr), 147, 7, 2);
-			main.AppData.resEffect_.DrawSeb(g, 45, 7, TYPE_MAKING_CLERK, 0);
+			main.AppData.resEffect_.DrawSeb(g, 45, 7, 57, 0);
 			main.AppData.resCom_.DrawSeb(g, 43, 19, 375);
 			main.AppData.resCom_.DrawSeb(g, 139, 19, 375);
 			int tempCrossShow = 0;

@@ -72,9 +72,9 @@ namespace form
 			int menuHeight = 25;
 			int bgHeight = (menuHeight * (menus_.Length)) + 3;
 			
-			int[] list_y = {82,75,42};
+			int[] menuWidths = {82,75,42};
 			
-			int width = list_y[type];
+			int width = menuWidths[type];
 			
 			int menu_x = 0;
 			int menu_y = 0;
@@ -140,7 +140,7 @@ namespace form
 					int oriX = g.GetOriginX();
 					int oriY = g.GetOriginY();
 					menu_x = j * 48 - oriX;
-					menu_y = view_.GetGameHeight() - 24 - SubForm.TYPE_EDUCATE_RESULT - oriY + 23;
+					menu_y = view_.GetGameHeight() - 24 - 53 - oriY + 23;
 					i = 0;
 
 					int x = menu_x;
@@ -160,7 +160,7 @@ namespace form
 
 					// Touch id packs 19 in the high 16 bits and the entry index in the low bits so
 					// the handler can tell which bar button was hit.
-					surface.GameView.AddTouch(g, 8, menu_x, menu_y, 48, TYPE_EDUCATE_RESULT, (19 << 16) | j, TouchOption.Create().Margin(0,0,0,0));
+					surface.GameView.AddTouch(g, 8, menu_x, menu_y, 48, 53, (19 << 16) | j, TouchOption.Create().Margin(0,0,0,0));
 
 					if (j == select_)
 					{
@@ -284,7 +284,7 @@ namespace form
 				    int oriX1 = g.GetOriginX();
 					int oriY1 = g.GetOriginY();
 					menu_x -= oriX1;
-					menu_y = view_.GetGameHeight() - 24 - SubForm.TYPE_EDUCATE_RESULT - oriY1 + SubForm.TYPE_NEW_CUSTOMER;
+					menu_y = view_.GetGameHeight() - 24 - 53 - oriY1 + 56;
 					menu_x -= 12;
 
 					 crx = menu_x;
@@ -607,19 +607,19 @@ namespace form
 				// outward for a bobbing effect.
 				if (BitUtil.Check(flag,1))
 				{
-					AppData.resCom_.seb[4].DrawFrame(g,((TYPE_TAP_JOY) - (barArwSpace) - (6)) - (loopCounter_ % 20 / 5),((7) + ((240 - (height)) / 2)),AppData.resCom_.img,3,-1);
+					AppData.resCom_.seb[4].DrawFrame(g,((120) - (barArwSpace) - (6)) - (loopCounter_ % 20 / 5),((7) + ((240 - (height)) / 2)),AppData.resCom_.img,3,-1);
 				}
 				if (BitUtil.Check(flag,2))
 				{
-					AppData.resCom_.seb[4].DrawFrame(g,((TYPE_TAP_JOY) + (barArwSpace) + (3)) + (loopCounter_ % 20 / 5),((7) + ((240 - (height)) / 2)),AppData.resCom_.img,1,-1);
+					AppData.resCom_.seb[4].DrawFrame(g,((120) + (barArwSpace) + (3)) + (loopCounter_ % 20 / 5),((7) + ((240 - (height)) / 2)),AppData.resCom_.img,1,-1);
 				}
 			}
 			// Layout slots: 0 top, 1 right, 2 bottom, 3 left of the window; 4..7 are the inner box
 			// edges inset by topSpace, sideSpace and bottomSpace. The same array is returned every
 			// call, so callers must copy values they keep. Example: width 200, height 100 gives
-			// left TYPE_TAP_JOY - 100 and top TYPE_TAP_JOY - 50 + 16.
-			drawWindow_tmp[0] =((TYPE_TAP_JOY) - (height / 2)) + (16);
-			drawWindow_tmp[3] = (TYPE_TAP_JOY) - (width / 2);
+			// left 120 - 100 and top 120 - 50 + 16.
+			drawWindow_tmp[0] =((120) - (height / 2)) + (16);
+			drawWindow_tmp[3] = (120) - (width / 2);
 			drawWindow_tmp[1] = drawWindow_tmp[3] + width;
 			drawWindow_tmp[2] = drawWindow_tmp[0] + height - 16;
 			

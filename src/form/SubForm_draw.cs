@@ -38,20 +38,16 @@ namespace form
 
 			apdat_.DrawBox( g , 18 , 78 + extDraw_ + extDrawY_ , 220 , 199 + extDraw_ + extDrawY_ );
 
-			int svY = -1;
 			int svY_ = 0;
 			int subSvY = 0;
 			int subSvY_ = 0;
-			int subSvY__ = 0;
 			int subSvY___ = 0;
 			bool isInviteNow = false;
-			isInviteNow = false;
 
 			{
 				Sweets s = new Sweets();
 				s.haveMaterial_.AddElement( tempDetailMaterial );
 				SetDeleteNewBufMaterial( tempDetailMaterial.id_ );
-				bool info = ( Sweets.infoNow_ == false );
 
 
 
@@ -374,10 +370,10 @@ namespace form
 
 			Sweets use = GameForm.GetSelectRecipe( nowSelectRecipeNo_ );
 			//	このレシピの使用回数
-			int h = use.GetRestUseItemAmount();
+			int restUseAmount = use.GetRestUseItemAmount();
 			
 			g.SetColor( AppData.COLOR_TEXT_BLACK );
-			g.DrawString( LT( "この<0>には後<1>回使用できます" , "商品ﾚｼﾋﾟ" + "\t" + h  ) , 120 , 27 +36 , 2 );
+			g.DrawString( LT( "この<0>には後<1>回使用できます" , "商品ﾚｼﾋﾟ" + "\t" + restUseAmount  ) , 120 , 27 +36 , 2 );
 			
 			for( int i = scrollPageNow_ ; i < scrollPageNow_ + 6 ; i ++ )
 			{
