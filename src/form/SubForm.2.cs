@@ -363,10 +363,10 @@ namespace form
 				SubForm.nowGetItem[i] = 0;
 			}
 			int kindCount = 0;
-			// TYPE_SELECT_EQUIP is used as the number of stock item ids to scan. Each owned id is
+			// The first 63 stock item ids are scanned. Each owned id is
 			// packed into the front of nowGetItem with its amount, and only the first
 			// nowGetItemKindAmount entries are valid.
-			for (int j = 0; j < SubForm.TYPE_SELECT_EQUIP; j++)
+			for (int j = 0; j < 63; j++)
 			{
 				if (GameForm.haveStockItemAll_[j] > 0)
 				{
@@ -426,7 +426,7 @@ namespace form
 				}
 				if (sellTime_ == 60)
 				{
-					SubForm.nowGetExp_ = SubForm.TYPE_RECIPE_MOVESALE_SET;
+					SubForm.nowGetExp_ = 66;
 				}
 				if (sellTime_ == 120)
 				{
@@ -445,7 +445,7 @@ namespace form
 			{
 				if (sellTime_ == 30)
 				{
-					SubForm.nowGetExp_ = SubForm.TYPE_INTERIOR_SELECT_GENKAN;
+					SubForm.nowGetExp_ = 80;
 				}
 				if (sellTime_ == 60)
 				{
@@ -694,7 +694,7 @@ namespace form
 				{
 					SubForm.nowGetExp_ = (int)((double)SubForm.nowGetExp_ * 0.06);
 				}
-				else if (progress < SubForm.TYPE_INTERIOR_SELECT_GENKAN)
+				else if (progress < 80)
 				{
 					SubForm.nowGetExp_ = (int)((double)SubForm.nowGetExp_ * 0.08);
 				}
@@ -977,9 +977,9 @@ namespace form
 				SubForm.nowGetConcourItem[i] = -1;
 			}
 			int count = 0;
-			// Only the first TYPE_SELECT_EQUIP entries of rewItemAll are read, so the array must
+			// Only the first 63 entries of rewItemAll are read, so the array must
 			// be at least that long. Entries of -1 are skipped and the rest are packed in order.
-			for (int j = 0; j < SubForm.TYPE_SELECT_EQUIP; j++)
+			for (int j = 0; j < 63; j++)
 			{
 				if (rewItemAll[j] != -1)
 				{
@@ -1012,7 +1012,7 @@ namespace form
 				SubForm.nowGetItem[i] = 0;
 			}
 			int kindCount = 0;
-			for (int j = 0; j < SubForm.TYPE_SELECT_EQUIP; j++)
+			for (int j = 0; j < 63; j++)
 			{
 				if (GameForm.haveStockItemAll_[j] > 0)
 				{

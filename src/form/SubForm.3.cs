@@ -724,7 +724,7 @@ namespace form
 			subForm.eventAnim_ = new int[4];
 
 			int focus = 0;
-			int arrayValue = 0;
+			int heldKindCount = 0;
 			// The temp list is cleared first, so items from an earlier opening are not left behind
 			// as duplicates.
 			GameForm.haveEquipItemTemp_.RemoveAllElements();
@@ -736,7 +736,7 @@ namespace form
 				{
 					GameForm.haveEquipItemTemp_.AddElement(new MoveItem(i));
 					((MoveItem) GameForm.haveEquipItemTemp_.LastElement()).amount_ = GameForm.haveEquipItemAll_[i];
-					arrayValue++;
+					heldKindCount++;
 				}
 			}
 
@@ -751,7 +751,7 @@ namespace form
 
 			// Six rows fit on a page, so the scroll range is the item count minus 6, floored at 0.
 			// For example, 10 held items allow scrolling by 4 and 4 items allow none.
-			scrollMax_ = arrayValue - 6;
+			scrollMax_ = heldKindCount - 6;
 			if (scrollMax_ <= 0)
 			{
 				scrollMax_ = 0;

@@ -907,15 +907,15 @@ namespace form
             {
                 UpdateMenuLayout();
             }
-            int num = x_;
-            int num2 = y_;
+            int drawOriginX = x_;
+            int drawOriginY = y_;
             // The per-type vertical offset from configData_ applies only while the game form is at
             // the bottom of the form stack.
             if (MyFormBase.formMan_.GetForm(0) == MyFormBase.apdat_.frmGame_)
             {
-                num2 += configData_[type_][2];
+                drawOriginY += configData_[type_][2];
             }
-            int num3 = 0;
+            int extraX = 0;
             // Layout is designed for 240x240, and larger screens centre it. For example, a
             // 320-wide view adds (320-240)/2 = 40 to x.
             if (MyFormBase.view_.GetGameWidth() > 240 || MyFormBase.view_.GetGameHeight() > 240)
@@ -924,25 +924,25 @@ namespace form
                 if (form.GetId() == 2 && IsMenu())
                 {
                     // Menus over form id 2 are only shifted up 9 pixels and are not centred.
-                    num2 -= 9;
+                    drawOriginY -= 9;
                 }
                 else if (type_ == 5)
                 {
-                    num += (MyFormBase.view_.GetGameWidth() - 240) / 2;
-                    num2 += (MyFormBase.view_.GetGameHeight() - 240) / 2;
+                    drawOriginX += (MyFormBase.view_.GetGameWidth() - 240) / 2;
+                    drawOriginY += (MyFormBase.view_.GetGameHeight() - 240) / 2;
                     // If the centred type 5 form would reach the bottom edge (y + 237 at or beyond
                     // the height), y is reset to the plain centring offset. That drops x_, y_ and
                     // the config offset from y.
-                    if (num2 + 237 >= MyFormBase.view_.GetGameHeight())
+                    if (drawOriginY + 237 >= MyFormBase.view_.GetGameHeight())
                     {
-                        num2 = (MyFormBase.view_.GetGameHeight() - 240) / 2;
+                        drawOriginY = (MyFormBase.view_.GetGameHeight() - 240) / 2;
                     }
                 }
                 else
                 {
-                    num += (MyFormBase.view_.GetGameWidth() - 240) / 2;
+                    drawOriginX += (MyFormBase.view_.GetGameWidth() - 240) / 2;
                     // Other forms are centred and then raised 12 pixels.
-                    num2 += (MyFormBase.view_.GetGameHeight() - 240) / 2 - 12;
+                    drawOriginY += (MyFormBase.view_.GetGameHeight() - 240) / 2 - 12;
                 }
             }
 
@@ -950,7 +950,7 @@ namespace form
             // again.
             g.SetSharpnessEnable(true, 1, 48, 48);
             FormBase topForm = MyFormBase.formMan_.GetTopForm();
-            g.SetOrigin((float)(num + num3), (float)num2);
+            g.SetOrigin((float)(drawOriginX + extraX), (float)drawOriginY);
             // The origin and sharpness are restored even if _draw throws, so later forms are not
             // drawn offset.
             try

@@ -88,22 +88,18 @@ namespace form
 			}
 			kairo.unity.ui.Font font = g.GetFont(null);
 			if (this.type_ == 44 || this.type_ == 65 || this.type_ == 29 || this.type_ == SubForm.TYPE_ITEM_USE_CLERK) {
-				// First-use hints borrow slots in GameForm.flag_list that share index values with
-				// the TYPE_SCREEN_SHOT_BONUS_GET and TYPE_CHECK_VERSION constants. The flag is set
-				// once the talk form is pushed, so each hint shows only once.
-				if (this.type_ == SubForm.TYPE_ITEM_USE_CLERK && SubForm.itemAmountSelect_ && !GameForm.flag_list[SubForm.TYPE_SCREEN_SHOT_BONUS_GET]) {
+				// First-use hints use GameForm.flag_list slots 122 (clerk) and 121 (material). The
+				// flag is set once the talk form is pushed, so each hint shows only once.
+				if (this.type_ == SubForm.TYPE_ITEM_USE_CLERK && SubForm.itemAmountSelect_ && !GameForm.flag_list[122]) {
 					this.Push(MakeTalkForm("店員をｱｲﾃﾑ強化ですね。どんどん強化して成長させていきましょう!!\t立派な店員になれば、年末の店員アワードで優勝も狙えちゃうかもしれません。"));
-					GameForm.flag_list[SubForm.TYPE_SCREEN_SHOT_BONUS_GET] = true;
+					GameForm.flag_list[122] = true;
 					return;
 				}
-				if (this.type_ == 29 && SubForm.itemAmountSelect_ && !GameForm.flag_list[SubForm.TYPE_CHECK_VERSION]) {
+				if (this.type_ == 29 && SubForm.itemAmountSelect_ && !GameForm.flag_list[121]) {
 					this.Push(MakeTalkForm("食材をｱｲﾃﾑ強化ですね。<br>一気にたくさん使うほど、経験値にボーナスがつくとの噂です。\t中には甘さや食感まで変えてしまうｱｲﾃﾑもあるとか…\t食材のレベルが上がるとｱｲﾃﾑで変更できる甘さや食感の上限も変わりますよ。"));
-					GameForm.flag_list[SubForm.TYPE_CHECK_VERSION] = true;
+					GameForm.flag_list[121] = true;
 					return;
 				}
-				int oldOrgX = g.GetOriginX();
-				int oldOrgY = g.GetOriginY();
-				int gw = view_.GetGameWidth();
 				// Both dimension values are recomputed below; the effective size is whatever
 				// VIEW_W and VIEW_H hold after this block.
 				int uh = view_.GetGameHeight() - 24;
@@ -260,21 +256,21 @@ namespace form
            			for (int i = 0; i < this.selectButtons_.Length; i++) {
 						// Buttons are centred around x = 120. For example, three custom buttons (x
 						// = 80) sit at 40, 120 and 200.
-						int ix = 120 - (this.selectButtons_.Length - 1) * x / 2 + i * x;
+						int buttonX = 120 - (this.selectButtons_.Length - 1) * x / 2 + i * x;
 						if (i == this.select_) 
 						{
 							g.SetColor (249,145,156);
-							g.FillRect (ix - max / 2 - 5, 154, max + 10, 14);
+							g.FillRect (buttonX - max / 2 - 5, 154, max + 10, 14);
 						}
 						g.SetColor (Graphics.GetColorOfRGB (7,7,7));
-						g.DrawString (this.selectButtons_ [i], ix, 155, 2);
+						g.DrawString (this.selectButtons_ [i], buttonX, 155, 2);
 						if (this.selectButtons_.Length == 1) {
 							// A single button registers the whole-screen touch id 2, so a tap
 							// anywhere confirms. With several buttons, each gets a rect tagged
 							// 131072 | index, which lets the handler recover which button was hit.
 							GameView.AddTouch (2);
 						} else {
-							GameView.AddTouch (g, 2, ix - max / 2 - 5, 154, max + 10, 14, 131072 | i);//会話ウィンドウ選択肢
+							GameView.AddTouch (g, 2, buttonX - max / 2 - 5, 154, max + 10, 14, 131072 | i);//会話ウィンドウ選択肢
 						}
 					}
 				}
@@ -326,7 +322,7 @@ namespace form
 					DrawMoveOrderSelect (g, false);
 				}
 				MyFormBase.apdat_.DrawWindow (g, 204, 132, 0, "会話ウィンドウ");
-				MyFormBase.apdat_.DrawBox (g, 26, SubForm.TYPE_INTERIOR_SELECT_KADAN, 213, 158);
+				MyFormBase.apdat_.DrawBox (g, 26, 81, 213, 158);
 				AppData.resCom_.seb [8].Draw (g, 170, 155, AppData.resCom_.img);
 				textLay_.Draw (g, 36, 90);
 				if (textLay_.IsEnd ()) {
@@ -348,35 +344,29 @@ namespace form
 					hu.flagClerk_ = false;
 					hu.direction_ = 2;
 					hu.state_ = 0;
-					int frrr = this.frame_;
+					int avatarFrame = this.frame_;
 					// Frame 0 is used when nothing is selected (select_ 0 or -1), so the avatar
 					// stands still.
 					if (this.select_ == 0 || this.select_ == -1) {
-						frrr = 0;
+						avatarFrame = 0;
 					}
-					hu.Draw (g, 185, 180, frrr, true, true);
-					int aaa = font.StringWidth ("ﾌﾚﾝﾄﾞから見た自分");
+					hu.Draw (g, 185, 180, avatarFrame, true, true);
 					g.DrawString ("ﾌﾚﾝﾄﾞから見た自分", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 130) { // レシピラボ受付
 					AppData.resCom_.DrawSeb (g, 186, 155, 356, this.loopCounter_ / 10 % AppData.resCom_.seb [356].GetMaxFrame ());
-					int lWidth = font.StringWidth ("レシピラボ受付");
 					g.DrawString ("レシピラボ受付", 98, 166, 2);
-				} else if (this.humanCharaIndex_ >= 100 && this.humanCharaIndex_ <= SubForm.TYPE_TAP_JOY) { // 企業
+				} else if (this.humanCharaIndex_ >= 100 && this.humanCharaIndex_ <= 120) { // 企業
 					AppData.resEffect_.DrawSeb (g, 177, 155, 27, this.humanCharaIndex_ - 100);
-					string str = string.Empty;
-					str = GameForm.GetProductionName (this.humanCharaIndex_ - 100);
+					string str = GameForm.GetProductionName (this.humanCharaIndex_ - 100);
 					g.DrawString (str, 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 126) { // 行商郁夫
 					AppData.resCom_.DrawSeb (g, 178, 150, 279, this.loopCounter_ / 10 % 2);
-					int lWidth = font.StringWidth ("行商郁夫");
 					g.DrawString ("行商郁夫", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 125) { // ｷﾝｸﾞﾃﾞﾋﾞﾙｶｲﾛ
 					AppData.resCom_.DrawSeb (g, 175, 143, 244, this.loopCounter_ / 10 % 2);
-					int aaaa = font.StringWidth ("ｷﾝｸﾞﾃﾞﾋﾞﾙｶｲﾛ");
 					g.DrawString ("ｷﾝｸﾞﾃﾞﾋﾞﾙｶｲﾛ", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 124) { // 他店ﾗｲﾊﾞﾙ
 					AppData.resCom_.DrawSeb (g, 186, 177, 198, this.loopCounter_ % AppData.resCom_.seb [198].GetMaxFrame ());
-					int gg = font.StringWidth ("他店ﾗｲﾊﾞﾙ");
 					g.DrawString ("他店ﾗｲﾊﾞﾙ", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == 19 && !SubForm.selectHumanIsClerk_) { // ﾊﾟﾃｨｰｽ・ﾘｰ
 					AppData.resCom_.DrawSeb (g, 179, 152, 199, 2 * (this.loopCounter_ / 12 % 2));
@@ -386,7 +376,6 @@ namespace form
 					g.DrawString ("ｶﾗﾒﾙ・ｶﾗﾏｰﾙ", 98, 166, 2);
 				} else if (this.humanCharaIndex_ == -1) { // ﾁﾖｺ
 					AppData.resCom_.DrawSeb (g, 186, 177, 3, this.loopCounter_ % AppData.resCom_.seb [3].GetMaxFrame ());
-					int ff = font.StringWidth ("菓子谷ちよ子");
 					g.DrawString ("菓子谷ちよ子", 98, 166, 2);
 				} else { // ﾌﾚﾝﾄﾞ
 

@@ -76,19 +76,18 @@ public static data.Sweets tempKyoukaSweets;
 			}
 
             // frame_ % 20 / 5 runs 0..3, so each arrow steps up to 3 px outward and snaps back
-            // every 20 frames. TYPE_TAP_JOY acts here only as the value 120, the horizontal
-            // centre.
-            GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5 + 25, 37, main.AppData.resCom_.seb[16], 3, 16);
-            GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5 - 25, 37, main.AppData.resCom_.seb[16], 2, 18);
+            // every 20 frames, on either side of the horizontal centre 120.
+            GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5 + 25, 37, main.AppData.resCom_.seb[16], 3, 16);
+            GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5 - 25, 37, main.AppData.resCom_.seb[16], 2, 18);
 
 
 			if (Jp())
 			{
-				apdat_.DrawBox(g, 37, TYPE_GET_NEW_MATERIAL, 203, 202);
+				apdat_.DrawBox(g, 37, 55, 203, 202);
 			}
 			else
 			{
-				apdat_.DrawBox(g, 17, TYPE_GET_NEW_MATERIAL, 223, 202);
+				apdat_.DrawBox(g, 17, 55, 223, 202);
 			}
 
 
@@ -123,7 +122,7 @@ public static data.Sweets tempKyoukaSweets;
 			base.SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
 
 			apdat_.DrawWindow(g, 194, 180, 7, LT("ｽｲｰﾂ通信") + " " + (page_ + 1) + "/" + pagesNum_);
-			apdat_.DrawBox(g, 31, TYPE_SPECIAL_MINI_MAKE_LIMIT_UP, 207, 208);
+			apdat_.DrawBox(g, 31, 88, 207, 208);
 
 			// Each page skips 18 * 6 = 108 units of the layout, so page 2 starts at 216.
 			textLay_.Draw(g, 41, 97, page_ * 18 * 6);
@@ -135,8 +134,8 @@ public static data.Sweets tempKyoukaSweets;
 
 			int x = 10;
 
-			GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5 + x, 45, main.AppData.resCom_.seb[16], 3, 16);
-			GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5 - x, 45, main.AppData.resCom_.seb[16], 2, 18);
+			GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5 + x, 45, main.AppData.resCom_.seb[16], 3, 16);
+			GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5 - x, 45, main.AppData.resCom_.seb[16], 2, 18);
 
 			GameView.AddTouch(4, TouchOption.Create(2));
 
@@ -145,7 +144,7 @@ public static data.Sweets tempKyoukaSweets;
 		else if (type_ == TYPE_NEW_CUSTOMER)
 		{
             apdat_.DrawWindow(g, 204, 172, 10, "新しいお客");
-			apdat_.DrawBox(g, 26, TYPE_SELECT_EQUIP, 213, TIME_CHECK_MY_ORG);
+			apdat_.DrawBox(g, 26, 63, 213, 190);
 
 			g.SetClip(31, 70, 178, 78);
 			g.DrawImage(main.AppData.resBack_.img[25], 31, 70);
@@ -153,7 +152,7 @@ public static data.Sweets tempKyoukaSweets;
 			int windowWidth = main.AppData.resBack_.img[ 26 ].GetWidth();
 			g.DrawImage( main.AppData.resBack_.img[ 26 ], ( 240 - windowWidth ) / 2, 76 );
    
-			nowNewCustomer_.Draw(g, TYPE_TALK_INSTALL_BONUS, TYPE_SPECIAL_MINI_WINDOW_GET_TICKET ,0);
+			nowNewCustomer_.Draw(g, 119, 118 ,0);
 
 			if (textLay_.IsEnd())
             {
@@ -165,13 +164,13 @@ public static data.Sweets tempKyoukaSweets;
 			
 			//文字
 			g.SetClip(28, 105, 182, 44+frame_);
-                TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, TYPE_COMMAND_MENU), 4, 34);
+                TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, 54), 4, 34);
 			g.ClearClip();
 		} 
     else if (type_ == TYPE_LABO_EVENT_CHALLENGE)
 		{
 			apdat_.DrawWindow(g, 204, 172, 10, "レシピ強化に挑戦");
-			apdat_.DrawBox(g, 26, TYPE_SELECT_EQUIP, 213, TIME_CHECK_MY_ORG);
+			apdat_.DrawBox(g, 26, 63, 213, 190);
 			
 
 			// limit equals frame_ - 16, so the text stays hidden (clip height 0) for the first 16
@@ -183,14 +182,14 @@ public static data.Sweets tempKyoukaSweets;
 			}
 			
 			g.SetClip(28, 105, 182, limit);
-			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, TYPE_COMMAND_MENU), 4, 34);
+			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, 54), 4, 34);
 			g.ClearClip();
 
 			//背景
 			main.AppData.resCom_.DrawSeb(g, 0, 66, 320, 0);
 			main.AppData.resCom_.DrawSeb(g, 0, 114, 321, 0);
 
-			tempKyoukaSweets.DrawMiniIcon(g, TYPE_CHARA_MAKE_UPPER, TYPE_GATYA);
+			tempKyoukaSweets.DrawMiniIcon(g, 112, 106);
 
 			// The shard strip slides down 3 px per frame and stops at 60. Frame 20 gives 10, and
 			// from frame 37 it stays at 60.
@@ -232,7 +231,7 @@ public static data.Sweets tempKyoukaSweets;
 		else if (type_ == TYPE_LABO_EVENT_OK)
 		{
 			apdat_.DrawWindow(g, 204, 172, 10, "レシピ強化成功!!");
-			apdat_.DrawBox(g, 26, TYPE_SELECT_EQUIP, 213, TIME_CHECK_MY_ORG);
+			apdat_.DrawBox(g, 26, 63, 213, 190);
 			
 
 			int limit = 44 + frame_ - 60;
@@ -242,16 +241,15 @@ public static data.Sweets tempKyoukaSweets;
 			}
 
 			g.SetClip(28, 105, 182, limit);
-			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, TYPE_COMMAND_MENU), 4, 34);
+			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, 54), 4, 34);
 			g.ClearClip();
 
 			//背景
 			main.AppData.resCom_.DrawSeb(g, 0, 66, 320, 0);
 
 
-			// TYPE_INTERIOR_SELECT_GENKAN is used only as the frame number 80, where the character
-			// replaces the plain background.
-			if (frame_ >= TYPE_INTERIOR_SELECT_GENKAN)
+			// From frame 80 the character replaces the plain background.
+			if (frame_ >= 80)
 			{
 				//博士
 				switch (hakaseAction_)
@@ -284,11 +282,11 @@ public static data.Sweets tempKyoukaSweets;
 			}
 
 			int ngEffectX = 96;
-			int ngEffectY = TYPE_CLERK_USE_ITEM_LIST;
+			int ngEffectY = 94;
 
 			// effectFrame is 66, and patterns 0-4 each last 5 frames over frames 66-90. Outside
 			// that span the value stays -1 and no effect is drawn.
-			int effectFrame = TYPE_RECIPE_MOVESALE_SET;
+			int effectFrame = 66;
 			int useEffectPat = -1;
 			if (frame_ >= effectFrame && frame_ < effectFrame + 5)
 			{
@@ -315,7 +313,7 @@ public static data.Sweets tempKyoukaSweets;
 			{
 				// The same pattern is drawn twice, once here below the icon and again above the
 				// shards with the other sheet, so the flash frames the sweet.
-				main.AppData.resEffect_.DrawSeb(g, ngEffectX, ngEffectY, TYPE_LABO_EVENT_OK, useEffectPat);
+				main.AppData.resEffect_.DrawSeb(g, ngEffectX, ngEffectY, 103, useEffectPat);
 			}
 
 			int yofs = 10;
@@ -340,7 +338,7 @@ public static data.Sweets tempKyoukaSweets;
 			DrawEffExplodeAll( g );
 
 
-			tempKyoukaSweets.DrawMiniIcon(g, TYPE_CHARA_MAKE_UPPER, TYPE_GATYA);
+			tempKyoukaSweets.DrawMiniIcon(g, 112, 106);
 		
 
 			//破片
@@ -359,7 +357,7 @@ public static data.Sweets tempKyoukaSweets;
 
 			if (useEffectPat != -1)
 			{
-				main.AppData.resEffect_.DrawSeb(g, ngEffectX, ngEffectY, TYPE_LABO_EVENT_NG, useEffectPat);
+				main.AppData.resEffect_.DrawSeb(g, ngEffectX, ngEffectY, 102, useEffectPat);
 			}
 
 			//矢印
@@ -376,7 +374,7 @@ public static data.Sweets tempKyoukaSweets;
 		else if (type_ == TYPE_LABO_EVENT_NG)
 		{
 			apdat_.DrawWindow(g, 204, 172, 10, "レシピ強化失敗");
-			apdat_.DrawBox(g, 26, TYPE_SELECT_EQUIP, 213, TIME_CHECK_MY_ORG);
+			apdat_.DrawBox(g, 26, 63, 213, 190);
 
 
 			int limit = 44 + frame_-60;
@@ -386,7 +384,7 @@ public static data.Sweets tempKyoukaSweets;
 			}
 
 			g.SetClip(28, 105, 182, limit);
-			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, TYPE_COMMAND_MENU), 4, 34);
+			TextLayout.Draw(g, textLay_.GetText(), 28, 145, 182, 44, Graphics.GetColorOfRGB(37, 35, 54), 4, 34);
 			g.ClearClip();
 
 			int useNgEffectPat = -1;
@@ -455,9 +453,8 @@ public static data.Sweets tempKyoukaSweets;
 
 			//背景
 			main.AppData.resCom_.DrawSeb(g, 0, 66, 320, 0);
-			// TYPE_NEW_CUSTOMER is used only as frame 56, when the lower background changes to its
-			// second pattern.
-			if (frame_ >= TYPE_NEW_CUSTOMER)
+			// From frame 56 the lower background changes to its second pattern.
+			if (frame_ >= 56)
 			{
 				main.AppData.resCom_.DrawSeb(g, 0, 114, 321, 1);
 			}
@@ -478,19 +475,18 @@ public static data.Sweets tempKyoukaSweets;
 
 			
 			// The speech line advances at frames 50, 95, 98, 101 and 104, and disappears at 107.
-			// The TYPE_ constants act only as these frame numbers.
-			if( frame_ >= 50 && frame_ < TYPE_SPECIAL_WEEKLY_BONUS )
+			if( frame_ >= 50 && frame_ < 107 )
 			{
 				int line = 0;
-				if( frame_ >= 50 && frame_ < TYPE_PRODUCTION_GET_EXP )
+				if( frame_ >= 50 && frame_ < 95 )
 					line = 0;
-				else if( frame_ >= TYPE_PRODUCTION_GET_EXP && frame_ < TYPE_KYOUKA_RECIPE )
+				else if( frame_ >= 95 && frame_ < 98 )
 					line = 1;
-				else if( frame_ >= TYPE_KYOUKA_RECIPE && frame_ < TYPE_SELECT_KYOUKA_COURSE )
+				else if( frame_ >= 98 && frame_ < 101 )
 					line = 2;
-				else if( frame_ >= TYPE_SELECT_KYOUKA_COURSE && frame_ < TYPE_LABO_EVENT_CHALLENGE )
+				else if( frame_ >= 101 && frame_ < 104 )
 					line = 3;
-				else if( frame_ >= TYPE_LABO_EVENT_CHALLENGE && frame_ < TYPE_SPECIAL_WEEKLY_BONUS )
+				else if( frame_ >= 104 && frame_ < 107 )
 					line = 4;
 
 
@@ -563,7 +559,7 @@ public static data.Sweets tempKyoukaSweets;
 			g.FillRect((float) (winX1 + 1), (float) (winY1 + 1), (float) (winW - 2), (float) (winH - 2));
 			g.SetColor(255, 255, 255);
 			g.FillRect((float) (winX1 + 2), (float) (winY1 + 2), (float) (winW - 4), (float) (winH - 4));
-			g.SetColor(254, TYPE_EDUCATE, 90);
+			g.SetColor(254, 52, 90);
 			g.DrawString("他店を見に行く", 69, 71,  2);
 			g.SetColor(23, 82, 251);
 			g.DrawString("現在の設定", 170, 71, 2);
@@ -573,14 +569,14 @@ public static data.Sweets tempKyoukaSweets;
 
 			// The clip starts at x = -10 + 94 - 63 = 21, which shows only the part of the shop
 			// picture that falls in the left panel.
-			g.SetClip(shopDrawX + TYPE_CLERK_USE_ITEM_LIST - 63, shopDrawY, 94, 80);
+			g.SetClip(shopDrawX + 94 - 63, shopDrawY, 94, 80);
 			g.DrawImage(main.AppData.resBack_.img[25], shopDrawX, shopDrawY);
 			g.ClearClip();
 
 
 			// The clip starts at x = -10 + 31 + 103 = 124, which keeps the shop scene inside the
 			// right panel.
-			g.SetClip(shopDrawX + 31 + TYPE_LABO_EVENT_OK, shopDrawY, 94, 80);
+			g.SetClip(shopDrawX + 31 + 103, shopDrawY, 94, 80);
 
 			// The origin is saved here and restored after the scene is drawn, so nothing the scene
 			// does to the origin leaks into later drawing.
@@ -596,7 +592,7 @@ public static data.Sweets tempKyoukaSweets;
             int hosi = 9;
             for (int i = 0; i < 17; i++)
 			{
-				main.AppData.resCom_.seb[64].DrawFrame(g, TYPE_COMMAND_MENU + i*hosi - 5, 81 + offsetY, main.AppData.resCom_.img, 0);
+				main.AppData.resCom_.seb[64].DrawFrame(g, 54 + i*hosi - 5, 81 + offsetY, main.AppData.resCom_.img, 0);
 			}
 			hosi = 6;
 			for (int i = 0; i < 5; i++)
@@ -744,7 +740,7 @@ public static data.Sweets tempKyoukaSweets;
 			g.DrawString("SPパティくじ", 120, 58 + value + 4 - 1, 2);
 
 
-			g.SetColor(254, TYPE_EDUCATE, 90);
+			g.SetColor(254, 52, 90);
 			g.DrawString("レアパティくじ", 120, 62, 2);
 			g.SetColor(23, 82, 251);
 			g.DrawString("SPパティくじ", 120, 58 + value + 4, 2);
@@ -775,9 +771,8 @@ public static data.Sweets tempKyoukaSweets;
 
 
 			int width = 191;
-			// TYPE_INTERIOR_SELECT_SHUTTER is used only as the height 85, which is just under the
-			// 91 px gap between the two buttons.
-			int height = TYPE_INTERIOR_SELECT_SHUTTER;
+			// The height 85 is just under the 91 px gap between the two buttons.
+			int height = 85;
 			surface.GameView.AddTouch(g, 2, 25, 58, width, height, 131073);
 			surface.GameView.AddTouch(g, 2, 25, 58 + value, width, height, 131072);
 
@@ -785,7 +780,7 @@ public static data.Sweets tempKyoukaSweets;
 			//キャンペーン
 			if (apdat_.CheckGatyaCampaignNow()) {
 
-				DrawCampaignFrame(g, TYPE_TAP_JOY, 30, frame_);
+				DrawCampaignFrame(g, 120, 30, frame_);
 			}
 
 		} 

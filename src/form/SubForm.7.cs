@@ -102,12 +102,12 @@ namespace form
 				{
 					this.DrawScreenBlack(g);
 				}
-				bool flag = false;
+				bool oneDishOnly = false;
 				if (form.GameForm.availDish_.Size() == 1)
 				{
-					flag = true;
+					oneDishOnly = true;
 				}
-				if (flag)
+				if (oneDishOnly)
 				{
 					MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, MyFormBase.LT("お皿を選びましょう "));
 				}
@@ -119,8 +119,8 @@ namespace form
 				// Index of the dish shown, from the list scroll offset plus the cursor; if it runs
 				// past the end of the available dishes, nothing more of the window is drawn this
 				// frame.
-				int num5 = MakingForm.listDishNow_ + MakingForm.select_;
-				if (num5 >= form.GameForm.availDish_.Size())
+				int dishIdx = MakingForm.listDishNow_ + MakingForm.select_;
+				if (dishIdx >= form.GameForm.availDish_.Size())
 				{
 					return;
 				}
@@ -142,22 +142,22 @@ namespace form
 				g.SetClip((float)(num9 + num7 - 20 - num13 / 2), (float)(num10 + num8 - 30 - num14 / 2), (float)(82 + num13), (float)(87 + num14));
 				int num15 = 0;
 				// Dish id 15 is drawn 10 pixels lower than the others.
-				if (((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_ == 15)
+				if (((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_ == 15)
 				{
 					num15 = 10;
 				}
 				// Centres the dish image in a 42 by 28 cell; for example, a 30-pixel-wide image
 				// gives an offset of (42 - 30) / 2 = 6. Integer division drops the odd pixel.
-				num11 = (42 - main.AppData.resMaterial_.img[data.Material.GetImgId(((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_)].GetWidth()) / 2;
-				num12 = (28 - main.AppData.resMaterial_.img[data.Material.GetImgId(((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_)].GetHeight()) / 2;
+				num11 = (42 - main.AppData.resMaterial_.img[data.Material.GetImgId(((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_)].GetWidth()) / 2;
+				num12 = (28 - main.AppData.resMaterial_.img[data.Material.GetImgId(((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_)].GetHeight()) / 2;
 				num12 += num15;
-				main.AppData.resMaterial_.DrawSeb(g, (float)(num9 + num11 + num7), (float)(num10 + num12 + num8 + 5), ((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_);
+				main.AppData.resMaterial_.DrawSeb(g, (float)(num9 + num11 + num7), (float)(num10 + num12 + num8 + 5), ((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_);
 				g.ClearClip();
-				g.DrawString(LF(",+13"), data.Material.GetName(((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_), 120f, 62f, 2);
+				g.DrawString(LF(",+13"), data.Material.GetName(((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_), 120f, 62f, 2);
 				if (this.page_ == 0)
 				{
 					string text = string.Empty;
-					switch (((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_)
+					switch (((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_)
 					{
 					case 3:
 						text = "一般的なケーキ皿";
@@ -195,7 +195,7 @@ namespace form
 				int num16 = 36;
 				int num17 = 156;
 				main.AppData.resCom_.DrawSeb(g, (float)num16, (float)num17, 134);
-				if (((data.Material)form.GameForm.availDish_.ElementAt(num5)).size_ == 3)
+				if (((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).size_ == 3)
 				{
 					g.DrawString("大", (float)(num16 + 62), (float)(num17 + 3), 2);
 				}
@@ -207,17 +207,17 @@ namespace form
 				int num19 = 156;
 				// The shown cost is the dish cost plus one while save slot 98 equals 1; the same
 				// adjusted value chooses where the trailing icon sits.
-				int num20 = ((data.Material)form.GameForm.availDish_.ElementAt(num5)).cost_;
+				int shownCost = ((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).cost_;
 				if (MyFormBase.apdat_.save_.ints[98] == 1)
 				{
-					num20 += 1;
+					shownCost += 1;
 				}
 				main.AppData.resCom_.DrawSeb(g, (float)num18, (float)num19, 135);
 				if (MyFormBase.Jp())
 				{
 					// Two-digit costs shift the trailing icon 3 pixels right so it clears the
 					// wider number.
-					if (num20 >= 10)
+					if (shownCost >= 10)
 					{
 						main.AppData.resCom_.DrawSeb(g, (float)(num18 + 68), (float)(num19 + 4), 172);
 					}
@@ -226,16 +226,16 @@ namespace form
 						main.AppData.resCom_.DrawSeb(g, (float)(num18 + 65), (float)(num19 + 4), 172);
 					}
 				}
-				main.AppData.GetInstance().DrawNumImage(g, 120, (long)num20, num18 + 57, num19 + 4, 2);
+				main.AppData.GetInstance().DrawNumImage(g, 120, (long)shownCost, num18 + 57, num19 + 4, 2);
 				int num21 = 15;
 				int num22 = 59;
 				main.AppData.resEffect_.DrawSeb(g, (float)num21, (float)num22, 55, 0);
-				// Uses MakingForm.select_ + MakingForm.listDishNow_, the same sum as num5, so the
+				// Uses MakingForm.select_ + MakingForm.listDishNow_, the same sum as dishIdx, so the
 				// points belong to the dish shown.
 				int dishMakePoint = data.Material.GetDishMakePoint(((data.Material)form.GameForm.availDish_.ElementAt(MakingForm.select_ + MakingForm.listDishNow_)).id_);
 				main.AppData.GetInstance().DrawNumImage(g, 214, (long)dishMakePoint, num21 + 57, num22 + 4, 2);
 				// The arrows are only added when there is more than one dish to page through.
-				if (!flag)
+				if (!oneDishOnly)
 				{
 					// frame_ % 20 / 5 steps through 0..3 every 20 frames, so the arrows bob
 					// outward by up to 3 pixels.
@@ -246,12 +246,12 @@ namespace form
 				// replaced by a fixed start label.
 				if (form.SubForm.reduceMakePointFrame_ == 0)
 				{
-					int num23 = data.Material.GetDishPrice(((data.Material)form.GameForm.availDish_.ElementAt(num5)).id_);
-					string str = main.AppData.CommaSeparate(num23);
+					int dishPrice = data.Material.GetDishPrice(((data.Material)form.GameForm.availDish_.ElementAt(dishIdx)).id_);
+					string str = main.AppData.CommaSeparate(dishPrice);
 					// A free dish is only greyed out when its points exceed the limit; a priced
 					// dish is also greyed out when it costs more than the money on hand. Only the
 					// highlighted states get the fill and the cursor icon.
-					if (num23 == 0)
+					if (dishPrice == 0)
 					{
 						if (dishMakePoint > form.GameForm.GetMakePointLimit())
 						{
@@ -272,7 +272,7 @@ namespace form
 						g.SetColor(main.AppData.COLOR_TEXT_GRAY);
 						g.DrawString(MyFormBase.LT("<0>で使用する", str + MyFormBase.apdat_.GetCurrncy() + string.Empty), 120f, 203f, 2);
 					}
-					else if (num23 > MyFormBase.apdat_.GetNowMoney())
+					else if (dishPrice > MyFormBase.apdat_.GetNowMoney())
 					{
 						g.SetColor(main.AppData.COLOR_TEXT_GRAY);
 						g.DrawString(MyFormBase.LT("<0>で使用する", str + MyFormBase.apdat_.GetCurrncy() + string.Empty), 120f, 203f, 2);

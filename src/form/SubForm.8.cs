@@ -60,19 +60,19 @@ namespace form
 			// When more than one direction key is held at once, the key buffer is cleared so that
 			// conflicting directions move nothing this frame.
 			int pressedDirections = 0;
-			if (canvas_.CheckKeyState(131072))
+			if (canvas_.CheckKeyState(KEY_MASK_UP))
 			{
 				pressedDirections++;
 			}
-			if (canvas_.CheckKeyState(524288))
+			if (canvas_.CheckKeyState(KEY_MASK_DOWN))
 			{
 				pressedDirections++;
 			}
-			if (canvas_.CheckKeyState(65536))
+			if (canvas_.CheckKeyState(KEY_MASK_LEFT))
 			{
 				pressedDirections++;
 			}
-			if (canvas_.CheckKeyState(262144))
+			if (canvas_.CheckKeyState(KEY_MASK_RIGHT))
 			{
 				pressedDirections++;
 			}
@@ -80,7 +80,7 @@ namespace form
 			{
 				canvas_.ClearKeyBuffer();
 			}
-			if (canvas_.CheckKeyState(2048))
+			if (canvas_.CheckKeyState(KEY_MASK_POUND))
 			{
 				apdat_.RemoveAllMenuForms();
 				GameForm.InitAndroidMenuSelect();
@@ -168,15 +168,15 @@ namespace form
 			// 3 buttons, moving left from 0 goes to 2.
 			if (type_ == 1 || type_ == 2)
 			{
-				if (canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 				{
 					select_ = (select_ + 1) % selectButtons_.Length;
 				}
-				else if (canvas_.CheckKeyRepeat(65536))
+				else if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 				{
 					select_ = (select_ - 1 + selectButtons_.Length) % selectButtons_.Length;
 				}
-				else if (canvas_.CheckKeyPulse(1048576))
+				else if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					// result_ is set before the dialog pops, so the form that opened it can read
 					// the chosen button afterwards.
@@ -225,35 +225,35 @@ namespace form
 					int menuId = menuResult[0];
 					if (menuId == 7)
 					{
-						return base.Push(new SubForm(25, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(25, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 6)
 					{
-						return base.Push(new SubForm(48, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(48, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 18)
 					{
-						return base.Push(new SubForm(30, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(30, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 0)
 					{
-						return base.Push(new SubForm(4, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(4, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 12)
 					{
-						return base.Push(new SubForm(TYPE_HOME_MENU, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(TYPE_HOME_MENU, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 14)
 					{
-						return base.Push(new SubForm(51, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(51, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 16)
 					{
-						return base.Push(new SubForm(45, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(45, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					if (menuId == 25)
 					{
-						return base.Push(new SubForm(16, x_ + TYPE_INTERIOR_SELECT_KADAN, y_ + rowHeight * select_ + 1));
+						return base.Push(new SubForm(16, x_ + 81, y_ + rowHeight * select_ + 1));
 					}
 					// The billing form is pushed and then all menu forms are removed. This relies
 					// on the removal keeping forms that are not menus.
@@ -365,7 +365,7 @@ namespace form
 				// the last page it runs the type-specific ending.
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -390,7 +390,7 @@ namespace form
 			{
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -419,7 +419,7 @@ namespace form
 			{
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -444,7 +444,7 @@ namespace form
 			{
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -469,7 +469,7 @@ namespace form
 			{
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -494,27 +494,27 @@ namespace form
 				// Sound settings: up and down cycle through the 3 rows. Each value wraps within its
 				// count, either 2 or 6.
 				frame_ = (frame_ + 1) % 20;
-				if (canvas_.CheckKeyRepeat(131072))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
 				{
 					select_ = (select_ - 1 + 3) % 3;
 				}
-				if (canvas_.CheckKeyRepeat(524288))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
 				{
 					select_ = (select_ + 1) % 3;
 				}
 				int[] values = new int[3]
 				{
-					apdat_.save_.ints[TYPE_NEW_CUSTOMER],
+					apdat_.save_.ints[56],
 					apdat_.sys_.ints[2],
 					apdat_.sys_.ints[3]
 				};
 				int[] valueCounts = new int[3] { 2, 6, 6 };
 				int oldValue = values[select_];
-				if (canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 				{
 					values[select_] = (values[select_] - 1 + valueCounts[select_]) % valueCounts[select_];
 				}
-				if (canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 				{
 					values[select_] = (values[select_] + 1) % valueCounts[select_];
 				}
@@ -523,7 +523,7 @@ namespace form
 					SoundPlayer soundPlayer = SoundPlayer.GetInstance();
 					if (select_ == 0)
 					{
-						apdat_.save_.ints[TYPE_NEW_CUSTOMER] = values[select_];
+						apdat_.save_.ints[56] = values[select_];
 					}
 					else if (select_ == 1)
 					{
@@ -541,7 +541,7 @@ namespace form
 						soundPlayer.Play(apdat_.resSound_.sound[11]);
 					}
 				}
-				if (apdat_.IsPushSoftLabel(3, 1048576))
+				if (apdat_.IsPushSoftLabel(3, KEY_MASK_SELECT))
 				{
 					// A failure to save the settings is only logged. The form closes either way.
 					try
@@ -567,13 +567,13 @@ namespace form
 				frame_ = (frame_ + 1) % 20;
 				frame2_ = (frame2_ + 1) % int.MaxValue;
 				int oldPage = page_;
-				if (canvas_.CheckKeyPulse(1048576) || canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) || canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 				{
 					// Manual pages wrap both ways, and the new page is shown in full at once
 					// rather than typed out.
 					page_ = (page_ + 1) % apdat_.manualTexts_.Length;
 				}
-				if (canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 				{
 					page_ = (page_ - 1 + apdat_.manualTexts_.Length) % apdat_.manualTexts_.Length;
 				}
@@ -582,7 +582,7 @@ namespace form
 					textLay_.SetText(apdat_.manualTexts_[page_]);
 					textLay_.Flush();
 				}
-				if (apdat_.IsPushSoftLabel(3, 1048576))
+				if (apdat_.IsPushSoftLabel(3, KEY_MASK_SELECT))
 				{
 					return base.Pop();
 				}
@@ -625,7 +625,7 @@ namespace form
 					}
 					saveState_ = 2;
 				}
-				else if (saveState_ == 2 && apdat_.IsPushSoftLabel(3, 1048576))
+				else if (saveState_ == 2 && apdat_.IsPushSoftLabel(3, KEY_MASK_SELECT))
 				{
 					closeMainSystem_ = true;
 					return base.Pop();
@@ -644,17 +644,17 @@ namespace form
 			{
 				frame_ = (frame_ + 1) % 20;
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 				{
 					// In type 9, left and right wrap around the pages. The decide key only moves
 					// forward, and moving past the last page closes the form.
 					page_ = (page_ - 1 + pagesNum_) % pagesNum_;
 				}
-				if (canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 				{
 					page_ = (page_ + 1 + pagesNum_) % pagesNum_;
 				}
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					page_++;
 					if (page_ >= pagesNum_)
@@ -680,7 +680,7 @@ namespace form
 					nowPlaySoundYet = false;
 					jingle_ = 9;
 				}
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (textLay_.IsEnd())
 					{
@@ -718,7 +718,7 @@ namespace form
 					nowPlaySoundYet = false;
 					jingle_ = 9;
 				}
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					// The first press before frame 35 skips the animation ahead by 35 frames. The
 					// reward is credited only on the press that closes the window, and the pending
@@ -743,16 +743,15 @@ namespace form
 				frame2_++;
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				// The explosion effects start on the single frame where frame_ equals that
-				// constant.
-				if (frame_ == TYPE_NEW_CUSTOMER)
+				// The explosion effects start on the single frame where frame_ equals 56.
+				if (frame_ == 56)
 				{
 					SetEffExplode(0);
 					SetEffExplode(0, 136, 96);
-					SetEffExplode(0, TYPE_NEW_CUSTOMER, 96);
+					SetEffExplode(0, 56, 96);
 				}
 				UpdateEffExplodeAll();
-				if (canvas_.CheckKeyPulse(1048576) && frame_ >= LABO_NG_END_FRAME)
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && frame_ >= LABO_NG_END_FRAME)
 				{
 					return base.Pop();
 				}
@@ -763,14 +762,14 @@ namespace form
 				frame2_++;
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				// From the given frame on, an effect appears on about one frame in four, when
+				// From frame 68 on, an effect appears on about one frame in four, when
 				// Random(4) returns 1.
-				if (frame_ >= TYPE_SELECT_PLACE && main.AppData.Random(4) == 1)
+				if (frame_ >= 68 && main.AppData.Random(4) == 1)
 				{
 					SetEffExplode(1);
 				}
 				UpdateEffExplodeAll();
-				if (canvas_.CheckKeyPulse(1048576) && frame_ >= LABO_OK_END_FRAME)
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && frame_ >= LABO_OK_END_FRAME)
 				{
 					return base.Pop();
 				}
@@ -781,7 +780,7 @@ namespace form
 				frame2_++;
 				textLay_.Frame();
 				main.AppData.resCom_.seb[10].Frame();
-				if (canvas_.CheckKeyPulse(1048576) && frame_ >= LABO_CHALLENGE_END_FRAME)
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && frame_ >= LABO_CHALLENGE_END_FRAME)
 				{
 					return base.Pop();
 				}
@@ -789,7 +788,7 @@ namespace form
 			else if (type_ == TYPE_SELECT_OSUSUME_MENU)
 			{
 				frame_ = (frame_ + 1) % int.MaxValue;
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (select_ == 0)
 					{
@@ -818,7 +817,7 @@ namespace form
 				// form opened from it starts without them.
 				data.GatyaItem.addedCampaignRare_ = false;
 				data.GatyaItem.addedCampaignRareMasuID_ = -1;
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (select_ == 0)
 					{
@@ -829,7 +828,7 @@ namespace form
 						return base.Push(MakeGatyaForm(1));
 					}
 				}
-				if (canvas_.CheckKeyPulse(2048) && apdat_.CheckGatyaCampaignNow())
+				if (canvas_.CheckKeyPulse(KEY_MASK_POUND) && apdat_.CheckGatyaCampaignNow())
 				{
 					main.AppData.SetNewGatya(false);
 					return base.Push(MakeTalkForm("期間中レアパティくじでキャンペーンが開催されています。\t普段はランクが高くないと出現しない激レアな景品が、ランク１から登場する可能性があるみたいですよ。\tこの機会に豪華なお菓子セットや大量の満足メダルを目指して挑戦しても良いかもしれません。"));
@@ -868,7 +867,7 @@ namespace form
 				UpdateGatya();
 				// The decide key stops a spinning slot, or starts a new spin once the slot has
 				// stopped and starting is allowed.
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (!slotStop_)
 					{
@@ -924,9 +923,9 @@ namespace form
 				int sam1StartFrame = 8;
 				int sam2StartFrame = 29;
 				int sam3StartFrame = 50;
-				int sam4StartFrame = TYPE_MOVE_SALES_RESULT;
+				int sam4StartFrame = 71;
 				int sam5StartFrame = TYPE_SPECIAL_MINI_USE_ITEM_BONUS;
-				int sam6StartFrame = TYPE_CHARA_MAKE_LOWER;
+				int sam6StartFrame = 113;
 				int sam6EatFrame = 123;
 				int resultFrame = sam6EatFrame + 10 + 30;
 				if (frame_ >= 8 && frame_ <= 18 && Sam_1.state_ != 14)
@@ -994,12 +993,12 @@ namespace form
 						}
 					}
 				}
-				if (frame_ >= TYPE_MOVE_SALES_RESULT && frame_ <= TYPE_INTERIOR_SELECT_KADAN && Sam_4.state_ != 14)
+				if (frame_ >= 71 && frame_ <= 81 && Sam_4.state_ != 14)
 				{
 					Sam_4.state_ = 14;
 					Sam_4.frame_ = 0;
 				}
-				if (frame_ >= TYPE_INTERIOR_SELECT_KADAN && Sam_4.state_ == 14)
+				if (frame_ >= 81 && Sam_4.state_ == 14)
 				{
 					Sam_4.state_ = 0;
 					if (caloryOver_)
@@ -1015,12 +1014,12 @@ namespace form
 						}
 					}
 				}
-				if (frame_ >= TYPE_SPECIAL_MINI_USE_ITEM_BONUS && frame_ <= TYPE_LABO_EVENT_NG && Sam_5.state_ != 14)
+				if (frame_ >= TYPE_SPECIAL_MINI_USE_ITEM_BONUS && frame_ <= 102 && Sam_5.state_ != 14)
 				{
 					Sam_5.state_ = 14;
 					Sam_5.frame_ = 0;
 				}
-				if (frame_ >= TYPE_LABO_EVENT_NG && Sam_5.state_ == 14)
+				if (frame_ >= 102 && Sam_5.state_ == 14)
 				{
 					Sam_5.state_ = 0;
 					if (caloryOver_)
@@ -1036,7 +1035,7 @@ namespace form
 						}
 					}
 				}
-				if (frame_ >= TYPE_CHARA_MAKE_LOWER && frame_ <= sam6EatFrame && Sam_6.state_ != 14)
+				if (frame_ >= 113 && frame_ <= sam6EatFrame && Sam_6.state_ != 14)
 				{
 					Sam_6.state_ = 14;
 					Sam_6.frame_ = 0;
@@ -1060,7 +1059,7 @@ namespace form
 				// Each press jumps ahead to the next point on the timeline. Once past the result
 				// point, further presses do nothing until SAMPLING_END_FRAME is reached, and then
 				// the recipe is committed.
-				if (canvas_.CheckKeyPulse(1048576))
+				if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (frame_ < sam1StartFrame)
 					{
@@ -1100,11 +1099,11 @@ namespace form
 						data.Sweets.GetInstance().CopySweets(GameForm.tempSetSweet_);
 						GameForm.AddNewRecipe(GameForm.tempSetSweet_, true);
 						apdat_.SetWaitMakingRest(300);
-						if (apdat_.save_.ints[TYPE_EDUCATE_RESULT] == 0)
+						if (apdat_.save_.ints[53] == 0)
 						{
 							apdat_.save_.ints[45]++;
 						}
-						apdat_.save_.ints[TYPE_GET_NEW_MATERIAL]++;
+						apdat_.save_.ints[55]++;
 						// Experience from production is the final stat times the product
 						// multiplier, capped at the parameter limit. The weekly bonus is then
 						// applied after the cap, so with the bonus active the result can exceed

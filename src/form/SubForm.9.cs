@@ -323,7 +323,7 @@ namespace form
                             else if (winReward[0] == 3)
                             {
                                 string mess = LT("コンクールに優勝しました！<br>賞金 <0><1>を獲得！", "<co=0066cc>" + AppData.CommaSeparate(winReward[1]) + "</co>" + "\t" + MyFormBase.apdat_.GetCurrncy());
-                                Push(MakeEventForm(mess, (int)winReward[1]));
+                                Push(MakeEventForm(mess, winReward[1]));
                                 MyFormBase.apdat_.AddThisMonthConcourReward(winReward[1]);
                             }
                             string rewStringAndExe = concours.GetRewStringAndExe();
@@ -400,11 +400,11 @@ namespace form
 
                             if (concours.lv_ == 1 && concours.id_ == 18)
                             {
-                                GameForm.delay_time_list[11] = TYPE_TAP_JOY;
+                                GameForm.delay_time_list[11] = 120;
                             }
                             if (concours.lv_ == 1 && concours.id_ == 19)
                             {
-                                GameForm.delay_time_list[11] = TYPE_TAP_JOY;
+                                GameForm.delay_time_list[11] = 120;
                             }
 
                             if (concours.lv_ == 1 && concours.id_ == 16)
@@ -414,7 +414,7 @@ namespace form
 
                             if (concours.lv_ == 3 && concours.id_ == 17)
                             {
-                                apdat_.save_.ints[TYPE_GET_CONCOUR_TRESURE_RESULT] = 1;
+                                apdat_.save_.ints[97] = 1;
                             }
 
                             // Each listed id and level pair also raises the creation point limit
@@ -579,17 +579,17 @@ namespace form
 
                 // Moving up or down only changes sortSelectNow_ by one. No bounds are applied
                 // here, so SortMaterial receives the raw value when the selection is confirmed.
-                if (canvas_.CheckKeyPulse(524288))
+                if (canvas_.CheckKeyPulse(KEY_MASK_DOWN))
                 {
                     sortSelectNow_ = sortSelectNow_ + 1;
                 }
 
-                if (canvas_.CheckKeyPulse(131072))
+                if (canvas_.CheckKeyPulse(KEY_MASK_UP))
                 {
                     sortSelectNow_ = sortSelectNow_ - 1;
                 }
 
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     GameForm.SortMaterial(sortSelectNow_);
                     return base.Pop();
@@ -654,7 +654,7 @@ namespace form
                 main.AppData.resCom_.seb[10].Frame();
                 // Confirming is allowed only for levels up to 3. The entry fee is halved by
                 // integer division during weekly bonus 0, so 1001 becomes 500.
-                if (canvas_.CheckKeyPulse(1048576) && GameForm.nowConcourLv_ <= 3)
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && GameForm.nowConcourLv_ <= 3)
                 {
                     int expense = Concours.GetExpense(GameForm.nowConcourId_, GameForm.nowConcourLv_);
                     if (main.AppData.WeeklyBonusNow(0))
@@ -683,7 +683,7 @@ namespace form
                 // right from the last page returns to 0. If concourAmount is 0, going left sets
                 // page_ to -1.
                 int concourAmount = GameForm.GetAvailableConcoursAmount();
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     page_--;
                     if (page_ < 0)
@@ -692,7 +692,7 @@ namespace form
                     }
                 }
 
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     page_++;
                     if (page_ >= concourAmount)
