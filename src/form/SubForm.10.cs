@@ -40,8 +40,7 @@ namespace form
                         educateBefore_make_ = human.makingSpeed_ - human.item_boost_make;
                         educateBefore_speed_ = human.speed_ - human.item_boost_speed;
                         educateBefore_charge_ = human.charge_ - human.item_boost_charge;
-                        int work_rare_ = 0;
-                        work_rare_ = GetEducateDifficult(select_ + scrollPageNow_);
+                        int work_rare_ = GetEducateDifficult(select_ + scrollPageNow_);
                         if (main.AppData.Random(work_rare_) == 1)
                         {
                             if (human.greatSuccessAmount_ > 12)
@@ -198,7 +197,7 @@ namespace form
                 {
                     if (educateDrawFukidashi_ < 50)
                     {
-                        if (canvas_.CheckKeyPulse(1048576))
+                        if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                         {
                             SetSoftLabel(AppData.softLabels_[0], AppData.softLabels_[3], null, null);
                             educateDrawFukidashi_ = 0;
@@ -214,7 +213,7 @@ namespace form
                         }
                     }
                 }
-                else if ((((((canvas_.CheckKeyPulse(1048576) && educateNow_ == 0)
+                else if ((((((canvas_.CheckKeyPulse(KEY_MASK_SELECT) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0))))
                 {
@@ -238,16 +237,16 @@ namespace form
                         Push(MakeDialog("満足ﾒﾀﾞﾙが足りません"));
                     }
                 }
-                bool formatullamount = false;
+                bool hasExtraCourses = false;
                 if (GameForm.CheckHaveItem(3))
                 {
-                    formatullamount = true;
+                    hasExtraCourses = true;
                 }
-                if (((((((canvas_.CheckKeyRepeat(131072) && educateNow_ == 0)
+                if (((((((canvas_.CheckKeyRepeat(KEY_MASK_UP) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0)))))
                 {
-                    if (formatullamount)
+                    if (hasExtraCourses)
                     {
                         if (select_ == 0)
                         {
@@ -271,11 +270,11 @@ namespace form
                         select_--;
                     }
                 }
-                else if (((((((canvas_.CheckKeyRepeat(524288) && educateNow_ == 0)
+                else if (((((((canvas_.CheckKeyRepeat(KEY_MASK_DOWN) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0)))))
                 {
-                    if (formatullamount)
+                    if (hasExtraCourses)
                     {
                         if (select_ == 4)
                         {
@@ -307,13 +306,13 @@ namespace form
                         clerkAmount_++;
                     }
                 }
-                if (((((((canvas_.CheckKeyRepeat(65536) && educateNow_ == 0)
+                if (((((((canvas_.CheckKeyRepeat(KEY_MASK_LEFT) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0)))))
                 {
                     clerkSelectNow_--;
                 }
-                else if (((((((canvas_.CheckKeyRepeat(262144) && educateNow_ == 0)
+                else if (((((((canvas_.CheckKeyRepeat(KEY_MASK_RIGHT) && educateNow_ == 0)
                     && educateDrawUpStatus_ == 0)
                     && educateDrawFukidashi_ == 0)))))
                 {
@@ -336,7 +335,7 @@ namespace form
             else if (type_ == TYPE_EDUCATE_RESULT)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     if (frame_ < 20 * 10)
                     {
@@ -362,17 +361,17 @@ namespace form
                 clap_rank_clerk_2.Update();
                 clap_rank_clerk_3.Update();
                 clap_rank_clerk_4.Update();
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     if (frame_ > 220)
                     {
-                        AppData.allAwardResult_[apdat_.save_.ints[TYPE_LABO_EVENT_NG]] = nowRank;
-                        AppData.allAwardResultScore_[apdat_.save_.ints[TYPE_LABO_EVENT_NG]] = award_point;
+                        AppData.allAwardResult_[apdat_.save_.ints[102]] = nowRank;
+                        AppData.allAwardResultScore_[apdat_.save_.ints[102]] = award_point;
                         int getMedalAmount_ = 0;
                         if (nowRank == 1)
                         {
                             bool onlyGet = false;
-                            switch (apdat_.save_.ints[TYPE_LABO_EVENT_NG])
+                            switch (apdat_.save_.ints[102])
                             {
                                 case 1:
                                     {
@@ -424,7 +423,7 @@ namespace form
                                     break;
                                 case 9:
                                     {
-                                        if (apdat_.save_.ints[HUMAN_ID_MYSELF] == 1)
+                                        if (apdat_.save_.ints[131] == 1)
                                         {
                                             onlyGet = true;
                                         }
@@ -473,17 +472,17 @@ namespace form
                             }
                             if (onlyGet)
                             {
-                                getMedalAmount_ = GetAwardRewardMedal(apdat_.save_.ints[TYPE_LABO_EVENT_NG], nowRank);
+                                getMedalAmount_ = GetAwardRewardMedal(apdat_.save_.ints[102], nowRank);
                                 Push(MakeEventForm(LT("", getMedalAmount_)));
                                 apdat_.AddMedal(getMedalAmount_);
                             }
                             else
                             {
-                                getMedalAmount_ = GetAwardRewardPremium(apdat_.save_.ints[TYPE_LABO_EVENT_NG], nowRank);
+                                getMedalAmount_ = GetAwardRewardPremium(apdat_.save_.ints[102], nowRank);
                                 getMedalAmount_ = AppData.TicketRate(getMedalAmount_);
                                 Push(MakeEventForm(LT("", getMedalAmount_)));
                                 apdat_.AddPlatinumMedal(getMedalAmount_);
-                                switch (apdat_.save_.ints[TYPE_LABO_EVENT_NG])
+                                switch (apdat_.save_.ints[102])
                                 {
                                     case 1:
                                         {
@@ -517,7 +516,7 @@ namespace form
                                         break;
                                     case 9:
                                         {
-                                            apdat_.save_.ints[HUMAN_ID_MYSELF] = 1;
+                                            apdat_.save_.ints[131] = 1;
                                         }
                                         break;
                                     case 12:
@@ -550,11 +549,11 @@ namespace form
                         }
                         else
                         {
-                            getMedalAmount_ = GetAwardRewardMedal(apdat_.save_.ints[TYPE_LABO_EVENT_NG], nowRank);
+                            getMedalAmount_ = GetAwardRewardMedal(apdat_.save_.ints[102], nowRank);
                             Push(MakeEventForm(LT("賞金として満足ﾒﾀﾞﾙを<br><0>枚もらいました!!", string.Empty + getMedalAmount_)));
                             apdat_.AddMedal(getMedalAmount_);
                         }
-                        apdat_.save_.ints[TYPE_LABO_EVENT_NG] = 0;
+                        apdat_.save_.ints[102] = 0;
                         return Pop();
                     }
                 }
@@ -562,28 +561,28 @@ namespace form
             else if (type_ == TYPE_ITEM_COMPOTISION_INFO)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                int[] hoge = data.MoveItem.GetCompositionEstimateList();
-                if (canvas_.CheckKeyPulse(65536))
+                int[] estimateList = data.MoveItem.GetCompositionEstimateList();
+                if (canvas_.CheckKeyPulse(KEY_MASK_LEFT))
                 {
                     equipSelect_--;
                     if (equipSelect_ < 0)
                     {
                         equipSelect_ = data.MoveItem.GetCompositionEstimateListAmount() - 1;
                     }
-                    compInfoItemId_ = hoge[equipSelect_];
+                    compInfoItemId_ = estimateList[equipSelect_];
                     pageAdjust_ = equipSelect_ / 6;
                 }
-                else if (canvas_.CheckKeyPulse(262144))
+                else if (canvas_.CheckKeyPulse(KEY_MASK_RIGHT))
                 {
                     equipSelect_++;
                     if (equipSelect_ >= data.MoveItem.GetCompositionEstimateListAmount())
                     {
                         equipSelect_ = 0;
                     }
-                    compInfoItemId_ = hoge[equipSelect_];
+                    compInfoItemId_ = estimateList[equipSelect_];
                     pageAdjust_ = equipSelect_ / 6;
                 }
-                else if (canvas_.CheckKeyPulse(1048576))
+                else if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     int[] comp = data.MoveItem.GetComposition(compInfoItemId_);
                     bool canBuild = true;
@@ -655,7 +654,7 @@ namespace form
                     page_ = pageAdjust_;
                     pageAdjust_ = -1;
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (pageMaxNow_ > 0)
                     {
@@ -666,7 +665,7 @@ namespace form
                         }
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (pageMaxNow_ > 0)
                     {
@@ -677,7 +676,7 @@ namespace form
                         }
                     }
                 }
-                if (canvas_.CheckKeyPulse(1048576) && data.MoveItem.GetCompositionEstimateListAmount() > 0)
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && data.MoveItem.GetCompositionEstimateListAmount() > 0)
                 {
                     int[] availableItem = data.MoveItem.GetCompositionEstimateList();
                     var temp = MakeItemCompositionInfoForm(availableItem[equipSelect_]);
@@ -695,7 +694,7 @@ namespace form
             else if (type_ == TYPE_SELECT_EQUIP)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (pageMaxNow_ > 0)
                     {
@@ -706,7 +705,7 @@ namespace form
                         }
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (pageMaxNow_ > 0)
                     {
@@ -717,10 +716,10 @@ namespace form
                         }
                     }
                 }
-                if (type_ == TYPE_SELECT_EQUIP && canvas_.CheckKeyPulse(1048576))
+                if (type_ == TYPE_SELECT_EQUIP && canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
-                    bool dd = CheckItemEquip(((data.MoveItem)GameForm.haveEquipItemTemp_.ElementAt(equipSelect_)).id_);
-                    if (dd)
+                    bool alreadyEquipped = CheckItemEquip(((data.MoveItem)GameForm.haveEquipItemTemp_.ElementAt(equipSelect_)).id_);
+                    if (alreadyEquipped)
                     {
                         drawMoveSaleWindow_ = true;
                         dialog_ = MakeDialog("そのアイテムは装備されています");
@@ -759,7 +758,7 @@ namespace form
                     frame_ = (frame_ + 1) % ((int)int.MaxValue);
                     AppData.resCom_.seb[399].Frame();
                     SetSoftLabel(AppData.softLabels_[45], AppData.softLabels_[3], null, null);
-                    if (canvas_.CheckKeyPulse(1048576) || apdat_.IsPushSoftLabel(3))
+                    if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) || apdat_.IsPushSoftLabel(3))
                     {
                         return Pop();
                     }
@@ -784,7 +783,7 @@ namespace form
                 {
                     frame_ = (frame_ + 1) % ((int)int.MaxValue);
                 }
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     if (frame_ < 20 * 5)
                     {
@@ -818,7 +817,7 @@ namespace form
                 {
                     availAmount_ = 10;
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     thisPlaceIdSelect_--;
                     if (thisPlaceIdSelect_ < 0)
@@ -829,7 +828,7 @@ namespace form
                     scrollValue_ = 0;
                     SetNowAppearCustomer();
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     thisPlaceIdSelect_++;
                     if (thisPlaceIdSelect_ > availAmount_)
@@ -840,7 +839,7 @@ namespace form
                     scrollValue_ = 0;
                     SetNowAppearCustomer();
                 }
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
                 {
                     scrollPageNow_--;
                     if (scrollPageNow_ < 0)
@@ -848,7 +847,7 @@ namespace form
                         scrollPageNow_ = scrollMax_;
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(524288))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
                 {
                     scrollPageNow_++;
                     if (scrollPageNow_ > scrollMax_)
@@ -856,7 +855,7 @@ namespace form
                         scrollPageNow_ = 0;
                     }
                 }
-                if (canvas_.CheckKeyPulse(1048576) && scrollPageNow_ == 0)
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && scrollPageNow_ == 0)
                 {
                     GameForm.CheckMoveSalesBackBlack();
                     thisPlaceId_ = thisPlaceIdSelect_;
@@ -875,12 +874,12 @@ namespace form
                     gotoWairoShop = false;
                     return Push(MakeTestWairoShopForm());
                 }
-                int that = 0;
+                int failFrameShift = 0;
                 if (!successMoveSale)
                 {
-                    that = -32;
+                    failFrameShift = -32;
                 }
-                if (frame_ >= 130 + countRollFrame_ + that)
+                if (frame_ >= 130 + countRollFrame_ + failFrameShift)
                 {
                     if (!resultOpenTresure_)
                     {
@@ -956,21 +955,21 @@ namespace form
                     CheckMakeTresureResultWindow();
                     return true;
                 }
-                bool dam = false;
+                bool atMaxMoveLevel = false;
                 if (GameForm.GetMoveSaleLv() + 1 == TYPE_RECIPE_LABO)
                 {
-                    dam = true;
+                    atMaxMoveLevel = true;
                 }
-                bool dan = false;
+                bool closeRequested = false;
                 result_before_lv = result_new_lv;
-                if (frame_ >= 124 + that && frame_ < 114 + countRollFrame_ + 10 + that)
+                if (frame_ >= 124 + failFrameShift && frame_ < 114 + countRollFrame_ + 10 + failFrameShift)
                 {
                     int expSub = addExpPerTime_;
                     if (expSub > nowGetExp_)
                     {
                         expSub = nowGetExp_;
                     }
-                    if (dam)
+                    if (atMaxMoveLevel)
                     {
                     }
                     else
@@ -979,7 +978,7 @@ namespace form
                     }
                     nowGetExp_ -= expSub;
                 }
-                else if (frame_ == 114 + countRollFrame_ + 10 + that)
+                else if (frame_ == 114 + countRollFrame_ + 10 + failFrameShift)
                 {
                     if (nowGetExp_ > 0)
                     {
@@ -997,21 +996,21 @@ namespace form
                 {
                     resultDrawLevelUp--;
                 }
-                if (frame_ >= 130 + countRollFrame_ + that)
+                if (frame_ >= 130 + countRollFrame_ + failFrameShift)
                 {
-                    if (canvas_.CheckKeyPulse(1048576))
+                    if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                     {
-                        dan = true;
+                        closeRequested = true;
                     }
                     if (apdat_.IsPushSoftLabel(3))
                     {
-                        dan = true;
+                        closeRequested = true;
                     }
                     if (apdat_.IsPushSoftLabel(34))
                     {
                         Push(MakeMoveSalesLogForm(GameForm.allMoveSellOccurenece_));
                     }
-                    if (dan)
+                    if (closeRequested)
                     {
                         if (successMoveSale)
                         {
@@ -1063,7 +1062,7 @@ namespace form
             else if (type_ == TYPE_GET_DENDOU_TRESURE_RESULT)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyPulse(1048576) || quickClose_ || apdat_.IsPushSoftLabel(3))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) || quickClose_ || apdat_.IsPushSoftLabel(3))
                 {
                     for (int i = 0; i < nowGetDendouItem.Length; i++)
                     {
@@ -1093,10 +1092,10 @@ namespace form
                     GameForm.SetDendouSuspend(false);
                     apdat_.SaveGame(true);
                     GameForm.SetAutoSave();
-                    string dataS = string.Empty;
+                    string talkText = string.Empty;
                     if (MakingForm.dendouFailedNow_)
                     {
-                        dataS = "失敗しましたが、チケットのおかげでお宝回収できました!!";
+                        talkText = "失敗しましたが、チケットのおかげでお宝回収できました!!";
                         MakingForm.dendouFailedNow_ = false;
                     }
                     else
@@ -1106,26 +1105,26 @@ namespace form
                             ClearAndAddDendouPoint();
                             if (MakingForm.nowDendouDiff_ == 5)
                             {
-                                dataS = "さっすが店長っ!!<br>私もお守りを握りしめてましたが、最後のお客さんが満足した時はガッツポーズでした。";
+                                talkText = "さっすが店長っ!!<br>私もお守りを握りしめてましたが、最後のお客さんが満足した時はガッツポーズでした。";
                             }
                             if (MakingForm.nowDendouDiff_ == 3 || MakingForm.nowDendouDiff_ == 4)
                             {
-                                dataS = "ドキドキしました!!<br>最後の食材なんて、さすが店長!!って拍手しちゃいました。\tこの経験をいかせば、更なるナイスレシピが開発できるやもしれませんね。";
+                                talkText = "ドキドキしました!!<br>最後の食材なんて、さすが店長!!って拍手しちゃいました。\tこの経験をいかせば、更なるナイスレシピが開発できるやもしれませんね。";
                             }
                             if (MakingForm.nowDendouDiff_ == 1 || MakingForm.nowDendouDiff_ == 2)
                             {
-                                dataS = "いやー、良い経験をつめましたね。さあ、本業の店舗でも腕前を活かしましょう!!";
+                                talkText = "いやー、良い経験をつめましたね。さあ、本業の店舗でも腕前を活かしましょう!!";
                             }
                         }
                         else
                         {
-                            dataS = "途中で終了してしまいましたがいい賞品はもらえたでしょうか？";
+                            talkText = "途中で終了してしまいましたがいい賞品はもらえたでしょうか？";
                         }
                     }
                     MakingForm.dropOut_ = false;
-					return Push(MakeTalkAndGoShopForm(dataS));
+					return Push(MakeTalkAndGoShopForm(talkText));
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (page_ == 0)
                     {
@@ -1136,7 +1135,7 @@ namespace form
                         page_--;
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (page_ == pageMaxNow_)
                     {
@@ -1151,7 +1150,7 @@ namespace form
             else if (type_ == TYPE_GET_CONCOUR_TRESURE_RESULT)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyPulse(1048576) || apdat_.IsPushSoftLabel(
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) || apdat_.IsPushSoftLabel(
                     3))
                 {
                     for (int i = 0; i < nowGetConcourItem.Length; i++)
@@ -1164,7 +1163,7 @@ namespace form
                     }
                     return Pop();
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (page_ == 0)
                     {
@@ -1175,7 +1174,7 @@ namespace form
                         page_--;
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (page_ == pageMaxNow_)
                     {
@@ -1190,7 +1189,7 @@ namespace form
             else if (type_ == TYPE_MOVE_SALES_TRESURE_RESULT)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyPulse(1048576) || apdat_.IsPushSoftLabel(
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) || apdat_.IsPushSoftLabel(
                     3))
                 {
                     GameForm.allMoveSellOccurenece_.RemoveAllElements();
@@ -1204,7 +1203,7 @@ namespace form
                     apdat_.SaveGame(true);
                     return Pop();
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (page_ == 0)
                     {
@@ -1215,7 +1214,7 @@ namespace form
                         page_--;
                     }
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (page_ == pageMaxNow_)
                     {
@@ -1231,7 +1230,7 @@ namespace form
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
                 int availAmount_ = GameForm.GetMoveAvailTimeAmount(GameForm.GetMoveSaleLv() + 1);
-                if ((((canvas_.CheckKeyPulse(1048576) && thisPlanTimeSelectId_ <
+                if ((((canvas_.CheckKeyPulse(KEY_MASK_SELECT) && thisPlanTimeSelectId_ <
                     availAmount_))))
                 {
                     thisPlanTime_ = planTimeAll[thisPlanTimeSelectId_];
@@ -1247,7 +1246,7 @@ namespace form
             else if (type_ == TYPE_SELECT_PLAN)
             {
                 frame_ = (frame_ + 1) % ((int)int.MaxValue);
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
                 {
                     if (planSelect_ == 0)
                     {
@@ -1262,7 +1261,7 @@ namespace form
                         planSelect_ -= 2;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
                 {
                     if (planSelect_ == 6)
                     {
@@ -1277,7 +1276,7 @@ namespace form
                         planSelect_ += 2;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     if (planSelect_ == 0)
                     {
@@ -1300,7 +1299,7 @@ namespace form
                         planSelect_--;
                     }
                 }
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     if (planSelect_ == 1)
                     {
@@ -1324,7 +1323,7 @@ namespace form
                     }
                 }
                 int availAmount_ = GameForm.GetMoveAvailPlanAmount(GameForm.GetMoveSaleLv() + 1);
-                if (((canvas_.CheckKeyPulse(1048576) != false)))
+                if (((canvas_.CheckKeyPulse(KEY_MASK_SELECT) != false)))
                 {
                     if (planSelect_ < availAmount_)
                     {

@@ -43,7 +43,7 @@ namespace form {
 						int res = dialog_.result_;
 						dialog_ = null;
 						if(res == 0) {
-							apdat_.save_.ints[TYPE_LABO_EVENT_NG] = tempEntryId;
+							apdat_.save_.ints[102] = tempEntryId;
 							Push(MakeTalkForm("はい、登録が完了しました。<br>結果は12月の18:00に発表されます。\tいまからドキドキしますね…!!"));
 							return Pop();
 						}
@@ -245,9 +245,9 @@ namespace form {
 							if(selectClerkFlag_) {
 								var _clerkAmount = GameForm.GetEmployeeClerkAmount();
 								if(_clerkAmount >= apdat_.GetClerkMax()) {
-									if(GameForm.flag_list[TYPE_GET_SERVER_TIME] == false) {
+									if(GameForm.flag_list[116] == false) {
 										Push(MakeTalkForm("店員がいっぱいです…<br>新規で雇い入れるには、今いる誰かを解雇しなくてはなりません。\tなお雇用できる上限人数は経営を進めていくと増えることがあるみたいですよ!!"));
-										GameForm.flag_list[TYPE_GET_SERVER_TIME] = true;
+										GameForm.flag_list[116] = true;
 									} else {
 										Push(MakeTalkForm("店員がいっぱいです…<br>新規で雇い入れるには、今いる店員さんを解雇しなくてはなりません。"));
 									}
@@ -378,9 +378,9 @@ namespace form {
 								_str = StringUtil.Replace(LT(_str), "<0>", LT(((game.Human)GameForm.humans_.ElementAt(humanId_)).name_));
 							}
 							Push(MakeTalkForm(_str));
-							if(GameForm.flag_list[TYPE_COMMAND_MENU] == false) {
+							if(GameForm.flag_list[54] == false) {
 								Push(MakeTalkForm("調理能力が高い人はキッチン、品出し能力の高い人はホール向きですよ。\t教育して能力を高めることもできます。"));
-								GameForm.flag_list[TYPE_COMMAND_MENU] = true;
+								GameForm.flag_list[54] = true;
 							}
 							dialog_ = MakeChangeRoleForm("ダミー文字列", GameForm.SeekClerkFromId(GameForm.clerkManage_[clerkSelectNow_]).role_ - 1);
 							Push(dialog_);
@@ -594,14 +594,14 @@ namespace form {
 					MakingForm.useSkillHuman_.x_ = 145;
 					MakingForm.useSkillHuman_.y_ = 180;
 					MakingForm.useSkillHuman_.exist_ = true;
-					MakingForm.useSkillBeforeWait_ = TYPE_NEW_CUSTOMER;
+					MakingForm.useSkillBeforeWait_ = 56;
 					MakingForm.clerkAttackNow_ = true;
 					return Pop();
 				}
 			} else if(type_ == 15) {
 				if(GameForm.CheckSellKind() == 0) {
 					Pop();
-					return Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "おおっと、商品が無くなってしまいました。また仕入れてきますね。"));
+					return Push(MakeTalkForm(71, "おおっと、商品が無くなってしまいました。また仕入れてきますね。"));
 				}
 				if(dialog_ != null) {
 					int res = dialog_.result_;
@@ -646,12 +646,12 @@ namespace form {
 							}
 							dialog_ = null;
 							temptempSelect = 0;
-							return Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "ありがとうございました。<br>他にも何か購入しますか。"));
+							return Push(MakeTalkForm(71, "ありがとうございました。<br>他にも何か購入しますか。"));
 						} else if(dialogId_ == 100) {
 							apdat_.SubPlatinumMedal(main.AppData.TicketRate(1));
 							Push(MakeSpecialMiniMakeHealForm("創作ﾎﾟｲﾝﾄ回復", "創作ﾎﾟｲﾝﾄが<co=ffff00>全回復</co>しました!!"));
 							dialog_ = null;
-							return Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "ありがとうございました。<br>他にも何か購入しますか。"));
+							return Push(MakeTalkForm(71, "ありがとうございました。<br>他にも何か購入しますか。"));
 						}
 					} else {
 						dialog_ = null;
@@ -747,9 +747,9 @@ namespace form {
 								_matId = 48;
 								break;
 							case 30:
-								_matName = data.Material.GetName(TYPE_EDUCATE) + _soutou;
-								GameForm.AddAvailMaterial(TYPE_EDUCATE);
-								_matId = TYPE_EDUCATE;
+								_matName = data.Material.GetName(52) + _soutou;
+								GameForm.AddAvailMaterial(52);
+								_matId = 52;
 								break;
 							case 25:
 								_matName = data.Material.GetName(47) + _soutou;
@@ -767,9 +767,9 @@ namespace form {
 								_matId = 30;
 								break;
 							case 31:
-								_matName = data.Material.GetName(TYPE_EDUCATE_RESULT) + _soutou;
-								GameForm.AddAvailMaterial(TYPE_EDUCATE_RESULT);
-								_matId = TYPE_EDUCATE_RESULT;
+								_matName = data.Material.GetName(53) + _soutou;
+								GameForm.AddAvailMaterial(53);
+								_matId = 53;
 								break;
 							case 16:
 								_matName = data.Material.GetName(34) + _soutou;
@@ -792,9 +792,9 @@ namespace form {
 								_matId = 1;
 								break;
 							case 32:
-								_matName = data.Material.GetName(TYPE_COMMAND_MENU) + _soutou;
-								GameForm.AddAvailMaterial(TYPE_COMMAND_MENU);
-								_matId = TYPE_COMMAND_MENU;
+								_matName = data.Material.GetName(54) + _soutou;
+								GameForm.AddAvailMaterial(54);
+								_matId = 54;
 								break;
 							case 23:
 								_matName = data.Material.GetName(45) + _soutou;
@@ -844,7 +844,7 @@ namespace form {
 							data.Material _mater = new data.Material(_matId);
 							Push(MakeGetNewMaterialForm(_mater));
 
-							return Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "ありがとうございました。<br>他にも何か購入しますか。"));
+							return Push(MakeTalkForm(71, "ありがとうございました。<br>他にも何か購入しますか。"));
 						}
 						var _str = string.Empty;
 						switch(_id) {
@@ -924,10 +924,10 @@ namespace form {
 							return Push(dialog_);
 						} else if(_id == 1) {
 							if(GameForm.CheckReformReservedNow()) {
-								Push(MakeTalkForm(TYPE_OKASHI_MOVESALE_INFO_SET, "現在改装の準備中です!!<br>もうしばらくお待ち下さい。"));
+								Push(MakeTalkForm(67, "現在改装の準備中です!!<br>もうしばらくお待ち下さい。"));
 							} else {
 								Pop();
-								Push(MakeTalkForm(TYPE_OKASHI_MOVESALE_INFO_SET, "へいらっしゃい!!<br>店舗のリフォームなら俺たち<br>森野工務店にお任せあれ!!"));
+								Push(MakeTalkForm(67, "へいらっしゃい!!<br>店舗のリフォームなら俺たち<br>森野工務店にお任せあれ!!"));
 								tempReserveSelectGenkan_ = apdat_.GetReserveInteriorGenkan();
 								tempReserveSelectHisashi_ = apdat_.GetReserveInteriorHisashi();
 								tempReserveSelectHashira_ = apdat_.GetReserveInteriorHashira();
@@ -985,9 +985,9 @@ namespace form {
 							if(_str != string.Empty) {
 								Push(MakeEventForm(_str));
 							}
-							Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "ありがとうございました。<br>他にも何か購入しますか。"));
+							Push(MakeTalkForm(71, "ありがとうございました。<br>他にも何か購入しますか。"));
 							if(CheckGekirareSet(_id)) {
-								Push(MakeTalkForm(TYPE_MOVE_SALES_RESULT, "おっと、このセットは仕入れの難しい激レア品ですよ。\t売り切れると今後パンプキン商会には入荷はされませんので大事に使って下さいね。"));
+								Push(MakeTalkForm(71, "おっと、このセットは仕入れの難しい激レア品ですよ。\t売り切れると今後パンプキン商会には入荷はされませんので大事に使って下さいね。"));
 							}
 						}
 					} else {

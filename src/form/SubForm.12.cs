@@ -105,10 +105,10 @@ namespace form
 
                             // This hint is shown only on the first sale. The flag is set right
                             // after pushing the talk form so it never repeats.
-                            if (!GameForm.flag_list[TYPE_TALK_INSTALL_BONUS])
+                            if (!GameForm.flag_list[119])
                             {
                                 Push(MakeTalkForm("このｼｭｶﾞｰﾎﾟｲﾝﾄを貯めると<co=0066cc>ﾊﾟﾃｨくじ</co>を引くことができますよ。\tレシピの種類によっては特定の曜日に２倍のSPが手に入ることもあるんです!!"));
-                                GameForm.flag_list[TYPE_TALK_INSTALL_BONUS] = true;
+                                GameForm.flag_list[119] = true;
                             }
                         }
                         else
@@ -183,7 +183,7 @@ namespace form
                     }
                 }
                 //オレンジボタン押している時
-                if (type_ == 17 && canvas_.CheckKeyState(2048))
+                if (type_ == 17 && canvas_.CheckKeyState(KEY_MASK_POUND))
                 {
                     // The flag is set before pushing so that the dialog result is routed to the
                     // expand branch on a later frame.
@@ -201,11 +201,11 @@ namespace form
                 }
 
                 //横ページめくりボタン処理
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {//左ボタン押していたら
                     page_ -= 1;
                 }
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {//右ボタン押していたら
                     page_ += 1;
                 }
@@ -233,21 +233,21 @@ namespace form
                 if (pageLength > 6) pageLength = 6;
 
                 //縦移動ボタン処理
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
                 {//上ボタン押していたら
                     // The cursor wraps inside six rows even on a short last page. Confirm and
                     // erase check the owned count, so empty rows do nothing.
                     select_--;
                     if (select_ < 0) select_ = 5;
                 }
-                if (canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
                 {//下ボタン押していたら
                     select_++;
                     if (select_ > 5) select_ = 0;
                 }
 
                 //決定キー処理
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {//決定キー押した時
                     if (type_ == 17)
                     {//レシピを選び詳細する処理
@@ -361,13 +361,13 @@ namespace form
                 }
 
                 //横ページめくりボタン処理
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {//左ボタン押していたら
                     page_ -= 1;
                     // Changing pages on this screen also resets the cursor to the first row.
                     select_ = 0;
                 }
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {//右ボタン押していたら
                     page_ += 1;
                     select_ = 0;
@@ -390,12 +390,12 @@ namespace form
                 if (pageLength > 6) pageLength = 6;
 
                 //縦移動ボタン処理
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
                 {//上ボタン押していたら
                     select_--;
                     if (select_ < 0) select_ = 5;
                 }
-                if (canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
                 {//下ボタン押していたら
                     select_++;
                     if (select_ > 5) select_ = 0;
@@ -404,7 +404,7 @@ namespace form
                 //決定キー処理
                 if (type_ == TYPE_RECIPE_MOVESALE_SET)
                 {
-                    if (canvas_.CheckKeyPulse(1048576))
+                    if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                     {//決定キー押した時
                         // A recipe already assigned to any of the three mobile-sale slots is
                         // refused, so the same sweet cannot fill two slots.
@@ -445,7 +445,7 @@ namespace form
                 }
                 else if (type_ == 37)
                 {
-                    if (canvas_.CheckKeyPulse(1048576))
+                    if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                     {//決定キー押した時
                         if (select_ + page_ * 6 < GameForm.GetHaveRecipeAmount())
                         {//選んだレシピが所持レシピ数より小さければ
@@ -516,11 +516,11 @@ namespace form
                 }
 
                 //横ページめくりボタン処理
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {//左ボタン押していたら
                     page_ -= 1;
                 }
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {//右ボタン押していたら
                     page_ += 1;
                 }
@@ -529,19 +529,19 @@ namespace form
                 if (page_ < 0) page_ = pageMaxNow_;
 
                 //縦移動ボタン処理
-                if (canvas_.CheckKeyRepeat(131072))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
                 {//上ボタン押していたら
                     select_--;
                     if (select_ < 0) select_ = 5;
                 }
-                if (canvas_.CheckKeyRepeat(524288))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
                 {//下ボタン押していたら
                     select_++;
                     if (select_ >= 6) select_ = 0;
                 }
 
                 //決定キー処理
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     // selected_ is set even when the slot is empty. The form is only pushed when
                     // the index is within the owned material count.
@@ -589,7 +589,7 @@ namespace form
                 int materialMax = mateList.Size();
 
                 //左ボタン押していたら
-                if (canvas_.CheckKeyRepeat(65536) && materialLvUpTimer_ == 0)
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT) && materialLvUpTimer_ == 0)
                 {
                     selected_--;
                     if (selected_ < 0)
@@ -600,7 +600,7 @@ namespace form
                     ((data.Material)mateList.ElementAt(selected_)).CopyMaterial(tempDetailMaterial);
                 }
                 //右ボタン押していたら
-                if (canvas_.CheckKeyRepeat(262144) && materialLvUpTimer_ == 0)
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT) && materialLvUpTimer_ == 0)
                 {
                     selected_++;
                     if (selected_ >= materialMax)
@@ -620,7 +620,7 @@ namespace form
                     if (select_ == 0)
                     {
                         //原料経験値にSPで投資する操作
-                        if (canvas_.CheckKeyPulse(1048576) && materialLvUpTimer_ == 0 && tempDetailMaterial.lv_ < 999)
+                        if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && materialLvUpTimer_ == 0 && tempDetailMaterial.lv_ < 999)
                         {
                             //依頼画家は操作不可
                             if (tempDetailMaterial.genre_ != 4)
@@ -645,7 +645,7 @@ namespace form
                     }
                     else if (select_ == 1)
                     {//原材料経験値にアイテムを使ってあげる操作
-                        if (canvas_.CheckKeyPulse(1048576) && materialLvUpTimer_ == 0)
+                        if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && materialLvUpTimer_ == 0)
                         {
                             if (tempDetailMaterial.genre_ != 4)
                             {
@@ -757,7 +757,7 @@ namespace form
                 }
 
                 //横移動ボタン処理
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {//左ボタン押していたら
                     // With two options, either left or right toggles select_ between 0 and 1.
                     select_ = (select_ + 1) % 2;
@@ -771,7 +771,7 @@ namespace form
                         SetSoftLabel(AppData.softLabels_[26], AppData.softLabels_[3], null, null);
                     }
                 }
-                if (canvas_.CheckKeyRepeat(262144))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {//右ボタン押していたら
                     select_ = (select_ + 1) % 2;
                     //ソフトキー２が空なら
@@ -791,7 +791,7 @@ namespace form
                 if (page_ < 0) page_ = pageMaxMax;
 
                 //決定キー処理
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {//決定キー押した時
                     if (select_ == 0)
                     {//棚の変更操作
@@ -1014,7 +1014,7 @@ namespace form
                     }
 
                     //演出が全部終わって決定ボタン押したら次にいく
-                    if (canvas_.CheckKeyPulse(1048576) && santiSkillWait_ == 0)
+                    if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && santiSkillWait_ == 0)
                     {
                         // Confirm is ignored before frame 115 and while any bar is still draining,
                         // so the animation cannot be skipped.
@@ -1062,13 +1062,13 @@ namespace form
                         return Pop();
                     }
                 }
-                if (canvas_.CheckKeyRepeat(65536))
+                if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
                 {
                     // Only one direction is handled per frame. Wrapping uses the current count of
                     // available regions.
                     proSelect_--;
                 }
-                else if (canvas_.CheckKeyRepeat(262144))
+                else if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
                 {
                     proSelect_++;
                 }
@@ -1082,7 +1082,7 @@ namespace form
                 }
 
                 //決定キー処理
-                if (canvas_.CheckKeyPulse(1048576))
+                if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
                 {
                     int[] avails = GameForm.GetAvailProductAmountList();
                     // Choosing the region already contracted does nothing.

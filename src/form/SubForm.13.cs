@@ -63,42 +63,41 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					this.page_--;
 				}
 			}
-			if (canvas_.CheckKeyRepeat(65536))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 			{
 				this.page_--;
 			}
-			if (canvas_.CheckKeyRepeat(262144))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 			{
 				this.page_++;
 			}
 			// Paging wraps at both ends: past the last page goes to page 0, and before page 0 goes
 			// to pageMaxNow_.
-			int num = SubForm.pageMaxNow_;
-			if (this.page_ > num)
+			int lastRecipePage = SubForm.pageMaxNow_;
+			if (this.page_ > lastRecipePage)
 			{
 				this.page_ = 0;
 			}
 			if (this.page_ < 0)
 			{
-				this.page_ = num;
+				this.page_ = lastRecipePage;
 			}
-			// This counts the available recipes among the first 96 entries. num3 is how many of
+			// This counts the available recipes among the first 96 entries. rowsOnPage is how many of
 			// them fall on the current page, capped at six. It is computed but not read below.
-			int num2 = 0;
+			int availableRecipeCount = 0;
 			for (int i = 0; i < 96; i++)
 			{
 				if (((data.Sweets)GameForm.allRecipe_.ElementAt(i)).recipeAvailable_)
 				{
-					num2++;
+					availableRecipeCount++;
 				}
 			}
-			int num3 = 0;
-			num3 = num2 - this.page_ * 6;
-			if (num3 > 6)
+			int rowsOnPage = availableRecipeCount - this.page_ * 6;
+			if (rowsOnPage > 6)
 			{
-				num3 = 6;
+				rowsOnPage = 6;
 			}
-			if (canvas_.CheckKeyRepeat(131072))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
 			{
 				this.select_--;
 				if (this.select_ < 0)
@@ -106,7 +105,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					this.select_ = 5;
 				}
 			}
-			if (canvas_.CheckKeyRepeat(524288))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
 			{
 				this.select_++;
 				if (this.select_ > 5)
@@ -117,7 +116,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			// The confirm key only accepts a slot that maps to an owned recipe: index = select_ +
 			// page_ * 6. For example, page 2, slot 3 gives 15. The index is stored in selected_
 			// after the info form is pushed.
-			if (canvas_.CheckKeyPulse(1048576) && this.select_ + this.page_ * 6 < GameForm.GetHaveRecipeAmount())
+			if (canvas_.CheckKeyPulse(KEY_MASK_SELECT) && this.select_ + this.page_ * 6 < GameForm.GetHaveRecipeAmount())
 			{
 				base.Push(MakeConcourOkashiInfo(string.Empty, GameForm.concour_sweets, this.select_ + this.page_ * 6));
 				SubForm.selected_ = this.select_ + this.page_ * 6;
@@ -136,9 +135,9 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			this.frame_ = (this.frame_ + 1) % 2147483647;
 			if (this.dialog_ != null)
 			{
-				int result2 = this.dialog_.result_;
+				int customerDialogResult = this.dialog_.result_;
 				this.dialog_ = null;
-				if (result2 == 0)
+				if (customerDialogResult == 0)
 				{
 					return base.Pop();
 				}
@@ -148,31 +147,31 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			// resets select_ to 0, and select_ itself is left unclamped here.
 			if (SubForm.humanId_ == -1)
 			{
-				if (canvas_.CheckKeyRepeat(65536))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 				{
 					this.page_--;
 					this.select_ = 0;
 				}
-				if (canvas_.CheckKeyRepeat(262144))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 				{
 					this.page_++;
 					this.select_ = 0;
 				}
 				int availableCustomerAmount = GameForm.GetAvailableCustomerAmount();
-				int num4 = availableCustomerAmount - 1;
-				if (this.page_ > num4)
+				int lastCustomerPage = availableCustomerAmount - 1;
+				if (this.page_ > lastCustomerPage)
 				{
 					this.page_ = 0;
 				}
 				if (this.page_ < 0)
 				{
-					this.page_ = num4;
+					this.page_ = lastCustomerPage;
 				}
-				if (canvas_.CheckKeyRepeat(131072))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
 				{
 					this.select_--;
 				}
-				if (canvas_.CheckKeyRepeat(524288))
+				if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
 				{
 					this.select_++;
 				}
@@ -197,7 +196,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		}
 		else if (this.type_ == 19)
 		{
-			if (canvas_.CheckKeyPulse(1048576))
+			if (canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 			{
 				// The talk form is pushed before Pop on the same frame.
 				base.Push(MakeTalkForm("賞金ゲット！"));
@@ -208,11 +207,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		else if (this.type_ == 72)
 		{
 			this.frame_ = (this.frame_ + 1) % 2147483647;
-			if (canvas_.CheckKeyRepeat(131072))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
 			{
 				this.select_--;
 			}
-			if (canvas_.CheckKeyRepeat(524288))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
 			{
 				this.select_++;
 			}
@@ -226,7 +225,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			{
 				this.select_ = 4;
 			}
-			if (canvas_.CheckKeyRepeat(1048576))
+			if (canvas_.CheckKeyRepeat(KEY_MASK_SELECT))
 			{
 				switch (this.select_)
 				{
@@ -289,10 +288,10 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				// of too few tickets, which keeps select_ so the menu stays on that action.
 				if (this.dialog_ != null)
 				{
-					int result3 = this.dialog_.result_;
+					int logDialogResult = this.dialog_.result_;
 					if (this.select_ == 0)
 					{
-						if (result3 == 0)
+						if (logDialogResult == 0)
 						{
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
@@ -341,7 +340,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					}
 					else if (this.select_ == 1)
 					{
-						if (result3 == 0)
+						if (logDialogResult == 0)
 						{
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
@@ -387,7 +386,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					}
 					else if (this.select_ == 2)
 					{
-						if (result3 == 0)
+						if (logDialogResult == 0)
 						{
 							if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 							{
@@ -410,7 +409,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				}
 				// Menu confirm: option 0 gives up, 1 returns early, 2 heals, and 3 closes the
 				// menu. A log that has already ended blocks all of them.
-				if (SubForm.moveMenuNow_ && canvas_.CheckKeyPulse(1048576))
+				if (SubForm.moveMenuNow_ && canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 				{
 					if (this.CheckNowLogEnd(SubForm.nowLogVector_))
 					{
@@ -425,24 +424,24 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					if (this.select_ == 1)
 					{
 						base.Push(MakeTalkForm("行商をすぐ終了して今まで獲得している売上、お宝、経験値を持って帰ります。"));
-						string text = SubForm.LT("ﾌﾟﾚﾐｱﾁｹｯﾄを 1枚使って<br>すぐに帰還させますか？");
+						string returnDialogText = SubForm.LT("ﾌﾟﾚﾐｱﾁｹｯﾄを 1枚使って<br>すぐに帰還させますか？");
 						if (!SubForm.Jp())
 						{
 							// Non-Japanese text has its ticket count rewritten using rate 1, which
 							// matches the charge of TicketRate(1) above.
-							text = AppData.ReplaceRate(text, 1);
+							returnDialogText = AppData.ReplaceRate(returnDialogText, 1);
 						}
-						this.dialog_ = MakeDialog(text, "はい\tいいえ");
+						this.dialog_ = MakeDialog(returnDialogText, "はい\tいいえ");
 						return base.Push(this.dialog_);
 					}
 					if (this.select_ == 2)
 					{
-						string text2 = SubForm.LT("ﾌﾟﾚﾐｱﾁｹｯﾄを 1枚使って<br>体力を500増やします");
+						string healDialogText = SubForm.LT("ﾌﾟﾚﾐｱﾁｹｯﾄを 1枚使って<br>体力を500増やします");
 						if (!SubForm.Jp())
 						{
-							text2 = AppData.ReplaceRate(text2, 1);
+							healDialogText = AppData.ReplaceRate(healDialogText, 1);
 						}
-						this.dialog_ = MakeDialog(text2, "はい\tいいえ");
+						this.dialog_ = MakeDialog(healDialogText, "はい\tいいえ");
 						// Dialog id 100 marks the heal dialog. The result is still routed by
 						// select_ == 2 above.
 						this.dialog_.dialogId_ = 100;
@@ -460,8 +459,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				// allLogCount_ counts only the entries whose release time has been reached by app
 				// time. Future entries stay hidden.
 				SubForm.allLogCount_ = 0;
-				int num5 = SubForm.nowLogVector_.Size();
-				for (int k = 0; k < num5; k++)
+				int logEntryCount = SubForm.nowLogVector_.Size();
+				for (int k = 0; k < logEntryCount; k++)
 				{
 					data.MoveSellOccurence moveSellOccurence = (data.MoveSellOccurence)SubForm.nowLogVector_.ElementAt(k);
 					if (moveSellOccurence.releaseTime_ <= MyFormBase.apdat_.GetAppliTime())
@@ -480,10 +479,10 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							// only if the view was showing the last line before the count changed,
 							// that is, the first visible line + LOG_SHOW_MAX + 1 equals the old
 							// count.
-							int num6 = (int)SubForm.logCameraY / 35;
+							int topVisibleLine = (int)SubForm.logCameraY / 35;
 							if (SubForm.oldAllLogCount_ != SubForm.newAllLogCount_)
 							{
-								if (num6 + SubForm.LOG_SHOW_MAX + 1 == SubForm.oldAllLogCount_)
+								if (topVisibleLine + SubForm.LOG_SHOW_MAX + 1 == SubForm.oldAllLogCount_)
 								{
 									SubForm.autoScroll_ = true;
 								}
@@ -551,17 +550,17 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					}
 					else
 					{
-						int result4 = this.dialog_.result_;
+						int startDialogResult = this.dialog_.result_;
 						this.dialog_ = null;
-						if (result4 == 0)
+						if (startDialogResult == 0)
 						{
 							GameForm.nowMoveStartFrame_ = 1;
 							GameForm.trackX = 10;
 							// The end time is app time plus the planned duration in minutes. For
 							// example, 2 h 30 min gives +150. The first occurrence is stamped with
 							// the plan time after the sale has been calculated.
-							int num7 = GetAllPlanTimeHour() * 60 + GetAllPlanTimeMinute();
-							GameForm.SetMoveSalesEndTime(MyFormBase.apdat_.GetAppliTime() + num7);
+							int planMinutes = GetAllPlanTimeHour() * 60 + GetAllPlanTimeMinute();
+							GameForm.SetMoveSalesEndTime(MyFormBase.apdat_.GetAppliTime() + planMinutes);
 							GameForm.InitAllMovaSalesParam();
 							GameForm.CulcMoveSaleAll();
 							GameForm.CulcMoveSaleAllCustomerId();
@@ -578,7 +577,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							return base.Pop();
 						}
 
-						if (canvas_.CheckKeyRepeat(131072))
+						if (canvas_.CheckKeyRepeat(KEY_MASK_UP))
 						{
 							this.select_--;
 							if (this.select_ < 0)
@@ -586,7 +585,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								this.select_ = 5;
 							}
 						}
-						if (canvas_.CheckKeyRepeat(524288))
+						if (canvas_.CheckKeyRepeat(KEY_MASK_DOWN))
 						{
 							this.select_++;
 							if (this.select_ > 5)
@@ -596,7 +595,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						}
 						if (this.select_ == 3)
 						{
-							if (canvas_.CheckKeyRepeat(65536))
+							if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 							{
 								SubForm.equipItemSelect_--;
 								if (SubForm.equipItemSelect_ < 0)
@@ -665,7 +664,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 									break;
 								}
 							}
-							if (canvas_.CheckKeyRepeat(262144))
+							if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 							{
 								SubForm.equipItemSelect_++;
 								if (SubForm.equipItemSelect_ > GameForm.GetNowItemSlotAmount() - 1)
@@ -740,7 +739,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							{
 								if (GameForm.GetNowItemSlotAmount() == 5)
 								{
-									if (canvas_.CheckKeyRepeat(65536))
+									if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 									{
 										SubForm.moveSellSweetsSelect_--;
 										if (SubForm.moveSellSweetsSelect_ < 0)
@@ -760,7 +759,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 											SubForm.equipItemSelect_ = 3;
 										}
 									}
-									if (canvas_.CheckKeyRepeat(262144))
+									if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 									{
 										SubForm.moveSellSweetsSelect_++;
 										if (SubForm.moveSellSweetsSelect_ > 2)
@@ -784,7 +783,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 							}
 							else
 							{
-								if (canvas_.CheckKeyRepeat(65536))
+								if (canvas_.CheckKeyRepeat(KEY_MASK_LEFT))
 								{
 									SubForm.moveSellSweetsSelect_--;
 									if (SubForm.moveSellSweetsSelect_ < 0)
@@ -804,7 +803,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 										SubForm.equipItemSelect_ = 2;
 									}
 								}
-								if (canvas_.CheckKeyRepeat(262144))
+								if (canvas_.CheckKeyRepeat(KEY_MASK_RIGHT))
 								{
 									SubForm.moveSellSweetsSelect_++;
 									if (SubForm.moveSellSweetsSelect_ > 2)
@@ -860,7 +859,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 
 						// The remaining logic runs only on a confirm pulse. Each row shows its
 						// help talk once, guarded by its own flag (106-110).
-						if (!canvas_.CheckKeyPulse(1048576))
+						if (!canvas_.CheckKeyPulse(KEY_MASK_SELECT))
 						{
 							return true;
 						}
@@ -908,29 +907,29 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 								// items. That position is the number of owned item ids below it.
 								// For example, if ids 0 and 2 are owned below id 5, the focus is
 								// 2.
-								int num8 = SubForm.equipItemNow_[SubForm.equipItemSelect_];
-								int num9 = 0;
-								for (int l = num8 - 1; l >= 0; l--)
+								int equippedItemId = SubForm.equipItemNow_[SubForm.equipItemSelect_];
+								int ownedBelowCount = 0;
+								for (int l = equippedItemId - 1; l >= 0; l--)
 								{
 									if (GameForm.haveEquipItemAll_[l] > 0)
 									{
-										num9++;
+										ownedBelowCount++;
 									}
 								}
-								SubForm.equipFocusId_ = num9;
+								SubForm.equipFocusId_ = ownedBelowCount;
 								return base.Push(this.MakeSelectEquipForm());
 							}
-							int num10 = 0;
+							int ownedEquipKinds = 0;
 							for (int m = 0; m < GameForm.haveEquipItemAll_.Length; m++)
 							{
 								if (GameForm.haveEquipItemAll_[m] > 0)
 								{
-									num10++;
+									ownedEquipKinds++;
 								}
 							}
 							// With no owned equipment, a notice dialog is shown and the selector
 							// is not opened.
-							if (num10 == 0)
+							if (ownedEquipKinds == 0)
 							{
 								SubForm.drawMoveSaleWindow_noitem_ = true;
 								this.dialog_ = MakeDialog("装備できるアイテムを<br>持っていません");
@@ -995,8 +994,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 									return base.Push(MakeDialog("商品は３つセットしてください"));
 								}
 								SubForm.drawMoveSaleWindow_ = true;
-								string msg = string.Empty;
-								msg = this.GetMoveSellAdvice();
+								string msg = this.GetMoveSellAdvice();
 								base.Push(MakeTalkForm(msg));
 								this.dialog_ = MakeDialog("移動販売を開始しますか？", "はい\tいいえ");
 								return base.Push(this.dialog_);

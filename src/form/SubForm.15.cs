@@ -391,7 +391,7 @@ namespace form
 				if	(	AppData.WeeklyBonusNow(	0	)	)	{
 					// Both the price and the box width use the same halved value, so the box fits
 					// the text exactly.
-					string conExpense2	=	AppData.CommaSeparate(	( int )( conExpense	/	2 )	)	;
+					string conExpense2	=	AppData.CommaSeparate(	conExpense	/	2	)	;
 					GameForm.DrawYoubiInfo2(	g	,	57	,	(181	+	fullAr/2	+	7)	+	((frame_/	10)	%	2)	,	2	);
 					g.DrawString2(	LT( "<0>で応募する", "<co=8b15f0>" + conExpense2 + "</co>" + apdat_.GetCurrncy( ) )	,	120,	203+fullAr/2,	2	);
 				} else {
@@ -427,18 +427,18 @@ namespace form
 		/// <param name="g"></param>
 		/// <param name="lv"></param>
 		public	void	DrawConcourTrofee(	kairo.unity.ui.Graphics	g	,	int	lv	) {
-			int	ax	=	16;
-			int	ay	=	27;
-			int	bx	=	41;
-			int	by	=	49;
+			int	lv2TrophyX	=	16;
+			int	lv3TrophyX	=	27;
+			int	lv4TrophyX	=	41;
+			int	trophyY	=	49;
 			if	(	lv	>=	4	)	{
-				AppData.resCom_.DrawSeb(	g,	bx,	by,	154	,	2	);
+				AppData.resCom_.DrawSeb(	g,	lv4TrophyX,	trophyY,	154	,	2	);
 			}
 			if	(	lv	>=	3	)	{
-				AppData.resCom_.DrawSeb(	g,	ay,	by,	154	,	1	);
+				AppData.resCom_.DrawSeb(	g,	lv3TrophyX,	trophyY,	154	,	1	);
 			}
 			if	(	lv	>=	2	)	{
-				AppData.resCom_.DrawSeb(	g,	ax,	by,	154	,	0	);
+				AppData.resCom_.DrawSeb(	g,	lv2TrophyX,	trophyY,	154	,	0	);
 			}
 		}
 	}

@@ -639,7 +639,7 @@ namespace form
 							
 						case 1:
 							apdat_.DrawFukidashi(g, 70,
-										113 + MOVEX, TYPE_SHOP_RANKING_INVITATION);
+										113 + MOVEX, 62);
 							break;
 							
 						}
@@ -798,8 +798,8 @@ namespace form
 		public int GetEducateDifficult(int id)
 		{
 
-			int grow = GameForm.GetEducateDifficault(id);
-			return grow;
+			int courseDifficulty = GameForm.GetEducateDifficault(id);
+			return courseDifficulty;
 		}
 		/// <summary>
 		/// Medal cost per course. Costs do not rise steadily: course 5 costs less than course 4.

@@ -10,7 +10,7 @@ namespace form
 		{
 			String award_name = string.Empty;
 			String award_condition = string.Empty;
-			int pointer = MyFormBase.apdat_.save_.ints[TYPE_LABO_EVENT_NG];
+			int pointer = MyFormBase.apdat_.save_.ints[102];
 			if (pointer == 1)
 			{
 				award_name = SubForm.AWARD_NAME_CLERK_1;
@@ -109,49 +109,49 @@ namespace form
 			}
 
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, award_name);
-			MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 			g.DrawImage(main.AppData.resBack_.img[30], 29f, 84f);
 
 			g.SetColor(0, 0, 0);
 			g.DrawString(award_condition, 33f, 63f, 1);
-			MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)this.award_point, 202, TYPE_SELECT_EQUIP, 4);
+			MyFormBase.apdat_.DrawNumImage(g, 58, (long)this.award_point, 202, 63, 4);
 			main.AppData.resCom_.DrawSeb(g, 204f, 63f, 205, 0);
 
-			int num = 0;
-			int num2 = this.frame_ - num;
-			int num4 = 20;
-			int num5 = TYPE_TAP_JOY;
-			int num6 = TYPE_INTERIOR_SELECT_GENKAN;
-			int num7 = 50;
-			int x2 = TYPE_SPECIAL_WEEKLY_BONUS;
-			int y = TYPE_LABO_EVENT_CHALLENGE;
+			int rankAnimStart = 0;
+			int rankAnimFrame = this.frame_ - rankAnimStart;
+			int rollStartFrame = 20;
+			int onesStopFrame = 120;
+			int tensStopFrame = 80;
+			int hundredsStopFrame = 50;
+			int rankDigitsX = 107;
+			int rankDigitsY = 104;
 			int nowRank = this.nowRank;
-			int num8 = nowRank / 100;
-			int num9 = (nowRank - num8 * 100) / 10;
-			int num10 = nowRank - num8 * 100 - num9 * 10;
-			if (num2 >= num4 && num2 < num7)
+			int rankHundreds = nowRank / 100;
+			int rankTens = (nowRank - rankHundreds * 100) / 10;
+			int rankOnes = nowRank - rankHundreds * 100 - rankTens * 10;
+			if (rankAnimFrame >= rollStartFrame && rankAnimFrame < hundredsStopFrame)
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)(main.AppData.Random(9) + 1), x2 + 8, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)(main.AppData.Random(9) + 1), rankDigitsX + 8, rankDigitsY, 4);
 			}
-			else if (num2 >= num7 && num8 != 0)
+			else if (rankAnimFrame >= hundredsStopFrame && rankHundreds != 0)
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)num8, x2 + 8, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)rankHundreds, rankDigitsX + 8, rankDigitsY, 4);
 			}
-			if (num2 >= num4 && num2 < num6)
+			if (rankAnimFrame >= rollStartFrame && rankAnimFrame < tensStopFrame)
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)(main.AppData.Random(9) + 1), x2 + 16, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)(main.AppData.Random(9) + 1), rankDigitsX + 16, rankDigitsY, 4);
 			}
-			else if (num2 >= num6 && (num8 != 0 || num9 != 0))
+			else if (rankAnimFrame >= tensStopFrame && (rankHundreds != 0 || rankTens != 0))
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)num9, x2 + 16, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)rankTens, rankDigitsX + 16, rankDigitsY, 4);
 			}
-			if (num2 >= num4 && num2 < num5)
+			if (rankAnimFrame >= rollStartFrame && rankAnimFrame < onesStopFrame)
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)(main.AppData.Random(9) + 1), x2 + 24, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)(main.AppData.Random(9) + 1), rankDigitsX + 24, rankDigitsY, 4);
 			}
-			else if (num2 >= num5)
+			else if (rankAnimFrame >= onesStopFrame)
 			{
-				MyFormBase.apdat_.DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, (long)num10, x2 + 24, y, 4);
+				MyFormBase.apdat_.DrawNumImage(g, 93, (long)rankOnes, rankDigitsX + 24, rankDigitsY, 4);
 			}
 
 			main.AppData.resCom_.DrawSeb(g, 137f, 111f, 205, 1);
@@ -162,18 +162,18 @@ namespace form
 
 			if(this.frame_>150)
 			{
-				int num31 = -50;
+				int ribbonOffsetY = -50;
 				g.SetClip(29f, 85f, 178f, 25f);
-				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)num31), TYPE_SELECT_KYOUKA_COURSE, this.frame_ / 4);
-				int num32 = (this.frame_ + 20 + 40) % 40;
-				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)num31), TYPE_SELECT_KYOUKA_COURSE, num32 / 4);
+				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)ribbonOffsetY), 101, this.frame_ / 4);
+				int ribbonFrame2 = (this.frame_ + 20 + 40) % 40;
+				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)ribbonOffsetY), 101, ribbonFrame2 / 4);
 				g.ClearClip();
 			}
 
-			if (this.frame_ >= TYPE_TAP_JOY && this.frame_ < 130)
+			if (this.frame_ >= 120 && this.frame_ < 130)
 			{
-				int num33 = this.frame_ - TYPE_TAP_JOY;
-				main.AppData.resEffect_.DrawSeb(g, 121f, 110f, 3, num33 / 2);
+				int sparkleFrame = this.frame_ - 120;
+				main.AppData.resEffect_.DrawSeb(g, 121f, 110f, 3, sparkleFrame / 2);
 			}
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			if (this.frame_ > 0 && this.frame_ <= 60)
@@ -214,37 +214,37 @@ namespace form
 		public void DrawShopRankingInvitationWindow(Graphics g)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, MyFormBase.LT("お菓子屋アワード <0>/<1>", (rankingSelect_ + 1) + "\t" + 3));
-			MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 			MyFormBase.apdat_.DrawHasen(g, 20, 148, 199, 1);
-			int num = 14;
-			int num2 = TYPE_GET_DENDOU_TRESURE_RESULT - num;
-			int num3 = TYPE_INTERIOR_SELECT_SHUTTER;
+			int boxExtraW = 14;
+			int awardBoxX = TYPE_GET_DENDOU_TRESURE_RESULT - boxExtraW;
+			int nowScoreBoxY = 85;
 			g.SetColor(255, 255, 255);
-			g.FillRect((float)num2, (float)num3, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.FillRect((float)awardBoxX, (float)nowScoreBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(146, 200, 249);
-			g.DrawRect((float)num2, (float)num3, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.DrawRect((float)awardBoxX, (float)nowScoreBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(239, 249, 255);
-			g.DrawRect((float)(num2 + 1), (float)(num3 + 1), 64f, 16f);
+			g.DrawRect((float)(awardBoxX + 1), (float)(nowScoreBoxY + 1), 64f, 16f);
 			g.SetColor(200, 231, 255);
-			g.FillRect((float)(num2 + 2), (float)(num3 + 2), 63f, 15f);
-			int num4 = TYPE_GATYA_MENU;
+			g.FillRect((float)(awardBoxX + 2), (float)(nowScoreBoxY + 2), 63f, 15f);
+			int lastScoreBoxY = 108;
 			g.SetColor(255, 255, 255);
-			g.FillRect((float)num2, (float)num4, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.FillRect((float)awardBoxX, (float)lastScoreBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(220, 171, 140);
-			g.DrawRect((float)num2, (float)num4, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.DrawRect((float)awardBoxX, (float)lastScoreBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(254, 247, 237);
-			g.DrawRect((float)(num2 + 1), (float)(num4 + 1), 64f, 16f);
+			g.DrawRect((float)(awardBoxX + 1), (float)(lastScoreBoxY + 1), 64f, 16f);
 			g.SetColor(254, 217, 200);
-			g.FillRect((float)(num2 + 2), (float)(num4 + 2), 63f, 15f);
-			int num5 = 126;
+			g.FillRect((float)(awardBoxX + 2), (float)(lastScoreBoxY + 2), 63f, 15f);
+			int rankBoxY = 126;
 			g.SetColor(255, 255, 255);
-			g.FillRect((float)num2, (float)num5, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.FillRect((float)awardBoxX, (float)rankBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(220, 171, 140);
-			g.DrawRect((float)num2, (float)num5, (float)(TYPE_GATYA_MENU + num), 18f);
+			g.DrawRect((float)awardBoxX, (float)rankBoxY, (float)(108 + boxExtraW), 18f);
 			g.SetColor(254, 247, 237);
-			g.DrawRect((float)(num2 + 1), (float)(num5 + 1), 64f, 16f);
+			g.DrawRect((float)(awardBoxX + 1), (float)(rankBoxY + 1), 64f, 16f);
 			g.SetColor(254, 217, 200);
-			g.FillRect((float)(num2 + 2), (float)(num5 + 2), 63f, 15f);
+			g.FillRect((float)(awardBoxX + 2), (float)(rankBoxY + 2), 63f, 15f);
 			Font font = g.GetFont(null);
 			int size = font.GetSize();
 			if (!MyFormBase.Jp())
@@ -253,9 +253,9 @@ namespace form
 				g.SetFont(font);
 			}
 			g.SetColor(AppData.COLOR_TEXT_BLUE);
-			g.DrawString("現在のｽｺｱ", (float)(num2 + 33), (float)(num3 + 4), 2);
-			g.DrawString("前回のｽｺｱ", (float)(num2 + 33), (float)(num4 + 4), 2);
-			g.DrawString("順位", (float)(num2 + 33), (float)(num5 + 4), 2);
+			g.DrawString("現在のｽｺｱ", (float)(awardBoxX + 33), (float)(nowScoreBoxY + 4), 2);
+			g.DrawString("前回のｽｺｱ", (float)(awardBoxX + 33), (float)(lastScoreBoxY + 4), 2);
+			g.DrawString("順位", (float)(awardBoxX + 33), (float)(rankBoxY + 4), 2);
 			int num6 = 0;
 			int num7 = 0;
 			int num8 = 0;
@@ -432,18 +432,18 @@ namespace form
 				g.DrawString(MyFormBase.LT(text) + MyFormBase.LT("食材アワード"), 120f, 63f, 2);
 			}
 			int nowValue = num7;
-			main.AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)nowValue, num2 + TYPE_INTERIOR_SELECT_INNER_SHOP, num3 + 5, 2);
+			main.AppData.GetInstance().DrawNumImage(g, 58, (long)nowValue, awardBoxX + 87, nowScoreBoxY + 5, 2);
 			int resultValue = main.AppData.allAwardResult_[num6];
 			int resultScore = main.AppData.allAwardResultScore_[num6];
 			if (resultScore != 0)
 			{
-				main.AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)resultScore, num2 + TYPE_INTERIOR_SELECT_INNER_SHOP, num4 + 5, 2);
-				main.AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)resultValue, num2 + TYPE_INTERIOR_SELECT_INNER_SHOP, num5 + 5, 2);
+				main.AppData.GetInstance().DrawNumImage(g, 58, (long)resultScore, awardBoxX + 87, lastScoreBoxY + 5, 2);
+				main.AppData.GetInstance().DrawNumImage(g, 58, (long)resultValue, awardBoxX + 87, rankBoxY + 5, 2);
 			}
 			else
 			{
-				g.DrawString("-", (float)(num2 + TYPE_INTERIOR_SELECT_INNER_SHOP), (float)(num4 + 5), 2);
-				g.DrawString("-", (float)(num2 + TYPE_INTERIOR_SELECT_INNER_SHOP), (float)(num5 + 5), 2);
+				g.DrawString("-", (float)(awardBoxX + 87), (float)(lastScoreBoxY + 5), 2);
+				g.DrawString("-", (float)(awardBoxX + 87), (float)(rankBoxY + 5), 2);
 			}
 			main.AppData.resCom_.DrawSeb(g, 200f, 90f, 205, 0);
 			main.AppData.resCom_.DrawSeb(g, 200f, 113f, 205, 0);
@@ -482,14 +482,14 @@ namespace form
 				g.SetColor(AppData.COLOR_TEXT_BLACK);
 				g.DrawString("登録する", 120f, 203f, 2);
 				main.AppData.resCom_.seb[6].Draw(g, 155f, 209f, main.AppData.resCom_.img, -1);
-				int num11 = TYPE_TAP_JOY;
-				int num12 = 30;
-				surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY - num11, 209 - num12 / 2, num11 * 2, num12);
+				int entryTouchHalfW = 120;
+				int entryTouchH = 30;
+				surface.GameView.AddTouch(g, 2, 120 - entryTouchHalfW, 209 - entryTouchH / 2, entryTouchHalfW * 2, entryTouchH);
 			}
 			font.SetSize(size, true);
 			g.SetFont(font);
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY - SubForm.ARROR_WIDTH - 6 - this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY + SubForm.ARROR_WIDTH + 3 + this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
+			surface.GameView.AddTouch(g, 1, 120 - SubForm.ARROR_WIDTH - 6 - this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
+			surface.GameView.AddTouch(g, 1, 120 + SubForm.ARROR_WIDTH + 3 + this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
 		}
 
 		public bool CheckAwardWin(int award_id)
@@ -572,7 +572,7 @@ namespace form
 		public void DrawMailOrderResult(Graphics g)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 200, 180, 0, "通信販売結果報告");
-			MyFormBase.apdat_.DrawBox(g, 24, TYPE_COMMAND_MENU, 216, 200);
+			MyFormBase.apdat_.DrawBox(g, 24, 54, 216, 200);
 			g.SetColor(255, 255, 255);
 			g.FillRect(30f, 60f, 180f, 67f);
 		}

@@ -30,8 +30,8 @@ namespace form
             bool weightOver = false;
 
             g.SetClip(0.0f, 24f, 240f, 216f);
-            int Num12 = (-mailOrderFrame_ / 4) % 36;
-            AppData.resEffect_.DrawSeb(g, (float)Num12, (float)Num12, 44, 0);
+            int bgScroll = (-mailOrderFrame_ / 4) % 36;
+            AppData.resEffect_.DrawSeb(g, (float)bgScroll, (float)bgScroll, 44, 0);
             g.ClearClip();
 
 
@@ -319,59 +319,59 @@ namespace form
             }
             AppData.resEffect_.DrawSeb(g, 28f, (float)(199 + PlusPos), 42, 0);
             AppData.resCom_.DrawSeb(g, 28f, (float)(199 + PlusPos) + 2f, 382);
-            int num2 = GameForm.GetNowDefaultHp() + GetEquipStamina();
-            int num3 = GetEquipCharm() + GetBonusCharm();
-            int num4 = GetEquipKutikomi() + GetBonusKutikomi();
-            int num5 = GetEquipTresure() + GameForm.GetNowMaxCargo();
-            num5 -= GetEquipWeight();
-            int fontType2 = 0;
-            if (num5 < 0)
+            int staminaValue = GameForm.GetNowDefaultHp() + GetEquipStamina();
+            int charmValue = GetEquipCharm() + GetBonusCharm();
+            int kutikomiValue = GetEquipKutikomi() + GetBonusKutikomi();
+            int cargoSpace = GetEquipTresure() + GameForm.GetNowMaxCargo();
+            cargoSpace -= GetEquipWeight();
+            int cargoFontType = 0;
+            if (cargoSpace < 0)
             {
-                num5 *= -1;
-                fontType2 = 192;
+                cargoSpace *= -1;
+                cargoFontType = 192;
             }
             else
             {
-                fontType2 = 120;
+                cargoFontType = 120;
             }
-            if (num5 > 50)
+            if (cargoSpace > 50)
             {
-                num5 = 50;
+                cargoSpace = 50;
             }
-            if (num2 < 0)
+            if (staminaValue < 0)
             {
-                num2 = 0;
+                staminaValue = 0;
             }
-            if (num3 < 0)
+            if (charmValue < 0)
             {
-                num3 = 0;
+                charmValue = 0;
             }
-            if (num4 < 0)
+            if (kutikomiValue < 0)
             {
-                num4 = 0;
+                kutikomiValue = 0;
             }
 
             if (MyFormBase.Jp())
             {
-                apdat_.DrawNumImage(g, 58, (long)num2, 77, 204 + PlusPos + 1, 2);
-                apdat_.DrawNumImage(g, 58, (long)num3, 135, 204 + PlusPos + 1, 2);
-                apdat_.DrawNumImage(g, 58, (long)num4, 196, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)staminaValue, 77, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)charmValue, 135, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)kutikomiValue, 196, 204 + PlusPos + 1, 2);
             }
             else
             {
-                apdat_.DrawNumImage(g, 58, (long)num2, 77, 204 + PlusPos + 1, 2);
-                apdat_.DrawNumImage(g, 58, (long)num3, 138, 204 + PlusPos + 1, 2);
-                apdat_.DrawNumImage(g, 58, (long)num4, 199, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)staminaValue, 77, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)charmValue, 138, 204 + PlusPos + 1, 2);
+                apdat_.DrawNumImage(g, 58, (long)kutikomiValue, 199, 204 + PlusPos + 1, 2);
             }
 
             apdat_.DrawNumImage(g, 120, (long)GameForm.GetNowTresureAmount(), 92, 204 + PlusPos + 1 + 12, 4);
-            if (num5 < 0)
+            if (cargoSpace < 0)
             {
-                apdat_.DrawNumImage(g, fontType2, 0L, 115, 204 + PlusPos + 1 + 12, 4);
+                apdat_.DrawNumImage(g, cargoFontType, 0L, 115, 204 + PlusPos + 1 + 12, 4);
             }
             else
             {
-                apdat_.DrawNumImage(g, fontType2, (long)num5, 115, 204 + PlusPos + 1 + 12, 4);
+                apdat_.DrawNumImage(g, cargoFontType, (long)cargoSpace, 115, 204 + PlusPos + 1 + 12, 4);
             }
 
             apdat_.DrawNumImage(g, 192, (long)GetEquipWeight(), 196, 204 + PlusPos + 1 + 12, 4);
@@ -439,18 +439,18 @@ namespace form
                 }
                 else if (this.select_ == 3)
                 {
-                    int num18 = 0;
-                    int num19 = 25;
+                    int cursorShiftX = 0;
+                    int slotPitch = 25;
                     if (NowItemSlot == 3)
                     {
-                        num18 = 12;
+                        cursorShiftX = 12;
                     }
                     if (NowItemSlot == 5)
                     {
-                        num19 = 23;
-                        num18 = -9;
+                        slotPitch = 23;
+                        cursorShiftX = -9;
                     }
-                    AppData.resEffect_.DrawSeb(g, (float)(127 + num19 * SubForm.equipItemSelect_ + num18), (float)(31 + 28 * this.select_ + 1), 41, mailOrderFrame_ / 2 % 3);
+                    AppData.resEffect_.DrawSeb(g, (float)(127 + slotPitch * SubForm.equipItemSelect_ + cursorShiftX), (float)(31 + 28 * this.select_ + 1), 41, mailOrderFrame_ / 2 % 3);
                 }
                 else if (this.select_ == 4)
                 {
@@ -544,21 +544,21 @@ namespace form
 
         public static void CheckComboPageAmount(Sweets tempSweets)
         {
-            int num = 0;
-            int num2 = 0;
+            int ownedComboCount = 0;
+            int comboPages = 0;
             for (int i = 0; i < tempSweets.haveCombo_.Length; i++)
             {
                 if (tempSweets.haveCombo_[i] != 0)
                 {
-                    num++;
+                    ownedComboCount++;
                 }
             }
-            num2 = num / 5;
-            if (num % 5 > 0)
+            comboPages = ownedComboCount / 5;
+            if (ownedComboCount % 5 > 0)
             {
-                num2++;
+                comboPages++;
             }
-            SubForm.comboPageAmount_ = num2;
+            SubForm.comboPageAmount_ = comboPages;
             if (SubForm.comboPageAmount_ == 0)
             {
                 SubForm.comboPageAmount_ = 1;

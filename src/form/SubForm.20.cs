@@ -21,7 +21,7 @@ namespace form {
 
 			const int Param = 4;
 
-			g.DrawImage(AppData.resBack_.img[TYPE_CLEARPOINT], 10, 23);
+			g.DrawImage(AppData.resBack_.img[58], 10, 23);
 			DrawSelectEquipWindow(g, 48 + Param, true);
 
 			//表示オフセット値
@@ -44,40 +44,40 @@ namespace form {
 			availableClerkSelect_ = 0;
 			tempItemClerk.Draw(g, 71 + KyakuX - 5, 119 + KyakuY + 32 + 13);
 			if (useItemEffectFrame_ > 0) {
-				var num = nowUseItemAmount_;
+				var risingItemCount = nowUseItemAmount_;
 				// Divides by nowUseItemAmount_, so the amount must be at least 1 while the effect
 				// runs. With more than 100 items n would be 0, so it is forced up to 1.
-				var n = 100 / num;
+				var n = 100 / risingItemCount;
 				if (n <= 0) n = 1;
 				// Frames since the effect started, taking 60 as the start value of
 				// useItemEffectFrame_. Each elapsed frame moves every rising item up 3 pixels.
-				var num2 = 60 - useItemEffectFrame_;
+				var effectElapsed = 60 - useItemEffectFrame_;
 				if (useItemEffectFrame_ > 0 && !useItemKeyWait_) {
 					// The sparkle only shows before any stat is marked changed, and not while
 					// waiting for the key after completion.
 					if (!makeChanged_ && !speedChanged_ && !chargeChanged_ && mowamowaOn_ > 0) AppData.resEffect_.DrawSeb(g, 38, 47, TYPE_RECIPE_LABO, 4 - mowamowaOn_ / 2 % 5);
 				}
 				g.SetClip(0, 23, 240, 39);
-				for (int j = 0; j < num; j++) {
-					var genkanY = 48;
-					var w = 0;
+				for (int j = 0; j < risingItemCount; j++) {
+					var riseIconX = 48;
+					var riseIconY = 0;
 					if (n >= 10) {
 						// When n is 10 or more (at most 10 items), each item starts n pixels lower
 						// than the previous one; with fewer rows per item the spacing is capped at
 						// 10 via j % 10. Example: 4 items give n = 25, so item 2 starts 50 pixels
 						// below item 0, and the whole column rises 3 pixels per frame.
-						w = 80 - j * n - num2 * 3 + 15 + 70;
+						riseIconY = 80 - j * n - effectElapsed * 3 + 15 + 70;
 					} else {
-						w = 80 - j % 10 * 10 - num2 * 3 + 15 + 70;
+						riseIconY = 80 - j % 10 * 10 - effectElapsed * 3 + 15 + 70;
 					}
 					// Only the first ten items get an icon. Later indices still apply their stat
 					// gain below, but nothing is drawn for them.
-					if (j <= 9) AppData.resEffect_.DrawSeb(g, genkanY, w, TYPE_EDUCATE, 0);
-					var num5 = 80 - j * n - num2 * 3 + 15 + 70;
-					// num5 is the item's position before the j % 10 spacing. Once it reaches 65
+					if (j <= 9) AppData.resEffect_.DrawSeb(g, riseIconX, riseIconY, 52, 0);
+					var arriveY = 80 - j * n - effectElapsed * 3 + 15 + 70;
+					// arriveY is the item's position before the j % 10 spacing. Once it reaches 65
 					// the item counts as arrived, and its boost is applied exactly once. The
 					// itemExpUp_ flag blocks a second application on later frames.
-					if (num5 >= 65) {
+					if (arriveY >= 65) {
 						// Only the entry whose index equals j is touched. An item index past the
 						// end of itemExpUp_ never applies a boost.
 						for (var k = 0; k < itemExpUp_.Length; k++) {
@@ -127,7 +127,7 @@ namespace form {
 					}
 					// The sparkle triggers earlier (at 45) than the stat gain (at 65). Setting
 					// mowamowaOn_ to 10 restarts the sparkle drawn above.
-					if (num5 >= 45) {
+					if (arriveY >= 45) {
 						for (var l = 0; l < itemMowa_.Length; l++) {
 							if (l == j) {
 								if (!itemMowa_[l]) {
@@ -282,10 +282,10 @@ namespace form {
 
 				string name = data.MoveItem.GetName(mi.id_);
 
-				AppData.GetInstance().DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, nowUseItemAmount_, 95, 176, 2);
+				AppData.GetInstance().DrawNumImage(g, 93, nowUseItemAmount_, 95, 176, 2);
 				int num25 = mi.amount_;
 
-				AppData.GetInstance().DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, num25, 141, 176, 2);
+				AppData.GetInstance().DrawNumImage(g, 93, num25, 141, 176, 2);
 				g.SetColor(AppData.COLOR_TEXT_BLACK);
 				g.DrawString("使用する", 120, 215, 2);
 				int num26 = 10;
@@ -294,7 +294,7 @@ namespace form {
 				int textW = font.StringWidth(name);
 				
 				g.DrawString(name, 120, 148, 2);
-				AppData.resEffect_.DrawSeb(g, 120 - textW / 2 - 20, 147, TYPE_EDUCATE, 0);
+				AppData.resEffect_.DrawSeb(g, 120 - textW / 2 - 20, 147, 52, 0);
 
 				int rare = data.MoveItem.GetRare(mi.id_);
 				// The rarity gauge lines up with the left edge of the centred item name.
@@ -328,7 +328,7 @@ namespace form {
 		public void DrawShelfInfo(Graphics g) {
 			apdat_.DrawWindow(g, 220, 180, 10, "棚の情報");
 			
-			apdat_.DrawBox(g, 18, TYPE_SHOP_RANKING_INVITATION, 220, 197);
+			apdat_.DrawBox(g, 18, 62, 220, 197);
 			g.SetColor(0, 0, 0);
 			// Page_ indexes a shelf. Unavailable shelves show only the placeholder and stop here.
 			if (!((data.Shelf) GameForm.shelf_.ElementAt(page_)).available_) {
@@ -338,13 +338,12 @@ namespace form {
 
 			AppData.resCom_.DrawSeb(g, 28, 67, 173);
 			data.Shelf shelf = (data.Shelf) GameForm.shelf_.ElementAt(page_);
-			shelf.Draw(g, 50, TYPE_LABO_EVENT_OK, 0);
-			string name_ = string.Empty;
-			name_ = data.Shelf.GetName(shelf.kind_);
+			shelf.Draw(g, 50, 103, 0);
+			string name_ = data.Shelf.GetName(shelf.kind_);
 
 			g.DrawString(name_, 69, 110, 2);
-			int tmpy = TYPE_RECIPE_MOVESALE_SET;
-			int tmph = TYPE_MAKING_CLERK;
+			int tmpy = 66;
+			int tmph = 57;
 
 			g.SetColor(227, 243, 255);
 			g.FillRect(119, tmpy, 99, tmph);
@@ -366,7 +365,7 @@ namespace form {
 				g.DrawString(shelf.maxAmountsOfGoods_, 216, 108, 4);
 			}
 
-			AppData.GetInstance().DrawHasen(g, 25, 125, TIME_CHECK_MY_ORG, 1);
+			AppData.GetInstance().DrawHasen(g, 25, 125, 190, 1);
 			// Vertical offset that centres a 240-high layout on the current screen height.
 			int dataY = (view_.GetGameHeight() - 240) / 2;
 			var sw = new data.Sweets();
@@ -415,7 +414,7 @@ namespace form {
 				apdat_.DrawWindow(g, 220, 180, 10, LT("お客情報 <0>/<1>", (page_ + 1) + "\t" + num));
 			}
 
-			apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 216);
+			apdat_.DrawBox(g, 18, 78, 220, 216);
 			g.SetColor(0, 0, 0);
 			game.Human human = null;
 			if (humanId_ != -1) {
@@ -430,7 +429,7 @@ namespace form {
 			g.SetColor(0, 0, 0);
 
 			g.SetColor(181, 162, 85);
-			g.FillRect(25, TYPE_SPECIAL_MINI_MAKE_LIMIT_UP - offsetY, 72, 37);
+			g.FillRect(25, 88 - offsetY, 72, 37);
 
 			g.SetClip(26, 83, 70, 35);
 			g.DrawImage(AppData.resBack_.img[25], -62, 45 - offsetY);
@@ -482,10 +481,10 @@ namespace form {
 				AppData.resCom_.DrawSeb(g, 170 + (15 * p) - 10 + 3, 59, 181, presentType);
 			}
 
-			DrawParamWaku(g, TYPE_LABO_EVENT_NG, TYPE_SPECIAL_MINI_MAKE_LIMIT_UP - offsetY);
-			DrawParamWaku(g, TYPE_LABO_EVENT_NG, TYPE_GATYA - offsetY);
+			DrawParamWaku(g, 102, 88 - offsetY);
+			DrawParamWaku(g, 102, 106 - offsetY);
 
-			AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, temp_money_lv, 167, 111 - offsetY, 2);
+			AppData.GetInstance().DrawNumImage(g, 58, temp_money_lv, 167, 111 - offsetY, 2);
 
 			g.SetColor(AppData.COLOR_TEXT_BLUE);
 			g.DrawString("所持金", 126, TYPE_SPECIAL_MINI_USE_ITEM_BONUS - offsetY, 2);
