@@ -64,7 +64,7 @@ namespace form{
 					MyFormBase.apdat_.DrawWindow(g, 220, 180, (10), MyFormBase.LT("<0>情報 <1>/<2>", "商品ﾚｼﾋﾟ\t" + (nowSelectRecipeNo_+1) + "\t" + GameForm.GetHaveRecipeAmount()));
 				}
 
-				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+				MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 
 				kairo.unity.ui.Font font = g.GetFont(null);
 				// The font size is saved because non-Japanese text is shrunk to 10 below and must
@@ -82,8 +82,8 @@ namespace form{
 					return;
 				}
 				
-				AppData.GetInstance().DrawHasen(g, TYPE_SCREEN_SHOT_BONUS_GET, TYPE_INTERIOR_SELECT_TABLE, TYPE_MATERIAL_USE_ITEM_LIST, 1);
-				AppData.GetInstance().DrawHasen(g, TYPE_SCREEN_SHOT_BONUS_GET, 191, TYPE_MATERIAL_USE_ITEM_LIST, 1);
+				AppData.GetInstance().DrawHasen(g, 122, 86, 93, 1);
+				AppData.GetInstance().DrawHasen(g, 122, 191, 93, 1);
 				
 				//----------------------------------------------------------
 				//レシピ販売情報
@@ -91,15 +91,15 @@ namespace form{
 				MakingForm.CulcResult();
 				int x = 4;
 				int y = 15;
-				g.SetColor(231, 172, TYPE_CHECK_VERSION);//精度の背景色
-				g.DrawRect((float)(18 + x) , (float)(TYPE_SELECT_PLACE + y), (float)95.0, (float)111.0);
+				g.SetColor(231, 172, 121);//精度の背景色
+				g.DrawRect((float)(18 + x) , (float)(68 + y), (float)95.0, (float)111.0);
 				// The current origin Y is passed into the sweets drawing and DrawParamData so they
 				// follow any vertical translation already applied to g.
 				int oldTranslateY = g.GetOriginY();
 				// Clips the picture to the framed area so the sweets image cannot spill over the
 				// surrounding text.
 				g.SetClip(20+x, (float)70 + y - 10, (float)92.0, (float)118.0);
-				AppData.resCom_.DrawSeb(g, 20 + x, (float)70 + y, TYPE_MOVE_SALES_PAST_LOG, 1);
+				AppData.resCom_.DrawSeb(g, 20 + x, (float)70 + y, 72, 1);
 				tempDetSweets.DrawWithoutEffect(g, 5 + x, 7 + y -16+oldTranslateY);
 				g.ClearClip();
 				
@@ -126,7 +126,7 @@ namespace form{
 				}
 				
 				int inputX = 20;
-				int inputY = TYPE_SHOP_RANKING_INVITATION;
+				int inputY = 62;
 				if(Jp()){
 					AppData.resBox_.DrawSeb(g, (inputX+5), (float)(inputY+3), 4, 0);
 					AppData.resBox_.DrawSeb(g, (inputX+5), (float)(inputY+3), 0, Sweets.GetShelfMaterialDrawID(tempDetSweets.GetMainMaterialID()));	//原材料
@@ -144,10 +144,10 @@ namespace form{
 					g.SetColor(AppData.COLOR_TEXT_BLUE);
 					if(Jp()){
 						g.DrawString("流行", (float)160.0, (float)63.0);
-						GameForm.DrawTrendGauge2(g, TIME_CHECK_MY_ORG, TYPE_SHOP_RANKING_INVITATION, tempDetSweets.GetTrendBoost());
+						GameForm.DrawTrendGauge2(g, 190, 62, tempDetSweets.GetTrendBoost());
 					}else{
 						g.DrawString("流行", (float)174.0, (float)63.0);
-						GameForm.DrawTrendGauge2(g, 198, TYPE_SHOP_RANKING_INVITATION, tempDetSweets.GetTrendBoost());
+						GameForm.DrawTrendGauge2(g, 198, 62, tempDetSweets.GetTrendBoost());
 					}
 				}
 				
@@ -157,23 +157,23 @@ namespace form{
 				if(!nowCreate)
 				{
 					// The shown price is the base sell price plus the bonus price.
-					AppData.GetInstance().DrawNehudaNumImage(g, TYPE_SELECT_TIME, (long)(tempDetSweets.sellPrice_+tempDetSweets.bonusSellPrice_), TYPE_SHOP_RANKING_INVITATION, 174, 2);
+					AppData.GetInstance().DrawNehudaNumImage(g, TYPE_SELECT_TIME, (long)(tempDetSweets.sellPrice_+tempDetSweets.bonusSellPrice_), 62, 174, 2);
 				}
 				
-				DrawOrder(g, tempDetSweets, 26, TYPE_INTERIOR_SELECT_INNER_SHOP);
+				DrawOrder(g, tempDetSweets, 26, 87);
 				
-				int addY = 0;
-				int addInt = -1;
+				int bonusOffsetX = 0;
+				int bonusOffsetY = -1;
 				// (frame_/10)%2 toggles every 10 frames, so the bonus price blinks: shown on
 				// frames 0 to 9, hidden on 10 to 19, and so on.
 				if((frame_/10)%2 == 0)
 				{
 					//明るく光る
-					addY = 45;
-					addInt = 13;
+					bonusOffsetX = 45;
+					bonusOffsetY = 13;
 					if( tempDetSweets.bonusSellPrice_ > 0 )
 					{
-						AppData.GetInstance().DrawNumImage(g, 297, (long)tempDetSweets.bonusSellPrice_, TYPE_SHOP_RANKING_INVITATION+addY, 174+addInt, 4);
+						AppData.GetInstance().DrawNumImage(g, 297, (long)tempDetSweets.bonusSellPrice_, 62+bonusOffsetX, 174+bonusOffsetY, 4);
 					}
 				}
 				
@@ -188,11 +188,11 @@ namespace form{
 					g.DrawString("これで完成する", 120, 203.0f, 2);
 					AppData.resCom_.seb[6].Draw(g, (float)175.0, 210, AppData.resCom_.img, -1);
 					
-					int halfWidth = TYPE_TAP_JOY;
+					int halfWidth = 120;
 					int height = 30;
-					// With x = TYPE_TAP_JOY - halfWidth and width halfWidth*2, the touch area is
-					// centred on TYPE_TAP_JOY; height 30 centred on y 209 gives y 194 to 224.
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					// With x = 120 - halfWidth and width halfWidth*2, the touch area is
+					// centred on x 120; height 30 centred on y 209 gives y 194 to 224.
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}
 
 				int peopleImgY = 0;
@@ -243,7 +243,7 @@ namespace form{
 					MyFormBase.apdat_.DrawWindow(g, 220, 180, (10), MyFormBase.LT("<0>情報 <1>/<2>", "商品ﾚｼﾋﾟ\t" + (nowSelectRecipeNo_+1) + "\t" + GameForm.GetHaveRecipeAmount()));
 				}
 
-				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+				MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 
 				kairo.unity.ui.Font font = g.GetFont(null);
 				int oldFontSize = font.GetSize();
@@ -279,15 +279,15 @@ namespace form{
 					}
 				}
 
-				AppData.GetInstance().DrawHasen(g, 25, TYPE_INTERIOR_SELECT_TABLE, TIME_CHECK_MY_ORG, 1);
-				AppData.GetInstance().DrawHasen(g, 25, TYPE_SPECIAL_WEEKLY_BONUS, TIME_CHECK_MY_ORG, 1);
-				AppData.GetInstance().DrawHasen(g, 25, 128, TIME_CHECK_MY_ORG, 1);
-				AppData.GetInstance().DrawHasen(g, 25, 149, TIME_CHECK_MY_ORG, 1);
-				AppData.GetInstance().DrawHasen(g, 25, 170, TIME_CHECK_MY_ORG, 1);
-				AppData.GetInstance().DrawHasen(g, 25, 191, TIME_CHECK_MY_ORG, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 86, 190, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 107, 190, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 128, 190, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 149, 190, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 170, 190, 1);
+				AppData.GetInstance().DrawHasen(g, 25, 191, 190, 1);
 
 				int inputX = 20;
-				int inputY = TYPE_SHOP_RANKING_INVITATION;
+				int inputY = 62;
 				if(Jp()){
 					AppData.resBox_.DrawSeb(g, (inputX+5), (float)(inputY+3), 4, 0);
 					AppData.resBox_.DrawSeb(g, (inputX+5), (float)(inputY+3), 0, Sweets.GetShelfMaterialDrawID(tempDetSweets.GetMainMaterialID()));	//原材料
@@ -324,9 +324,9 @@ namespace form{
 					g.DrawString("これで完成する", 120, 203.0f, 2);
 					AppData.resCom_.seb[6].Draw(g, (float)175.0, 210, AppData.resCom_.img, -1);
 					
-					int halfWidth = TYPE_TAP_JOY;
+					int halfWidth = 120;
 					int height = 30;
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}
 				
 				font.SetSize(oldFontSize, true);
@@ -358,7 +358,7 @@ namespace form{
 					MyFormBase.apdat_.DrawWindow(g, 220, 180, (10), MyFormBase.LT("<0>情報 <1>/<2>", "商品ﾚｼﾋﾟ\t" + (nowSelectRecipeNo_+1) + "\t" + GameForm.GetHaveRecipeAmount()));
 				}
 
-				MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+				MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 
 				kairo.unity.ui.Font font = g.GetFont(null);
 				int oldFontSize = font.GetSize();
@@ -385,9 +385,9 @@ namespace form{
 					g.DrawString("これで完成する", 120, 203.0f, 2);
 					AppData.resCom_.seb[6].Draw(g, (float)175.0, 210, AppData.resCom_.img, -1);
 					
-					int halfWidth = TYPE_TAP_JOY;
+					int halfWidth = 120;
 					int height = 30;
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}
 
 				font.SetSize(oldFontSize, true);
@@ -417,9 +417,9 @@ namespace form{
 					
 					int halfWidth = 160;
 					int height = 30;
-					// halfWidth 160 makes this touch area 320 wide, centred on TYPE_TAP_JOY, which
+					// halfWidth 160 makes this touch area 320 wide, centred on x 120, which
 					// is wider than the drawn button.
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}
 				else if(type_ == 47)
 				{
@@ -439,7 +439,7 @@ namespace form{
 						
 						int halfWidth = 160;
 						int height = 30;
-						surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+						surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 					}
 				}
 				else if(type_ == TYPE_OKASHI_MOVESALE_INFO_SET)
@@ -454,7 +454,7 @@ namespace form{
 					
 					int halfWidth = 160;
 					int height = 30;
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}else if(type_ == 100){
 					//ボタンの表示（下記追加）
 					g.SetColor(AppData.COLOR_SELECT_FILL);
@@ -466,7 +466,7 @@ namespace form{
 					
 					int halfWidth = 160;
 					int height = 30;
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}else if(type_ == TYPE_OKASHI_OSUSUME_INFO){
 					//ボタンの表示（下記追加）
 					g.SetColor(AppData.COLOR_SELECT_FILL);
@@ -478,7 +478,7 @@ namespace form{
 					
 					int halfWidth = 160;
 					int height = 30;
-					surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+					surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 				}else if(type_ == 111){
 					//友人のお菓子
 					if(tempDetSweets.CheckFriendSweets()){
@@ -495,7 +495,7 @@ namespace form{
 						
 						int halfWidth = 160;
 						int height = 30;
-						surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+						surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 					}
 				}else if(scrollValue_ == 0 && type_ != 70)
 				{
@@ -512,7 +512,7 @@ namespace form{
 						
 						int halfWidth = 160;
 						int height = 30;
-						surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+						surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 					}
 				}else{
 					//対象の商品の売上と利益の表示
@@ -531,8 +531,8 @@ namespace form{
 				{
 					// frame_%20/5 steps 0 to 3 over each 20 frames, so the arrows move outward and
 					// back; the left one moves left and the right one moves right.
-					surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY-ARROR_WIDTH-6-frame_%20/5, 47, AppData.resCom_.seb[16], 3, 16);
-					surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY+ARROR_WIDTH+3+frame_%20/5, 47, AppData.resCom_.seb[16], 2, 18);
+					surface.GameView.AddTouch(g, 1, 120-ARROR_WIDTH-6-frame_%20/5, 47, AppData.resCom_.seb[16], 3, 16);
+					surface.GameView.AddTouch(g, 1, 120+ARROR_WIDTH+3+frame_%20/5, 47, AppData.resCom_.seb[16], 2, 18);
 				}
 				
 				if(tempDetSweets.CheckNewSweets() && scrollValue_==0)
@@ -554,19 +554,19 @@ namespace form{
 			{
 				//友人のお菓子アイコン
 				int inputX = 20;
-				int inputY = TYPE_SHOP_RANKING_INVITATION;
+				int inputY = 62;
 				AppData.resCom_.DrawSeb(g, (inputX+5-3), (inputY+3-3), 264, ((frame_/10)%2));
 			}
 			
 			
 			//レシピのページ目次表示
 			int posX = 223;
-			int posY = TYPE_INTERIOR_SELECT_HISASHI;
-			int width = TYPE_TAP_JOY;
-			int height2 = 4;
+			int posY = 79;
+			int scrollBarHeight = 120;
+			int scrollBarWidth = 4;
 			
 			// Shows the page index; the page count is 1 plus comboPageAmount_.
-			MyFormBase.apdat_.DrawVerticalScroll2(g, posX, posY, height2, width, scrollPageNow_, (1+comboPageAmount_), 1);
+			MyFormBase.apdat_.DrawVerticalScroll2(g, posX, posY, scrollBarWidth, scrollBarHeight, scrollPageNow_, (1+comboPageAmount_), 1);
 			
 			if(type_ == 36){
 				// Per the note, the arrows are registered as touches through GameView, so this
@@ -580,13 +580,13 @@ namespace form{
 				
 				AppData.resCom_.seb[6].Draw(g, (float)180.0, (float)209.0, AppData.resCom_.img, -1);
 				
-				int halfWidth = TYPE_TAP_JOY;
+				int halfWidth = 120;
 				int height = 30;
-				surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY-halfWidth, 209-height/2, halfWidth*2, height);
+				surface.GameView.AddTouch(g, 2, 120-halfWidth, 209-height/2, halfWidth*2, height);
 			
 				//左右の矢印（レシピ選択の時は出さない）
-				surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY-ARROR_WIDTH-6-frame_%20/5, 47, AppData.resCom_.seb[16], 3, 16);
-				surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY+ARROR_WIDTH+3+frame_%20/5, 47, AppData.resCom_.seb[16], 2, 18);
+				surface.GameView.AddTouch(g, 1, 120-ARROR_WIDTH-6-frame_%20/5, 47, AppData.resCom_.seb[16], 3, 16);
+				surface.GameView.AddTouch(g, 1, 120+ARROR_WIDTH+3+frame_%20/5, 47, AppData.resCom_.seb[16], 2, 18);
 			}
 				
 			fontN.SetSize(oldFontSizeN, true);
@@ -611,9 +611,8 @@ namespace form{
 		public void  DrawProductionGetExpWindow(kairo.unity.ui.Graphics g)
 		{
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, (10), "産地のﾊﾟﾜｰｱｯﾌﾟ");
-			MyFormBase.apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			MyFormBase.apdat_.DrawBox(g, 18, 78, 220, 199);
 
-			int[] availProductAmountList = GameForm.GetAvailProductAmountList();
 			
 			int id = nowProExpId_;
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
@@ -625,7 +624,7 @@ namespace form{
 			int numImgY = 65;
 			AppData.resCom_.DrawSeb(g, numImgX, numImgY, 155);
 			// productionLv_ is stored from 0, so 1 is added for display.
-			AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (GameForm.productionLv_[id]+1), 220, TYPE_SELECT_EQUIP, 4);
+			AppData.GetInstance().DrawNumImage(g, 120, (GameForm.productionLv_[id]+1), 220, 63, 4);
 
 			if(scrollValue_ == 0)
 			{
@@ -659,7 +658,7 @@ namespace form{
 				g.SetColor(AppData.COLOR_TEXT_BLUE);
 				g.DrawString("品質", 28, 142);
 				int quality = GameForm.GetProductionQuality(id);
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (int)quality, TYPE_TEST_WAIRO_SHOP, 143, 4);
+				AppData.GetInstance().DrawNumImage(g, 120, quality, 91, 143, 4);
 				
 				int contractPrice = GameForm.GetProductionContract(id);
 
@@ -672,11 +671,11 @@ namespace form{
 					DrawProductionNeedExp(g, id);
 				}else{
 					int numX = 183;
-					int numY = TYPE_LABO_EVENT_NG;
+					int numY = 102;
 					g.SetColor(AppData.COLOR_TEXT_BLACK);
-					AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (int)0, numX, numY, 2);
-					AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (int)0, numX, numY+22, 2);
-					AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (int)0, numX, numY+44, 2);
+					AppData.GetInstance().DrawNumImage(g, 120, 0, numX, numY, 2);
+					AppData.GetInstance().DrawNumImage(g, 120, 0, numX, numY+22, 2);
+					AppData.GetInstance().DrawNumImage(g, 120, 0, numX, numY+44, 2);
 				}
 				
 				int addId = 0;
@@ -757,7 +756,7 @@ namespace form{
 						// The gain shown after a level-up is the quality change, nowQuality_ minus
 						// beforeQuality_.
 						int plus = nowQuality_ - beforeQuality_;
-						AppData.GetInstance().DrawNumImage(g, 296, (int)plus, TYPE_TEST_WAIRO_SHOP, 153, 4);
+						AppData.GetInstance().DrawNumImage(g, 296, plus, 91, 153, 4);
 					}
 				}
 			}
@@ -772,7 +771,7 @@ namespace form{
 			if(main.AppData.WeeklyBonusNow(4))
 			{
 				// The weekday info bobs by alternating between -2 and -1 every 10 frames.
-				GameForm.DrawYoubiInfo2(g, TYPE_CLEARPOINT, 203+(frame_/10)%2-2, 6);
+				GameForm.DrawYoubiInfo2(g, 58, 203+(frame_/10)%2-2, 6);
 			}
 		}
 	}

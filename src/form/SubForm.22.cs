@@ -17,7 +17,7 @@ public partial class SubForm : MyFormBase, JRunnable {
 		} else {
 			apdat_.DrawWindow(g, 220, 180, 10, "産地の選択");
 		}
-		apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+		apdat_.DrawBox(g, 18, 78, 220, 199);
 		int[] availIdArray = GameForm.GetAvailProductAmountList();
 		// proSelect_ is an index into the available list, not a region id. Per-region arrays below
 		// are indexed by productionId.
@@ -25,8 +25,8 @@ public partial class SubForm : MyFormBase, JRunnable {
 		g.SetColor(AppData.COLOR_TEXT_BLACK);
 		g.DrawString(GameForm.GetProductionName(productionId), 79f, 62f, 2);
 		AppData.resCom_.DrawSeb(g, 168f, 65f, 155, 0);
-		AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (long)(GameForm.productionLv_[productionId] + 1), 220, 
-			TYPE_SELECT_EQUIP, 4);
+		AppData.GetInstance().DrawNumImage(g, 120, (long)(GameForm.productionLv_[productionId] + 1), 220, 
+			63, 4);
 		if (scrollValue_ == 0) {
 			AppData.resCom_.DrawSeb(g, 100f, 98f, 295, 0);
 			g.DrawString(GameForm.GetProductionCaption(productionId), 120f, 183f, 2);
@@ -45,9 +45,9 @@ public partial class SubForm : MyFormBase, JRunnable {
 				}
 				g.SetColor(AppData.COLOR_TEXT_BLACK);
 				g.DrawString("この産地にする", 120f, 203f, 2);
-				int center_x = 40;
-				int center_y = 30;
-				GameView.AddTouch(g, 2, TYPE_TAP_JOY - center_x, 209 - (center_y / 2), center_x * 2, center_y);
+				int half_width = 40;
+				int touch_height = 30;
+				GameView.AddTouch(g, 2, 120 - half_width, 209 - (touch_height / 2), half_width * 2, touch_height);
 				if (Jp()) {
 					AppData.resCom_.seb[6].Draw(g, 173f, 209f, AppData.resCom_.img, -1);
 				} else {
@@ -76,9 +76,9 @@ public partial class SubForm : MyFormBase, JRunnable {
 			g.DrawString(LF(",-5"), "品質", 28f, 142f);
 			int quarity = GameForm.GetProductionQuality(productionId);
 			if (Jp()) {
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (long)quarity, TYPE_TEST_WAIRO_SHOP, 143, 4);
+				AppData.GetInstance().DrawNumImage(g, 120, (long)quarity, 91, 143, 4);
 			} else {
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (long)quarity, TYPE_GET_CONCOUR_TRESURE_RESULT, 143, 
+				AppData.GetInstance().DrawNumImage(g, 120, (long)quarity, 97, 143, 
 					4);
 			}
 			int contract = GameForm.GetProductionContract(productionId);
@@ -89,12 +89,12 @@ public partial class SubForm : MyFormBase, JRunnable {
 			if (GameForm.productionLv_[productionId] < 9) {
 				DrawProductionNeedExp(g, productionId);
 			} else {
-				int color = 185;
-				int num_size = TYPE_SELECT_KYOUKA_COURSE;
+				int num_x = 185;
+				int num_y = 101;
 				g.SetColor(AppData.COLOR_TEXT_BLACK);
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, 0L, color, num_size, 2);
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, 0L, color, num_size + 20, 2);
-				AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, 0L, color, num_size + 40, 2);
+				AppData.GetInstance().DrawNumImage(g, 120, 0L, num_x, num_y, 2);
+				AppData.GetInstance().DrawNumImage(g, 120, 0L, num_x, num_y + 20, 2);
+				AppData.GetInstance().DrawNumImage(g, 120, 0L, num_x, num_y + 40, 2);
 			}
 			int descriptionImgFrame = 0;
 			// Region ids 0 to 10 map to banner frames 14 to 24. Any other id falls back to frame
@@ -150,51 +150,51 @@ public partial class SubForm : MyFormBase, JRunnable {
 			// text.
 			int lv = GameForm.productionLv_[productionId] + 1;
 			if (lv >= 2) {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 0), 272, 0);
-				g.DrawString(skill_a, 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 0 + 22), 2);
-				g.DrawString(string_a, 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz * 0), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz * 0), 272, 0);
+				g.DrawString(skill_a, 120f, (float)(81 + sz * 0 + 22), 2);
+				g.DrawString(string_a, 147f, (float)(85 + sz * 0), 2);
 			} else {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 0), 272, 3);
-				g.DrawString("未習得", 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 0 + 22), 2);
-				g.DrawString("？？？？", 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz * 0), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz * 0), 272, 3);
+				g.DrawString("未習得", 120f, (float)(81 + sz * 0 + 22), 2);
+				g.DrawString("？？？？", 147f, (float)(85 + sz * 0), 2);
 			}
 			if (lv >= 5) {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz), 272, 1);
-				g.DrawString(skill_b, 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz + 22), 2);
-				g.DrawString(string_b, 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz), 272, 1);
+				g.DrawString(skill_b, 120f, (float)(81 + sz + 22), 2);
+				g.DrawString(string_b, 147f, (float)(85 + sz), 2);
 			} else {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz), 272, 3);
-				g.DrawString("未習得", 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz + 22), 2);
-				g.DrawString("？？？？", 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz), 272, 3);
+				g.DrawString("未習得", 120f, (float)(81 + sz + 22), 2);
+				g.DrawString("？？？？", 147f, (float)(85 + sz), 2);
 			}
 			if (lv >= 10) {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 2), 272, 2);
-				g.DrawString(skill_c, 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 2 + 22), 2);
-				g.DrawString(string_c, 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz * 2), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz * 2), 272, 2);
+				g.DrawString(skill_c, 120f, (float)(81 + sz * 2 + 22), 2);
+				g.DrawString(string_c, 147f, (float)(85 + sz * 2), 2);
 			} else {
-				AppData.resCom_.DrawSeb(g, 22f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 2), 272, 3);
-				g.DrawString("未習得", 120f, (float)(TYPE_INTERIOR_SELECT_KADAN + sz * 2 + 22), 2);
-				g.DrawString("？？？？", 147f, (float)(TYPE_INTERIOR_SELECT_SHUTTER + sz * 2), 2);
+				AppData.resCom_.DrawSeb(g, 22f, (float)(81 + sz * 2), 272, 3);
+				g.DrawString("未習得", 120f, (float)(81 + sz * 2 + 22), 2);
+				g.DrawString("？？？？", 147f, (float)(85 + sz * 2), 2);
 			}
-			AppData.resCom_.DrawSeb(g, 29f, (float)(TYPE_INTERIOR_SELECT_TABLE + sz * 0), 272, 4);
-			AppData.resCom_.DrawSeb(g, 29f, (float)(TYPE_INTERIOR_SELECT_TABLE + sz), 272, 5);
-			AppData.resCom_.DrawSeb(g, 29f, (float)(TYPE_INTERIOR_SELECT_TABLE + sz * 2), 272, 6);
+			AppData.resCom_.DrawSeb(g, 29f, (float)(86 + sz * 0), 272, 4);
+			AppData.resCom_.DrawSeb(g, 29f, (float)(86 + sz), 272, 5);
+			AppData.resCom_.DrawSeb(g, 29f, (float)(86 + sz * 2), 272, 6);
 			g.SetColor(AppData.COLOR_TEXT_BLACK);
 			g.DrawString("この産地で創作すると得られる効果", 120f, 203f, 2);
 		}
 		if (GameForm.GetAvailProductAmount() > 1) {
 			// Arrows to cycle regions appear only when more than one region is available. Their x
 			// offset cycles 0 to 3 every 20 frames to animate them.
-			GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - (frame_ % 20 / 5), 47, AppData.resCom_.seb[16], 
+			GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - (frame_ % 20 / 5), 47, AppData.resCom_.seb[16], 
 				3, 16);
-			GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + (frame_ % 20 / 5), 47, AppData.resCom_.seb[16], 
+			GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + (frame_ % 20 / 5), 47, AppData.resCom_.seb[16], 
 				2, 18);
 		}
 		int x = 223;
-		int y = TYPE_INTERIOR_SELECT_HISASHI;
-		int scroll_value = TYPE_TAP_JOY;
-		int scroll_max = 4;
-		apdat_.DrawVerticalScroll2(g, x, y, scroll_max, scroll_value, scrollValue_, 1, 1);
+		int y = 79;
+		int scroll_height = 120;
+		int scroll_width = 4;
+		apdat_.DrawVerticalScroll2(g, x, y, scroll_width, scroll_height, scrollValue_, 1, 1);
 	}
 	public void DrawProductionStars(kairo.unity.ui.Graphics g, int starAmount, int x, int y) {
 		AppData.resCom_.DrawSeb(g, (float)x, (float)y, 160, starAmount);

@@ -246,22 +246,22 @@ namespace form
 			int nuY = 8;
 			// The score number appears in full at dif, while its bar is still filling.
 			if (frame_ >= dif1)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge1_end, poptX_1+nuX, poptY_1+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge1_end, poptX_1+nuX, poptY_1+nuY, 2);
 			
 			if (frame_ >= dif2)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge2_end, poptX_2+nuX, poptY_2+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge2_end, poptX_2+nuX, poptY_2+nuY, 2);
 			
 			if (frame_ >= dif3)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge3_end, poptX_3+nuX, poptY_3+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge3_end, poptX_3+nuX, poptY_3+nuY, 2);
 			
 			if (frame_ >= dif4)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge4_end, poptX_4+nuX, poptY_4+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge4_end, poptX_4+nuX, poptY_4+nuY, 2);
 			
 			if (frame_ >= dif5)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge5_end, poptX_5+nuX, poptY_5+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge5_end, poptX_5+nuX, poptY_5+nuY, 2);
 			
 			if (frame_ >= dif6)
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge6_end, poptX_6+nuX, poptY_6+nuY, 2);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge6_end, poptX_6+nuX, poptY_6+nuY, 2);
 			#endregion
 			
 			int faceID = 0;
@@ -295,103 +295,103 @@ namespace form
 			chara = (Character)GameForm.charas_.ElementAt(faceID);
 			chara.DrawHead(g, poptX_6+faceMX, poptY_6+faceMY, 2);
 			
-			// Despite the name, this is the vertical position of the popping score. It starts 5
+			// This is the vertical position of the popping score. It starts 5
 			// pixels lower at dif, then 3, 2 and 1, and settles at 75 from dif+4. It is shown for
 			// 23 frames, dif through dif+22.
-			int nuJump1_X = 75;
+			int nuJump1_Y = 75;
 			if (frame_ == dif1+0)
-				nuJump1_X += 5;
+				nuJump1_Y += 5;
 			if (frame_ == dif1+1)
-				nuJump1_X += 3;
+				nuJump1_Y += 3;
 			if (frame_ == dif1+2)
-				nuJump1_X += 2;
+				nuJump1_Y += 2;
 			if (frame_ == dif1+3)
-				nuJump1_X++;
+				nuJump1_Y++;
 			
 			if (frame_ >= dif1 && frame_ <= dif1+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_1.x_-14, nuJump1_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge1_end, (int)Sam_1.x_-2, nuJump1_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_1.x_-14, nuJump1_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge1_end, (int)Sam_1.x_-2, nuJump1_Y, 2);
 			}
 			
-			int nuJump2_X = 75;
+			int nuJump2_Y = 75;
 			if (frame_ == dif2+0)
-				nuJump2_X += 5;
+				nuJump2_Y += 5;
 			if (frame_ == dif2+1)
-				nuJump2_X += 3;
+				nuJump2_Y += 3;
 			if (frame_ == dif2+2)
-				nuJump2_X += 2;
+				nuJump2_Y += 2;
 			if (frame_ == dif2+3)
-				nuJump2_X++;
+				nuJump2_Y++;
 			
 			if (frame_ >= dif2 && frame_ <= dif2+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_2.x_-14, nuJump2_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge2_end, (int)Sam_2.x_-2, nuJump2_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_2.x_-14, nuJump2_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge2_end, (int)Sam_2.x_-2, nuJump2_Y, 2);
 			}
 			
-			int nuJump3_X = 75;
+			int nuJump3_Y = 75;
 			if (frame_ == dif3+0)
-				nuJump3_X += 5;
+				nuJump3_Y += 5;
 			if (frame_ == dif3+1)
-				nuJump3_X += 3;
+				nuJump3_Y += 3;
 			if (frame_ == dif3+2)
-				nuJump3_X += 2;
+				nuJump3_Y += 2;
 			if (frame_ == dif3+3)
-				nuJump3_X++;
+				nuJump3_Y++;
 			
 			if (frame_ >= dif3 && frame_ <= dif3+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_3.x_-14, nuJump3_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge3_end, (int)Sam_3.x_-2, nuJump3_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_3.x_-14, nuJump3_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge3_end, (int)Sam_3.x_-2, nuJump3_Y, 2);
 			}
 			
-			int nuJump4_X = 75;
+			int nuJump4_Y = 75;
 			if (frame_ == dif4+0)
-				nuJump4_X += 5;
+				nuJump4_Y += 5;
 			if (frame_ == dif4+1)
-				nuJump4_X += 3;
+				nuJump4_Y += 3;
 			if (frame_ == dif4+2)
-				nuJump4_X += 2;
+				nuJump4_Y += 2;
 			if (frame_ == dif4+3)
-				nuJump4_X++;
+				nuJump4_Y++;
 			
 			if (frame_ >= dif4 && frame_ <= dif4+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_4.x_-14, nuJump4_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge4_end, (int)Sam_4.x_-2, nuJump4_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_4.x_-14, nuJump4_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge4_end, (int)Sam_4.x_-2, nuJump4_Y, 2);
 			}
 			
-			int nuJump5_X = 75;
+			int nuJump5_Y = 75;
 			if (frame_ == dif5+0)
-				nuJump5_X += 5;
+				nuJump5_Y += 5;
 			if (frame_ == dif5+1)
-				nuJump5_X += 3;
+				nuJump5_Y += 3;
 			if (frame_ == dif5+2)
-				nuJump5_X += 2;
+				nuJump5_Y += 2;
 			if (frame_ == dif5+3)
-				nuJump5_X++;
+				nuJump5_Y++;
 			
 			if (frame_ >= dif5 && frame_ <= dif5+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_5.x_-14, nuJump5_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge5_end, (int)Sam_5.x_-2, nuJump5_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_5.x_-14, nuJump5_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge5_end, (int)Sam_5.x_-2, nuJump5_Y, 2);
 			}
 			
-			int nuJump6_X = 75;
+			int nuJump6_Y = 75;
 			if (frame_ == dif6+0)
-				nuJump6_X += 5;
+				nuJump6_Y += 5;
 			if (frame_ == dif6+1)
-				nuJump6_X += 3;
+				nuJump6_Y += 3;
 			if (frame_ == dif6+2)
-				nuJump6_X += 2;
+				nuJump6_Y += 2;
 			if (frame_ == dif6+3)
-				nuJump6_X++;
+				nuJump6_Y++;
 			
 			if (frame_ >= dif6 && frame_ <= dif6+22)
 			{
-				AppData.resCom_.DrawSeb(g, (int)Sam_6.x_-14, nuJump6_X-2, 124);
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, gauge6_end, (int)Sam_6.x_-2, nuJump6_X, 2);
+				AppData.resCom_.DrawSeb(g, (int)Sam_6.x_-14, nuJump6_Y-2, 124);
+				AppData.GetInstance().DrawNumImage(g, 58, gauge6_end, (int)Sam_6.x_-2, nuJump6_Y, 2);
 			}
 			
 			
@@ -703,38 +703,38 @@ namespace form
 					GameForm.SetClerkAvailable(14);
 					apdat_.save_.ints[43] = 1;
 				}
-				if (GameForm.flag_list[TYPE_MOVE_SALES_RESULT] == false && grade >= 3)
+				if (GameForm.flag_list[71] == false && grade >= 3)
 				{
 					// Each unlock queues its own slot in delay_time_list (13 to 17) with the same
 					// value and then sets its flag, so the slot is written only once.
-					GameForm.delay_time_list[13] = TYPE_TAP_JOY;
-					GameForm.flag_list[TYPE_MOVE_SALES_RESULT] = true;
+					GameForm.delay_time_list[13] = 120;
+					GameForm.flag_list[71] = true;
 				}
-				if (GameForm.flag_list[TYPE_MOVE_SALES_PAST_LOG] == false && grade >= 5)
+				if (GameForm.flag_list[72] == false && grade >= 5)
 				{
-					GameForm.delay_time_list[14] = TYPE_TAP_JOY;
-					GameForm.flag_list[TYPE_MOVE_SALES_PAST_LOG] = true;
+					GameForm.delay_time_list[14] = 120;
+					GameForm.flag_list[72] = true;
 				}
-				if (GameForm.flag_list[TYPE_MOVE_SALES_TRESURE_RESULT] == false && grade >= 7)
+				if (GameForm.flag_list[73] == false && grade >= 7)
 				{
-					GameForm.delay_time_list[15] = TYPE_TAP_JOY;
-					GameForm.flag_list[TYPE_MOVE_SALES_TRESURE_RESULT] = true;
+					GameForm.delay_time_list[15] = 120;
+					GameForm.flag_list[73] = true;
 				}
 				if (GameForm.flag_list[74] == false && grade >= 8)
 				{
-					GameForm.delay_time_list[16] = TYPE_TAP_JOY;
+					GameForm.delay_time_list[16] = 120;
 					GameForm.flag_list[74] = true;
 				}
 				if (GameForm.flag_list[75] == false && grade >= 10)
 				{
-					GameForm.delay_time_list[17] = TYPE_TAP_JOY;
+					GameForm.delay_time_list[17] = 120;
 					GameForm.flag_list[75] = true;
 				}
 				
 				//new record
-				if (grade > apdat_.save_.ints[TYPE_CLEARPOINT])
+				if (grade > apdat_.save_.ints[58])
 				{
-					apdat_.save_.ints[TYPE_CLEARPOINT] = grade;
+					apdat_.save_.ints[58] = grade;
 					// The field stays true after the save has been updated. The banner keeps
 					// showing on later frames even though grade no longer exceeds the saved value.
 					drawRankNewRecord_ = true;

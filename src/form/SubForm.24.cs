@@ -34,7 +34,7 @@ namespace form
 			int windowOffsetY = -30;
 			g.SetOrigin((float)(ofsX+0), (float)(windowOffsetY+ofsY));
 			MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, "コンクール");
-			MyFormBase.apdat_.DrawBox(g, 18, TYPE_SHOP_RANKING_INVITATION, 220, 199);
+			MyFormBase.apdat_.DrawBox(g, 18, 62, 220, 199);
 			// mySweets is rebuilt from GameForm.concour_sweets on every call, so it always
 			// reflects the current contest entry.
 			Sweets mySweets = new Sweets();
@@ -66,7 +66,7 @@ namespace form
 				g.DrawImage(AppData.resBack_.img[27], 0f, 54f);
 			}
 			g.SetColor(0, 0, 0);
-			g.FillRect(0f, 178f, 240f, (float)(TYPE_NEW_CUSTOMER - windowOffsetY));
+			g.FillRect(0f, 178f, 240f, (float)(56 - windowOffsetY));
 			AppData.resCom_.DrawSeb(g, 0f, 178f, 145, 0);
 			if (!isFinal)
 			{
@@ -77,8 +77,8 @@ namespace form
 				AppData.resCom_.DrawSeb(g, 0f, (float)(170 - windowOffsetY), 129, 7);
 			}
 			int scoreOffsetY = -13;
-			int scoreX = TYPE_GET_CONCOUR_TRESURE_RESULT;
-			int totalX = TYPE_TAP_JOY;
+			int scoreX = 97;
+			int totalX = 120;
 			// Vertical bounce for a score bubble, indexed by frames since it popped and clamped to
 			// the last entry. The value is negated when passed, so the bubble rises by 1, then 2,
 			// then settles 3 pixels up after popping down 1 on its first frame.
@@ -121,7 +121,7 @@ namespace form
 			}
 			startFrame = 100;
 			// Rival 1 tasting phase, frames 100 to 229. Judge bubbles pop 96, 100 and
-			// TYPE_LABO_EVENT_CHALLENGE frames in, so the three judges react one after another.
+			// 104 frames in, so the three judges react one after another.
 			if (frame_ >= startFrame && frame_ < startFrame + 130)
 			{
 				if (!isFinal)
@@ -168,7 +168,7 @@ namespace form
 							MyFormBase.apdat_.PlaySe(28);
 						}
 					}
-					if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+					if (elapsed >= 104)
 					{
 						int popIndex = elapsed - 96 - 8;
 						if (popIndex > 5)
@@ -204,7 +204,7 @@ namespace form
 						}
 						Judge_2.DrawTempFukidashi(g, rival_1_com_b, -popOffsets[popIndex]);
 					}
-					if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+					if (elapsed >= 104)
 					{
 						int popIndex = elapsed - 96 - 8;
 						if (popIndex > 5)
@@ -227,11 +227,11 @@ namespace form
 				{
 					com_rival_1_end = rival_1_com_a;
 				}
-				if (elapsed >= 100 && elapsed < TYPE_LABO_EVENT_CHALLENGE)
+				if (elapsed >= 100 && elapsed < 104)
 				{
 					com_rival_1_end = rival_1_com_a + rival_1_com_b;
 				}
-				if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+				if (elapsed >= 104)
 				{
 					com_rival_1_end = rival_1_com_a + rival_1_com_b + rival_1_com_c;
 				}
@@ -246,7 +246,7 @@ namespace form
 				}
 				else
 				{
-					AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)com_rival_1_now, scoreX, 230 + scoreOffsetY, 4);
+					AppData.GetInstance().DrawNumImage(g, 58, (long)com_rival_1_now, scoreX, 230 + scoreOffsetY, 4);
 				}
 			}
 			startFrame = 230;
@@ -310,7 +310,7 @@ namespace form
 							MyFormBase.apdat_.PlaySe(28);
 						}
 					}
-					if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+					if (elapsed >= 104)
 					{
 						int popIndex = elapsed - 96 - 8;
 						if (popIndex > 5)
@@ -346,7 +346,7 @@ namespace form
 						}
 						Judge_2.DrawTempFukidashi(g, rival_2_com_b, -popOffsets[popIndex]);
 					}
-					if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+					if (elapsed >= 104)
 					{
 						int popIndex = elapsed - 96 - 8;
 						if (popIndex > 5)
@@ -367,11 +367,11 @@ namespace form
 				{
 					com_rival_2_end = rival_2_com_a;
 				}
-				if (elapsed >= 100 && elapsed < TYPE_LABO_EVENT_CHALLENGE)
+				if (elapsed >= 100 && elapsed < 104)
 				{
 					com_rival_2_end = rival_2_com_a + rival_2_com_b;
 				}
-				if (elapsed >= TYPE_LABO_EVENT_CHALLENGE)
+				if (elapsed >= 104)
 				{
 					com_rival_2_end = rival_2_com_a + rival_2_com_b + rival_2_com_c;
 				}
@@ -385,7 +385,7 @@ namespace form
 				}
 				else
 				{
-					AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)com_rival_2_now, scoreX, 248 + scoreOffsetY, 4);
+					AppData.GetInstance().DrawNumImage(g, 58, (long)com_rival_2_now, scoreX, 248 + scoreOffsetY, 4);
 				}
 			}
 			startFrame = 410;
@@ -576,7 +576,7 @@ namespace form
 				}
 				else
 				{
-					AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, (long)com_my_now, scoreX, 266 + scoreOffsetY, 4);
+					AppData.GetInstance().DrawNumImage(g, 58, (long)com_my_now, scoreX, 266 + scoreOffsetY, 4);
 				}
 			}
 			// The base score is split into digits for the slot-machine reveal. For example, 347
@@ -620,84 +620,84 @@ namespace form
 				int myHundredsEnd = 100;
 				if (elapsed >= hundredsStart && elapsed < rival1HundredsEnd)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 8, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 8, rival1RowY, 4);
 				}
 				else if (elapsed >= rival1HundredsEnd && rival1Hundreds != 0)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival1Hundreds, totalX + 8, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival1Hundreds, totalX + 8, rival1RowY, 4);
 				}
 				if (elapsed >= tensStart && elapsed < hundredsStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 16, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 16, rival1RowY, 4);
 				}
 				else if (elapsed >= hundredsStart)
 				{
 					if (rival1Hundreds != 0 || rival1Tens != 0)
 					{
-						MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival1Tens, totalX + 16, rival1RowY, 4);
+						MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival1Tens, totalX + 16, rival1RowY, 4);
 					}
 				}
 				if (elapsed >= onesStart && elapsed < tensStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 24, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 24, rival1RowY, 4);
 				}
 				else
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival1Ones, totalX + 24, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival1Ones, totalX + 24, rival1RowY, 4);
 				}
 				if (elapsed >= hundredsStart && elapsed < rival2HundredsEnd)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 8, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 8, rival2RowY, 4);
 				}
 				else if (elapsed >= rival2HundredsEnd && rival2Hundreds != 0)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival2Hundreds, totalX + 8, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival2Hundreds, totalX + 8, rival2RowY, 4);
 				}
 				if (elapsed >= tensStart && elapsed < hundredsStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 16, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 16, rival2RowY, 4);
 				}
 				else if (elapsed >= hundredsStart)
 				{
 					if (rival2Hundreds != 0 || rival2Tens != 0)
 					{
-						MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival2Tens, totalX + 16, rival2RowY, 4);
+						MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival2Tens, totalX + 16, rival2RowY, 4);
 					}
 				}
 				if (elapsed >= onesStart && elapsed < tensStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 24, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 24, rival2RowY, 4);
 				}
 				else
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival2Ones, totalX + 24, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival2Ones, totalX + 24, rival2RowY, 4);
 				}
 				if (elapsed >= hundredsStart && elapsed < myHundredsEnd)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 8, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 8, myRowY, 4);
 				}
 				else if (elapsed >= myHundredsEnd && myHundreds != 0)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)myHundreds, totalX + 8, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)myHundreds, totalX + 8, myRowY, 4);
 				}
 				if (elapsed >= tensStart && elapsed < hundredsStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 16, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 16, myRowY, 4);
 				}
 				else if (elapsed >= hundredsStart)
 				{
 					if (myHundreds != 0 || myTens != 0)
 					{
-						MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)myTens, totalX + 16, myRowY, 4);
+						MyFormBase.apdat_.DrawNumImage(g, 58, (long)myTens, totalX + 16, myRowY, 4);
 					}
 				}
 				if (elapsed >= onesStart && elapsed < tensStart)
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)(AppData.Random(9) + 1), totalX + 24, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)(AppData.Random(9) + 1), totalX + 24, myRowY, 4);
 				}
 				else
 				{
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)myOnes, totalX + 24, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)myOnes, totalX + 24, myRowY, 4);
 				}
 				// While the digits spin, the displayed entry cycles rival 1, rival 2, own every 3
 				// frames, for elapsed 0 to 89.
@@ -728,9 +728,9 @@ namespace form
 					int rival1Total = rival_1_org_sum + rival_1_com_sum;
 					int rival2Total = rival_2_org_sum + rival_2_com_sum;
 					int myTotal = myOrgSum + myComSum;
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival1Total, totalX + TYPE_MOVE_SALES_RESULT, rival1RowY, 4);
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)rival2Total, totalX + TYPE_MOVE_SALES_RESULT, rival2RowY, 4);
-					MyFormBase.apdat_.DrawNumImage(g, TYPE_CLEARPOINT, (long)myTotal, totalX + TYPE_MOVE_SALES_RESULT, myRowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival1Total, totalX + 71, rival1RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)rival2Total, totalX + 71, rival2RowY, 4);
+					MyFormBase.apdat_.DrawNumImage(g, 58, (long)myTotal, totalX + 71, myRowY, 4);
 				}
 			}
 			if (isFinal)
@@ -823,7 +823,7 @@ namespace form
 							}
 							for (int k = 0; k < 1; k++)
 							{
-								SetSmokeConc(184, TYPE_LABO_EVENT_CHALLENGE);
+								SetSmokeConc(184, 104);
 							}
 							for (int k = 0; k < 1; k++)
 							{
@@ -831,7 +831,7 @@ namespace form
 							}
 							for (int k = 0; k < 1; k++)
 							{
-								SetSmokeConc(TIME_CHECK_MY_ORG, 110);
+								SetSmokeConc(190, 110);
 							}
 							for (int k = 0; k < 1; k++)
 							{
@@ -1058,9 +1058,9 @@ namespace form
 			int serveBase1 = 100;
 			int serveBase2 = 280;
 			int serveBase3 = 460;
-			AppData.resCom_.DrawSeb(g, (float)plateX1, (float)plateY1, TYPE_PRODUCTION_GET_EXP, 0);
-			AppData.resCom_.DrawSeb(g, (float)plateX2, (float)plateY2, TYPE_PRODUCTION_GET_EXP, 0);
-			AppData.resCom_.DrawSeb(g, (float)plateX3, (float)plateY3, TYPE_PRODUCTION_GET_EXP, 0);
+			AppData.resCom_.DrawSeb(g, (float)plateX1, (float)plateY1, 95, 0);
+			AppData.resCom_.DrawSeb(g, (float)plateX2, (float)plateY2, 95, 0);
+			AppData.resCom_.DrawSeb(g, (float)plateX3, (float)plateY3, 95, 0);
 			int serveHold = 40;
 			// Each entry is drawn from its serving start until 40 frames after its tasting begins.
 			// Judges 2 and 3 keep theirs 4 and 8 frames longer to match their lift delays.
@@ -1170,12 +1170,12 @@ namespace form
 					// Two white flashes are placed over the final's curtain. Both windows are
 					// shifted 8 frames later by subtracting flashShift.
 					int flashShift = -8;
-					if (elapsed >= 100 - flashShift && elapsed <= TYPE_SELECT_KYOUKA_COURSE - flashShift)
+					if (elapsed >= 100 - flashShift && elapsed <= 101 - flashShift)
 					{
 						g.SetColor(255, 255, 255);
 						g.FillRect(0f, 23f, 240f, (float)(217 - clipShrink));
 					}
-					if (elapsed >= TYPE_LABO_EVENT_OK - flashShift && elapsed <= TYPE_LABO_EVENT_CHALLENGE - flashShift)
+					if (elapsed >= 103 - flashShift && elapsed <= 104 - flashShift)
 					{
 						g.SetColor(255, 255, 255);
 						g.FillRect(0f, 23f, 240f, (float)(217 - clipShrink));
@@ -1198,11 +1198,11 @@ namespace form
 						// In the final, a win forces winnerIs_ to 3 (own shop).
 						winnerIs_ = 3;
 						g.SetClip(0f, (float)(24 - windowOffsetY), 240f, 216f);
-						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ % 40 / 4);
+						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), 101, frame_ % 40 / 4);
 						// (frame_ + 60) % 40 equals (frame_ + 20) % 40. The second confetti layer
 						// runs half a 40-frame cycle behind the first, and /4 selects cels 0 to 9.
 						int confettiFrame = (frame_ + 20 + 40) % 40;
-						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, confettiFrame / 4);
+						AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), 101, confettiFrame / 4);
 						g.ClearClip();
 					}
 					else
@@ -1220,12 +1220,12 @@ namespace form
 						jiglePlayed = true;
 					}
 					g.SetClip(0f, (float)(24 - windowOffsetY), 240f, 216f);
-					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, frame_ % 40 / 4);
+					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), 101, frame_ % 40 / 4);
 					int confettiFrame = (frame_ + 20 + 40) % 40;
-					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), TYPE_SELECT_KYOUKA_COURSE, confettiFrame / 4);
+					AppData.resCom_.DrawSeb(g, 0f, (float)(-windowOffsetY), 101, confettiFrame / 4);
 					g.ClearClip();
 					// The medal is placed over the winner's row: 19 for own, 43 for rival 2, and
-					// TYPE_OKASHI_MOVESALE_INFO_SET for rival 1. It bobs 1 px every 10 frames.
+					// 67 for rival 1. It bobs 1 px every 10 frames.
 					int medalX = 19;
 					if (winnerIs_ == 3)
 					{
@@ -1233,7 +1233,7 @@ namespace form
 					}
 					if (winnerIs_ == 1)
 					{
-						medalX = TYPE_OKASHI_MOVESALE_INFO_SET;
+						medalX = 67;
 					}
 					if (winnerIs_ == 2)
 					{
@@ -1253,7 +1253,7 @@ namespace form
 					{
 						medalKind = 2;
 					}
-					AppData.resCom_.DrawSeb(g, (float)medalX, (float)(TYPE_SCREEN_SHOT_BONUS_GET + frame_ / 10 % 2), 154, medalKind);
+					AppData.resCom_.DrawSeb(g, (float)medalX, (float)(122 + frame_ / 10 % 2), 154, medalKind);
 				}
 			}
 			// last_concour_bgm_stop goes to 1 during 870 to 889 (only from 0) and to 2 after 974.
@@ -1298,7 +1298,7 @@ namespace form
 			int levelX = 224;
 			int levelY = 8;
 			AppData.resCom_.DrawSeb(g, (float)(levelX - 41), (float)levelY, 155, 0);
-			AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, (long)level, levelX, levelY - 1, 4);
+			AppData.GetInstance().DrawNumImage(g, 120, (long)level, levelX, levelY - 1, 4);
 			if (!isFinal)
 			{
 				// The two banner layers at y 170 are drawn last, so they sit above everything else

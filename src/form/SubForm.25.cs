@@ -96,7 +96,7 @@ namespace form
 				int tempFrame = frame_ - nFrame;
 
 				if( tempFrame >= 0	){
-					DrawContestCommnet( g, Judge_1, ContestMyAppearanceComment( comPoint_A ), tempFrame, TYPE_SHOP_RANKING_INVITATION, TYPE_SPECIAL_MINI_USE_ITEM_BONUS  );
+					DrawContestCommnet( g, Judge_1, ContestMyAppearanceComment( comPoint_A ), tempFrame, 62, TYPE_SPECIAL_MINI_USE_ITEM_BONUS  );
 					DrawContestCommnet( g, Judge_2, ContestMyTasteComment( comPoint_B ), tempFrame,156, 186);
 					DrawContestCommnet( g, Judge_3, ContestMyFlavorComment( comPoint_C ), tempFrame, 250, 280);
 				}
@@ -127,7 +127,7 @@ namespace form
 			nFrame = 1000;
 			if( frame_ >= nFrame ){
 				if( !superConcour ){
-					DrawBoldString( g, TYPE_TAP_JOY, 60, "最優秀賞");
+					DrawBoldString( g, 120, 60, "最優秀賞");
 				}
 			}
 
@@ -217,16 +217,16 @@ namespace form
 			//変更棚の決定
 
 			int index = 0;
-			int num = 0;
+			int shelfKind = 0;
 			for( int i = 0 ; i < 10 ; i ++ ){
 				if( GameForm.availShelfKind_[ i ] ){
 					if( index == select_ ){
-						num = i;
+						shelfKind = i;
 					}
 					index ++ ;
 				}
 			}
-			shelf.kind_ = num;
+			shelf.kind_ = shelfKind;
 
 			shelf.SetShelfStatusFromKind();
 
@@ -238,11 +238,11 @@ namespace form
 			g.SetColor( AppData.COLOR_TEXT_BLACK );
 			g.DrawString( shelf.name_,120,63,2 );
 
-			int tempStartY = TYPE_SPECIAL_MINI_MAKE_HEAL;
-			int tempEndY = TYPE_SPECIAL_WEEKLY_BONUS;
+			int priceRowY = 89;
+			int storageRowY = 107;
 
-			int price_y = 125;
-			int price_h = 143;
+			int attentionRowY = 125;
+			int upkeepRowY = 143;
 
 			g.SetColor( AppData.COLOR_TEXT_BLUE );
 
@@ -254,17 +254,17 @@ namespace form
 				g.SetFont( font );
 			}
 
-			DrawMiddleFrame( g, TYPE_CHARA_MAKE_LOWER,tempStartY,100,19,46,"価格");
-			DrawMiddleFrame( g, TYPE_CHARA_MAKE_LOWER,tempEndY,100,19,46,"収納");
-			DrawMiddleFrame( g, TYPE_CHARA_MAKE_LOWER,price_y,100,19,46,"注目度");
-			DrawMiddleFrame( g, TYPE_CHARA_MAKE_LOWER,price_h,100,19,46,"維持費");
+			DrawMiddleFrame( g, 113,priceRowY,100,19,46,"価格");
+			DrawMiddleFrame( g, 113,storageRowY,100,19,46,"収納");
+			DrawMiddleFrame( g, 113,attentionRowY,100,19,46,"注目度");
+			DrawMiddleFrame( g, 113,upkeepRowY,100,19,46,"維持費");
 
 
 			MyFormBase.apdat_.DrawHasen( g, 30, 172,180,1 );
 			font.SetSize( backUpFontSize, true );
 			g.SetFont( font );
 
-			int gap2 = 208;
+			int valueRightX = 208;
 
 			int plus_y = 4;
 			g.SetColor( AppData.COLOR_TEXT_BLACK );
@@ -273,14 +273,14 @@ namespace form
 			}
 
 
-			main.AppData.GetInstance().DrawNumImage( g, TYPE_MATERIAL_USE_ITEM_LIST, shelf.expenseMedal_ , gap2 ,tempStartY + plus_y, 4 );
-			main.AppData.resCombo_.DrawSeb( g,163,tempStartY - 1 + plus_y ,0 );
+			main.AppData.GetInstance().DrawNumImage( g, 93, shelf.expenseMedal_ , valueRightX ,priceRowY + plus_y, 4 );
+			main.AppData.resCombo_.DrawSeb( g,163,priceRowY - 1 + plus_y ,0 );
 
 
 			g.SetColor( AppData.COLOR_TEXT_BLACK );
-			g.DrawString( MyFormBase.LT("<0>個",shelf.maxAmountsOfGoods_), gap2,tempEndY + plus_y ,4 );
-			g.DrawString( shelf.atract_,gap2,price_y + plus_y ,4 );
-			g.DrawString( AppData.CommaSeparate( shelf.upkeepCost_ ) + MyFormBase.apdat_.GetCurrncy(), gap2,price_h + plus_y ,4 );
+			g.DrawString( MyFormBase.LT("<0>個",shelf.maxAmountsOfGoods_), valueRightX,storageRowY + plus_y ,4 );
+			g.DrawString( shelf.atract_,valueRightX,attentionRowY + plus_y ,4 );
+			g.DrawString( AppData.CommaSeparate( shelf.upkeepCost_ ) + MyFormBase.apdat_.GetCurrncy(), valueRightX,upkeepRowY + plus_y ,4 );
 
 
 			shelf.SetExplain( shelf.kind_ );
@@ -312,9 +312,9 @@ namespace form
 				g.DrawString( "この棚にする", 120,203,2 );
 
 				main.AppData.resCom_.seb[ 6 ].Draw( g, 169,209,main.AppData.resCom_.img,-1);
-				int touchScope = TYPE_TAP_JOY;
-				int a = 30;
-				surface.GameView.AddTouch( g, 2, TYPE_TAP_JOY - touchScope,209 - a / 2,touchScope * 2,a );
+				int touchScope = 120;
+				int okTouchHeight = 30;
+				surface.GameView.AddTouch( g, 2, 120 - touchScope,209 - okTouchHeight / 2,touchScope * 2,okTouchHeight );
 			}else{
 				g.SetColor( AppData.COLOR_TEXT_GRAY );
 				g.DrawString( "これ以上追加できません", 120,203,2 );
@@ -328,8 +328,8 @@ namespace form
 
 
 
-			surface.GameView.AddTouch( g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5,47, main.AppData.resCom_.seb[16], 3, 16 );
-			surface.GameView.AddTouch( g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5,47, main.AppData.resCom_.seb[16], 2, 18 );
+			surface.GameView.AddTouch( g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5,47, main.AppData.resCom_.seb[16], 3, 16 );
+			surface.GameView.AddTouch( g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5,47, main.AppData.resCom_.seb[16], 2, 18 );
 
 		}
 
@@ -356,7 +356,7 @@ namespace form
 		commentHuman.exist_ = true;
 		commentHuman.direction_ = 2;
 		g.SetClip( 0, posY - height - 21+12, 100, height + 12 -12 );
-		if(commentHuman.head_ == TYPE_LABO_EVENT_CHALLENGE){
+		if(commentHuman.head_ == 104){
 			commentHuman.Draw( g, posX - 2, posY + 36, 0 );
 		}else if( commentHuman.head_ == TYPE_RECIPE_LABO ||commentHuman.head_ == TYPE_GET_DENDOU_TRESURE_RESULT){
 			commentHuman.Draw( g, posX - 2, posY + 6,0 );
@@ -369,15 +369,15 @@ namespace form
 		g.DrawString( arg, 50, 191 - diff,1 );
 	}
 		public void DrawConcourSampleOkashi( Graphics g, Sweets tempSweets, int ofsX, int ofsY ){
-			int dx = TYPE_EDUCATE_RESULT;
+			int dx = 53;
 			int dy = -35;
 			g.SetClip( 20+dx, 70+dy, 96,117 );
-			main.AppData.resCom_.DrawSeb( g, 20+dx, 70+dy,TYPE_MOVE_SALES_PAST_LOG );
-			main.AppData.resCom_.DrawSeb( g, 21+dx, 70+dy,TYPE_MOVE_SALES_PAST_LOG );
+			main.AppData.resCom_.DrawSeb( g, 20+dx, 70+dy,72 );
+			main.AppData.resCom_.DrawSeb( g, 21+dx, 70+dy,72 );
 			tempSweets.DrawOkashiConcour( g, 6+dx, 7+dy-30,ofsX ,ofsY);
 			g.ClearClip();
 			
-			g.SetColor( TYPE_LABO_EVENT_NG, TYPE_MATERIAL_USE_ITEM_LIST, TYPE_INTERIOR_SELECT_TABLE );
+			g.SetColor( 102, 93, 86 );
 		}
 
 		public void DrawTestArrow( Graphics g,int x, int y, int frame ){

@@ -494,7 +494,6 @@ namespace form
 
 		public void DrawGetNewMaterialWindow(Graphics g)
 		{
-			int num = GameForm.GetAvailableShelfAmount();
 			apdat_.DrawWindow(g, 0xcc, 0xac, 10, "材料獲得");
 			apdat_.DrawBox(g, 0x1a, 0x3f, 0xd5, 190);
 			g.SetClip((float) 0x1c, (float) 0x69, (float) 182f, (float) (0x2c + this.frame_));

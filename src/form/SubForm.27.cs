@@ -26,7 +26,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		{
 			apdat_.DrawWindow(g, 222, 180, 12, LT("どれを作りますか？<0>/<1>", page_ + 1 + "\t" + (pageMaxNow_ + 1)));
 		}
-		apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+		apdat_.DrawBox(g, 18, 78, 220, 199);
 		int yplus = 0;
 		int inter = 18;
 		yplus = -10;
@@ -36,15 +36,15 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		int yplus2 = -1;
 		if (Jp())
 		{
-			main.AppData.resEffect_.DrawSeb(g, 143, 64, TYPE_SHOP_RANKING_INVITATION, 0);
-			main.AppData.resEffect_.DrawSeb(g, 168, 64, TYPE_SHOP_RANKING_INVITATION, 1);
-			main.AppData.resEffect_.DrawSeb(g, 193, 64, TYPE_SHOP_RANKING_INVITATION, 2);
+			main.AppData.resEffect_.DrawSeb(g, 143, 64, 62, 0);
+			main.AppData.resEffect_.DrawSeb(g, 168, 64, 62, 1);
+			main.AppData.resEffect_.DrawSeb(g, 193, 64, 62, 2);
 		}
 		else
 		{
-			main.AppData.resEffect_.DrawSeb(g, 145, 64, TYPE_SHOP_RANKING_INVITATION, 0);
-			main.AppData.resEffect_.DrawSeb(g, 175, 64, TYPE_SHOP_RANKING_INVITATION, 1);
-			main.AppData.resEffect_.DrawSeb(g, 200, 64, TYPE_SHOP_RANKING_INVITATION, 2);
+			main.AppData.resEffect_.DrawSeb(g, 145, 64, 62, 0);
+			main.AppData.resEffect_.DrawSeb(g, 175, 64, 62, 1);
+			main.AppData.resEffect_.DrawSeb(g, 200, 64, 62, 2);
 		}
 		if (tempScrollPageNow_ != 0)
 		{
@@ -151,9 +151,9 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 					}
 				}
 				main.AppData.GetInstance().DrawNumImage(g, colId, ku, 213, 100 + yplus + moveIndex * inter + yplus2, 4);
-				int ncp2 = GameForm.haveEquipItemAll_[mi.id_];
-				main.AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, ncp2, 129, TYPE_KYOUKA_RECIPE + yplus + moveIndex * inter + yplus2 + 2, 2);
-				main.AppData.resCom_.DrawSeb(g, 113, TYPE_KYOUKA_RECIPE + yplus + moveIndex * inter + yplus2 + 2 + 1, 274);
+				int heldAmount = GameForm.haveEquipItemAll_[mi.id_];
+				main.AppData.GetInstance().DrawNumImage(g, 58, heldAmount, 129, 98 + yplus + moveIndex * inter + yplus2 + 2, 2);
+				main.AppData.resCom_.DrawSeb(g, 113, 98 + yplus + moveIndex * inter + yplus2 + 2 + 1, 274);
 			}
 			int rare = 0;
 			if (listSpTemp[i] <= 58)
@@ -179,45 +179,44 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 			if (moveIndex + page_ * 6 == equipSelect_)
 			{
-				string caption = string.Empty;
-				caption = data.MoveItem.GetCaption(listSpTemp[i]);
+				string caption = data.MoveItem.GetCaption(listSpTemp[i]);
 				g.DrawString2(LF("9,,+1"), caption, 130, 203, 2);
 				if (useItemEffectFrame_ == 0)
 				{
-					main.AppData.resCom_.seb[6].Draw(g, 221, TYPE_GET_CONCOUR_TRESURE_RESULT + inter * moveIndex - 1, main.AppData.resCom_.img, -1);
+					main.AppData.resCom_.seb[6].Draw(g, 221, 97 + inter * moveIndex - 1, main.AppData.resCom_.img, -1);
 				}
 				int wleft = 18;
 				int wtop = 200;
 				main.AppData.resEffect_.DrawSeb(g, wleft, wtop, 40, 1);
 				main.AppData.resCom_.DrawSeb(g, wleft + 2, wtop + 11, 239, 0);
 				int weight = data.MoveItem.GetWeight(listSpTemp[i]);
-				int wid = 0;
+				int weightColId = 0;
 				if (weight > 0)
 				{
-					wid = 192;
+					weightColId = 192;
 				}
 				else
 				{
 					weight *= -1;
-					wid = 162;
+					weightColId = 162;
 				}
-				main.AppData.GetInstance().DrawNumImage(g, wid, weight, wleft + 8 + 2, wtop + 1, 2);
+				main.AppData.GetInstance().DrawNumImage(g, weightColId, weight, wleft + 8 + 2, wtop + 1, 2);
 			}
 			if (useItemEffectFrame_ == 0)
 			{
 				if (moveIndex == 0)
 				{
-					surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, TIME_CHECK_MY_ORG, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 15, 2));
+					surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, 190, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 15, 2));
 				}
 				else
 				{
 					if (moveIndex == 5 || i == howHavingAmount - 1)
 					{
-						surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, TIME_CHECK_MY_ORG, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 2, 15));
+						surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, 190, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 2, 15));
 					}
 					else
 					{
-						surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, TIME_CHECK_MY_ORG, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 2, 2));
+						surface.GameView.AddTouch(g, 10, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2, 190, 16, (0xf << 16) | i, TouchOption.Create(16).Margin(50, 50, 2, 2));
 					}
 				}
 			}
@@ -225,8 +224,8 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		}
 		if (pageMaxNow_ >= 1)
 		{
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 3, 16);
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 2, 18);
+			surface.GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 3, 16);
+			surface.GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 2, 18);
 		}
 		g.SetOrigin(cox, coy);
 	}
@@ -269,7 +268,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			{
 				apdat_.DrawWindow(g, 222, 180, 12, LT("所持ｱｲﾃﾑ一覧 <0>/<1>", page_ + 1 + "\t" + (pageMaxNow_ + 1)));
 			}
-			apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			apdat_.DrawBox(g, 18, 78, 220, 199);
 		}
 		int yplus = 0;
 		int inter = 18;
@@ -303,15 +302,15 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		int yplus2 = -1;
 		if (Jp())
 		{
-			main.AppData.resEffect_.DrawSeb(g, 143, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 0);
-			main.AppData.resEffect_.DrawSeb(g, 168, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 1);
-			main.AppData.resEffect_.DrawSeb(g, 193, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 2);
+			main.AppData.resEffect_.DrawSeb(g, 143, 63 + sp + 1, 62, 0);
+			main.AppData.resEffect_.DrawSeb(g, 168, 63 + sp + 1, 62, 1);
+			main.AppData.resEffect_.DrawSeb(g, 193, 63 + sp + 1, 62, 2);
 		}
 		else
 		{
-			main.AppData.resEffect_.DrawSeb(g, 145, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 0);
-			main.AppData.resEffect_.DrawSeb(g, 175, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 1);
-			main.AppData.resEffect_.DrawSeb(g, 200, 63 + sp + 1, TYPE_SHOP_RANKING_INVITATION, 2);
+			main.AppData.resEffect_.DrawSeb(g, 145, 63 + sp + 1, 62, 0);
+			main.AppData.resEffect_.DrawSeb(g, 175, 63 + sp + 1, 62, 1);
+			main.AppData.resEffect_.DrawSeb(g, 200, 63 + sp + 1, 62, 2);
 		}
 		if (tempScrollPageNow_ != 0)
 		{
@@ -355,7 +354,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			}
 			if (CheckItemEquip(mi.id_))
 			{
-				main.AppData.resEffect_.DrawSeb(g, 10, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2, TYPE_EDUCATE, 0);
+				main.AppData.resEffect_.DrawSeb(g, 10, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2, 52, 0);
 			}
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 			g.DrawString(LF("9"), mi.name_, 28, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 2 + yplus2 - 3 + 5);
@@ -363,9 +362,9 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			int rareLeft = 28;
 			int rareTop = moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 2 + yplus2 - 4 + 16 - 3 - 13;
 			DrawRareGauge(g, rare, rareLeft, rareTop);
-			int ncp2 = mi.amount_;
-			main.AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, ncp2, 129, TYPE_KYOUKA_RECIPE + yplus + moveIndex * inter + yplus2 + 2, 2);
-			main.AppData.resCom_.DrawSeb(g, 113, TYPE_KYOUKA_RECIPE + yplus + moveIndex * inter + yplus2 + 2 + 1, 274);
+			int heldAmount = mi.amount_;
+			main.AppData.GetInstance().DrawNumImage(g, 58, heldAmount, 129, 98 + yplus + moveIndex * inter + yplus2 + 2, 2);
+			main.AppData.resCom_.DrawSeb(g, 113, 98 + yplus + moveIndex * inter + yplus2 + 2 + 1, 274);
 			if (sta == 0)
 			{
 				colId = 210;
@@ -429,33 +428,32 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 			if (moveIndex + page_ * 6 == equipSelect_)
 			{
-				string caption = string.Empty;
-				caption = data.MoveItem.GetCaption(mi.id_);
+				string caption = data.MoveItem.GetCaption(mi.id_);
 				g.DrawString2(LF("9,,+1"), caption, 130, 204, 2);
 				if (useItemEffectFrame_ == 0)
 				{
-					main.AppData.resCom_.seb[6].Draw(g, 221, TYPE_GET_CONCOUR_TRESURE_RESULT + inter * moveIndex - 1, main.AppData.resCom_.img, -1);
+					main.AppData.resCom_.seb[6].Draw(g, 221, 97 + inter * moveIndex - 1, main.AppData.resCom_.img, -1);
 				}
 				int wleft = 18;
 				int wtop = 200;
 				main.AppData.resEffect_.DrawSeb(g, wleft, wtop, 40, 1);
 				main.AppData.resCom_.DrawSeb(g, wleft + 2, wtop + 11, 239, 0);
 				int weight = data.MoveItem.GetWeight(mi.id_);
-				int wid = 0;
+				int weightColId = 0;
 				if (weight > 0)
 				{
-					wid = 192;
+					weightColId = 192;
 				}
 				else
 				{
 					weight *= -1;
-					wid = 162;
+					weightColId = 162;
 				}
-				main.AppData.GetInstance().DrawNumImage(g, wid, weight, wleft + 8 + 2, wtop + 1, 2);
+				main.AppData.GetInstance().DrawNumImage(g, weightColId, weight, wleft + 8 + 2, wtop + 1, 2);
 			}
 			if (!itemAmountSelect_ && useItemEffectFrame_ == 0)
 			{
-				surface.GameView.AddTouch(g, 11, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2 - 1, TIME_CHECK_MY_ORG, 17, (0xf << 16) | i, TouchOption.Create(16));
+				surface.GameView.AddTouch(g, 11, 25, moveIndex * inter + TYPE_SPECIAL_MINI_USE_ITEM_BONUS - 3 + yplus2 - 2 - 1, 190, 17, (0xf << 16) | i, TouchOption.Create(16));
 			}
 			moveIndex++;
 		}
@@ -463,13 +461,13 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 		{
 			if (notDrawWindow)
 			{
-				surface.GameView.AddTouch(g, 28, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5 - 18 - 15, TYPE_EDUCATE, 60, 36, (1 << 17), TouchOption.Create(4).ExtendValues(65552).Margin(50, 70, 100, -7));
-				surface.GameView.AddTouch(g, 27, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5 + 18 - 15, TYPE_EDUCATE, 60, 36, (1 << 17), TouchOption.Create(4).ExtendValues(65554).Margin(90, 50, 100, -7));
+				surface.GameView.AddTouch(g, 28, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5 - 18 - 15, 52, 60, 36, (1 << 17), TouchOption.Create(4).ExtendValues(65552).Margin(50, 70, 100, -7));
+				surface.GameView.AddTouch(g, 27, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5 + 18 - 15, 52, 60, 36, (1 << 17), TouchOption.Create(4).ExtendValues(65554).Margin(90, 50, 100, -7));
 			}
 			else
 			{
-				surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 3, 16);
-				surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 2, 18);
+				surface.GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 3, 16);
+				surface.GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5, 49, main.AppData.resCom_.seb[16], 2, 18);
 			}
 		}
 		g.SetOrigin(cox, coy);
@@ -493,7 +491,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			pos2 = 11;
 		}
 		apdat_.DrawWindow(g, 220, 180, 10, LT("営業場所選択 <0>/<1>", (thisPlaceIdSelect_ + 1) + "\t" + pos2));
-		apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+		apdat_.DrawBox(g, 18, 78, 220, 199);
 		g.SetColor(main.AppData.COLOR_TEXT_BLACK);
 		string placeName = data.MoveSellOccurence.GetPlaceName(thisPlaceIdSelect_);
 		string placeCaption = data.MoveSellOccurence.GetPlaceCaption(thisPlaceIdSelect_);
@@ -554,7 +552,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 			if (scrollValue_ == 0)
 			{
 				g.DrawString(placeName, 120, 63, 2);
-				g.SetColor(174, 148, TYPE_INTERIOR_SELECT_TABLE);
+				g.SetColor(174, 148, 86);
 				g.FillRect(98, 86, 95, 22);
 				g.SetColor(241, 226, 188);
 				g.FillRect(99, 87, 93, 20);
@@ -573,12 +571,12 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				int sp = 0;
 				if (ach == 100)
 				{
-					colId2 = TYPE_MATERIAL_USE_ITEM_LIST;
+					colId2 = 93;
 					sp = -1;
 				}
 				else
 				{
-					colId2 = TYPE_CLEARPOINT;
+					colId2 = 58;
 				}
 				if (Jp())
 				{
@@ -592,7 +590,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				{
 					main.AppData.resCom_.DrawSeb(g, 173, 90, 240, 1);
 				}
-				apdat_.DrawHasen(g, TYPE_INTERIOR_SELECT_KADAN, TYPE_CHARA_MAKE_LOWER, 135, 1);
+				apdat_.DrawHasen(g, 81, 113, 135, 1);
 				g.SetColor(main.AppData.COLOR_SELECT_FILL);
 				g.FillRect(84, 201, 70, 15);
 				g.SetColor(main.AppData.COLOR_TEXT_BLACK);
@@ -600,11 +598,11 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				main.AppData.resCom_.seb[6].Draw(g, 157, 209, main.AppData.resCom_.img, -1);
 				int tx = 40;
 				int ty = 30;
-				surface.GameView.AddTouch(g, 2, TYPE_TAP_JOY - tx, 209 - ty / 2, tx * 2, ty);
+				surface.GameView.AddTouch(g, 2, 120 - tx, 209 - ty / 2, tx * 2, ty);
 				main.AppData.resBack_.DrawSeb(g, 30, 82, 0, thisPlaceIdSelect_);
 				g.SetColor(241, 226, 188);
 				g.FillRect(25, 161, 189, 35);
-				g.SetColor(174, 148, TYPE_INTERIOR_SELECT_TABLE);
+				g.SetColor(174, 148, 86);
 				g.FillRect(26, 162, 187, 33);
 				g.SetColor(255, 255, 255);
 				g.FillRect(27, 163, 185, 31);
@@ -621,7 +619,7 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 				TextLayout.Draw(g, placeCaption, 28, 166, 182, 44, Graphics.GetColorOfRGB(37, 35, 35), 2, 18);
 				font.SetSize(originalSize, true);
 				g.SetFont(font);
-				main.AppData.resEffect_.DrawSeb(g, 83, 116, TYPE_INTERIOR_SELECT_KADAN);
+				main.AppData.resEffect_.DrawSeb(g, 83, 116, 81);
 				int[] hp = new int[0];
 				switch (thisPlaceIdSelect_)
 				{
@@ -669,30 +667,30 @@ public partial class SubForm : MyFormBase, java.lang.JRunnable
 						hp = data.MoveSellOccurence.KUTIKOMI_LV_NEED_11;
 						break;
 				}
-				main.AppData.GetInstance().DrawNumImage(g, 214, hp[0], TYPE_GET_CONCOUR_TRESURE_RESULT, 145, 2);
-				main.AppData.GetInstance().DrawNumImage(g, 214, hp[1], TYPE_CHECK_VERSION, 145, 2);
+				main.AppData.GetInstance().DrawNumImage(g, 214, hp[0], 97, 145, 2);
+				main.AppData.GetInstance().DrawNumImage(g, 214, hp[1], 121, 145, 2);
 				main.AppData.GetInstance().DrawNumImage(g, 214, hp[2], 145, 145, 2);
 				main.AppData.GetInstance().DrawNumImage(g, 214, hp[3], 169, 145, 2);
 				main.AppData.GetInstance().DrawNumImage(g, 214, hp[4], 193, 145, 2);
 			}
 			else
 			{
-				int xx = scrollValue_ - 1;
-				int cpe = nowPlaceAppearCustomer_[xx];
+				int customerPageIdx = scrollValue_ - 1;
+				int appearCustomerId = nowPlaceAppearCustomer_[customerPageIdx];
 				g.SetColor(main.AppData.COLOR_TEXT_BLACK);
-				g.DrawString(LT("<0>の客層 <1>/<2>", placeName + "\t" + (xx + 1) + "\t" + scrollMax_), 120, 63, 2);
-				DrawAppearCustomerInfo(g, thisPlaceIdSelect_, cpe);
+				g.DrawString(LT("<0>の客層 <1>/<2>", placeName + "\t" + (customerPageIdx + 1) + "\t" + scrollMax_), 120, 63, 2);
+				DrawAppearCustomerInfo(g, thisPlaceIdSelect_, appearCustomerId);
 			}
 			int vx = 223;
-			int vy = TYPE_INTERIOR_SELECT_HISASHI;
-			int vlength = TYPE_TAP_JOY;
+			int vy = 79;
+			int vlength = 120;
 			int vwidth = 4;
 			apdat_.DrawVerticalScroll2(g, vx, vy, vwidth, vlength, scrollPageNow_, scrollMax_, 1);
 		}
 		if (pos > 1)
 		{
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY - ARROR_WIDTH - 6 - frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
-			surface.GameView.AddTouch(g, 1, TYPE_TAP_JOY + ARROR_WIDTH + 3 + frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
+			surface.GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
+			surface.GameView.AddTouch(g, 1, 120 + ARROR_WIDTH + 3 + frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
 		}
 	}
 

@@ -75,13 +75,13 @@ namespace form
 			if (successMoveSale ||  !successMoveSale) {
 				
 				if (frame_ >= 0 ) {
-					AppData.resEffect_.DrawSeb (g, 22, 97 - 15, TYPE_HOME_MENU);
+					AppData.resEffect_.DrawSeb (g, 22, 97 - 15, 59);
 				}
 				if (frame_ >= 0 ) {
-					AppData.resEffect_.DrawSeb (g, 22, 114 - 15, TYPE_HOME_MENU);
+					AppData.resEffect_.DrawSeb (g, 22, 114 - 15, 59);
 				}
 				if (frame_ >= 0 ) {
-					AppData.resEffect_.DrawSeb (g, 22, 131 - 15, TYPE_HOME_MENU);
+					AppData.resEffect_.DrawSeb (g, 22, 131 - 15, 59);
 				}
 				//ロゴと名前
 				set = frame_;
@@ -151,35 +151,35 @@ namespace form
 			if (frame_ >= 60 + hosei3 ) {
 				
 				int sel = frame_ - (60 + hosei3);
-				AppData.resEffect_.DrawSeb (g, 25, 150, TYPE_CLEARPOINT);//宝箱
+				AppData.resEffect_.DrawSeb (g, 25, 150, 58);//宝箱
 				
 				AppData.resEffect_.DrawSeb (g, 27, 168 + hosei + jouge,  32, 8);//救急箱
 				if (sel < 10) {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare1Amount, 75, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare1Amount, 75, 177 + hosei + jouge, 2);
 				} else {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare1Amount, 75, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare1Amount, 75, 177 + hosei + jouge, 2);
 				}
 			}
 			if (frame_ >= 75 + hosei3 ) {
 				
 				int sel = frame_ - (75 + hosei3);
-				AppData.resEffect_.DrawSeb (g, 88 + 1, 150, TYPE_CLEARPOINT);//宝箱
+				AppData.resEffect_.DrawSeb (g, 88 + 1, 150, 58);//宝箱
 				AppData.resEffect_.DrawSeb (g, 90 + 1, 168 + hosei + jouge,  32, 10);//救急箱
 				if (sel < 10) {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare2Amount, 139, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare2Amount, 139, 177 + hosei + jouge, 2);
 				} else {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare2Amount, 139, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare2Amount, 139, 177 + hosei + jouge, 2);
 				}
 			}
 			if (frame_ >= 90 + hosei3 ) {
 				
 				int sel = frame_ - (90 + hosei3);
-				AppData.resEffect_.DrawSeb (g, 152 + 1, 150, TYPE_CLEARPOINT);//宝箱
+				AppData.resEffect_.DrawSeb (g, 152 + 1, 150, 58);//宝箱
 				AppData.resEffect_.DrawSeb (g, 154 + 1, 168 + hosei + jouge,  32, 11);//救急箱
 				if (sel < 10) {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare3Amount, 203, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare3Amount, 203, 177 + hosei + jouge, 2);
 				} else {
-					AppData.GetInstance ().DrawNumImage (g, TYPE_MATERIAL_USE_ITEM_LIST, rare3Amount, 203, 177 + hosei + jouge, 2);
+					AppData.GetInstance ().DrawNumImage (g, 93, rare3Amount, 203, 177 + hosei + jouge, 2);
 				}
 			}
 			bool ultLv = false;
@@ -191,9 +191,8 @@ namespace form
 				AppData.resEffect_.DrawSeb (g, 22, 180 , 60);
 				int beginPoint = GameForm.GetMoveSaleExp();
 				int beginLv = GameForm.GetMoveSaleLv();
-				AppData.GetInstance().DrawNumImage(g, TYPE_CLEARPOINT, nowGetExp_, 123, 183, 4); 
-				int gyakuzure = 0;
-				gyakuzure = 30;
+				AppData.GetInstance().DrawNumImage(g, 58, nowGetExp_, 123, 183, 4); 
+				int gyakuzure = 30;
 				AppData.resCom_.DrawSeb (g, 100 - gyakuzure, 183, 58, 11); //NEXT
 				int next = GameForm.GetNextSaleLevelPercent (beginPoint);
 				
@@ -216,7 +215,7 @@ namespace form
 					AppData.resCom_.DrawSeb (g, graphX + 6, graphY - 4, 368); //MAX
 				}
 				//レベル表示
-				AppData.GetInstance().DrawNumImage(g, TYPE_MATERIAL_USE_ITEM_LIST, beginLv + 1, 159, 182, 2); 
+				AppData.GetInstance().DrawNumImage(g, 93, beginLv + 1, 159, 182, 2); 
 				//レベルアップ
 				if (resultDrawLevelUp > 0) {
 					int ku = 40 - resultDrawLevelUp;
@@ -292,11 +291,11 @@ namespace form
 			}
 			g.SetFont (backupFont);
 			//背景
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE_RESULT);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 53);//背景
 
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE);//背景
-			AppData.resEffect_.DrawSeb (g, 98, 41, TYPE_EDUCATE, 1);//背景
-			AppData.resEffect_.DrawSeb (g, 148, 41, TYPE_EDUCATE, 2);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 52);//背景
+			AppData.resEffect_.DrawSeb (g, 98, 41, 52, 1);//背景
+			AppData.resEffect_.DrawSeb (g, 148, 41, 52, 2);//背景
 			//アイテム表示
 			int now = page_*10;
 			int fence = 0;
@@ -407,11 +406,11 @@ namespace form
 			}
 			g.SetFont (backupFont);
 			//背景
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE_RESULT);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 53);//背景
 
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE);//背景
-			AppData.resEffect_.DrawSeb (g, 98, 41, TYPE_EDUCATE, 1);//背景
-			AppData.resEffect_.DrawSeb (g, 148, 41, TYPE_EDUCATE, 2);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 52);//背景
+			AppData.resEffect_.DrawSeb (g, 98, 41, 52, 1);//背景
+			AppData.resEffect_.DrawSeb (g, 148, 41, 52, 2);//背景
 			//アイテム表示
 			int now = page_*10;
 			int fence = 0;
@@ -504,11 +503,11 @@ namespace form
 			}
 			g.SetFont (backupFont);
 			//背景
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE_RESULT);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 53);//背景
 
-			AppData.resEffect_.DrawSeb (g, 49, 41, TYPE_EDUCATE);//背景
-			AppData.resEffect_.DrawSeb (g, 98, 41, TYPE_EDUCATE, 1);//背景
-			AppData.resEffect_.DrawSeb (g, 148, 41, TYPE_EDUCATE, 2);//背景
+			AppData.resEffect_.DrawSeb (g, 49, 41, 52);//背景
+			AppData.resEffect_.DrawSeb (g, 98, 41, 52, 1);//背景
+			AppData.resEffect_.DrawSeb (g, 148, 41, 52, 2);//背景
 			//アイテム表示
 			int now = page_*10 + 1;
 			int fence = 0;

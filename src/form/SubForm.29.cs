@@ -319,13 +319,13 @@ namespace form {
             int plan3X = 25 + buttonPitch * 3;
             int plan3Y = 165;
             int plan4X = 25 + buttonPitch * 0;
-            int plan4Y = TIME_CHECK_MY_ORG;
+            int plan4Y = 190;
             int plan5X = 25 + buttonPitch;
-            int plan5Y = TIME_CHECK_MY_ORG;
+            int plan5Y = 190;
             int plan6X = 25 + buttonPitch * 2;
-            int plan6Y = TIME_CHECK_MY_ORG;
+            int plan6Y = 190;
             int plan7X = 25 + buttonPitch * 3;
-            int plan7Y = TIME_CHECK_MY_ORG;
+            int plan7Y = 190;
             AppData.resCom_.DrawSeb(g, (float)plan0X, (float)plan0Y, 252);
             AppData.resCom_.DrawSeb(g, (float)plan1X, (float)plan1Y, 252);
             AppData.resCom_.DrawSeb(g, (float)plan2X, (float)plan2Y, 252);
@@ -775,8 +775,7 @@ namespace form {
 			if (id == -1) {
 				return 0;
 			}
-			int ret = 0;
-			ret = SubForm.thisPlanTime_;
+			int ret = SubForm.thisPlanTime_;
 			
 			return ret;
 			
