@@ -30,7 +30,7 @@ namespace form
 			g.FillRect(0, 0, view_.GetGameWidth(), view_.GetGameHeight());
 			g.SetOrigin(start_x, old_y);
 
-			int x = 35;
+			int row_h = 35;
 			int ms_len = nowLogVector_.Size();
 
 			int start_ms = 0;
@@ -52,9 +52,7 @@ namespace form
 			// logCameraY 80.0 gives sr 2.
 			int sr = (int)logCameraY / 35;
 
-			int xx = g.GetOriginX();
 
-			int yy = g.GetOriginY();
 
 
 			int gy_h = view_.GetGameHeight() - 240;
@@ -69,7 +67,7 @@ namespace form
 			g.SetClip(0, 34, 240, GetLogViewHeight());
 
 
-			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE - (int)gy_hh);
+			g.SetOrigin(0, screenAllOffSet + gy_h - 101 - (int)gy_hh);
 			AdjustLogMin(g);
 
 
@@ -179,7 +177,7 @@ namespace form
 
 								if (i + 2 < nowLogVector_.Size())
 								{
-									if (((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 36 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 39 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 40 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == TYPE_SELECT_TIME || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 70 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == TYPE_MOVE_SALES_RESULT)
+									if (((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 36 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 39 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 40 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == TYPE_SELECT_TIME || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 70 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 2))).kind_ == 71)
 									{
 										mso2 = (MoveSellOccurence)(nowLogVector_.ElementAt(i + 2));
 										allParamChange_[i + 2][0] = allParamChange_[i][0];
@@ -211,7 +209,7 @@ namespace form
 						// first in the log.
 						if (i + 1 < nowLogVector_.Size())
 						{
-							if (!(((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 36 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 39 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 40 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == TYPE_SELECT_TIME || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 70 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == TYPE_MOVE_SALES_RESULT))
+							if (!(((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 36 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 39 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 40 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == TYPE_SELECT_TIME || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 70 || ((MoveSellOccurence)(nowLogVector_.ElementAt(i + 1))).kind_ == 71))
 							{
 								mso2 = (MoveSellOccurence)(nowLogVector_.ElementAt(i - 1));
 								allParamChange_[i][0] = allParamChange_[i - 1][0];
@@ -228,7 +226,7 @@ namespace form
 						}
 					}
 					else
-					if (mso2.kind_ == 36 || mso2.kind_ == 39 || mso2.kind_ == 40 || mso2.kind_ == TYPE_SELECT_TIME || mso2.kind_ == 70 || mso2.kind_ == TYPE_MOVE_SALES_RESULT)
+					if (mso2.kind_ == 36 || mso2.kind_ == 39 || mso2.kind_ == 40 || mso2.kind_ == TYPE_SELECT_TIME || mso2.kind_ == 70 || mso2.kind_ == 71)
 					{
 						// These arrival and result kinds show the entry two rows back. This
 						// assumes they are never among the first two entries.
@@ -249,7 +247,7 @@ namespace form
 				//解放されてるときかつ解放時間が来てたら
 				if (mso2.releaseTime_ <= apdat_.GetAppliTime() || shokudou == true)
 				{
-					main.AppData.resEffect_.DrawSeb(g, 0, ll_len + (start_num - 1) * x + 28, 34, mso2.stageLv_ - 1);
+					main.AppData.resEffect_.DrawSeb(g, 0, ll_len + (start_num - 1) * row_h + 28, 34, mso2.stageLv_ - 1);
 
 					//出来事のアイコン
 					int id = MoveSellOccurence.GetLogIconIdFromKind(mso2.kind_);
@@ -265,17 +263,17 @@ namespace form
 						{
 							oriRes = false;
 						}
-						main.AppData.resCom_.DrawSeb(g, 5, ll_len + start_num * x - 1 + 8 - 2, 235);
+						main.AppData.resCom_.DrawSeb(g, 5, ll_len + start_num * row_h - 1 + 8 - 2, 235);
 					}
 
-					main.AppData.resEffect_.DrawSeb(g, 5 + pp, ll_len + start_num * x - 1 - 2, 32, id);
+					main.AppData.resEffect_.DrawSeb(g, 5 + pp, ll_len + start_num * row_h - 1 - 2, 32, id);
 
 
 					//お客さんのアイコン
 					if (mso2.kind_ == 32)
 					{
 						int customerId = mso2.comeCustomerId_;
-						main.AppData.resCom_.DrawSeb(g, 5 + pp + 6, ll_len + start_num * x - 1 + 3 - 2, 233, customerId);
+						main.AppData.resCom_.DrawSeb(g, 5 + pp + 6, ll_len + start_num * row_h - 1 + 3 - 2, 233, customerId);
 					}
 
 					/*お店開場時間を画像で表示*/
@@ -283,17 +281,17 @@ namespace form
 
 					if (oriRes == false)
 					{
-						main.AppData.GetInstance().DrawNumImage(g, 234, mso2.releaseTimeHour_, 16, ll_len + start_num * x - 1 - 2 - 2, 4);
+						main.AppData.GetInstance().DrawNumImage(g, 234, mso2.releaseTimeHour_, 16, ll_len + start_num * row_h - 1 - 2 - 2, 4);
 
 						// Pads minutes below 10 with a leading zero drawn at x 27, so 9:05 reads
 						// as 9:05 and not 9:5.
 						if (mso2.releaseTimeMinute_ < 10)
 						{
-							main.AppData.GetInstance().DrawNumImage(g, 234, 0, 27, ll_len + start_num * x - 1 - 2 - 2, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 234, 0, 27, ll_len + start_num * row_h - 1 - 2 - 2, 4);
 						}
 
-						main.AppData.GetInstance().DrawNumImage(g, 234, mso2.releaseTimeMinute_, 33, ll_len + start_num * x - 1 - 2 - 2, 4);
-						main.AppData.resEffect_.DrawSeb(g, 17, ll_len + start_num * x - 1 - 2 - 1, TYPE_INTERIOR_SELECT_YANE, 0);
+						main.AppData.GetInstance().DrawNumImage(g, 234, mso2.releaseTimeMinute_, 33, ll_len + start_num * row_h - 1 - 2 - 2, 4);
+						main.AppData.resEffect_.DrawSeb(g, 17, ll_len + start_num * row_h - 1 - 2 - 1, 78, 0);
 					}
 
 
@@ -307,13 +305,13 @@ namespace form
 
 						//下に店員使用
 
-						main.AppData.resEffect_.DrawSeb(g, 44, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2, TYPE_ITEM_USE_CLERK, 6);
+						main.AppData.resEffect_.DrawSeb(g, 44, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2, 77, 6);
 
 						for (int k = 0; k < 5; k++)
 						{
 							//プレーン
 
-							main.AppData.resEffect_.DrawSeb(g, 46 + k * 8 + 28 - 2, ll_len + start_num * x + x / 2 - 2 - 19 + 12 + 6 + yy2, TYPE_ITEM_USE_CLERK, 8);
+							main.AppData.resEffect_.DrawSeb(g, 46 + k * 8 + 28 - 2, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 12 + 6 + yy2, 77, 8);
 						}
 
 						// The 5 plain hearts are drawn first, then likeSweetsPoint_ colored ones
@@ -322,7 +320,7 @@ namespace form
 						{
 							//色付き
 
-							main.AppData.resEffect_.DrawSeb(g, 46 + k * 8 + 28 - 2, ll_len + start_num * x + x / 2 - 2 - 19 + 12 + 6 + yy2, TYPE_ITEM_USE_CLERK, 7);
+							main.AppData.resEffect_.DrawSeb(g, 46 + k * 8 + 28 - 2, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 12 + 6 + yy2, 77, 7);
 						}
 						//使われているスイーツ画像
 						int use_sweet_id = 0;
@@ -349,7 +347,7 @@ namespace form
 							use_sweet_id = swe3;
 						}
 
-						main.AppData.resBox_.DrawSeb(g, 49, ll_len + start_num * x + 1 - 1 - 1 + yy2, 0, use_sweet_id);
+						main.AppData.resBox_.DrawSeb(g, 49, ll_len + start_num * row_h + 1 - 1 - 1 + yy2, 0, use_sweet_id);
 
 
 						/*使われた累計金額*/
@@ -384,79 +382,79 @@ namespace form
 						//累計
 						price_se_num = price_sweet_amount * price_ko_num;
 						//カンマ付き金額
-						main.AppData.DrawNumMoneyCommaImage(g, main.AppData.resCom_, 214, int.MaxValue, price_se_num, int.MaxValue, 168 + 50, ll_len + start_num * x + x / 2 - 19 + 16 + yy2, 0, 4);
+						main.AppData.DrawNumMoneyCommaImage(g, main.AppData.resCom_, 214, int.MaxValue, price_se_num, int.MaxValue, 168 + 50, ll_len + start_num * row_h + row_h / 2 - 19 + 16 + yy2, 0, 4);
 
 						//円
-						int add_y_son = 0;
+						int yen_shift_x = 0;
 
 						// Shifts the currency mark left by the digit width of the comma-formatted
 						// total. For example, 1,400 uses the >= 1000 step (21 px); each comma adds
 						// extra width at 1,000 and 1,000,000.
 						if (price_se_num >= 100000000)
 						{
-							add_y_son = 54;
+							yen_shift_x = 54;
 						}
 						else
 						if (price_se_num >= 10000000)
 						{
-							add_y_son = 48;
+							yen_shift_x = 48;
 						}
 						else
 						if (price_se_num >= 1000000)
 						{
-							add_y_son = 42;
+							yen_shift_x = 42;
 						}
 						else
 						if (price_se_num >= 100000)
 						{
-							add_y_son = 33;
+							yen_shift_x = 33;
 						}
 						else
 						if (price_se_num >= 10000)
 						{
-							add_y_son = 27;
+							yen_shift_x = 27;
 						}
 						else
 						if (price_se_num >= 1000)
 						{
-							add_y_son = 21;
+							yen_shift_x = 21;
 						}
 						else
 						if (price_se_num >= 100)
 						{
-							add_y_son = 12;
+							yen_shift_x = 12;
 						}
 						else
 						if (price_se_num >= 10)
 						{
-							add_y_son = 6;
+							yen_shift_x = 6;
 						}
 						else
 						if (price_se_num >= 0)
 						{
-							add_y_son = 0;
+							yen_shift_x = 0;
 						}
 
-						main.AppData.resEffect_.DrawSeb(g, 168 - add_y_son + 45 - 30, ll_len + start_num * x + x / 2 - 19 + 16 + yy2, TYPE_INTERIOR_SELECT_HISASHI, 0);
+						main.AppData.resEffect_.DrawSeb(g, 168 - yen_shift_x + 45 - 30, ll_len + start_num * row_h + row_h / 2 - 19 + 16 + yy2, 79, 0);
 						use_kth_x = 14;
 					}
 
 					/*体力の描写*/
-					int hoge_s = mso2.nowStamina_;
+					int now_sta = mso2.nowStamina_;
 
-					if (hoge_s < 0)
+					if (now_sta < 0)
 					{
-						hoge_s = 0;
+						now_sta = 0;
 					}
 
 					int ss = 210;
 
-					if (old_sta > hoge_s)
+					if (old_sta > now_sta)
 					{
 						ss = 211;
 					}
 
-					if (old_sta < hoge_s)
+					if (old_sta < now_sta)
 					{
 						ss = 212;
 					}
@@ -468,11 +466,11 @@ namespace form
 					bool b_title = false;
 					bool b_yobiyobi = false;
 
-					if (old_sta > hoge_s)
+					if (old_sta > now_sta)
 					{
 						b_sta = true;
 					}
-					if (old_sta < hoge_s)
+					if (old_sta < now_sta)
 					{
 						b_sta = true;
 					}
@@ -519,13 +517,13 @@ namespace form
 
 					if (oriRes == false)
 					{
-						main.AppData.resEffect_.DrawSeb(g, haba2, ll_len + start_num * x + x / 2 - 5 + yy2 + 1, TYPE_INTERIOR_SELECT_GENKAN);
+						main.AppData.resEffect_.DrawSeb(g, haba2, ll_len + start_num * row_h + row_h / 2 - 5 + yy2 + 1, 80);
 					
 					}
 
 					if (b_sta == true && oriRes == false)
 					{
-						int p_plus = hoge_s - old_sta;
+						int p_plus = now_sta - old_sta;
 
 						// The signed change drawn comes from allParamChange_ and not from the
 						// difference with the previous row; rows past that array show no change.
@@ -573,7 +571,7 @@ namespace form
 
 							if (p_plus > 0)
 							{
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
 							}
 
 							//マイナスのとき
@@ -583,12 +581,12 @@ namespace form
 
 								p_plus *= -1;
 
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
 							}
 
 							if (p_plus != 0)
 							{
-								main.AppData.GetInstance().DrawNumImage(g, sign_s, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 4);
+								main.AppData.GetInstance().DrawNumImage(g, sign_s, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 4);
 							}
 						}
 
@@ -596,11 +594,11 @@ namespace form
 						// normal digits.
 						if (mso2.nowStamina_ <= 0)
 						{
-							main.AppData.GetInstance().DrawNumImage(g, 211, 0, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 - 1, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 211, 0, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 - 1, 4);
 						}
 						else
 						{
-							main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowStamina_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 - 1, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowStamina_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 - 1, 4);
 						}
 
 						// dai_add counts the badges drawn so far; each one moves the next badge
@@ -653,7 +651,7 @@ namespace form
 
 							if (p_plus > 0)
 							{
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
 							}
 
 							//マイナスのとき
@@ -661,16 +659,16 @@ namespace form
 							{
 								sign_c = 236;
 								p_plus *= -1;
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
 							}
 
 							if (p_plus != 0)
 							{
-								main.AppData.GetInstance().DrawNumImage(g, sign_c, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 4);
+								main.AppData.GetInstance().DrawNumImage(g, sign_c, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 4);
 							}
 						}
 
-						main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowCharm_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 - 1, 4);
+						main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowCharm_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 - 1, 4);
 						dai_add++;
 					}
 					//口コミ
@@ -720,7 +718,7 @@ namespace form
 
 							if (p_plus > 0)
 							{
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 237, 10);
 							}
 
 							//マイナスのとき
@@ -728,16 +726,16 @@ namespace form
 							{
 								sign_k = 236;
 								p_plus *= -1;
-								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
+								main.AppData.resCom_.DrawSeb(g, haba2 + paa_x * dai_add + 20 - 6 + zure_x + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 236, 10);
 							}
 
 							if (p_plus != 0)
 							{
-								main.AppData.GetInstance().DrawNumImage(g, sign_k, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 + zurezureY, 4);
+								main.AppData.GetInstance().DrawNumImage(g, sign_k, p_plus, haba2 + paa_x * dai_add + 20 + 18 + zurezureX, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 + zurezureY, 4);
 							}
 						}
 
-						main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowKutikomi_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * x + x / 2 - 5 + 4 + yy2 - 1, 4);
+						main.AppData.GetInstance().DrawNumImage(g, 238, mso2.nowKutikomi_, haba2 + paa_x * dai_add + 20 + 18, ll_len + start_num * row_h + row_h / 2 - 5 + 4 + yy2 - 1, 4);
 						dai_add++;
 					}
 
@@ -746,27 +744,27 @@ namespace form
 					//アイテムドロップ
 					if (b_item == true)
 					{
-						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * x + x / 2 - 5 + yy2, TYPE_ITEM_USE_CLERK, 9);
+						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * row_h + row_h / 2 - 5 + yy2, 77, 9);
 						dai_add++;
 					}
 					//称号
 					if (b_title == true)
 					{
-						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * x + x / 2 - 5 + yy2, TYPE_ITEM_USE_CLERK, 9);
+						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * row_h + row_h / 2 - 5 + yy2, 77, 9);
 						dai_add++;
 					}
 
 					//呼び込み
 					if (b_yobiyobi == true)
 					{
-						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * x + x / 2 - 5 + yy2, TYPE_ITEM_USE_CLERK, 4);
+						main.AppData.resEffect_.DrawSeb(g, haba2 + paa_x * dai_add, ll_len + start_num * row_h + row_h / 2 - 5 + yy2, 77, 4);
 						dai_add++;
 					}
 
 
 					// The previous stats are updated only for rows that were drawn, so an
 					// unreleased row is skipped in comparisons.
-					old_sta = hoge_s;
+					old_sta = now_sta;
 					old_cha = mso2.nowCharm_;
 					old_kut = mso2.nowKutikomi_;
 					old_mon = mso2.nowMoney_;
@@ -811,7 +809,7 @@ namespace form
 						{
 
 							//宝箱画像
-							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * x + 1 - 1 - 3 - 2 + yy2, TYPE_EDUCATE, 1);
+							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * row_h + 1 - 1 - 3 - 2 + yy2, 52, 1);
 						}
 						else
 						if (share_num == 2)
@@ -819,7 +817,7 @@ namespace form
 
 							//メダル画像
 
-							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * x + 1 - 1 - 3 - 2 + yy2, TYPE_EDUCATE, 2);
+							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * row_h + 1 - 1 - 3 - 2 + yy2, 52, 2);
 						}
 						else
 						if (share_num == 0)
@@ -827,7 +825,7 @@ namespace form
 
 							//アイテム画像
 
-							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * x + 1 - 1 - 3 - 2 + yy2, TYPE_EDUCATE, 0);
+							main.AppData.resEffect_.DrawSeb(g, 47 + add_koyuu - 2, ll_len + start_num * row_h + 1 - 1 - 3 - 2 + yy2, 52, 0);
 
 						}
 						// After an arrival row, the text moves 16 px right to clear the reward
@@ -839,19 +837,19 @@ namespace form
 						if (logShowAllParam_ == false)
 						{
 							int be_tre = 0;
-							main.AppData.resEffect_.DrawSeb(g, 44 + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2, TYPE_ITEM_USE_CLERK, 5);
+							main.AppData.resEffect_.DrawSeb(g, 44 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2, 77, 5);
 
 							int tNow = mso2.nowHaveAmount_;
 							// The treasure limit is always read from log entry 0.
 							int tRim = ((MoveSellOccurence)nowLogVector_.ElementAt(0)).haveTresureLimit_;
 
-							main.AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, tNow, TYPE_INTERIOR_SELECT_GENKAN + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
-							main.AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, tRim, TYPE_LABO_EVENT_NG + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 120, tNow, 80 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 120, tRim, 102 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
 						}
 
 					}
 					//個展
-					if (mso2.kind_ == TYPE_SELECT_TIME || mso2.kind_ == 70 || mso2.kind_ == TYPE_MOVE_SALES_RESULT)
+					if (mso2.kind_ == TYPE_SELECT_TIME || mso2.kind_ == 70 || mso2.kind_ == 71)
 					{
 						add_koyuu = 0;
 
@@ -860,20 +858,20 @@ namespace form
 						if (logShowAllParam_ == false)
 						{
 							int be_tre = 0;
-							main.AppData.resEffect_.DrawSeb(g, 44 + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2, TYPE_ITEM_USE_CLERK, 5);
+							main.AppData.resEffect_.DrawSeb(g, 44 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2, 77, 5);
 
 							int tNow = mso2.nowHaveAmount_;
 							int tRim = ((MoveSellOccurence)nowLogVector_.ElementAt(0)).haveTresureLimit_;
 
-							main.AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, tNow, TYPE_INTERIOR_SELECT_GENKAN + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
-							main.AppData.GetInstance().DrawNumImage(g, TYPE_TAP_JOY, tRim, TYPE_LABO_EVENT_NG + be_tre, ll_len + start_num * x + x / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 120, tNow, 80 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
+							main.AppData.GetInstance().DrawNumImage(g, 120, tRim, 102 + be_tre, ll_len + start_num * row_h + row_h / 2 - 2 - 19 + 10 + 6 + yy2 + 2, 4);
 						}
 					}
 
 					string n_str = mso2.GetTextFromTextId(mso2.textId_, nowLogVector_);
 
 					logStrX_[start_ms] = 47 + add_koyuu + use_kth_x;
-					logStrY_[start_ms] = ll_len + start_num * x + 1 - 1 - 3 + yy2;
+					logStrY_[start_ms] = ll_len + start_num * row_h + 1 - 1 - 3 + yy2;
 					logStrString_[start_ms] = n_str;
 
 					// The text slot index always goes up, while the row slot goes down in reverse
@@ -919,7 +917,7 @@ namespace form
 		/// </summary>
 		public void DrawMoveSalesLogStringOnly(kairo.unity.ui.Graphics g)
 		{
-			int x = 35;
+			int row_h = 35;
 			int xx = g.GetOriginX();
 			int yy = g.GetOriginY();
 
@@ -932,7 +930,7 @@ namespace form
 
 			double gy_hh = logCameraY - (int)logCameraY / 35 * 35;
 
-			g.SetOrigin(0, screenAllOffSet + gy_h - TYPE_SELECT_KYOUKA_COURSE - (int)gy_hh);
+			g.SetOrigin(0, screenAllOffSet + gy_h - 101 - (int)gy_hh);
 			AdjustLogMin(g);
 
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
@@ -1090,9 +1088,9 @@ namespace form
 					continue;
 				}
 
-				int num2 = data.MoveItem.GetWeight(equipItemNow_[i]);
+				int itemWeight = data.MoveItem.GetWeight(equipItemNow_[i]);
 
-				point += num2;
+				point += itemWeight;
 			}
 
 			return point;

@@ -33,27 +33,27 @@ namespace form
 			{
 				if (SubForm.equipItemNow_[i] != -1)
 				{
-					int num2 = 0;
+					int dropBoost = 0;
 					MoveItem moveItem = new MoveItem(SubForm.equipItemNow_[i]);
 					switch (moveItem.id_)
 					{
 					case 15:
-						num2 = 40;
+						dropBoost = 40;
 						break;
 					case 16:
-						num2 = SubForm.TYPE_INTERIOR_SELECT_GENKAN;
+						dropBoost = 80;
 						break;
 					case 17:
-						num2 = SubForm.TYPE_TAP_JOY;
+						dropBoost = 120;
 						break;
 					case 18:
-						num2 = 150;
+						dropBoost = 150;
 						break;
 					case 19:
-						num2 = 200;
+						dropBoost = 200;
 						break;
 					}
-					num += num2;
+					num += dropBoost;
 				}
 			}
 			return num;
@@ -303,27 +303,27 @@ namespace form
 				return;
 			}
 			SubForm.logCameraY = (double)(GameForm.GetNowLogReleasedEvent() * 35) - GetLogViewHeight();
-			int num = GameForm.GetNowLogReleasedEvent();
-			if (num < SubForm.LOG_SHOW_MAX)
+			int releasedCount = GameForm.GetNowLogReleasedEvent();
+			if (releasedCount < SubForm.LOG_SHOW_MAX)
 			{
 				SubForm.scrollLog_ = 0;
 			}
 			else
 			{
-				SubForm.scrollLog_ = num - SubForm.LOG_SHOW_MAX;
+				SubForm.scrollLog_ = releasedCount - SubForm.LOG_SHOW_MAX;
 				SubForm.logTouchScroll_ = 0.0;
 			}
 		}
 
 		public void UpdateLogScroll()
 		{
-			int num = SubForm.nowLogAmount;
+			int oldLogAmount = SubForm.nowLogAmount;
 			SubForm.nowLogAmount = GameForm.GetNowLogReleasedEvent();
-			int num2 = SubForm.nowLogAmount - num;
-			if (num2 > 0)
+			int addedLogAmount = SubForm.nowLogAmount - oldLogAmount;
+			if (addedLogAmount > 0)
 			{
-				SubForm.scrollLog_ += num2;
-				num2 = 0;
+				SubForm.scrollLog_ += addedLogAmount;
+				addedLogAmount = 0;
 			}
 		}
 
@@ -367,60 +367,60 @@ namespace form
 		public string GetMoveSellAdvice()
 		{
 			string result = string.Empty;
-			int num = 0;
-			int num2 = SubForm.thisPlanTime_;
+			int staminaRate = 0;
+			int planTime = SubForm.thisPlanTime_;
 			switch (SubForm.thisPlaceId_)
 			{
 			case 0:
-				num = 40;
+				staminaRate = 40;
 				break;
 			case 1:
-				num = SubForm.TYPE_INTERIOR_SELECT_GENKAN;
+				staminaRate = 80;
 				break;
 			case 2:
-				num = SubForm.TYPE_TAP_JOY;
+				staminaRate = 120;
 				break;
 			case 3:
-				num = 160;
+				staminaRate = 160;
 				break;
 			case 4:
-				num = 240;
+				staminaRate = 240;
 				break;
 			case 5:
-				num = 260;
+				staminaRate = 260;
 				break;
 			case 6:
-				num = 280;
+				staminaRate = 280;
 				break;
 			case 7:
-				num = 320;
+				staminaRate = 320;
 				break;
 			case 8:
-				num = 360;
+				staminaRate = 360;
 				break;
 			case 9:
-				num = 450;
+				staminaRate = 450;
 				break;
 			case 10:
-				num = 500;
+				staminaRate = 500;
 				break;
 			}
-			int num3 = num * num2 / 30;
-			int num4 = GameForm.GetNowDefaultHp() + GetEquipStamina();
-			int num5 = num4 * 100 / num3;
-			if (num5 >= 100)
+			int needStamina = staminaRate * planTime / 30;
+			int haveStamina = GameForm.GetNowDefaultHp() + GetEquipStamina();
+			int staminaPercent = haveStamina * 100 / needStamina;
+			if (staminaPercent >= 100)
 			{
 				result = "十分な体力がありますね。<br>ぶじに行商を成功させてくれること間違いなし、な予感です。";
 			}
-			else if (num5 >= SubForm.TYPE_INTERIOR_SELECT_GENKAN)
+			else if (staminaPercent >= 80)
 			{
 				result = "体力も十分にあり安心できる行商計画ですね。念のため販売ログをたまに見て様子を見ると良さそうです。";
 			}
-			else if (num5 >= 60)
+			else if (staminaPercent >= 60)
 			{
 				result = "運が良ければ無事に帰還できそうですがちょっと体力に心配がある計画かもしれません…";
 			}
-			else if (num5 >= 40)
+			else if (staminaPercent >= 40)
 			{
 				result = "この計画ではかなり体力に不安があります…営業時間や装備ｱｲﾃﾑを見直しても良いかもしれません。";
 			}
@@ -434,20 +434,20 @@ namespace form
 		public void DrawDendouWindow(kairo.unity.ui.Graphics g)
 		{
 			SubForm.apdat_.DrawWindow(g, 220, 180, 10, MyFormBase.LT("お菓子の殿堂ﾁｬﾚﾝｼﾞ <0>/<1>", (this.select_ + 1) + "\t" + GameForm.GetNowAvailDendouAmount()));
-			SubForm.apdat_.DrawBox(g, 18, SubForm.TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			SubForm.apdat_.DrawBox(g, 18, 78, 220, 199);
 			Dendou dendou = (Dendou)GameForm.availDendouAll_.ElementAt(this.select_);
 			int num = dendou.GetJudgeAmount();
 			int diff = dendou.GetDiff();
 			int num2 = -19;
-			main.AppData.resCom_.DrawSeb(g, 37f, (float)(SubForm.TYPE_LABO_EVENT_NG + num2), 341);
+			main.AppData.resCom_.DrawSeb(g, 37f, (float)(102 + num2), 341);
 			main.AppData.resCom_.DrawSeb(g, 26f, 144f, 342);
 			int num3 = 0;
-			SubForm.apdat_.DrawNumImage(g, 168, (long)num, SubForm.TYPE_INTERIOR_SELECT_TABLE + num3, SubForm.TYPE_GATYA + num2);
+			SubForm.apdat_.DrawNumImage(g, 168, (long)num, 86 + num3, 106 + num2);
 			for (int i = 0; i < num; i++)
 			{
 				main.AppData.resCom_.DrawSeb(g, (float)(48 + i * 12), (float)(123 + num2), 343, 0);
 			}
-			SubForm.apdat_.DrawNumImage(g, 168, (long)diff, 175 + num3, SubForm.TYPE_GATYA + num2);
+			SubForm.apdat_.DrawNumImage(g, 168, (long)diff, 175 + num3, 106 + num2);
 			for (int j = 0; j < diff; j++)
 			{
 				main.AppData.resCom_.DrawSeb(g, (float)(132 + j * 12), (float)(125 + num2), 343, 1);
@@ -520,11 +520,11 @@ namespace form
 				g.DrawString2("を高確率でGETのﾁｬﾝｽ!!", 120f, 164f, 2);
 				if (this.frame_ / 6 % 2 == 0)
 				{
-					g.SetColor(0, 140, SubForm.TYPE_INTERIOR_SELECT_GENKAN);
+					g.SetColor(0, 140, 80);
 				}
 				else
 				{
-					g.SetColor(26, 164, SubForm.TYPE_INTERIOR_SELECT_INNER_SHOP);
+					g.SetColor(26, 164, 87);
 				}
 				g.DrawString2("日曜・水曜限定ﾁｬﾚﾝｼﾞ", (float)223, (float)62, 4);
 			}
@@ -547,7 +547,7 @@ namespace form
 			}
 			if (dendou.GetNeedMakeP() > GameForm.GetMakePointLimit())
 			{
-				g.SetColor(SubForm.TIME_CHECK_MY_ORG, SubForm.TIME_CHECK_MY_ORG, SubForm.TIME_CHECK_MY_ORG);
+				g.SetColor(190, 190, 190);
 				g.FillRect(45f, 201f, 150f, 15f);
 			}
 			else
@@ -581,14 +581,14 @@ namespace form
 				GameForm.DrawYoubiInfo2(g, 46, 225, 0);
 			}
 			g.SetColor(main.AppData.COLOR_TEXT_BLACK);
-			GameView.AddTouch(g, 1, SubForm.TYPE_TAP_JOY - SubForm.ARROR_WIDTH - 6 - this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
-			GameView.AddTouch(g, 1, SubForm.TYPE_TAP_JOY + SubForm.ARROR_WIDTH + 3 + this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
+			GameView.AddTouch(g, 1, 120 - SubForm.ARROR_WIDTH - 6 - this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 3, 16);
+			GameView.AddTouch(g, 1, 120 + SubForm.ARROR_WIDTH + 3 + this.frame_ % 20 / 5, 47, main.AppData.resCom_.seb[16], 2, 18);
 			int num8 = 15;
-			int num9 = SubForm.TYPE_HOME_MENU;
-			main.AppData.resEffect_.DrawSeb(g, (float)num8, (float)num9, SubForm.TYPE_GET_NEW_MATERIAL, 0);
+			int num9 = 59;
+			main.AppData.resEffect_.DrawSeb(g, (float)num8, (float)num9, 55, 0);
 			int num10 = dendou.GetNeedMakeP();
-			main.AppData.GetInstance().DrawNumImage(g, 214, (long)num10, num8 + SubForm.TYPE_MAKING_CLERK, num9 + 4, 2);
-			int num11 = SubForm.TYPE_TAP_JOY;
+			main.AppData.GetInstance().DrawNumImage(g, 214, (long)num10, num8 + 57, num9 + 4, 2);
+			int num11 = 120;
 			int y = 183 + this.frame_ / 15 % 2;
 			int y2 = 183;
 			string str = string.Empty;
@@ -699,7 +699,7 @@ namespace form
 				{
 					if (!appearKutikomiLevel[i])
 					{
-						main.AppData.resEffect_.DrawSeb(g, (float)(SubForm.TYPE_MATERIAL_USE_ITEM_LIST + i * 22), 101f, SubForm.TYPE_ITEM_COMPOTISION_INFO, i + 1);
+						main.AppData.resEffect_.DrawSeb(g, (float)(93 + i * 22), 101f, SubForm.TYPE_ITEM_COMPOTISION_INFO, i + 1);
 					}
 				}
 			}
@@ -712,7 +712,7 @@ namespace form
 				{
 					if (!appearKutikomiLevel2[j])
 					{
-						main.AppData.resEffect_.DrawSeb(g, (float)(SubForm.TYPE_MATERIAL_USE_ITEM_LIST + j * 22), 101f, SubForm.TYPE_ITEM_COMPOTISION_INFO, j + 1);
+						main.AppData.resEffect_.DrawSeb(g, (float)(93 + j * 22), 101f, SubForm.TYPE_ITEM_COMPOTISION_INFO, j + 1);
 					}
 				}
 				main.AppData.resCom_.DrawSeb(g, 57f, 78f, 233, charaId);
@@ -724,7 +724,7 @@ namespace form
 			Sweets likeSweets = MoveSalesCustomer.GetLikeSweets(charaId);
 			int charaLikeType = MoveSalesCustomer.GetCharaLikeType(charaId);
 			g.SetColor(main.AppData.COLOR_TEXT_BLUE);
-			Sweets.DrawSweetIcon(g, likeSweets.sweet_, SubForm.TYPE_PRODUCTION_GET_EXP, 182);
+			Sweets.DrawSweetIcon(g, likeSweets.sweet_, 95, 182);
 			Sweets.DrawTexIcon(g, likeSweets.tex_, 159, 182);
 			kairo.unity.ui.Font font = g.GetFont(null);
 			font.SetSize(10, true);
@@ -746,92 +746,92 @@ namespace form
 			g.DrawString(MyFormBase.LF("8"), Sweets.GetTexInfo(likeSweets.tex_), 192f, 182f, 2);
 			font.SetSize(0, true);
 			g.SetFont(font);
-			main.AppData.GetInstance().DrawHasen(g, 25, SubForm.TYPE_CHARA_MAKE_UPPER, 189, 1);
+			main.AppData.GetInstance().DrawHasen(g, 25, 112, 189, 1);
 			main.AppData.GetInstance().DrawHasen(g, 25, 164, 189, 1);
-			int num = -1;
+			int rewardValue1 = -1;
 			int num2 = -1;
 			int num3 = -1;
-			int num4 = -1;
+			int rewardValue2 = -1;
 			int num5 = -1;
 			int num6 = -1;
 			int num7 = -1;
-			int num8 = -1;
+			int rewardValue3 = -1;
 			int num9 = -1;
-			int num10 = -1;
-			int num11 = -1;
-			int num12 = -1;
-			int num13 = MoveSellOccurence.CheckRewardMedalEvent(36, charaId);
-			int num14 = MoveSellOccurence.CheckRewardMedalEvent(39, charaId);
-			int num15 = MoveSellOccurence.CheckRewardMedalEvent(40, charaId);
-			if (num13 > 0)
+			int rewardKind1 = -1;
+			int rewardKind2 = -1;
+			int rewardKind3 = -1;
+			int medalAmount1 = MoveSellOccurence.CheckRewardMedalEvent(36, charaId);
+			int medalAmount2 = MoveSellOccurence.CheckRewardMedalEvent(39, charaId);
+			int medalAmount3 = MoveSellOccurence.CheckRewardMedalEvent(40, charaId);
+			if (medalAmount1 > 0)
 			{
-				num10 = 2;
-				num = num13;
+				rewardKind1 = 2;
+				rewardValue1 = medalAmount1;
 			}
-			if (num14 > 0)
+			if (medalAmount2 > 0)
 			{
-				num11 = 2;
-				num4 = num14;
+				rewardKind2 = 2;
+				rewardValue2 = medalAmount2;
 			}
-			if (num15 > 0)
+			if (medalAmount3 > 0)
 			{
-				num12 = 2;
-				num8 = num15;
+				rewardKind3 = 2;
+				rewardValue3 = medalAmount3;
 			}
-			if (num10 == -1)
+			if (rewardKind1 == -1)
 			{
-				int num16 = MoveSellOccurence.CheckRewardTresureEvent(36, charaId);
-				if (num16 >= 0)
+				int tresureEvent1 = MoveSellOccurence.CheckRewardTresureEvent(36, charaId);
+				if (tresureEvent1 >= 0)
 				{
-					num10 = 1;
+					rewardKind1 = 1;
 				}
-				num = num16;
+				rewardValue1 = tresureEvent1;
 			}
-			if (num11 == -1)
+			if (rewardKind2 == -1)
 			{
-				int num17 = MoveSellOccurence.CheckRewardTresureEvent(39, charaId);
-				if (num17 >= 0)
+				int tresureEvent2 = MoveSellOccurence.CheckRewardTresureEvent(39, charaId);
+				if (tresureEvent2 >= 0)
 				{
-					num11 = 1;
+					rewardKind2 = 1;
 				}
-				num4 = num17;
+				rewardValue2 = tresureEvent2;
 			}
-			if (num12 == -1)
+			if (rewardKind3 == -1)
 			{
-				int num18 = MoveSellOccurence.CheckRewardTresureEvent(40, charaId);
-				if (num18 >= 0)
+				int tresureEvent3 = MoveSellOccurence.CheckRewardTresureEvent(40, charaId);
+				if (tresureEvent3 >= 0)
 				{
-					num12 = 1;
+					rewardKind3 = 1;
 				}
-				num8 = num18;
+				rewardValue3 = tresureEvent3;
 			}
 			int[] haveItem = MoveSalesCustomer.GetHaveItem(charaId);
-			if (haveItem[0] != -1 && num10 == -1)
+			if (haveItem[0] != -1 && rewardKind1 == -1)
 			{
-				num = haveItem[0];
-				num10 = 0;
+				rewardValue1 = haveItem[0];
+				rewardKind1 = 0;
 			}
-			if (haveItem[1] != -1 && num11 == -1)
+			if (haveItem[1] != -1 && rewardKind2 == -1)
 			{
-				num4 = haveItem[1];
-				num11 = 0;
+				rewardValue2 = haveItem[1];
+				rewardKind2 = 0;
 			}
-			if (haveItem[2] != -1 && num12 == -1)
+			if (haveItem[2] != -1 && rewardKind3 == -1)
 			{
-				num8 = haveItem[2];
-				num12 = 0;
+				rewardValue3 = haveItem[2];
+				rewardKind3 = 0;
 			}
-			int num19 = SubForm.TYPE_CHARA_MAKE_UPPER;
-			int num20 = SubForm.TYPE_CHARA_MAKE_UPPER;
-			int num21 = SubForm.TYPE_CHARA_MAKE_UPPER;
-			int num22 = SubForm.TYPE_INTERIOR_SELECT_YANE;
-			int num23 = SubForm.TYPE_INTERIOR_SELECT_YANE;
-			int num24 = SubForm.TYPE_INTERIOR_SELECT_YANE;
-			int num25 = 114;
-			int num26 = SubForm.HUMAN_ID_MYSELF;
-			int num27 = 148;
-			int num28 = 20;
-			int num29 = 2;
+			int textX1 = 112;
+			int textX2 = 112;
+			int textX3 = 112;
+			int iconX1 = 78;
+			int iconX2 = 78;
+			int iconX3 = 78;
+			int rowY1 = 114;
+			int rowY2 = 131;
+			int rowY3 = 148;
+			int textOffsetX = 20;
+			int textOffsetY = 2;
 			kairo.unity.ui.Font font2 = g.GetFont(null);
 			int size = font2.GetSize();
 			if (!Jp())
@@ -842,78 +842,78 @@ namespace form
 			if (!GameForm.moveSellDiscoverItem_[charaId][0])
 			{
 				string str = "？？？？";
-				g.DrawString(str, (float)(num19 + num28), (float)(num25 + num29), 2);
+				g.DrawString(str, (float)(textX1 + textOffsetX), (float)(rowY1 + textOffsetY), 2);
 			}
 			else
 			{
-				if (num10 == 1)
+				if (rewardKind1 == 1)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num22, (float)num25, SubForm.TYPE_EDUCATE, 1);
-					string eventName = MoveSellOccurence.GetEventName(num);
-					g.DrawString(eventName, (float)(num19 + num28), (float)(num25 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX1, (float)rowY1, 52, 1);
+					string eventName = MoveSellOccurence.GetEventName(rewardValue1);
+					g.DrawString(eventName, (float)(textX1 + textOffsetX), (float)(rowY1 + textOffsetY), 2);
 				}
-				else if (num10 == 2)
+				else if (rewardKind1 == 2)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num22, (float)num25, SubForm.TYPE_EDUCATE, 2);
-					g.DrawString(MyFormBase.LT("", (long)num), (float)(num19 + num28), (float)(num25 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX1, (float)rowY1, 52, 2);
+					g.DrawString(MyFormBase.LT("", (long)rewardValue1), (float)(textX1 + textOffsetX), (float)(rowY1 + textOffsetY), 2);
 				}
-				else if (num10 == 0)
+				else if (rewardKind1 == 0)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num22, (float)num25, SubForm.TYPE_EDUCATE, 0);
-					string itemName = MoveItem.GetName(num);
-					g.DrawString(itemName, (float)(num19 + num28), (float)(num25 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX1, (float)rowY1, 52, 0);
+					string itemName = MoveItem.GetName(rewardValue1);
+					g.DrawString(itemName, (float)(textX1 + textOffsetX), (float)(rowY1 + textOffsetY), 2);
 				}
 				main.AppData.resCom_.DrawSeb(g, 170f, 116f, 221, 0);
 			}
 			if (!GameForm.moveSellDiscoverItem_[charaId][1])
 			{
 				string str2 = "？？？？";
-				g.DrawString(str2, (float)(num20 + num28), (float)(num26 + num29), 2);
+				g.DrawString(str2, (float)(textX2 + textOffsetX), (float)(rowY2 + textOffsetY), 2);
 			}
 			else
 			{
-				if (num11 == 1)
+				if (rewardKind2 == 1)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num23, (float)num26, SubForm.TYPE_EDUCATE, 1);
-					string eventName2 = MoveSellOccurence.GetEventName(num4);
-					g.DrawString(eventName2, (float)(num20 + num28), (float)(num26 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX2, (float)rowY2, 52, 1);
+					string eventName2 = MoveSellOccurence.GetEventName(rewardValue2);
+					g.DrawString(eventName2, (float)(textX2 + textOffsetX), (float)(rowY2 + textOffsetY), 2);
 				}
-				else if (num11 == 2)
+				else if (rewardKind2 == 2)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num23, (float)num26, SubForm.TYPE_EDUCATE, 2);
-					g.DrawString(MyFormBase.LT("", (long)num4), (float)(num20 + num28), (float)(num26 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX2, (float)rowY2, 52, 2);
+					g.DrawString(MyFormBase.LT("", (long)rewardValue2), (float)(textX2 + textOffsetX), (float)(rowY2 + textOffsetY), 2);
 				}
-				else if (num11 == 0)
+				else if (rewardKind2 == 0)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num23, (float)num26, SubForm.TYPE_EDUCATE, 0);
-					string itemName2 = MoveItem.GetName(num4);
-					g.DrawString(itemName2, (float)(num20 + num28), (float)(num26 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX2, (float)rowY2, 52, 0);
+					string itemName2 = MoveItem.GetName(rewardValue2);
+					g.DrawString(itemName2, (float)(textX2 + textOffsetX), (float)(rowY2 + textOffsetY), 2);
 				}
 				main.AppData.resCom_.DrawSeb(g, 170f, 134f, 221, 0);
 			}
 			if (!GameForm.moveSellDiscoverItem_[charaId][2])
 			{
 				string str3 = "？？？？";
-				g.DrawString(str3, (float)(num21 + num28), (float)(num27 + num29), 2);
+				g.DrawString(str3, (float)(textX3 + textOffsetX), (float)(rowY3 + textOffsetY), 2);
 			}
 			else
 			{
-				if (num12 == 1)
+				if (rewardKind3 == 1)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num24, (float)num27, SubForm.TYPE_EDUCATE, 1);
-					string eventName3 = MoveSellOccurence.GetEventName(num8);
-					g.DrawString(eventName3, (float)(num21 + num28), (float)(num27 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX3, (float)rowY3, 52, 1);
+					string eventName3 = MoveSellOccurence.GetEventName(rewardValue3);
+					g.DrawString(eventName3, (float)(textX3 + textOffsetX), (float)(rowY3 + textOffsetY), 2);
 				}
-				else if (num12 == 2)
+				else if (rewardKind3 == 2)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num24, (float)num27, SubForm.TYPE_EDUCATE, 2);
-					g.DrawString(MyFormBase.LT("", (long)num8), (float)(num21 + num28), (float)(num27 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX3, (float)rowY3, 52, 2);
+					g.DrawString(MyFormBase.LT("", (long)rewardValue3), (float)(textX3 + textOffsetX), (float)(rowY3 + textOffsetY), 2);
 				}
-				else if (num12 == 0)
+				else if (rewardKind3 == 0)
 				{
-					main.AppData.resEffect_.DrawSeb(g, (float)num24, (float)num27, SubForm.TYPE_EDUCATE, 0);
-					string itemName3 = MoveItem.GetName(num8);
-					g.DrawString(itemName3, (float)(num21 + num28), (float)(num27 + num29), 2);
+					main.AppData.resEffect_.DrawSeb(g, (float)iconX3, (float)rowY3, 52, 0);
+					string itemName3 = MoveItem.GetName(rewardValue3);
+					g.DrawString(itemName3, (float)(textX3 + textOffsetX), (float)(rowY3 + textOffsetY), 2);
 				}
 				main.AppData.resCom_.DrawSeb(g, 170f, 152f, 221, 0);
 			}
@@ -928,18 +928,17 @@ namespace form
 		{
 			int result = 0;
 			int[] placeCustomerAll = MoveSalesCustomer.GetPlaceCustomerAll(placeId);
-			int num = 0;
+			int customerCount = 0;
 			for (int i = 0; i < placeCustomerAll.Length; i++)
 			{
 				if (placeCustomerAll[i] != 0)
 				{
-					num++;
+					customerCount++;
 				}
 			}
-			int num2 = num * 4;
-			int target = 0;
-			target = SubForm.CulcTargetPlaceAchievement(placeCustomerAll);
-			result = target * 100 / num2;
+			int maxAchievement = customerCount * 4;
+			int target = SubForm.CulcTargetPlaceAchievement(placeCustomerAll);
+			result = target * 100 / maxAchievement;
 			return result;
 		}
 	}

@@ -268,11 +268,11 @@ namespace form
 				{
 					{
 						// The bottom 40 pixels are excluded, so drags there do not scroll the log.
-						int lowestSelectAble_5 = (view_.GetGameHeight() - 40);
-						if (y >= 0 && y < lowestSelectAble_5)
+						int dragBottomY = (view_.GetGameHeight() - 40);
+						if (y >= 0 && y < dragBottomY)
 						{
-							double num11 = logCameraY;
-							logCameraY = num11 + dy;
+							double cameraY = logCameraY;
+							logCameraY = cameraY + dy;
 							logTouchScrollSlide_ = dy;
 							// The drag speed is cut to 85% before it is used as the starting
 							// inertia for SlideLogScroll.
@@ -319,28 +319,28 @@ namespace form
 				{
 					if (type_ == 65)
 					{
-						int id_4 = 0;
+						int releasedSlot = 0;
 						// The three 63-pixel columns share their edge pixels (63 and 126); a touch
-						// on an edge takes the later column because each test overwrites id_4.
-						int lowestSelectAble_4 = (view_.GetGameHeight() - 40);
+						// on an edge takes the later column because each test overwrites releasedSlot.
+						int buttonTopY = (view_.GetGameHeight() - 40);
 						if (x >= 0 && x <= 63 && 
-							y >= lowestSelectAble_4 && y < lowestSelectAble_4 + 40)
+							y >= buttonTopY && y < buttonTopY + 40)
 						{
-							id_4 = 1;
+							releasedSlot = 1;
 						}
 						if (x >= 63 && x <= 126 && 
-							y >= lowestSelectAble_4 && y < lowestSelectAble_4 + 40)
+							y >= buttonTopY && y < buttonTopY + 40)
 						{
-							id_4 = 2;
+							releasedSlot = 2;
 						}
 						if (x >= 126 && x <= 189 && 
-							y >= lowestSelectAble_4 && y < lowestSelectAble_4 + 40)
+							y >= buttonTopY && y < buttonTopY + 40)
 						{
-							id_4 = 3;
+							releasedSlot = 3;
 						}
 						// The effect fires only when the release lands on the same slot recorded
 						// in moveMedalSelectIn; the value is then reset to 0.
-						if (id_4 == moveMedalSelectIn)
+						if (releasedSlot == moveMedalSelectIn)
 						{
 							DoSasiireEffect();
 						}
@@ -362,8 +362,8 @@ namespace form
 				double num = logCameraY;
 				logCameraY = num + logTouchScrollSlide_;
 				AdjustLogCameraLimit();
-				int num2 = logTouchScrollSlideFrame_;
-				logTouchScrollSlideFrame_ = num2 + 1;
+				int slideFrame = logTouchScrollSlideFrame_;
+				logTouchScrollSlideFrame_ = slideFrame + 1;
 				// Damping gets stronger with time: 0.95 for frames 1-11, 0.85 up to 22, 0.65 up to
 				// 35, 0.3 up to 53, then 0.1. The speed never reaches exactly 0, so the slide
 				// keeps applying tiny moves until the next touch.
@@ -446,21 +446,21 @@ namespace form
 					g.SetRenderMode(1, alpha, 255);
 					if (last_concour)
 					{
-						AppData.resCom_.DrawSeb(g,  162,  116 , TYPE_LABO_EVENT_NG, lightDepth);
+						AppData.resCom_.DrawSeb(g,  162,  116 , 102, lightDepth);
 					}
 					else
 					{
 						if (winnerIs_ == 1)
 						{
-							AppData.resCom_.DrawSeb(g,  46,  124 , TYPE_LABO_EVENT_NG, lightDepth);
+							AppData.resCom_.DrawSeb(g,  46,  124 , 102, lightDepth);
 						}
 						if (winnerIs_ == 2)
 						{
-							AppData.resCom_.DrawSeb(g,  23,  124 , TYPE_LABO_EVENT_NG, lightDepth);
+							AppData.resCom_.DrawSeb(g,  23,  124 , 102, lightDepth);
 						}
 						if (winnerIs_ == 3)
 						{
-							AppData.resCom_.DrawSeb(g,  0,  124 , TYPE_LABO_EVENT_NG, lightDepth);
+							AppData.resCom_.DrawSeb(g,  0,  124 , 102, lightDepth);
 						}
 					}
 					g.SetRenderMode(0, 255, 0);
@@ -536,34 +536,34 @@ namespace form
 
 		public void HealMoveSaleUseTicket(int healVal)
 		{
-			int itemId_5 = 1;
+			int ticketCost = 1;
 			// The ticket cost starts at 1 and is passed through TicketRate, so the amount actually
 			// taken can differ from 1.
-			itemId_5 = AppData.TicketRate(itemId_5);
+			ticketCost = AppData.TicketRate(ticketCost);
 			// The ticket is only spent and the heal only applied when SubPlatinumMedal returns
 			// true; otherwise a message is shown and nothing changes.
-			if (apdat_.SubPlatinumMedal(itemId_5))
+			if (apdat_.SubPlatinumMedal(ticketCost))
 		    {
 			    // 行商終了済みのものを除いて計算
-			    int num6 = 0;
+			    int releasedCount = 0;
 			    for (int i = 0; i < nowLogVector_.Size(); ++i)
 			    {
 			        if (((MoveSellOccurence) nowLogVector_.ElementAt(i)).releaseTime_ <= apdat_.GetAppliTime())
 			        {
-			            ++num6;
+			            ++releasedCount;
 			        }
 			    }
 			    // Starts one before the count of released entries, so the last already-released
-			    // sale (index num6-1) is healed along with every later one; if num6 is 0 the start
+			    // sale (index releasedCount-1) is healed along with every later one; if releasedCount is 0 the start
 			    // is 0.
-			    for (int index_10 = Math.Max(num6 - 1, 0); index_10 < nowLogVector_.Size(); ++index_10)
+			    for (int logIndex = Math.Max(releasedCount - 1, 0); logIndex < nowLogVector_.Size(); ++logIndex)
 			    {
-			        ((MoveSellOccurence) nowLogVector_.ElementAt(index_10)).nowStamina_ += healVal;
-			        // Only the entry at num6-1 pushes its stamina into the shared move-sales
+			        ((MoveSellOccurence) nowLogVector_.ElementAt(logIndex)).nowStamina_ += healVal;
+			        // Only the entry at releasedCount-1 pushes its stamina into the shared move-sales
 			        // value; later entries are changed in the log alone.
-			        if (index_10 == num6 - 1)
+			        if (logIndex == releasedCount - 1)
 			        {
-			            GameForm.SetMoveSalesStamina(((MoveSellOccurence) nowLogVector_.ElementAt(index_10)).nowStamina_);
+			            GameForm.SetMoveSalesStamina(((MoveSellOccurence) nowLogVector_.ElementAt(logIndex)).nowStamina_);
 			        }
 			    }
 			    // The log scroll is moved to the latest entry and the medal state saved before the
@@ -845,8 +845,8 @@ namespace form
 			// a 35-pixel top and 40-pixel bottom; with the 40 added back in GetLogViewHeight it
 			// can go negative.
 			int val = 35;
-			int num2 = GetLogViewHeight() / val;
-			int returnValue = view_.GetGameHeight() - 35 - 40 - val * num2;
+			int rowCount = GetLogViewHeight() / val;
+			int returnValue = view_.GetGameHeight() - 35 - 40 - val * rowCount;
 			return returnValue;
 		}
 
@@ -881,14 +881,14 @@ namespace form
 
 		public void AdjustLogMin(kairo.unity.ui.Graphics g)
 		{
-			int nowLogReleasedEvent_1 = GameForm.GetNowLogReleasedEvent();
+			int releasedCount = GameForm.GetNowLogReleasedEvent();
 			// Only applies when the log is shorter than one screen; it pushes the origin down so
 			// the few rows sit at the bottom.
-			if (nowLogReleasedEvent_1 >= LOG_SHOW_MAX)
+			if (releasedCount >= LOG_SHOW_MAX)
 			{
 				return;
 			}
-			int line = LOG_SHOW_MAX - nowLogReleasedEvent_1;
+			int line = LOG_SHOW_MAX - releasedCount;
 			int actionRow = view_.GetGameHeight() - 240;
 			// The fractional row offset, e.g. camera 80 gives 80 - 70 = 10.
 			double zure = logCameraY - (int) logCameraY / 35 * 35;
@@ -897,25 +897,25 @@ namespace form
 
 		public void DrawScreenBlack(kairo.unity.ui.Graphics g)
 		{
-			int thisOriginX4 = g.GetOriginX();
-			int thisOriginY4 = g.GetOriginY();
+			int oldOriginX = g.GetOriginX();
+			int oldOriginY = g.GetOriginY();
 			g.SetOrigin(0,  0);
-			int gameHeight21 = view_.GetGameHeight();
+			int screenHeight = view_.GetGameHeight();
 			// Draws 100-pixel strips with one extra so a height that is not a multiple of 100 is
 			// still covered.
-			int drawLoop_6 = gameHeight21 / 100 + 1;
-			for (int i = 0; i < drawLoop_6; ++i)
+			int stripCount = screenHeight / 100 + 1;
+			for (int i = 0; i < stripCount; ++i)
 			{
 				AppData.resBack_.DrawSeb(g,  0,  i * 100,  7);
 			}
-			g.SetOrigin(thisOriginX4, thisOriginY4);
+			g.SetOrigin(oldOriginX, oldOriginY);
 		}
 
 		public void DrawFillBlackAlpha(kairo.unity.ui.Graphics g)
 		{
 			int thisColor = g.GetColor();
-			int thisOriginX4 = g.GetOriginX();
-			int thisOriginY4 = g.GetOriginY();
+			int oldOriginX = g.GetOriginX();
+			int oldOriginY = g.GetOriginY();
 			g.SetOrigin(0,  0);
 			g.SetColor(0, 0, 0);
 			g.SetRenderMode(0, 172, 0);
@@ -923,13 +923,12 @@ namespace form
 			g.FillRect(0,  0,  view_.GetGameWidth(),  view_.GetGameHeight());
 			g.SetRenderMode(0,  255,  0);
 			g.SetColor(thisColor);
-			g.SetOrigin(thisOriginX4, thisOriginY4);
+			g.SetOrigin(oldOriginX, oldOriginY);
 		}
 
 		public void DrawSelectInterior(kairo.unity.ui.Graphics g, int type)
 		{
-			int[] select_2;
-			select_2 = AppData.GetListAvailInterior(type);
+			int[] availList = AppData.GetListAvailInterior(type);
 			string title_3 = string.Empty;
 			switch (type)
 			{
@@ -979,10 +978,10 @@ namespace form
 				}
 			}
 
-			apdat_.DrawWindow(g, 220, 180, 10, (LT(title_3) + " " + (interiorSelectNow_ + 1) + "/" + select_2.Length));
-			apdat_.DrawBox(g, 18, TYPE_INTERIOR_SELECT_YANE, 220, 199);
+			apdat_.DrawWindow(g, 220, 180, 10, (LT(title_3) + " " + (interiorSelectNow_ + 1) + "/" + availList.Length));
+			apdat_.DrawBox(g, 18, 78, 220, 199);
 
-			if (select_2.Length > 1)
+			if (availList.Length > 1)
 			{
 				surface.GameView.AddTouch(g, 1, 120 - ARROR_WIDTH - 6 - this.frame_ % 20 / 5, 47,
 				                  AppData.resCom_.seb[16], 3, 16);
@@ -990,7 +989,7 @@ namespace form
 				                  AppData.resCom_.seb[16], 2, 18);
 			}
 			// interiorSelectNow_ must be below the available count; an empty list throws here.
-			int nnn = select_2[interiorSelectNow_];
+			int nnn = availList[interiorSelectNow_];
 			int thisOffsetX = 20;
 			int thisOffsetY = 108 - 43;
 			// The badge switch uses the form's type_, while the title, image, name and cost use

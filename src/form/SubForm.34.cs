@@ -178,8 +178,8 @@ AppData.GetInstance().DrawNumImage(     g, 120, frest, dx, dy+44, 2);
 
 			int dbarX = 103;
 			int dbarY = 114;
-			int vbarY = dbarY + 22; //vの書くゲージは22下に描画する
-			int tbarY = dbarY + 44; //tの書くゲージは44下に描画する
+			int tasteBarY = dbarY + 22; //vの書くゲージは22下に描画する
+			int flavorBarY = dbarY + 44; //tの書くゲージは44下に描画する
 
 			int gwid = 108; //ゲージ最大値の長さ
 			
@@ -232,40 +232,40 @@ g.FillRect(dbarX, dbarY+1, ww, 1);
 			if ( hp_per_taste == 100 ) {
 				if ( frame_ / 5 % 2 == 0 ) {
 g.SetColor( 255, 217, 99);
-g.FillRect(dbarX, vbarY, wt, 1);
+g.FillRect(dbarX, tasteBarY, wt, 1);
 g.SetColor(255, 170, 35);
-g.FillRect(dbarX, vbarY+1, wt, 1);
+g.FillRect(dbarX, tasteBarY+1, wt, 1);
 					} else {
 g.SetColor(255, 247, 162);
-g.FillRect(dbarX, vbarY, wt, 1);
+g.FillRect(dbarX, tasteBarY, wt, 1);
 g.SetColor(255, 217, 83);
-g.FillRect(dbarX, vbarY+1, wt, 1);
+g.FillRect(dbarX, tasteBarY+1, wt, 1);
 					}
 				} else {
 g.SetColor(152, 253, 113);
-g.FillRect(dbarX, vbarY, wt, 1);
+g.FillRect(dbarX, tasteBarY, wt, 1);
 g.SetColor(123, 204, 34);
-g.FillRect(dbarX, vbarY+1, wt, 1);
+g.FillRect(dbarX, tasteBarY+1, wt, 1);
 				}
 
 			//完了
 			if ( hp_per_flavor == 100 ) {
 				if ( frame_ / 5 % 2 == 0 ) {
 g.SetColor( 255, 217, 99);
-g.FillRect(dbarX, tbarY, wf, 1);
+g.FillRect(dbarX, flavorBarY, wf, 1);
 g.SetColor(255, 170, 35);
-g.FillRect(dbarX, tbarY+1, wf, 1);
+g.FillRect(dbarX, flavorBarY+1, wf, 1);
 					} else {
 g.SetColor(255, 247, 162);
-g.FillRect(dbarX, tbarY, wf, 1);
+g.FillRect(dbarX, flavorBarY, wf, 1);
 g.SetColor(255, 217, 83);
-g.FillRect(dbarX, tbarY+1, wf, 1);
+g.FillRect(dbarX, flavorBarY+1, wf, 1);
 					}
 				} else {
 g.SetColor(152, 253, 113);
-g.FillRect(dbarX, tbarY, wf, 1);
+g.FillRect(dbarX, flavorBarY, wf, 1);
 g.SetColor(123, 204, 34);
-g.FillRect(dbarX, tbarY+1, wf, 1);
+g.FillRect(dbarX, flavorBarY+1, wf, 1);
 				}
 		}
 

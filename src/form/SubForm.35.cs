@@ -286,7 +286,7 @@ namespace form
             g.SetColor(main.AppData.COLOR_TEXT_BLACK);
             if (recipeKyoukaGaugeSweet_ != 0)
             {
-                this.DrawGreenBoldString(g, num69 + "", num20, (int)((num66 + num65) + 0), 4);
+                this.DrawGreenBoldString(g, num69 + "", num20, ((num66 + num65) + 0), 4);
             }
             else
             {
@@ -330,7 +330,7 @@ namespace form
             g.SetColor(main.AppData.COLOR_TEXT_BLACK);
             if (recipeKyoukaGaugeTex_ != 0)
             {
-                this.DrawGreenBoldString(g, num70 + "", num20, (int)((num67 + num65) + 0), 4);
+                this.DrawGreenBoldString(g, num70 + "", num20, ((num67 + num65) + 0), 4);
             }
             else
             {
@@ -363,7 +363,7 @@ namespace form
             int num71 = tempKyoukaSweets.temperature_ + recipeKyoukaGaugeTemper_;
             if (recipeKyoukaGaugeTemper_ != 0)
             {
-                this.DrawGreenBoldString(g, num71 + "", num20, (int)((num68 + num65) + 0), 4);
+                this.DrawGreenBoldString(g, num71 + "", num20, ((num68 + num65) + 0), 4);
             }
             else
             {
@@ -458,35 +458,35 @@ namespace form
         {
             MyFormBase.apdat_.DrawWindow(g, 220, 180, 10, "強化コース一覧");
             MyFormBase.apdat_.DrawBox(g, 13, 60, 0xe1, 0xd7);
-            int num = 0x2c;
-            int num2 = 0x7d;
-            int num3 = 0xcb;
-            int num4 = 0;
+            int rowPitch = 0x2c;
+            int needPointX = 0x7d;
+            int needMakePointX = 0xcb;
+            int cursorY = 0;
             main.AppData.resCom_.DrawSeb(g, 0f, 82f, 0x163, 0);
-            // The highlight variant and the cursor y (num4) follow the same reversed row order.
+            // The highlight variant and the cursor y (cursorY) follow the same reversed row order.
             // For example, select_ 0 gives 0x66 + 88.
             if (this.select_ == 0)
             {
                 main.AppData.resCom_.DrawSeb(g, 0f, 82f, 0x163, 1);
-                num4 = 0x66 + (num * 2);
+                cursorY = 0x66 + (rowPitch * 2);
             }
             else if (this.select_ == 1)
             {
                 main.AppData.resCom_.DrawSeb(g, 0f, 82f, 0x163, 2);
-                num4 = 0x66 + num;
+                cursorY = 0x66 + rowPitch;
             }
             else if (this.select_ == 2)
             {
                 main.AppData.resCom_.DrawSeb(g, 0f, 82f, 0x163, 3);
-                num4 = 0x66 + (num * 0);
+                cursorY = 0x66 + (rowPitch * 0);
             }
             g.SetColor(main.AppData.COLOR_TEXT_BLACK);
             for (int i = 0; i < 3; i++)
             {
-                MyFormBase.apdat_.DrawNumImage(g, 0xd6, (long)needPoint[i], num2, (0xbe - (num * i)) + 4, 2);
-                MyFormBase.apdat_.DrawNumImage(g, 0xd6, (long)needMakePoint[i], num3, (0xbe - (num * i)) + 4, 2);
+                MyFormBase.apdat_.DrawNumImage(g, 0xd6, (long)needPoint[i], needPointX, (0xbe - (rowPitch * i)) + 4, 2);
+                MyFormBase.apdat_.DrawNumImage(g, 0xd6, (long)needMakePoint[i], needMakePointX, (0xbe - (rowPitch * i)) + 4, 2);
                 // The touch id 0x20000 | i maps each 44 px tall row back to course i.
-                surface.GameView.AddTouch(g, 10, 0x12, (0xaa - (num * i)) + 0, 0xcc, num, 0x20000 | i);
+                surface.GameView.AddTouch(g, 10, 0x12, (0xaa - (rowPitch * i)) + 0, 0xcc, rowPitch, 0x20000 | i);
             }
             g.SetColor(0, 0, 0);
             // The semi-transparent black overlay dims any course whose make-point cost is over the
@@ -494,29 +494,29 @@ namespace form
             g.SetRenderMode(1, 50, 0xcd);
             if (needMakePoint[0] > GameForm.GetMakePointLimit())
             {
-                g.FillRect(18f, (float)(0x52 + (num * 2)), 204f, 41f);
+                g.FillRect(18f, (float)(0x52 + (rowPitch * 2)), 204f, 41f);
             }
             if (needMakePoint[1] > GameForm.GetMakePointLimit())
             {
-                g.FillRect(18f, (float)(0x52 + num), 204f, 41f);
+                g.FillRect(18f, (float)(0x52 + rowPitch), 204f, 41f);
             }
             if (needMakePoint[2] > GameForm.GetMakePointLimit())
             {
-                g.FillRect(18f, (float)(0x52 + (num * 0)), 204f, 41f);
+                g.FillRect(18f, (float)(0x52 + (rowPitch * 0)), 204f, 41f);
             }
             g.SetRenderMode();
             if ((this.select_ == 0) || (this.select_ == 1))
             {
-                main.AppData.resCom_.seb[6].Draw(g, 222f, (float)num4, main.AppData.resCom_.img, -1);
+                main.AppData.resCom_.seb[6].Draw(g, 222f, (float)cursorY, main.AppData.resCom_.img, -1);
             }
             else if (this.select_ == 2)
             {
-                main.AppData.resCom_.seb[6].Draw(g, 222f, (float)num4, main.AppData.resCom_.img, -1);
+                main.AppData.resCom_.seb[6].Draw(g, 222f, (float)cursorY, main.AppData.resCom_.img, -1);
             }
             // Both strips, one below and one above the list (y 214 and y -6), share id 0x20004, so
             // a tap outside the rows is handled as one action.
-            surface.GameView.AddTouch(g, 10, 0, (0xaa - (num * -1)) + 0, 240, num, 0x20004);
-            surface.GameView.AddTouch(g, 10, 0, (0xaa - (num * 4)) + 0, 240, num, 0x20004);
+            surface.GameView.AddTouch(g, 10, 0, (0xaa - (rowPitch * -1)) + 0, 240, rowPitch, 0x20004);
+            surface.GameView.AddTouch(g, 10, 0, (0xaa - (rowPitch * 4)) + 0, 240, rowPitch, 0x20004);
             g.SetColor(main.AppData.COLOR_TEXT_BLACK);
             if (MyFormBase.Jp())
             {

@@ -220,15 +220,15 @@ namespace form
 				{
 					// Kind 0 cycles through three images every 4 frames, and kind 1 through two.
 					// Free slots (-1) are skipped.
-					int num = (int)(form.SubForm.effExplodeFrame_[i] / 4 % 3);
-					main.AppData.resEffect_.DrawSeb((kairo.unity.ui.Graphics)g, (float)((int)form.SubForm.effExplodeX_[i]), (float)((int)form.SubForm.effExplodeY_[i]), 100, num);
+					int animFrame = form.SubForm.effExplodeFrame_[i] / 4 % 3;
+					main.AppData.resEffect_.DrawSeb(g, (float)((int)form.SubForm.effExplodeX_[i]), (float)((int)form.SubForm.effExplodeY_[i]), 100, animFrame);
 				}
 				else
 				{
 					if (form.SubForm.effExplode_[i] == 1)
 					{
-						int num2 = (int)(form.SubForm.effExplodeFrame_[i] / 4 % 2);
-						main.AppData.resEffect_.DrawSeb((kairo.unity.ui.Graphics)g, (float)((int)form.SubForm.effExplodeX_[i]), (float)((int)form.SubForm.effExplodeY_[i]), 101, num2);
+						int animFrame = form.SubForm.effExplodeFrame_[i] / 4 % 2;
+						main.AppData.resEffect_.DrawSeb(g, (float)((int)form.SubForm.effExplodeX_[i]), (float)((int)form.SubForm.effExplodeY_[i]), 101, animFrame);
 					}
 				}
 			}
@@ -484,7 +484,7 @@ namespace form
 			int originY = g.GetOriginY();
 			g.SetOrigin((float)(originX - 2), (float)(originY + 6 - this.slotStep - 6 - 5));
 			this.DrawSlotRank(g);
-			if (this.type_ == 106)
+			if (this.type_ == TYPE_GATYA)
 			{
 				int num = 2;
 				int num2 = -17;
@@ -858,11 +858,10 @@ namespace form
 		/// </summary>
 		public int GetGatyaSlotFocusId()
 		{
-			int num = 0;
-			num = (this.slotScroll_ + 8) / this.slotStep % 5;
-			num = 4 - num;
-			num++;
-			return num % 5;
+			int focusId = (this.slotScroll_ + 8) / this.slotStep % 5;
+			focusId = 4 - focusId;
+			focusId++;
+			return focusId % 5;
 		}
 		public void InitSlotEffect()
 		{

@@ -433,43 +433,43 @@ namespace form
 
 		public void ClearAndAddDendouPoint()
 		{
-			double num = 1.0;
-			double num2 = 1.0;
+			double basePoint = 1.0;
+			double diffMag = 1.0;
 			// Base points by maximum judge count: 3 gives 5, 4 gives 10, 5 gives 25, anything else
 			// gives 1. The difficulty multiplier is 1.0 to 4.0, and other values give 1.0.
 			switch (MakingForm.dendouJudgeMax_)
 			{
 			case 3:
-				num = 5.0;
+				basePoint = 5.0;
 				break;
 			case 4:
-				num = 10.0;
+				basePoint = 10.0;
 				break;
 			case 5:
-				num = 25.0;
+				basePoint = 25.0;
 				break;
 			}
 			switch (MakingForm.nowDendouDiff_)
 			{
 			case 1:
-				num2 = 1.0;
+				diffMag = 1.0;
 				break;
 			case 2:
-				num2 = 1.2;
+				diffMag = 1.2;
 				break;
 			case 3:
-				num2 = 1.6;
+				diffMag = 1.6;
 				break;
 			case 4:
-				num2 = 2.5;
+				diffMag = 2.5;
 				break;
 			case 5:
-				num2 = 4.0;
+				diffMag = 4.0;
 				break;
 			}
 			// The product is truncated. For example, 25 × 1.6 = 40, and 10 × 1.2 = 12.
-			int num3 = (int)(num * num2);
-			MyFormBase.apdat_.AddDendouPoint(num3);
+			int dendouPoint = (int)(basePoint * diffMag);
+			MyFormBase.apdat_.AddDendouPoint(dendouPoint);
 		}
 
 		public bool CheckNowLogEnd(Vector nowLog)
@@ -736,7 +736,7 @@ namespace form
 			return new SubForm
 			{
 				nextForm_ = form,
-				type_ = 121
+				type_ = TYPE_CHECK_VERSION
 			};
 		}
 
