@@ -201,7 +201,7 @@ namespace form
 			return Push(SubForm.MakeTalkForm(SubForm.TYPE_OKASHI_MOVESALE_INFO_SET, data.TalkString.TALK_LIST[286]));
 		}
 
-		// the furniture sheet of each part in GetInteriorNow's order, as the interior pickers draw them (SubForm.33.cs)
+		// the furniture sheet of each part in GetInteriorNow's order, as the interior pickers draw them (SubForm.NewIcon.cs)
 		static readonly int[] INTERIOR_SHEET = { 6, 8, 7, 5, 12, 9, 11, 10 };
 		// the parts by AppData's kind (0 roof, 1 eaves, 2 pillars, 3 entrance, 4 inside, 5 flower bed, 6 tables, 7 shutter)
 		private int[] GetInteriorNow()

@@ -208,7 +208,7 @@ namespace form
 					first.CopySweets(s.goods_);
 					s.goods_.recipeId_ = 0;
 				}
-				else s.goods_.recipeId_ = 100;	// 100: no recipe (SubForm.12/14)
+				else s.goods_.recipeId_ = 100;	// 100: no recipe (SubForm.RecipeListUpdate.cs, SubForm.MenuUpdate.cs)
 				shelf_.AddElement(s);
 				shelfReserve_[i] = 0;
 			}
@@ -248,7 +248,7 @@ namespace form
 			System.Array.Clear(haveEquipItemAll_, 0, MOVE_ITEM_AMOUNT);
 			System.Array.Clear(haveStockItemAll_, 0, MOVE_ITEM_AMOUNT);
 			for (int i = ItemData.ITEM_STOCK_TOREI; i <= ItemData.ITEM_KANBAN; i++) shop_item_stock[i] = 1;
-			Ap().save_.ints[77] = 1;	// the shop has stock: 行動 offers ｼｮｯﾌﾟ (SubForm.4.cs type 30)
+			Ap().save_.ints[77] = 1;	// the shop has stock: 行動 offers ｼｮｯﾌﾟ (SubForm.InitDraw.cs type 30)
 			flag_list = new bool[200];
 			delay_time_list = new int[20];
 			makePointLimit_ = 5;
@@ -958,7 +958,7 @@ namespace form
 			for (int n = 1; SeekRewardAt(n).kind_ >= 0; n++) Ap().AddMedal(SeekRewardAt(n).rewardMedal_);	// the customers' medal finds
 		}
 		/// <summary>Cuts the trip after the released occurrences (and their finds) and appends its return (35), which
-		/// the early return retags (SubForm.13.cs).</summary>
+		/// the early return retags (SubForm.MoveSaleLogUpdate.cs).</summary>
 		public static void EndMoveSales(int released) {
 			for (int j = allMoveSellOccurenece_.Size() - 1; j >= System.Math.Max(1, released); j--) allMoveSellOccurenece_.RemoveElementAt(j);
 			moveSalesEndTime_ = Ap().GetNowTime();
@@ -1027,7 +1027,7 @@ namespace form
 			int[] flags = MoveSalesCustomer.GetPlaceCustomerAll(place);
 			Vector ids = new Vector();
 			for (int i = 1; i < flags.Length; i++) if (flags[i] != 0) ids.AddElement(i);
-			moveSalesStamina_ = moveEquipItemStaminaSum_;	// the order's total: base HP and the items' (SubForm.3.cs)
+			moveSalesStamina_ = moveEquipItemStaminaSum_;	// the order's total: base HP and the items' (SubForm.EventMakers.cs)
 			int stamina = moveSalesStamina_;
 			int charm = moveEquipItemCharmSum_;
 			int kuti = moveEquipItemKutikomiSum_;
@@ -1069,7 +1069,7 @@ namespace form
 			CulcTresure();
 		}
 		// the hearts (0..5) travelling-sale customer id gives sweet s, by what its page shows it likes
-		// (SubForm.32.cs): the kind two, the sweetness and the texture (by band) and the taste it asks for one each
+		// (SubForm.MoveSaleEquip.cs): the kind two, the sweetness and the texture (by band) and the taste it asks for one each
 		static int LikePoint(int id, Sweets s) {
 			int p = 0;
 			if (s.okashiKind_ == MoveSalesCustomer.GetCharaLikeType(id)) p += 2;
@@ -1090,7 +1090,7 @@ namespace form
 			return o;
 		}
 		/// <summary>The running trip, each shop frame: moveSalesStamina_ is the stamina of its last released
-		/// customer (a ticket heals it and the customers to come, SubForm.33.cs); spent, the trip returns for
+		/// customer (a ticket heals it and the customers to come, SubForm.NewIcon.cs); spent, the trip returns for
 		/// want of it there (37) and what would have come after is dropped; else it returns (35) at
 		/// moveSalesEndTime_. A trip that has ended is left to its result.</summary>
 		public static void UpdateMoveSales() {
@@ -1189,7 +1189,7 @@ namespace form
 			g.DrawString(LT("お宝") + " " + GetRare1Amount() + "/" + GetRare2Amount() + "/" + GetRare3Amount(), 120, 185, Graphics.HCENTER);
 		}
 		// furniture sheets of the uploaded interior parts, in MatchForm's upload order (genkan, hashira, hisashi,
-		// inner shop, kadan, shutter, table, yane), as the interior pickers draw them (SubForm.33.cs)
+		// inner shop, kadan, shutter, table, yane), as the interior pickers draw them (SubForm.NewIcon.cs)
 		static readonly int[] FRIEND_INTERIOR_SHEET = { 5, 7, 8, 12, 9, 10, 11, 6 };
 		/// <summary>A friend's shop in MatchForm's 240-high panel, centred in a view h high: the parts of its
 		/// interior, its shelves and tables the finer for its hall points (TalkString.cs:284), the recommended

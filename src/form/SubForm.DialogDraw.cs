@@ -186,7 +186,7 @@ namespace form
 					}
 					DrawMoveSalesLogStringOnly (g);	// the rows' texts (as types 0/1 draw them over the log)
 					if (SubForm.moveMenuNow_) {
-						DrawMoveSalesMenu (g);	// the menu soft label 43 opens, over the rows (its choices: SubForm.13.cs)
+						DrawMoveSalesMenu (g);	// the menu soft label 43 opens, over the rows (its choices: SubForm.MoveSaleLogUpdate.cs)
 					}
 					g = back_g;
 					VIEW_W = back_VIEW_W;

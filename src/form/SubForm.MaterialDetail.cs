@@ -10,7 +10,7 @@ using surface;
 
 
 /// <summary>
-/// SubForm_draw.
+/// SubForm.MaterialDetail.
 /// </summary>
 namespace form
 {

@@ -347,7 +347,7 @@ namespace form
 
 		// type 12: the orders of GameForm.SortMaterial (0 id, 1 level, 2 price, 3 sweetness)
 		static readonly string[] SORT_ROWS = { "番号順", "Lv.順", "価格順", "甘さ順" };
-		// type 5: the rows its update sets (SubForm.8.cs): sound on/off (save 56), BGM and SE volume 0..5
+		// type 5: the rows its update sets (SubForm.Update.cs): sound on/off (save 56), BGM and SE volume 0..5
 		string[] SoundRows()
 		{
 			return new string[] { "ｻｳﾝﾄﾞ " + (MyFormBase.apdat_.save_.ints[56] == 0 ? "ON" : "OFF"), "BGM " + MyFormBase.apdat_.sys_.ints[2], "SE " + MyFormBase.apdat_.sys_.ints[3] };
@@ -769,7 +769,7 @@ namespace form
 		public static form.SubForm MakeGetNewMaterialForm(data.Material p0)
 		{
 			SubForm f = new SubForm(55) { tempGetNewMaterial = p0 };
-			f.textLay_.SetText(LT("<0>を使えるようになりました!!", p0.name_));	// the shop's text for a material bought (SubForm.11.cs)
+			f.textLay_.SetText(LT("<0>を使えるようになりました!!", p0.name_));	// the shop's text for a material bought (SubForm.ClerkShopUpdate.cs)
 			f.textLay_.Flush();	// the window's update types nothing: it shows the text whole
 			return f;
 		}
@@ -818,7 +818,7 @@ namespace form
 			f.page_ = 0;
 			return f;
 		}
-		// Info on the sweet being made: type 23 with infoNow_ off, so its decide asks to finish (SubForm.14.cs:1189).
+		// Info on the sweet being made: type 23 with infoNow_ off, so its decide asks to finish (SubForm.MenuUpdate.cs).
 		// No infoSweets_.ResetSweets() here: it would also reset the making screen's statics (category, first_init).
 		public static form.SubForm MakeOkashiInfoWindow(string p0)
 		{
@@ -1045,7 +1045,7 @@ namespace form
 		public static data.Sweets rivalSweets_1;
 		public static data.Sweets rivalSweets_2;
 		public int santiSkillWait_;
-		// the log screens' drawing offset below the top bar, as MakingForm's (SubForm.31.cs/33.cs add it to the log origin)
+		// the log screens' drawing offset below the top bar, as MakingForm's (SubForm.MoveSaleLog.cs and SubForm.NewIcon.cs add it to the log origin)
 		public int screenAllOffSet = 38;
 		public static int scrollMax_;
 		public static int scrollPageNow_;

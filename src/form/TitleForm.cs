@@ -34,7 +34,7 @@ namespace form
 			if (!canvas_.CheckKeyPulse(surface.GameView.KEY_ENT)) return true;
 			canvas_.ClearKeyBuffer();
 			if (reload_) apdat_.LoadGame();
-			// a new game has no shop name yet: the rename's panel (SubForm.11.cs) asks for it before the shop opens
+			// a new game has no shop name yet: the rename's panel (SubForm.ClerkShopUpdate.cs) asks for it before the shop opens
 			if (apdat_.save_.strs[0].Length == 0) {
 				new panel.MainPanel("名前", apdat_.save_.strs[0]).Show(canvas_,
 					(string name) => {

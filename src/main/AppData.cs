@@ -57,7 +57,7 @@ namespace main
 		int totalLoginAmount_;
 		static bool newGatya_;
 
-		// by award entry 1..12 (SubForm.11/18): the rank and the points of its results
+		// by award entry 1..12 (SubForm.ClerkShopUpdate.cs, SubForm.AwardWindow.cs): the rank and the points of its results
 		public static int[] allAwardResult_ = new int[13];
 		public static int[] allAwardResultScore_ = new int[13];
 		public static bool alphaRectPossible_ = true;
@@ -357,7 +357,7 @@ namespace main
 		public void AddExpVolume(int v) { expVolume_ += v; }
 		public void AddExpTaste(int v) { expTaste_ += v; }
 		public void AddExpFlavor(int v) { expFlavor_ += v; }
-		// a first evolution grants premium tickets (Sweets.7); the count is kept
+		// a first evolution grants premium tickets (Sweets.Trend.cs); the count is kept
 		public void AddEvolveGetTicket(int v) { evolveGetTicket_ += v; AddPlatinumMedal(v); }
 		public void AddGyousyouAmount() { gyousyouAmount_++; }
 		public int GetGyousyouAmount() { return gyousyouAmount_; }

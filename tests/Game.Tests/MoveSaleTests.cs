@@ -75,7 +75,7 @@ public class MoveSaleTests
 		Assert.True(GameForm.GetReleasedEvent() < n);
 		data.MoveSellOccurence start = (data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(0);
 		Assert.Equal(30, start.sellTime_);
-		// the log (SubForm.31.cs) reads each customer as its arrival (32), its purchase (26..29) and its find (36/39/40) if any
+		// the log (SubForm.MoveSaleLog.cs) reads each customer as its arrival (32), its purchase (26..29) and its find (36/39/40) if any
 		for (int i = 1; i < n; i++)
 		{
 			int kind = ((data.MoveSellOccurence)GameForm.allMoveSellOccurenece_.ElementAt(i)).kind_;
