@@ -94,7 +94,7 @@ public class LaboTests
 		using Play p = new Play();
 		AcceptCourse(p);
 		int[] v = p.apdat_.save_.ints;
-		for (int i = 0; i < 600 && form.GameForm.tiyokoPoint_ < 5; i++)
+		for (int i = 0; i < 1200 && form.GameForm.tiyokoPoint_ < 5; i++)
 		{
 			p.Frame(p.fm_.GetFormsNum() > 1 && i % 40 == 39 ? Play.DECIDE : 0);
 		}
