@@ -1010,18 +1010,16 @@ namespace data
 			// Only the low 8 bits of the id are written; ids run 0 to 94, so each fits in one
 			// signed byte.
 			StreamUtil.WriteByte(os, (sbyte) this.id_);
-			// The price is cut to 16 bits, so a price above 32767 comes back different on load.
-			// For example, 50000 is written and read back as -15536. Upgrade and recipe prices set
-			// in Load often exceed this, while the equipment prices (at most 500) fit.
-			StreamUtil.WriteShort(os, (short) this.price_);
+			// The price is written whole: upgrade and recipe prices set in Load often exceed 16 bits.
+			StreamUtil.WriteInt(os, this.price_);
 		}
         
         public void Deserialize(InputStream var_is)
 		{
-			// The read order must match Serialize: one byte for the id, then one short for the
+			// The read order must match Serialize: one byte for the id, then one int for the
 			// price.
 			this.id_ = StreamUtil.ReadByte(var_is);
-			this.price_ = StreamUtil.ReadShort(var_is);
+			this.price_ = StreamUtil.ReadInt(var_is);
 			// Only the name is rebuilt here. The description and usable_ keep whatever this
 			// instance held before. For ids that GetName(int) does not handle, such as the
 			// recipes, special items and equipment, the name becomes an empty string.

@@ -553,7 +553,7 @@ namespace data
 		StreamUtil.WriteInt(os, salesMonthHigh_);
 		StreamUtil.WriteInt(os, salesYear_);
 		StreamUtil.WriteInt(os, salesYearHigh_);
-		StreamUtil.WriteByte(os, (sbyte)salesMonthAmount_);
+		StreamUtil.WriteInt(os, salesMonthAmount_);
 		StreamUtil.WriteShort(os, (short)upkeepCost_);
 		StreamUtil.WriteBoolean(os, available_);
 		StreamUtil.WriteShort(os, (short)atract_);
@@ -583,7 +583,7 @@ namespace data
 		salesMonthHigh_ = StreamUtil.ReadInt(var_is);
 		salesYear_ = StreamUtil.ReadInt(var_is);
 		salesYearHigh_ = StreamUtil.ReadInt(var_is);
-		salesMonthAmount_ = StreamUtil.ReadByte(var_is);
+		salesMonthAmount_ = StreamUtil.ReadInt(var_is);
 		upkeepCost_ = StreamUtil.ReadShort(var_is);
 		available_ = StreamUtil.ReadBoolean(var_is);
 		atract_ = StreamUtil.ReadShort(var_is);

@@ -1003,12 +1003,12 @@ namespace form
                                 skillComment = GameForm.GetProductionSkill_C_String(lookKind);
                             }
                             // The label takes three tab-separated parts in order: the region name,
-                            // the skill comment and the skill name.
+                            // the skill name and the skill comment.
                             Push(MakeSpecialMiniWindowForm(SPECIAL_TOP_GET_NEW_PRODUCT_SKILL,
                             LT("<0>が<br>産地ｽｷﾙ「<1>」を習得<br><2>",
                             "<co=9EE56F>" + LT(name) + "</co>"
-                            + "\t" + skillComment
                             + "\t" + "<co=FFE17B>" + LT(skillName) + "</co>"
+                            + "\t" + skillComment
                         )));
                         }
                     }

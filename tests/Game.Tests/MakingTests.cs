@@ -60,30 +60,48 @@ public class MakingTests
 		Assert.Equal(made.flavor_ + made.flavorBoost_, made.finalFlavor_);
 	}
 
-	// A game saved (情報 → ｾｰﾌﾞ) and started again makes a sweet as a new one does: the loaded ingredients
-	// are named and the plate takes toppings. Ended with 完成 (soft label ﾚｼﾋﾟ, はい) after one sauce, the
-	// sweet's combo medals are paid as well.
+	// A game saved (情報 → ｾｰﾌﾞ) and started again keeps an item's price and a shelf's month sales past
+	// 16 and 8 bits, and makes a sweet as a new one does: the loaded ingredients are named and the plate
+	// takes toppings. Ended with 完成 (soft label ﾚｼﾋﾟ, はい) after one sauce, the sweet's combo medals
+	// are paid as well; its exp takes the region to level 2, whose popup names the skill learned in its
+	// brackets and tells what it does below.
 	[Fact]
 	public void ReloadedGameMakesASweetEndedWithKansei()
 	{
 		using Play p = new Play();
 		p.ToShop();
+		GameForm.AddHaveItem(data.ItemData.ITEM_HIGH_TRANING);
+		((data.Shelf)GameForm.shelf_.ElementAt(0)).salesMonthAmount_ = 200;
 		p.Frame(0, 8);
 		p.Frame();
 		p.Frame(0, 7);
 		p.DecideUntil(-1);
 		p.Restart();
 		Assert.True(p.game_.loaded_);
+		Assert.Equal(800000, ((data.ItemData)GameForm.haveItem_.LastElement()).price_);
+		Assert.Equal(200, ((data.Shelf)GameForm.shelf_.ElementAt(0)).salesMonthAmount_);
 		p.ToShop();
 		main.AppData apdat = p.apdat_;
 		int recipes = GameForm.GetHaveRecipeAmount();
 		int medal = apdat.GetMedal();
+		int region = GameForm.GetAvailProductAmountList()[apdat.save_.ints[38]];
+		int need = GameForm.GetProductionNeedExp(region) - 1;
+		GameForm.productionNeedExpVolume_[region] = GameForm.productionNeedExpTaste_[region] = GameForm.productionNeedExpFlavor_[region] = need;
 		Make(p, 3);
 		Assert.Equal(3, data.Sweets.GetInstance().haveMaterial_.Size());
 		p.Frames(60);
 		p.Frame(0, 12);
 		p.Frame();
-		FinishMaking(p);
+		string popup = string.Empty;
+		for (int i = 0; i < 4000 && p.fm_.GetForm(0) == apdat.frmMaking_; i++)
+		{
+			p.Frame(i % 2 == 1 ? 0 : Play.DECIDE);
+			popup += p.Top() != null && p.Top().type_ == 96 ? p.Texts() : string.Empty;
+		}
+		Assert.Same(apdat.frmGame_, p.fm_.GetForm(0));
+		int bracket = popup.IndexOf("」を習得");
+		Assert.InRange(popup.IndexOf(GameForm.GetProductionSkill_A(region)), 0, bracket);
+		Assert.True(popup.IndexOf(GameForm.GetProductionSkill_A_String(region)) > bracket);
 		Assert.Equal(recipes + 1, GameForm.GetHaveRecipeAmount());
 		data.Sweets made = GameForm.GetSelectRecipe(recipes);
 		Assert.Equal(3, made.haveMaterial_.Size());
