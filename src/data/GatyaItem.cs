@@ -419,7 +419,7 @@ namespace data
 				form.GameForm.AddHaveItem(58, 2);
 				break;
 			case 10:
-				form.GameForm.AddHaveItem(50, 3);
+				form.GameForm.AddHaveItem(50, 1);
 				break;
 			case 11:
 				form.GameForm.AddHaveItem(59, 1);
@@ -522,27 +522,27 @@ namespace data
 				break;
 			case 49:
 				interiorKind = this.GetNotGetInterior(1)[0];
-				interiorId = this.GetNotGetInterior(1)[1];
+				interiorId = this.notGet[1];
 				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 50:
 				interiorKind = this.GetNotGetInterior(2)[0];
-				interiorId = this.GetNotGetInterior(2)[1];
+				interiorId = this.notGet[1];
 				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 51:
 				interiorKind = this.GetNotGetInterior(3)[0];
-				interiorId = this.GetNotGetInterior(3)[1];
+				interiorId = this.notGet[1];
 				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 52:
 				interiorKind = this.GetNotGetInterior(4)[0];
-				interiorId = this.GetNotGetInterior(4)[1];
+				interiorId = this.notGet[1];
 				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 53:
 				interiorKind = this.GetNotGetInterior(5)[0];
-				interiorId = this.GetNotGetInterior(5)[1];
+				interiorId = this.notGet[1];
 				main.AppData.EnableInterior(interiorKind, interiorId);
 				break;
 			case 54:

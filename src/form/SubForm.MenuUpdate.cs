@@ -321,6 +321,7 @@ namespace form
 							}
 
 							apdat_.SubPlatinumMedal(AppData.TicketRate(1));
+							nowHealMakePointDialog_ = false;
 
 							return Push(MakeSpecialMiniMakeHealForm("創作ﾎﾟｲﾝﾄ回復", "創作ﾎﾟｲﾝﾄが<co=ffff00>全回復</co>しました!!"));
 						}
@@ -710,6 +711,7 @@ namespace form
 							}
 
 							apdat_.SubPlatinumMedal(AppData.TicketRate(1));
+							nowHealMakePointDialog_ = false;
 
 							return Push(MakeSpecialMiniMakeHealForm("創作ﾎﾟｲﾝﾄ回復", "創作ﾎﾟｲﾝﾄが<co=254,233,1>全回復</co>しました"));
 						}

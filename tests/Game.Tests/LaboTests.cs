@@ -57,8 +57,64 @@ public class LaboTests
 		Assert.Equal(0, apdat.GetRecyclePoint());
 	}
 
+	static int Count(int item)
+	{
+		int n = 0;
+		for (int i = 0; i < form.GameForm.haveItem_.Size(); i++)
+		{
+			n += ((data.ItemData)form.GameForm.haveItem_.ElementAt(i)).id_ == item ? 1 : 0;
+		}
+		return n;
+	}
+
+	// The レアパティくじ (the lottery menu's upper panel), its first spin free and the next ones for
+	// premium tickets, stopped on a prize put on every reel: ﾃﾞｶﾌﾟﾘﾝ's set gives the one pudding its name
+	// says, and a rank-1 interior gives one of the unowned interiors of that list, kind and part together.
+	[Fact]
+	public void RareLotteryGivesThePrizeItNames()
+	{
+		using Play p = new Play();
+		main.AppData apdat = p.apdat_;
+		p.ToShop();
+		apdat.AddPlatinumMedal(main.AppData.TicketRate(3) * 2);
+		p.OpenMenu(72, 58, 222);
+		p.Frame(0, 47);
+		p.Frame();
+		p.Tap(120, 100);
+		p.DecideUntil(form.SubForm.TYPE_GATYA);
+		foreach (int prize in new int[] { 10, 49, 49 })
+		{
+			int puddings = Count(50);
+			int interiors = 0;
+			foreach (int[] part in data.GatyaItem.itemInteriorList_1)
+			{
+				interiors += data.GatyaItem.CheckHaveInterior(part[0], part[1]) ? 1 : 0;
+			}
+			p.Frame();
+			p.Frame(Play.DECIDE);
+			Assert.False(form.SubForm.slotStop_);
+			form.SubForm.slotItem1_[3] = form.SubForm.slotItem2_[3] = form.SubForm.slotItem3_[3] = prize;
+			form.SubForm.slotItem4_[3] = form.SubForm.slotItem5_[3] = prize;
+			p.Frames(70);
+			p.Frame(Play.DECIDE);
+			for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && p.Top().type_ == form.SubForm.TYPE_GATYA); i++)
+			{
+				p.Frame(p.Top().type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
+			}
+			foreach (int[] part in data.GatyaItem.itemInteriorList_1)
+			{
+				interiors -= data.GatyaItem.CheckHaveInterior(part[0], part[1]) ? 1 : 0;
+			}
+			Assert.Equal(prize == 10 ? puddings + 1 : puddings, Count(50));
+			Assert.Equal(prize == 49 ? -1 : 0, interiors);
+		}
+		Assert.Equal(0, apdat.GetPlatinumMedal());
+	}
+
 	// A second recipe (not on a shelf), 20 days of login: 行動 -> ﾚｼﾋﾟﾗﾎﾞ, its talks, the recipe, its
-	// info, course 0 (30 rare metal, 1 make point), はい; back in the shop the robot runs.
+	// info, course 0 (30 rare metal, 1 make point). With no make point left, the course first asks for a
+	// heal: はい with one premium ticket fills them. Then はい to the course once; back in the shop the
+	// robot runs.
 	static void AcceptCourse(Play p)
 	{
 		p.ToShop();
@@ -76,10 +132,19 @@ public class LaboTests
 		p.Key(Play.DECIDE);
 		Assert.Equal(form.SubForm.TYPE_SELECT_KYOUKA_COURSE, p.Top().type_);
 		p.Tap(120, 230);
+		form.GameForm.SubMakePoint(form.GameForm.GetMakePointNow());
+		p.apdat_.AddPlatinumMedal(main.AppData.TicketRate(1));
+		p.Key(Play.DECIDE);
+		Assert.Equal(1, p.Top().type_);
+		p.Key(Play.DECIDE);
+		p.DecideUntil(form.SubForm.TYPE_SELECT_KYOUKA_COURSE);
+		Assert.Equal(5, form.GameForm.GetMakePointNow());
+		p.Frame();
 		p.Key(Play.DECIDE);
 		Assert.Equal(1, p.Top().type_);
 		p.Key(Play.DECIDE);
 		p.DecideUntil(-1);
+		Assert.Equal(0, p.apdat_.GetPlatinumMedal());
 		Assert.True(form.GameForm.sugorokuNow_);
 		Assert.Equal(30, form.GameForm.tiyokoPointNorma_);
 		Assert.Equal(4, form.GameForm.GetMakePointNow());
