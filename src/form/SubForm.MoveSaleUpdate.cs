@@ -268,6 +268,10 @@ namespace form
                     else
                     {
                         select_--;
+                        if (select_ < 0)
+                        {
+                            select_ = 4;
+                        }
                     }
                 }
                 else if (((((((canvas_.CheckKeyRepeat(KEY_MASK_DOWN) && educateNow_ == 0)
@@ -296,6 +300,10 @@ namespace form
                     else
                     {
                         select_++;
+                        if (select_ > 4)
+                        {
+                            select_ = 0;
+                        }
                     }
                 }
                 int clerkAmount_ = 0;

@@ -4,6 +4,7 @@ using Xunit;
 [Collection("RecordStore")]
 public class ClerkTests
 {
+	const int UP = 1 << 17;
 	const int DOWN = 1 << 19;
 
 	// 店員 → 店員管理 (type 14): 募集する shows a candidate with its wage and contract fee; 雇用する, はい
@@ -37,8 +38,9 @@ public class ClerkTests
 		Assert.Contains(clerk.salary_.ToString("N0", System.Globalization.CultureInfo.InvariantCulture) + "円", p.Texts());
 	}
 
-	// 店員 → 店員教育 (type 52): the first course is paid in medals once; the decide that closes its result
-	// balloon starts no course again, and the list waits for the next choice.
+	// 店員 → 店員教育 (type 52): UP on the first course goes round to the last one, which is paid in medals
+	// once; the decide that closes its result balloon starts no course again, and the list waits for the
+	// next choice.
 	[Fact]
 	public void EducationCourseIsChargedOnce()
 	{
@@ -49,7 +51,8 @@ public class ClerkTests
 		p.OpenMenu(168, 145, 197);
 		p.DecideUntil(52);
 		SubForm list = p.Top();
-		int cost = list.GetEducateMedal(0);
+		p.Key(UP);
+		int cost = list.GetEducateMedal(4);
 		p.Key(Play.DECIDE);
 		Assert.Equal(50 - cost, apdat.GetMedal());
 		p.Frames(200);
