@@ -164,7 +164,7 @@ namespace form
 			{
 				int ribbonOffsetY = -50;
 				g.SetClip(29f, 85f, 178f, 25f);
-				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)ribbonOffsetY), 101, this.frame_ / 4);
+				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)ribbonOffsetY), 101, this.frame_ % 40 / 4);
 				int ribbonFrame2 = (this.frame_ + 20 + 40) % 40;
 				main.AppData.resCom_.DrawSeb(g, 0f, (float)(-(float)ribbonOffsetY), 101, ribbonFrame2 / 4);
 				g.ClearClip();
