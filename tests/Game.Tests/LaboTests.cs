@@ -15,6 +15,20 @@ public class LaboTests
 		return n;
 	}
 
+	// a spinning slot stopped by a decide; the result runs, and a talk or prize window over it is closed
+	// with decides 40 frames apart, until the slot can start again
+	static void Stop(Play p)
+	{
+		p.Frames(70);
+		p.Frame(Play.DECIDE);
+		Assert.True(form.SubForm.slotStop_);
+		for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && p.Top().type_ == form.SubForm.TYPE_GATYA); i++)
+		{
+			p.Frame(p.Top().type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
+		}
+		Assert.True(form.SubForm.slotStartAvailbale_);
+	}
+
 	// ｼｮｯﾌﾟ's ﾊﾟﾃｨくじ: each SP spin takes 200 SP, runs until a decide stops it and pays the prize it
 	// stops on; with less than 200 SP left a decide starts nothing.
 	[Fact]
@@ -40,15 +54,7 @@ public class LaboTests
 			p.Frame(Play.DECIDE);
 			Assert.Equal(400 - 200 * spin, apdat.GetRecyclePoint());
 			Assert.False(form.SubForm.slotStop_);
-			p.Frames(70);
-			p.Frame(Play.DECIDE);
-			Assert.True(form.SubForm.slotStop_);
-			// the result runs; a talk or prize window over it is closed with decides 40 frames apart
-			for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && p.Top().type_ == form.SubForm.TYPE_GATYA); i++)
-			{
-				p.Frame(p.Top().type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
-			}
-			Assert.True(form.SubForm.slotStartAvailbale_);
+			Stop(p);
 			Assert.True(Prizes(apdat) > prizes);
 		}
 		p.Frame();
@@ -57,12 +63,24 @@ public class LaboTests
 		Assert.Equal(0, apdat.GetRecyclePoint());
 	}
 
+	// the items of this id that are had
 	static int Count(int item)
 	{
 		int n = 0;
 		for (int i = 0; i < form.GameForm.haveItem_.Size(); i++)
 		{
 			n += ((data.ItemData)form.GameForm.haveItem_.ElementAt(i)).id_ == item ? 1 : 0;
+		}
+		return n;
+	}
+
+	// the rank-1 interiors of the lottery's list that are owned
+	static int OwnedInteriors()
+	{
+		int n = 0;
+		foreach (int[] part in data.GatyaItem.itemInteriorList_1)
+		{
+			n += data.GatyaItem.CheckHaveInterior(part[0], part[1]) ? 1 : 0;
 		}
 		return n;
 	}
@@ -85,28 +103,15 @@ public class LaboTests
 		foreach (int prize in new int[] { 10, 49, 49 })
 		{
 			int puddings = Count(50);
-			int interiors = 0;
-			foreach (int[] part in data.GatyaItem.itemInteriorList_1)
-			{
-				interiors += data.GatyaItem.CheckHaveInterior(part[0], part[1]) ? 1 : 0;
-			}
+			int interiors = OwnedInteriors();
 			p.Frame();
 			p.Frame(Play.DECIDE);
 			Assert.False(form.SubForm.slotStop_);
 			form.SubForm.slotItem1_[3] = form.SubForm.slotItem2_[3] = form.SubForm.slotItem3_[3] = prize;
 			form.SubForm.slotItem4_[3] = form.SubForm.slotItem5_[3] = prize;
-			p.Frames(70);
-			p.Frame(Play.DECIDE);
-			for (int i = 0; i < 1000 && !(form.SubForm.slotStartAvailbale_ && p.Top().type_ == form.SubForm.TYPE_GATYA); i++)
-			{
-				p.Frame(p.Top().type_ != form.SubForm.TYPE_GATYA && i % 40 == 39 ? Play.DECIDE : 0);
-			}
-			foreach (int[] part in data.GatyaItem.itemInteriorList_1)
-			{
-				interiors -= data.GatyaItem.CheckHaveInterior(part[0], part[1]) ? 1 : 0;
-			}
+			Stop(p);
 			Assert.Equal(prize == 10 ? puddings + 1 : puddings, Count(50));
-			Assert.Equal(prize == 49 ? -1 : 0, interiors);
+			Assert.Equal(prize == 49 ? interiors + 1 : interiors, OwnedInteriors());
 		}
 		Assert.Equal(0, apdat.GetPlatinumMedal());
 	}
